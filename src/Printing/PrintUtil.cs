@@ -7,6 +7,7 @@ using System.Drawing.Printing;
 using ValneTix.UI.Forms;
 using ValneTix.UI.Reports;
 using ValneTix.UI.Properties;
+using Graphics = System.Drawing.Graphics;
 
 namespace ValneTix.UI.Printing {
 	/// <summary>

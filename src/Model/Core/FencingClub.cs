@@ -1,0 +1,21 @@
+namespace ValneTix.Model.Core
+{
+    /// <summary>
+    /// A club or school that fencers belong to.
+    /// </summary>
+    public class FencingClub
+    {
+        public long ID { get; set; }
+        public string Name { get; set; } = "";
+        public string Abbreviation { get; set; } = "";
+        public string Location { get; set; } = "";
+        public string MemberNum { get; set; } = "";
+        public Division Division { get; set; }
+        public Country Country { get; set; }
+
+        public override string ToString()
+        {
+            return Name;
+        }
+    }
+}

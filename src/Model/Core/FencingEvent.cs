@@ -1,0 +1,145 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace ValneTix.Model.Core
+{
+    /// <summary>
+    /// An event of a tournament: one weapon, gender mix and age limit, run as a series of rounds.
+    /// Round 0 is its registration round, added when the event is made (NewEventPresenter); the
+    /// later rounds are added one at a time as the event runs, each numbered by its place in
+    /// Rounds.
+    /// </summary>
+    public abstract class FencingEvent
+    {
+        private readonly List<Round> m_rounds = new List<Round>();
+        private readonly List<Competitor> m_competitors = new List<Competitor>();
+
+        public long ID { get; set; }
+        public Tournament ParentTournament { get; set; }
+        public Authority Authority { get; set; }
+
+        /// <summary>
+        /// A name the user gave the event; empty for the name EventNameBuilder builds.
+        /// </summary>
+        public string AltName { get; set; } = "";
+
+        public abstract EventType Type { get; }
+
+        public TeamType TeamType { get; set; }
+        public Weapon Weapon { get; set; } = Weapon.Foil;
+        public GenderMix GenderMix { get; set; }
+
+        /// <summary>
+        /// The age limit, or null for an event open to every age.
+        /// </summary>
+        public AgeLimit AgeLimit { get; set; }
+
+        /// <summary>
+        /// The USA Fencing level, or null where the authority has no levels.
+        /// </summary>
+        public UsfaEventLevel? RatingLevel { get; set; }
+
+        public WheelchairCategory Wheelchair { get; set; }
+        public DateTime DateAndTime { get; set; } = DateTime.Today;
+        public string EventClassification { get; set; } = "";
+        public string Notes { get; set; } = "";
+
+        /// <summary>
+        /// How long check-in stays open before the start.
+        /// </summary>
+        public TimeSpan RegDuration { get; set; }
+
+        public float EntryFee { get; set; }
+        public SeedStrategy SeedStrategy { get; set; }
+
+        /// <summary>
+        /// The ID of the event's format (an EventTemplate), empty when the user picks each round.
+        /// </summary>
+        public string FormatID { get; set; } = "";
+
+        /// <summary>
+        /// True when the next round follows the format without asking.
+        /// </summary>
+        public bool AutoFormat { get; set; }
+
+        /// <summary>
+        /// The ID of the qualification rule the event follows, 0 for none.
+        /// </summary>
+        public int QualRuleID { get; set; }
+
+        public bool IsQualifier
+        {
+            get { return QualRuleID != 0; }
+        }
+
+        public bool IsYouthCircuit { get; set; }
+        public bool Championship { get; set; }
+
+        /// <summary>
+        /// True when a scratched competitor counts as excluded in the results.
+        /// </summary>
+        public bool ScratchExcluded { get; set; }
+
+        public bool UseAflRules { get; set; }
+
+        /// <summary>
+        /// True for a team event of a kind other than the relay (dual meet, squads...).
+        /// </summary>
+        public bool IsNonRelayTeamEvent
+        {
+            get { return Type == EventType.Team && TeamType != TeamType.Relay; }
+        }
+
+        public List<Round> Rounds
+        {
+            get { return m_rounds; }
+        }
+
+        /// <summary>
+        /// The last round: the registration round until the event starts (null before it has one).
+        /// </summary>
+        public Round CurrentRound
+        {
+            get { return m_rounds.Count == 0 ? null : m_rounds[m_rounds.Count - 1]; }
+        }
+
+        public bool IsStarted
+        {
+            get { return m_rounds.Count > 1; }
+        }
+
+        public bool IsFinished
+        {
+            get { return CurrentRound is ResultsRound; }
+        }
+
+        public IEnumerable<Competitor> AllCompetitors
+        {
+            get { return m_competitors; }
+        }
+
+        public IEnumerable<Competitor> CheckedInCompetitors
+        {
+            get { return m_competitors.Where(c => c.CheckInState == CheckInState.CheckedIn); }
+        }
+
+        /// <summary>
+        /// Adds the round after the current one, numbered by its place.
+        /// </summary>
+        public void AddRound(Round r)
+        {
+            r.ParentEvent = this;
+            r.RoundNum = m_rounds.Count;
+            m_rounds.Add(r);
+        }
+
+        public void AddCompetitor(Competitor c)
+        {
+            c.ParentEvent = this;
+            m_competitors.Add(c);
+        }
+
+        public abstract object AcceptVisitor(IEventVisitor visitor, params object[] args);
+    }
+}

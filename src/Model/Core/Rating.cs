@@ -1,0 +1,11 @@
+namespace ValneTix.Model.Core
+{
+    /// <summary>
+    /// A rating a person holds under an authority, a fencer's weapon rating or a referee's
+    /// rating; ToString gives the text that lists and sheets show ("A2019", "1450").
+    /// </summary>
+    public abstract class Rating
+    {
+        public abstract override string ToString();
+    }
+}

@@ -1,0 +1,279 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Text.RegularExpressions;
+using Mono.Data.Sqlite;
+using ValneTix.Common;
+
+namespace ValneTix.Model.Db
+{
+    /// <summary>
+    /// The database file: one SQLite file that holds every tournament and the shared people,
+    /// clubs, divisions, countries, authorities and referees. A new file is made from the
+    /// embedded schema script; an existing one must carry this program's schema version in its
+    /// DatabaseInfo table.
+    /// </summary>
+    public class Database
+    {
+        /// <summary>
+        /// The schema version this program reads and writes.
+        /// </summary>
+        public const int kSchemaVersion = 1;
+
+        private const string kSchemaResource = "ValneTix.Model.Db.Schema.sql";
+
+        /// <summary>
+        /// The line in the schema script after which the shipped data begins.
+        /// </summary>
+        private const string kShippedDataMarker = "-- [ShippedData]";
+
+        private static Database s_current;
+
+        private readonly string m_fileName;
+
+        /// <summary>
+        /// Set once the file has been opened and checked: a connection that fails after that is a
+        /// lost connection, not a file that cannot be opened.
+        /// </summary>
+        private bool m_opened;
+
+        private Database(string fileName)
+        {
+            m_fileName = fileName;
+        }
+
+        /// <summary>
+        /// The database the program has open.
+        /// </summary>
+        public static Database Current
+        {
+            get { return s_current; }
+        }
+
+        public string FileName
+        {
+            get { return m_fileName; }
+        }
+
+        /// <summary>
+        /// Opens the database file, making it from the schema script when it does not exist yet
+        /// (created is then true), and makes it the current database.
+        /// </summary>
+        public static Database Open(string fileName, out bool created)
+        {
+            created = !File.Exists(fileName);
+            Database db = new Database(fileName);
+            if (created)
+            {
+                string dir = Path.GetDirectoryName(Path.GetFullPath(fileName));
+                Directory.CreateDirectory(dir);
+                try
+                {
+                    db.RunScript(LoadSchemaScript());
+                }
+                catch
+                {
+                    // A half-made file would fail as DbNotInitialized at every later start.
+                    File.Delete(fileName);
+                    throw;
+                }
+            }
+            db.CheckVersion();
+            db.m_opened = true;
+            s_current = db;
+            return db;
+        }
+
+        /// <summary>
+        /// An open connection to the file; the caller disposes it. Foreign keys are enforced. Once
+        /// the database is open, a connection that cannot be made (the file or its drive is gone)
+        /// raises DbConnectionLost.
+        /// </summary>
+        public IDbConnection CreateConnection()
+        {
+            return CreateConnection(true);
+        }
+
+        private IDbConnection CreateConnection(bool mustExist)
+        {
+            // Mono.Data.Sqlite ignores a "Foreign Keys" keyword, so the pragma is set on each
+            // connection; FailIfMissing keeps a vanished file from being made again empty.
+            string connStr = string.Format("Data Source={0};Version=3;FailIfMissing={1}", m_fileName, mustExist ? "True" : "False");
+            SqliteConnection conn = new SqliteConnection(connStr);
+            try
+            {
+                conn.Open();
+                using (IDbCommand cmd = conn.CreateCommand())
+                {
+                    cmd.CommandText = "PRAGMA foreign_keys = ON";
+                    cmd.ExecuteNonQuery();
+                }
+            }
+            catch (Exception ex)
+            {
+                conn.Dispose();
+                if (m_opened)
+                    throw new FTDatabaseException(FTErrorCode.DbConnectionLost, ex);
+                throw TranslateException(ex);
+            }
+            return conn;
+        }
+
+        /// <summary>
+        /// Deletes every tournament, person, club, referee... (every row of every table the schema
+        /// script makes) and puts back exactly the data that ships with the program, in one
+        /// transaction. Units of work opened before hold stale objects: dispose them.
+        /// </summary>
+        public void Reset()
+        {
+            string script = LoadSchemaScript();
+            List<string> tables = GetTableNames(script);
+            try
+            {
+                using (IDbConnection conn = CreateConnection())
+                using (IDbTransaction tx = conn.BeginTransaction())
+                {
+                    for (int i = tables.Count - 1; i >= 0; i--)
+                    {
+                        if (string.Equals(tables[i], "DatabaseInfo", StringComparison.OrdinalIgnoreCase))
+                            continue;
+                        Execute(conn, tx, "DELETE FROM " + tables[i]);
+                    }
+                    Execute(conn, tx, GetShippedDataScript(script));
+                    tx.Commit();
+                }
+            }
+            catch (Exception ex)
+            {
+                throw TranslateException(ex);
+            }
+        }
+
+        /// <summary>
+        /// The tables the schema script makes, in the order it makes them (parents first).
+        /// </summary>
+        internal static List<string> GetTableNames(string script)
+        {
+            List<string> tables = new List<string>();
+            foreach (Match m in Regex.Matches(script, @"^\s*CREATE\s+TABLE\s+(\w+)", RegexOptions.IgnoreCase | RegexOptions.Multiline))
+                tables.Add(m.Groups[1].Value);
+            return tables;
+        }
+
+        private static string GetShippedDataScript(string script)
+        {
+            int pos = script.IndexOf(kShippedDataMarker, StringComparison.Ordinal);
+            if (pos < 0)
+                throw new FTDatabaseException(FTErrorCode.DbScriptResourceNotFound);
+            return script.Substring(pos);
+        }
+
+        private static void Execute(IDbConnection conn, IDbTransaction tx, string sql)
+        {
+            using (IDbCommand cmd = conn.CreateCommand())
+            {
+                cmd.Transaction = tx;
+                cmd.CommandText = sql;
+                cmd.ExecuteNonQuery();
+            }
+        }
+
+        /// <summary>
+        /// Maps a provider error to the program's database error: a locked or busy file, a lost
+        /// connection, or a file that cannot be opened.
+        /// </summary>
+        public static FTDatabaseException TranslateException(Exception ex)
+        {
+            FTDatabaseException ftEx = ex as FTDatabaseException;
+            if (ftEx != null)
+                return ftEx;
+
+            SqliteException sqlEx = ex as SqliteException;
+            if (sqlEx != null)
+            {
+                switch (sqlEx.ErrorCode)
+                {
+                    case SQLiteErrorCode.Busy:
+                    case SQLiteErrorCode.Locked:
+                        return new FTDatabaseException(FTErrorCode.DbFileInUse, ex);
+                    case SQLiteErrorCode.CantOpen:
+                    case SQLiteErrorCode.NotADatabase:
+                    case SQLiteErrorCode.Corrupt:
+                        return new FTDatabaseException(FTErrorCode.DbFileConnection, ex);
+                }
+            }
+            if (ex is IOException || ex is ObjectDisposedException || ex is InvalidOperationException)
+                return new FTDatabaseException(FTErrorCode.DbConnectionLost, ex);
+            return new FTDatabaseException(FTErrorCode.DbFileConnection, ex);
+        }
+
+        private static string LoadSchemaScript()
+        {
+            using (Stream stream = typeof(Database).Assembly.GetManifestResourceStream(kSchemaResource))
+            {
+                if (stream == null)
+                    throw new FTDatabaseException(FTErrorCode.DbScriptResourceNotFound);
+                using (StreamReader reader = new StreamReader(stream))
+                    return reader.ReadToEnd();
+            }
+        }
+
+        private void RunScript(string script)
+        {
+            using (IDbConnection conn = CreateConnection(false))
+            using (IDbTransaction tx = conn.BeginTransaction())
+            {
+                IDbCommand cmd = conn.CreateCommand();
+                cmd.Transaction = tx;
+                cmd.CommandText = script;
+                cmd.ExecuteNonQuery();
+
+                cmd = conn.CreateCommand();
+                cmd.Transaction = tx;
+                cmd.CommandText = "INSERT INTO DatabaseInfo (Version) VALUES (@version)";
+                IDbDataParameter param = cmd.CreateParameter();
+                param.ParameterName = "@version";
+                param.Value = kSchemaVersion;
+                cmd.Parameters.Add(param);
+                cmd.ExecuteNonQuery();
+                tx.Commit();
+            }
+        }
+
+        private void CheckVersion()
+        {
+            using (IDbConnection conn = CreateConnection())
+            {
+                IDbCommand cmd = conn.CreateCommand();
+                cmd.CommandText = "SELECT COUNT(*) FROM sqlite_master WHERE type = 'table' AND name = 'DatabaseInfo'";
+                if (Convert.ToInt32(ExecuteScalar(cmd)) == 0)
+                    throw new FTDatabaseException(FTErrorCode.DbNotInitialized);
+
+                cmd = conn.CreateCommand();
+                cmd.CommandText = "SELECT MAX(Version) FROM DatabaseInfo";
+                object version = ExecuteScalar(cmd);
+                if (version == null || version == DBNull.Value)
+                    throw new FTDatabaseException(FTErrorCode.DbDatabaseInfoMissing);
+
+                int dbVersion = Convert.ToInt32(version);
+                if (dbVersion > kSchemaVersion)
+                    throw new FTDatabaseException(FTErrorCode.DbOldCode);
+                if (dbVersion < kSchemaVersion)
+                    throw new FTDatabaseException(FTErrorCode.DbOldDatabase);
+            }
+        }
+
+        private static object ExecuteScalar(IDbCommand cmd)
+        {
+            try
+            {
+                return cmd.ExecuteScalar();
+            }
+            catch (Exception ex)
+            {
+                throw TranslateException(ex);
+            }
+        }
+    }
+}

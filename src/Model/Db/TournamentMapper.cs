@@ -1,0 +1,39 @@
+using ValneTix.Model.Core;
+
+namespace ValneTix.Model.Db
+{
+    /// <summary>
+    /// Maps Tournament to the Tournament table. Its events, referees and point lists are owned lists
+    /// keyed by TournamentID, used once the event model registers mappers for FencingEvent,
+    /// Referee and PointList.
+    /// </summary>
+    internal class TournamentMapper : EntityMapper<Tournament>
+    {
+        public TournamentMapper()
+            : base("Tournament", t => t.ID, (t, id) => t.ID = id)
+        {
+            Column("Name", t => t.Name, (t, v) => t.Name = v);
+            Column("Location", t => t.Location, (t, v) => t.Location = v);
+            Column("StartDate", t => t.StartDate, (t, v) => t.StartDate = v);
+            Column("EndDate", t => t.EndDate, (t, v) => t.EndDate = v);
+            Reference<Authority>("AuthorityID", t => t.Authority, (t, v) => t.Authority = v);
+            Column("Hidden", t => t.Hidden, (t, v) => t.Hidden = v);
+            Column("Notes", t => t.Notes, (t, v) => t.Notes = v);
+            Column("BoutCommitteeChair", t => t.BoutCommitteeChair, (t, v) => t.BoutCommitteeChair = v);
+            Column("BoutCommitteeStaff", t => t.BoutCommitteeStaff, (t, v) => t.BoutCommitteeStaff = v);
+            Column("RefereeAssigners", t => t.RefereeAssigners, (t, v) => t.RefereeAssigners = v);
+            Column("RegFee", t => t.RegFee, (t, v) => t.RegFee = v);
+
+            OwnedList<FencingEvent>("TournamentID", t => t.Events, (e, t) => e.ParentTournament = t);
+            OwnedList<Referee>("TournamentID", t => t.Referees, (r, t) => r.ParentTournament = t);
+            OwnedList<PointList>("TournamentID", t => t.PointLists, (p, t) => p.ParentTournament = t);
+            // Added for the event model (issue 4): the tournament's point lists.
+            OwnedList<PointList>("TournamentID", t => t.PointLists, (p, t) => p.ParentTournament = t);
+        }
+
+        public override string DefaultOrder
+        {
+            get { return "StartDate DESC, ID"; }
+        }
+    }
+}

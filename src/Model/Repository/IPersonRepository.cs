@@ -1,0 +1,24 @@
+using System.Collections.Generic;
+using ValneTix.Model.Core;
+
+namespace ValneTix.Model.Repository
+{
+    /// <summary>
+    /// The people of the database (fencers, referees, staff), shared by every tournament; a person
+    /// comes with clubs, division, country and memberships. Add a person with Add and delete with
+    /// Delete; both are written by the unit of work's Save.
+    /// </summary>
+    public interface IPersonRepository : IRepository<Person>
+    {
+        /// <summary>
+        /// The people whose last name starts with lastName and whose first name or nickname starts
+        /// with firstName (any case; an empty part matches all), by last and first name.
+        /// </summary>
+        IList<Person> SearchByName(IUnitOfWork uow, string firstName, string lastName);
+
+        /// <summary>
+        /// The people holding the membership number of the authority.
+        /// </summary>
+        IList<Person> GetByMemberNum(IUnitOfWork uow, Authority auth, string memberNum);
+    }
+}
