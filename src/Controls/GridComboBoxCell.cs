@@ -10,7 +10,8 @@ namespace ValneTix.UI.Controls
     /// with a DisplayMember and no ValueMember) the cell's value is the object itself: it shows
     /// the object's DisplayMember text, and a choice made in the drop-down is turned back into the
     /// listed object. The .NET cell does this on its own; Mono's shows the object's ToString and
-    /// stores the chosen text, so the mapping is done here for both.
+    /// stores the chosen text (the display text or the object's ToString), so the mapping is done
+    /// here for both.
     /// </summary>
     class GridComboBoxCell : DataGridViewComboBoxCell
     {
@@ -33,6 +34,12 @@ namespace ValneTix.UI.Controls
                 foreach (object item in (IEnumerable)DataSource)
                 {
                     if (item != null && DisplayText(item) == text)
+                        return item;
+                }
+                // Mono's drop-down may list the objects by ToString.
+                foreach (object item in (IEnumerable)DataSource)
+                {
+                    if (item != null && item.ToString() == text)
                         return item;
                 }
             }

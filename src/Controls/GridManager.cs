@@ -1027,7 +1027,10 @@ namespace ValneTix.UI.Controls
             col.Tag = id;
             col.HeaderText = header ?? "";
             col.ToolTipText = string.IsNullOrEmpty(desc) ? col.HeaderText : desc;
-            col.SortMode = m_bSortable ? DataGridViewColumnSortMode.Programmatic : DataGridViewColumnSortMode.NotSortable;
+            // A grid that selects whole columns can't have sortable ones.
+            bool bSelectsColumns = m_grid.SelectionMode == DataGridViewSelectionMode.ColumnHeaderSelect ||
+                m_grid.SelectionMode == DataGridViewSelectionMode.FullColumnSelect;
+            col.SortMode = m_bSortable && !bSelectsColumns ? DataGridViewColumnSortMode.Programmatic : DataGridViewColumnSortMode.NotSortable;
             m_grid.Columns.Add(col);
             m_columns[(int)id] = col;
             m_descriptions[(int)id] = desc ?? "";

@@ -208,7 +208,7 @@ namespace ValneTix.Model.Repository
                     return rows.Select(r => DbValue.CopyRow((IDictionary<string, object>)r)).ToList();
                 }
             }
-            catch (Exception ex)
+            catch (Exception ex) when (!IsProgramError(ex))
             {
                 throw Database.TranslateException(ex);
             }
@@ -631,6 +631,8 @@ namespace ValneTix.Model.Repository
             {
                 foreach (EntityEntry e in assigned)
                     e.Mapper.SetID(e.Entity, 0);
+                if (IsProgramError(ex))
+                    throw;
                 throw Database.TranslateException(ex);
             }
 
@@ -955,6 +957,15 @@ namespace ValneTix.Model.Repository
         }
 
         #endregion
+
+        /// <summary>
+        /// An error of the program (a mapper, a parameter type) rather than of the database: it is
+        /// not turned into an FTDatabaseException.
+        /// </summary>
+        private static bool IsProgramError(Exception ex)
+        {
+            return ex is NullReferenceException || ex is InvalidCastException || ex is NotSupportedException;
+        }
 
         private void CheckDisposed()
         {
