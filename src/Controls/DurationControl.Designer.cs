@@ -36,15 +36,14 @@ namespace ValneTix.UI.Controls
             this.nudHours.Location = new System.Drawing.Point(0, 0);
             this.nudHours.Maximum = new decimal(new int[] { 99, 0, 0, 0 });
             this.nudHours.Name = "nudHours";
-            this.nudHours.Size = new System.Drawing.Size(42, 20);
+            this.nudHours.Size = new System.Drawing.Size(48, 20);
             this.nudHours.TabIndex = 0;
-            this.nudHours.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.nudHours.ValueChanged += new System.EventHandler(this.nud_ValueChanged);
             // 
             // lblHours
             // 
             this.lblHours.AutoSize = true;
-            this.lblHours.Location = new System.Drawing.Point(44, 3);
+            this.lblHours.Location = new System.Drawing.Point(50, 3);
             this.lblHours.Name = "lblHours";
             this.lblHours.Size = new System.Drawing.Size(13, 13);
             this.lblHours.TabIndex = 1;
@@ -53,18 +52,17 @@ namespace ValneTix.UI.Controls
             // nudMinutes
             // 
             this.nudMinutes.Increment = new decimal(new int[] { 5, 0, 0, 0 });
-            this.nudMinutes.Location = new System.Drawing.Point(62, 0);
+            this.nudMinutes.Location = new System.Drawing.Point(68, 0);
             this.nudMinutes.Maximum = new decimal(new int[] { 59, 0, 0, 0 });
             this.nudMinutes.Name = "nudMinutes";
-            this.nudMinutes.Size = new System.Drawing.Size(42, 20);
+            this.nudMinutes.Size = new System.Drawing.Size(48, 20);
             this.nudMinutes.TabIndex = 2;
-            this.nudMinutes.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.nudMinutes.ValueChanged += new System.EventHandler(this.nud_ValueChanged);
             // 
             // lblMinutes
             // 
             this.lblMinutes.AutoSize = true;
-            this.lblMinutes.Location = new System.Drawing.Point(106, 3);
+            this.lblMinutes.Location = new System.Drawing.Point(118, 3);
             this.lblMinutes.Name = "lblMinutes";
             this.lblMinutes.Size = new System.Drawing.Size(23, 13);
             this.lblMinutes.TabIndex = 3;
@@ -79,7 +77,7 @@ namespace ValneTix.UI.Controls
             this.Controls.Add(this.lblHours);
             this.Controls.Add(this.nudHours);
             this.Name = "DurationControl";
-            this.Size = new System.Drawing.Size(134, 21);
+            this.Size = new System.Drawing.Size(146, 21);
             ((System.ComponentModel.ISupportInitialize)(this.nudHours)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.nudMinutes)).EndInit();
             this.ResumeLayout(false);

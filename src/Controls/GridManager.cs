@@ -900,8 +900,8 @@ namespace ValneTix.UI.Controls
         }
 
         /// <summary>
-        /// The header texts of the columns that print, in display order, as PrintGrid picks them:
-        /// visible columns without buttons or the Select column, "#" first with row numbers.
+        /// The columns that print, in display order, as PrintGrid picks them: visible columns
+        /// other than buttons and the Select column.
         /// </summary>
         private List<DataGridViewColumn> GetOutputColumns()
         {
@@ -911,6 +911,10 @@ namespace ValneTix.UI.Controls
                 .ToList();
         }
 
+        /// <summary>
+        /// The header line and the visible rows as text, with a "#" column first when the grid
+        /// numbers its rows.
+        /// </summary>
         private List<string[]> GetOutputTable()
         {
             List<DataGridViewColumn> cols = GetOutputColumns();

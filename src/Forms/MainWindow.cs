@@ -1,13 +1,15 @@
 using System;
 using System.Windows.Forms;
 using ValneTix.Common;
+using ValneTix.Model.Core;
 using ValneTix.Model.Db;
 using ValneTix.Presenters;
+using ValneTix.UI.Properties;
 
 namespace ValneTix.UI.Forms
 {
     /// <summary>
-    /// The program's main window: the menu bar and the open tournament with a tab per event.
+    /// The program's main window: the menu bar and the open tournament with its events.
     /// </summary>
     public partial class MainWindow : FTForm, IMainView
     {
@@ -17,7 +19,7 @@ namespace ValneTix.UI.Forms
 
         /// <summary>
         /// filename is a tournament file to load at start (or empty); newFile tells that the
-        /// database file was just made.
+        /// database file was just made, so the window starts with a new tournament.
         /// </summary>
         public MainWindow(string filename, bool newFile)
         {
@@ -28,15 +30,243 @@ namespace ValneTix.UI.Forms
             m_pres = new MainWindowPresenter(this);
             SetPresenter(m_pres);
             lblDatabase.Text = Database.Current != null ? Database.Current.FileName : "";
+            UpdateView();
+        }
+
+        public MainWindowPresenter Presenter
+        {
+            get { return m_pres; }
         }
 
         public void SaveAfterRoundFinished()
         {
+            if (UIPreferences.SaveAfterRound)
+                SaveTournamentFile(m_pres.GetTournamentFileName());
         }
 
         public void ShowDatabaseException(FTDatabaseException ex)
         {
             UIUtil.ShowError(ex, "Database");
+        }
+
+        /// <summary>
+        /// Shows the open tournament: the title, the panel and the menu items that need one.
+        /// </summary>
+        public void UpdateView()
+        {
+            Tournament t = m_pres.Tournament;
+            bool open = t != null;
+            Text = open ? "ValneTix HS - " + t.Name : "ValneTix HS";
+            pnlTournament.Visible = open;
+            mnuCloseTourn.Enabled = open;
+            mnuSaveTournFile.Enabled = open;
+            mnuTournament.Enabled = open;
+            mnuResetDatabase.Enabled = !AppInitializer.CheckInMode;
+            timerAutosave.Enabled = open && UIPreferences.AutosaveMinutes > 0;
+            if (timerAutosave.Enabled)
+                timerAutosave.Interval = UIPreferences.AutosaveMinutes * 60000;
+            if (!open)
+                return;
+
+            lblTournName.Text = t.Name;
+            lblTournInfo.Text = string.Format("{0}   {1} - {2}   {3}", t.Location, t.StartDate.ToShortDateString(),
+                t.EndDate.ToShortDateString(), t.Authority != null ? t.Authority.Abbreviation : "");
+            lbEvents.Items.Clear();
+            foreach (FencingEvent ev in t.Events)
+                lbEvents.Items.Add(EventNameBuilder.Build(ev));
+        }
+
+        private void MainWindow_Shown(object sender, EventArgs e)
+        {
+            RunGuarded(delegate
+            {
+                if (!string.IsNullOrEmpty(m_startFile))
+                    m_pres.LoadTournamentFile(m_startFile);
+                else if (m_newFile)
+                    NewTournament();
+                else
+                    m_pres.OpenLastTournament();
+            });
+            UpdateView();
+        }
+
+        private void NewTournament()
+        {
+            Tournament t = m_pres.CreateTournament();
+            using (EditTournamentForm dlg = new EditTournamentForm(m_pres.UnitOfWork, t))
+            {
+                if (dlg.ShowDialog(this) == DialogResult.OK)
+                    m_pres.AddTournament(t);
+            }
+        }
+
+        private void SaveTournamentFile(string fileName)
+        {
+            Cursor = Cursors.WaitCursor;
+            try
+            {
+                m_pres.SaveTournamentFile(fileName);
+            }
+            catch (Exception)
+            {
+                UIUtil.ShowError(Strings.MainWindow_UnableToSave, "Save");
+            }
+            finally
+            {
+                Cursor = Cursors.Default;
+            }
+        }
+
+        /// <summary>
+        /// Runs a menu action, showing a database error or a program error instead of ending.
+        /// </summary>
+        private void RunGuarded(Action action)
+        {
+            try
+            {
+                action();
+            }
+            catch (FTDatabaseException ex)
+            {
+                ShowDatabaseException(ex);
+            }
+            catch (FTException ex)
+            {
+                UIUtil.ShowError(ex, "MainWindow");
+            }
+        }
+
+        private void mnuNewTourn_Click(object sender, EventArgs e)
+        {
+            RunGuarded(NewTournament);
+            UpdateView();
+        }
+
+        private void mnuOpenTourn_Click(object sender, EventArgs e)
+        {
+            RunGuarded(delegate
+            {
+                using (TournamentDatabaseForm dlg = new TournamentDatabaseForm())
+                {
+                    DialogResult result = dlg.ShowDialog(this);
+                    if (result == DialogResult.OK)
+                        m_pres.OpenTournament(dlg.SelectedTournamentID);
+                    else if (result == DialogResult.Retry)
+                        LoadTournamentFile();
+                }
+            });
+            UpdateView();
+        }
+
+        private void mnuCloseTourn_Click(object sender, EventArgs e)
+        {
+            m_pres.CloseTournament();
+            UpdateView();
+        }
+
+        private void mnuLoadTournFile_Click(object sender, EventArgs e)
+        {
+            RunGuarded(LoadTournamentFile);
+            UpdateView();
+        }
+
+        private void LoadTournamentFile()
+        {
+            using (OpenFileDialog dlg = new OpenFileDialog())
+            {
+                dlg.Filter = Strings.General_LoadTournFileMask;
+                dlg.Title = Strings.General_LoadTournFileTitle;
+                dlg.InitialDirectory = PathManager.TournamentsPath;
+                if (dlg.ShowDialog(this) != DialogResult.OK)
+                    return;
+                try
+                {
+                    m_pres.LoadTournamentFile(dlg.FileName);
+                }
+                catch (FTException ex)
+                {
+                    UIUtil.ShowError(Strings.MainWindow_UnableToLoadTourn + Environment.NewLine + ErrorCodeStrings.Get(ex.ErrorCode), "Load");
+                }
+            }
+        }
+
+        private void mnuSaveTournFile_Click(object sender, EventArgs e)
+        {
+            using (SaveFileDialog dlg = new SaveFileDialog())
+            {
+                dlg.Filter = Strings.General_SaveTournFileMask;
+                dlg.Title = Strings.General_SaveTournFileTitle;
+                dlg.InitialDirectory = PathManager.TournamentsPath;
+                dlg.FileName = System.IO.Path.GetFileName(m_pres.GetTournamentFileName());
+                if (dlg.ShowDialog(this) == DialogResult.OK)
+                    SaveTournamentFile(dlg.FileName);
+            }
+        }
+
+        private void mnuResetDatabase_Click(object sender, EventArgs e)
+        {
+            if (m_pres.Tournament != null)
+            {
+                UIUtil.ShowWarning(Strings.MainWindow_CloseTournBeforeReset);
+                return;
+            }
+            using (ResetDatabaseForm dlg = new ResetDatabaseForm())
+            {
+                if (dlg.ShowDialog(this) != DialogResult.OK)
+                    return;
+            }
+            RunGuarded(delegate
+            {
+                m_pres.ResetDatabase();
+                UIUtil.ShowInfo(Strings.MainWindow_ResetDatabaseComplete, Strings.MainWindow_ResetDatabase);
+            });
+            UpdateView();
+        }
+
+        private void mnuPreferences_Click(object sender, EventArgs e)
+        {
+            using (EditPrefsForm dlg = new EditPrefsForm())
+            {
+                string language = UIPreferences.Language;
+                if (dlg.ShowDialog(this) != DialogResult.OK)
+                    return;
+                Preferences.Save();
+                if (language != UIPreferences.Language)
+                    UIUtil.ShowInfo(Strings.MainWindow_ApplyLangChanges, Strings.MainWindow_ChangeLanguage);
+            }
+            UpdateView();
+        }
+
+        private void mnuNotes_Click(object sender, EventArgs e)
+        {
+            Tournament t = m_pres.Tournament;
+            using (TournamentNotesForm dlg = new TournamentNotesForm(t.Notes))
+            {
+                if (dlg.ShowDialog(this) != DialogResult.OK)
+                    return;
+                t.Notes = dlg.Notes;
+            }
+            RunGuarded(m_pres.SaveTournament);
+        }
+
+        private void mnuStaff_Click(object sender, EventArgs e)
+        {
+            Tournament t = m_pres.Tournament;
+            using (TournamentStaffForm dlg = new TournamentStaffForm(t))
+            {
+                if (dlg.ShowDialog(this) != DialogResult.OK)
+                    return;
+                t.BoutCommitteeChair = dlg.Chair;
+                t.BoutCommitteeStaff = dlg.Staff;
+                t.RefereeAssigners = dlg.Assigners;
+            }
+            RunGuarded(m_pres.SaveTournament);
+        }
+
+        private void timerAutosave_Tick(object sender, EventArgs e)
+        {
+            if (m_pres.Tournament != null)
+                SaveTournamentFile(m_pres.GetTournamentFileName());
         }
 
         private void mnuExit_Click(object sender, EventArgs e)

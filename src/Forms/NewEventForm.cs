@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System;
 using System.Resources;
 using System.Drawing;
-using ValneTix.Services;
+using ValneTix.Service;
 using ValneTix.Presenters;
 using ValneTix.Model.Core;
 using ValneTix.Common;
@@ -41,11 +41,6 @@ namespace ValneTix.UI.Forms
             {
                 tabControl.TabPages.Remove(tabPageQual);
             }
-
-            // Checking a radio button raises EventType_CheckedChanged, which removes the pages
-            // that do not apply to dual meets. This line runs after RefreshEventTypePage, so the
-            // dialog always opens on dual meet whatever EventParams holds.
-            rbDualMeet.Checked = true;
         }
 
         #region EventType page management
@@ -133,7 +128,8 @@ namespace ValneTix.UI.Forms
             }
             else if (m_pres.ShowQualPage && !tabControl.TabPages.Contains(tabPageQual))
             {
-                var idx = tabControl.TabPages.IndexOf(tabPageSeeding);
+                var idx = tabControl.TabPages.IndexOf(tabPageFormat);
+                if (idx == -1) idx = tabControl.TabPages.IndexOf(tabPageLevel);
                 tabControl.TabPages.Insert(idx+1, tabPageQual);
             }
 
@@ -157,6 +153,8 @@ namespace ValneTix.UI.Forms
             }
             else
             {
+                label2.Visible = durCheckIn.Visible = label5.Visible = label6.Visible = txtEventFee.Visible = true;
+                tabPageTimeFee.Text = new System.ComponentModel.ComponentResourceManager(typeof(NewEventForm)).GetString("tabPageTimeFee.Text");
                 // Pages are re-inserted relative to their neighbours rather than at fixed indices,
                 // because the level and qualification pages may already be missing. For example,
                 // when the level page is absent, seeding goes right after age.

@@ -76,7 +76,7 @@ namespace ValneTix.UI.Forms
             lines.AddRange(txtAssigners.Lines);
             lines.Add(string.Empty);
 
-            List<string> headerLines = Report.GetTournamentReportHeader(Properties.Strings.TournamentStaffForm_TournamentStaffTitle, "FE_FIE_0003", m_tourn);
+            ReportHeader headerLines = Report.GetTournamentReportHeader(Properties.Strings.TournamentStaffForm_TournamentStaffTitle, "FE_FIE_0003", m_tourn);
             StringListPrintDocument pd = new StringListPrintDocument(headerLines, lines.ToArray(), true);
             PrintUtil.PrintDocument(pd);
         }

@@ -1,17 +1,148 @@
+using System.IO;
+using ValneTix.Common;
+using ValneTix.Model.Core;
+using ValneTix.Model.Db;
+using ValneTix.Model.Repository;
+using ValneTix.UI;
+using ValneTix.UI.Properties;
+
 namespace ValneTix.Presenters
 {
     /// <summary>
     /// The main window's presenter: it owns the main window's unit of work and the open
-    /// tournament.
+    /// tournament, and keeps the tournament in the database and in its tournament file.
     /// </summary>
     public class MainWindowPresenter : UowPresenter
     {
+        /// <summary>
+        /// The tournament that was open when the program last closed.
+        /// </summary>
+        [FTPreference("UI", "LastTournamentID")]
+        private static long s_lastTournamentID = 0;
+
         private readonly IMainView m_view;
+        private Tournament m_tourn;
+        private string m_tournFileName;
 
         public MainWindowPresenter(IMainView view)
             : base(null)
         {
             m_view = view;
+        }
+
+        /// <summary>
+        /// The open tournament, or null.
+        /// </summary>
+        public Tournament Tournament
+        {
+            get { return m_tourn; }
+        }
+
+        /// <summary>
+        /// A tournament not yet stored, with the default name, today's date and the default
+        /// authority.
+        /// </summary>
+        public Tournament CreateTournament()
+        {
+            Tournament t = new Tournament();
+            t.Name = Strings.EditTournamentForm_DefaultTournName;
+            t.Authority = IoC.Resolve<IAuthorityRepository>().GetByAbbr(UnitOfWork, UIPreferences.DefaultAuthAbbr);
+            return t;
+        }
+
+        /// <summary>
+        /// Stores a new tournament and opens it.
+        /// </summary>
+        public void AddTournament(Tournament t)
+        {
+            IoC.Resolve<ITournamentRepository>().Add(UnitOfWork, t);
+            UnitOfWork.Save();
+            SetTournament(t, null);
+        }
+
+        /// <summary>
+        /// Opens a stored tournament.
+        /// </summary>
+        public void OpenTournament(long tournID)
+        {
+            SetTournament(IoC.Resolve<ITournamentRepository>().GetByID(UnitOfWork, tournID), null);
+        }
+
+        /// <summary>
+        /// Opens the tournament that was open last time, if the preference asks for it and it is
+        /// still stored.
+        /// </summary>
+        public void OpenLastTournament()
+        {
+            if (UIPreferences.LoadLastTournamentAtStart && s_lastTournamentID != 0)
+                SetTournament(IoC.Resolve<ITournamentRepository>().GetByID(UnitOfWork, s_lastTournamentID), null);
+        }
+
+        public void CloseTournament()
+        {
+            SetTournament(null, null);
+        }
+
+        /// <summary>
+        /// Writes the whole open tournament to a tournament file, which later saves reuse.
+        /// </summary>
+        public void SaveTournamentFile(string fileName)
+        {
+            TournamentFile.Save(UnitOfWork, m_tourn, fileName);
+            m_tournFileName = fileName;
+        }
+
+        /// <summary>
+        /// Loads a tournament file into the database and opens the tournament.
+        /// </summary>
+        public void LoadTournamentFile(string fileName)
+        {
+            SetTournament(TournamentFile.Load(UnitOfWork, fileName), fileName);
+        }
+
+        /// <summary>
+        /// The file the open tournament is saved to: the last one used, or the default name in
+        /// the tournaments folder.
+        /// </summary>
+        public string GetTournamentFileName()
+        {
+            if (m_tournFileName != null)
+                return m_tournFileName;
+            return Path.Combine(PathManager.TournamentsPath, SaveUtil.GetDefaultTournamentFilename(m_tourn));
+        }
+
+        /// <summary>
+        /// Saves the open tournament to its file, for autosave and after a finished round.
+        /// </summary>
+        public void AutoSave()
+        {
+            if (m_tourn != null)
+                SaveTournamentFile(GetTournamentFileName());
+        }
+
+        /// <summary>
+        /// Keeps the notes, or the staff, edited on the open tournament.
+        /// </summary>
+        public void SaveTournament()
+        {
+            UnitOfWork.Save();
+        }
+
+        /// <summary>
+        /// Deletes every tournament and person and restores the shipped data; the tournament
+        /// must be closed first.
+        /// </summary>
+        public void ResetDatabase()
+        {
+            Database.Current.Reset();
+            RenewUnitOfWork();
+        }
+
+        private void SetTournament(Tournament t, string fileName)
+        {
+            m_tourn = t;
+            m_tournFileName = fileName;
+            s_lastTournamentID = t == null ? 0 : t.ID;
         }
     }
 }

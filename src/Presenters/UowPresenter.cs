@@ -26,6 +26,18 @@ namespace ValneTix.Presenters
             get { return m_uow; }
         }
 
+        /// <summary>
+        /// Drops everything the unit of work has loaded by starting a new one, as after a reset
+        /// of the database; a caller's unit of work is kept.
+        /// </summary>
+        protected void RenewUnitOfWork()
+        {
+            if (!m_ownsUow)
+                return;
+            m_uow.Dispose();
+            m_uow = ValneTix.Model.Repository.UnitOfWork.Create();
+        }
+
         public void Dispose()
         {
             if (m_ownsUow && m_uow != null)

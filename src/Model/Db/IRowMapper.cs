@@ -23,8 +23,9 @@ namespace ValneTix.Model.Db
         IDictionary<string, object> ToRow(object item);
 
         /// <summary>
-        /// Sets the item's properties from the row; resolve(type, id) gives the object a reference
-        /// column refers to. Columns missing from the row are left as they are.
+        /// Sets the item's properties from the row, plain columns first, then references;
+        /// resolve(type, id) gives the object a reference column refers to. Columns missing from
+        /// the row are left as they are.
         /// </summary>
         void Fill(object item, IDictionary<string, object> row, Func<Type, long, object> resolve);
     }
