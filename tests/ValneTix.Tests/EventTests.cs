@@ -9,6 +9,10 @@ using ValneTix.UI;
 using ValneTix.UI.Forms;
 using Xunit;
 
+// The database (Database.Current), the preferences file and the WinForms UI threads are
+// process-wide, so the test classes must not run at the same time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace ValneTix.Tests
 {
     /// <summary>

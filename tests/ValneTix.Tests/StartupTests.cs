@@ -33,15 +33,17 @@ namespace ValneTix.Tests
             AppInitializer.OpenDatabase(dbFile, out newFile);
             Assert.False(newFile);
 
+            bool sawNewTournament = false;
             TestEnv.OnUiThread(() =>
             {
+                using (TestEnv.CloseWhenShown<EditTournamentForm>(DialogResult.Cancel, () => sawNewTournament = true))
                 using (MainWindow window = new MainWindow("", true))
                 {
-                    window.Shown += (s, e) => window.Close();
+                    window.Shown += (s, e) => window.BeginInvoke((MethodInvoker)window.Close);
                     Application.Run(window);
-                    Assert.True(window.IsDisposed || !window.Visible);
                 }
             });
+            Assert.True(sawNewTournament);
         }
 
         [Fact]

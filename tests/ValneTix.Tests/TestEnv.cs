@@ -61,7 +61,7 @@ namespace ValneTix.Tests
         /// <summary>
         /// Closes the first open form of type T with the given result as soon as it shows.
         /// </summary>
-        public static System.Windows.Forms.Timer CloseWhenShown<T>(DialogResult result) where T : Form
+        public static System.Windows.Forms.Timer CloseWhenShown<T>(DialogResult result, Action seen = null) where T : Form
         {
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
             timer.Interval = 100;
@@ -71,6 +71,8 @@ namespace ValneTix.Tests
                 {
                     if (form is T && form.Visible)
                     {
+                        if (seen != null)
+                            seen();
                         form.DialogResult = result;
                         form.Close();
                         return;
