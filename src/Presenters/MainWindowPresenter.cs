@@ -20,6 +20,8 @@ namespace ValneTix.Presenters
         [FTPreference("UI", "LastTournamentID")]
         private static long s_lastTournamentID = 0;
 
+        private const string kTournFileExt = ".vtx";
+
         private readonly IMainView m_view;
         private Tournament m_tourn;
         private string m_tournFileName;
@@ -108,7 +110,7 @@ namespace ValneTix.Presenters
         {
             if (m_tournFileName != null)
                 return m_tournFileName;
-            return Path.Combine(PathManager.TournamentsPath, SaveUtil.GetDefaultTournamentFilename(m_tourn));
+            return Path.Combine(PathManager.TournamentsPath, SaveUtil.GetDefaultTournamentFilename(m_tourn) + kTournFileExt);
         }
 
         /// <summary>

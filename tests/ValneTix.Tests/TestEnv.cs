@@ -6,6 +6,8 @@ using ValneTix.Common;
 using ValneTix.Model.Db;
 using ValneTix.Presenters;
 
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace ValneTix.Tests
 {
     /// <summary>

@@ -37,10 +37,5 @@ namespace ValneTix.Model.Core
                 planned.Add(m_roundFormats[i].Apply(i + 1, num, out num));
             return planned;
         }
-
-        public override string ToString()
-        {
-            return Name;
-        }
     }
 }

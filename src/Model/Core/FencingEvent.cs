@@ -134,12 +134,6 @@ namespace ValneTix.Model.Core
             m_rounds.Add(r);
         }
 
-        public void AddCompetitor(Competitor c)
-        {
-            c.ParentEvent = this;
-            m_competitors.Add(c);
-        }
-
         public abstract object AcceptVisitor(IEventVisitor visitor, params object[] args);
     }
 }
