@@ -9,10 +9,6 @@ using ValneTix.UI;
 using ValneTix.UI.Forms;
 using Xunit;
 
-// The database (Database.Current), the preferences file and the WinForms UI threads are
-// process-wide, so the test classes must not run at the same time.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace ValneTix.Tests
 {
     /// <summary>
@@ -228,6 +224,39 @@ namespace ValneTix.Tests
             FencingEvent ev = new IndividualEvent { Authority = new Authority { Abbreviation = "USFA" }, GenderMix = GenderMix.Mens, Wheelchair = cat };
             ev.AgeLimit = new AgeLimit { Abbreviation = "SR", ShortName = "Senior" };
             Assert.Equal(expected, EventNameBuilder.Build(ev));
+        }
+
+        [Theory]
+        [InlineData("USFA", SeedStrategyType.Rating, 0, "Seed by rating and year")]
+        [InlineData("CFF", SeedStrategyType.Rating, 0, "Seed by rating")]
+        [InlineData("USFA", SeedStrategyType.PointList, 0, "Seed by National Points rank")]
+        [InlineData("USFA", SeedStrategyType.PointListRating, 0, "Seed by National Points rank, then by rating and year")]
+        [InlineData("CFF", SeedStrategyType.PointListRating, 0, "Seed by National Points rank, then by rating")]
+        [InlineData("USFA", SeedStrategyType.PointListWithinRating, 9999, "Seed by rating and year, then by National Points rank within each rating (all ratings protected)")]
+        [InlineData("CFF", SeedStrategyType.PointListWithinRating, 9999, "Seed by rating, then by National Points rank within each rating (all ratings protected)")]
+        [InlineData("USFA", SeedStrategyType.PointListWithinRating, 4, "Seed by rating and year, then by National Points rank within each rating (top 4 protected)")]
+        [InlineData("CFF", SeedStrategyType.PointListWithinRating, 4, "Seed by rating, then by National Points rank within each rating (top 4 protected)")]
+        [InlineData("USFA", SeedStrategyType.PointListWithinRating, 0, "Seed by rating and year, then by National Points rank within each rating")]
+        [InlineData("FIE", SeedStrategyType.PointListWithinRating, 0, "Seed by rating, then by National Points rank within each rating")]
+        [InlineData("USFA", SeedStrategyType.TwoPointLists, 0, "Seed by National Points rank, then by Regional Points rank")]
+        [InlineData("USFA", SeedStrategyType.TwoPointListsRating, 0, "Seed by National Points rank, then by Regional Points rank, then by rating and year")]
+        [InlineData("CFF", SeedStrategyType.TwoPointListsRating, 0, "Seed by National Points rank, then by Regional Points rank, then by rating")]
+        [InlineData("USFA", SeedStrategyType.Team, 0, "Seed by team points")]
+        [InlineData("USFA", SeedStrategyType.TeamUSFAFormula, 0, "Seed by the USFA team formula using National Points")]
+        [InlineData("USFA", SeedStrategyType.TeamRank, 0, "Seed by team rank")]
+        [InlineData("USFA", SeedStrategyType.CompetitorResultsFromEvent, 0, "Seed by the results of Y14 Women's Foil")]
+        [InlineData("USFA", SeedStrategyType.ManualTeamPoints, 0, "")]
+        public void SeedStrategyDescriptionForEachKind(string authAbbr, SeedStrategyType type, int protect, string expected)
+        {
+            Tournament t = new Tournament { Authority = new Authority { Abbreviation = authAbbr } };
+            t.AddPointList(new PointList { Name = "National Points", Abbreviation = "NAT" });
+            t.AddPointList(new PointList { Name = "Regional Points", Abbreviation = "REG" });
+            FencingEvent from = new IndividualEvent { Authority = t.Authority, GenderMix = GenderMix.Womens };
+            from.AgeLimit = new AgeLimit { Abbreviation = "Y14", ShortName = "Y14" };
+            SeedingRule rule = new SeedingRule { StrategyType = type, AuthListAbbr1 = "NAT", AuthListAbbr2 = "REG", NumProt = protect, SeedFromEvent = from };
+
+            Assert.Equal(expected, SeedStrategyDescription.Build(t, rule));
+            Assert.Equal(expected, SeedStrategyDescription.Build(SeedStrategy.FromRule(t, rule), t.Authority));
         }
 
         public static IEnumerable<object[]> Formats()

@@ -13,6 +13,14 @@ namespace ValneTix.Model.Core
         public Division Division { get; set; }
         public Country Country { get; set; }
 
+        /// <summary>
+        /// The abbreviation, or the name when there is none: what narrow columns show.
+        /// </summary>
+        public string ShortName
+        {
+            get { return string.IsNullOrEmpty(Abbreviation) ? Name : Abbreviation; }
+        }
+
         public override string ToString()
         {
             return Name;

@@ -28,5 +28,14 @@ namespace ValneTix.Model.Core
         {
             return !ExpirationDate.HasValue || ExpirationDate.Value.Date >= day.Date;
         }
+
+        /// <summary>
+        /// The authority's abbreviation and the number, as the competitor list shows them:
+        /// "USFA 100123456".
+        /// </summary>
+        public override string ToString()
+        {
+            return Authority == null ? MemberNum : Authority.Abbreviation + " " + MemberNum;
+        }
     }
 }

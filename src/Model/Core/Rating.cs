@@ -6,6 +6,13 @@ namespace ValneTix.Model.Core
     /// </summary>
     public abstract class Rating
     {
+        /// <summary>
+        /// The authority that gave the rating.
+        /// </summary>
+        public Authority Authority { get; set; }
+
+        public Weapon Weapon { get; set; }
+
         public abstract override string ToString();
     }
 }

@@ -3,7 +3,8 @@ using ValneTix.Model.Core;
 namespace ValneTix.Model.Db
 {
     /// <summary>
-    /// Maps Person to the Person table, and its memberships to the Membership table.
+    /// Maps Person to the Person table, its memberships to the Membership table and its ratings to
+    /// the PersonWeaponRating and PersonRefRating tables.
     /// </summary>
     internal class PersonMapper : EntityMapper<Person>
     {
@@ -28,6 +29,21 @@ namespace ValneTix.Model.Db
                 .Column("MemberNum", m => m.MemberNum, (m, v) => m.MemberNum = v)
                 .Column("ExpirationDate", m => m.ExpirationDate, (m, v) => m.ExpirationDate = v);
             ValueList("Membership", "PersonID", p => p.Memberships, memberships);
+
+            RowMapper<WeaponRating> weaponRatings = new RowMapper<WeaponRating>()
+                .Reference<Authority>("AuthorityID", r => r.Authority, (r, v) => r.Authority = v)
+                .Column("Weapon", r => r.Weapon, (r, v) => r.Weapon = v)
+                .Column("Letter", r => r.Letter, (r, v) => r.Letter = v)
+                .Column("RatingYear", r => r.Year, (r, v) => r.Year = v)
+                .Column("Rank", r => r.Rank, (r, v) => r.Rank = v);
+            ValueList("PersonWeaponRating", "PersonID", p => p.WeaponRatings, weaponRatings);
+
+            RowMapper<RefRating> refRatings = new RowMapper<RefRating>()
+                .Reference<Authority>("AuthorityID", r => r.Authority, (r, v) => r.Authority = v)
+                .Column("Weapon", r => r.Weapon, (r, v) => r.Weapon = v)
+                .Column("Rank", r => r.Rank, (r, v) => r.Rank = v)
+                .Column("RankText", r => r.Text, (r, v) => r.Text = v);
+            ValueList("PersonRefRating", "PersonID", p => p.RefRatings, refRatings);
         }
 
         public override string DefaultOrder

@@ -176,6 +176,34 @@ CREATE TABLE EventRound (
 CREATE INDEX IX_EventRound_Event ON EventRound (FencingEventID);
 -- ---- end of the event model ----
 
+-- ---- People (issue 5): a person's weapon and referee ratings, value lists of Person ----
+-- Weapon holds the value of the model's Weapon enum. A weapon rating is a letter with its year
+-- (Letter 'A'..'E', Rank 5..1) or, for numeric ratings, an empty Letter and the number in Rank;
+-- a referee rating is its text and its place (Rank, 1 = lowest) in the authority's list.
+CREATE TABLE PersonWeaponRating (
+    PersonID BIGINT NOT NULL REFERENCES Person (ID) ON DELETE CASCADE,
+    ItemIndex INTEGER NOT NULL,
+    AuthorityID BIGINT NOT NULL REFERENCES Authority (ID),
+    Weapon INTEGER NOT NULL,
+    Letter VARCHAR(2) NOT NULL,
+    RatingYear INTEGER NOT NULL,
+    Rank INTEGER NOT NULL
+);
+
+CREATE INDEX IX_PersonWeaponRating_Person ON PersonWeaponRating (PersonID);
+
+CREATE TABLE PersonRefRating (
+    PersonID BIGINT NOT NULL REFERENCES Person (ID) ON DELETE CASCADE,
+    ItemIndex INTEGER NOT NULL,
+    AuthorityID BIGINT NOT NULL REFERENCES Authority (ID),
+    Weapon INTEGER NOT NULL,
+    Rank INTEGER NOT NULL,
+    RankText VARCHAR(50) NOT NULL
+);
+
+CREATE INDEX IX_PersonRefRating_Person ON PersonRefRating (PersonID);
+-- ---- end of people ----
+
 -- [ShippedData]
 -- Countries by their IOC three-letter codes.
 INSERT INTO Country (ID, RowVersion, Abbreviation, Name) VALUES

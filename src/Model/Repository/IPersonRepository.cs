@@ -20,5 +20,11 @@ namespace ValneTix.Model.Repository
         /// The people holding the membership number of the authority.
         /// </summary>
         IList<Person> GetByMemberNum(IUnitOfWork uow, Authority auth, string memberNum);
+
+        /// <summary>
+        /// The people who may be the one named (PersonRules.IsSimilar), other than the person with
+        /// the id excludeID (0 for none), by last and first name.
+        /// </summary>
+        IList<Person> GetSimilarPeople(IUnitOfWork uow, string firstName, string lastName, string nickName, long excludeID);
     }
 }

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using System.Text;
 using ValneTix.Model.Core;
 
@@ -23,6 +24,21 @@ namespace ValneTix.Model.Repository
                 return new List<Person>();
             return Uow(uow).Query<Person>("ID IN (SELECT PersonID FROM Membership WHERE AuthorityID = @auth AND MemberNum = @num)",
                                           new { auth = auth.ID, num = memberNum.Trim() }, false, null);
+        }
+
+        public IList<Person> GetSimilarPeople(IUnitOfWork uow, string firstName, string lastName, string nickName, long excludeID)
+        {
+            string last = (lastName ?? "").Trim();
+            string letters = PersonRules.Letters(last);
+            if (letters.Length == 0)
+                return new List<Person>();
+            // Candidates share the first character of the last name, as typed or as its plain
+            // letter; PersonRules decides among them.
+            string typed = LikePrefix(last.Substring(0, 1));
+            string plain = LikePrefix(letters.Substring(0, 1));
+            IList<Person> candidates = Uow(uow).Query<Person>("LOWER(LastName) LIKE @typed ESCAPE '\\' OR LOWER(LastName) LIKE @plain ESCAPE '\\'",
+                                                              new { typed, plain }, false, null);
+            return candidates.Where(p => p.ID != excludeID && PersonRules.IsSimilar(p, firstName, lastName, nickName)).ToList();
         }
 
         /// <summary>
