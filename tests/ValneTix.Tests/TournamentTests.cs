@@ -130,6 +130,28 @@ namespace ValneTix.Tests
         }
 
         [Fact]
+        public void FinishedRoundSavesTheTournamentFile()
+        {
+            MainWindowPresenter main = NewTournament("Autosave Games");
+            UIPreferences.DefaultTournPath = Path.GetDirectoryName(Database.Current.FileName);
+            UIPreferences.SaveAfterRound = true;
+            string file = null;
+            TestEnv.OnUiThread(() =>
+            {
+                using (ValneTix.UI.Forms.MainWindow window = new ValneTix.UI.Forms.MainWindow("", false))
+                {
+                    window.Presenter.OpenTournament(main.Tournament.ID);
+                    window.SaveAfterRoundFinished();
+                    file = window.Presenter.GetTournamentFileName();
+                }
+            });
+            UIPreferences.DefaultTournPath = "";
+
+            Assert.Equal(Path.Combine(Path.GetDirectoryName(Database.Current.FileName), "2026March07_AutosaveGames.vtx"), file);
+            Assert.True(File.Exists(file));
+        }
+
+        [Fact]
         public void ConflictingAndLostConnectionsGiveTheirErrorCodes()
         {
             MainWindowPresenter first = NewTournament("Conflict");
