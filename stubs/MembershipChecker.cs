@@ -119,7 +119,7 @@ namespace ValneTix.Model.Core
         /// </summary>
         public string GetQualForEventCode(FencingEvent ev)
         {
-            m_eventCode = ev == null ? "" : EventNameBuilder.BuildEventCode(ev, false);
+            m_eventCode = ev == null || ev.Authority == null ? "" : EventNameBuilder.BuildEventCode(ev, false);
             return m_eventCode;
         }
 

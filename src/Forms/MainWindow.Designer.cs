@@ -18,6 +18,9 @@ namespace ValneTix.UI.Forms
         private System.Windows.Forms.ToolStripMenuItem mnuTournament;
         private System.Windows.Forms.ToolStripMenuItem mnuNotes;
         private System.Windows.Forms.ToolStripMenuItem mnuStaff;
+        private System.Windows.Forms.ToolStripMenuItem mnuEvents;
+        private System.Windows.Forms.ToolStripMenuItem mnuNewEvent;
+        private System.Windows.Forms.ToolStripMenuItem mnuEventNotes;
         private System.Windows.Forms.ToolStripMenuItem mnuTools;
         private System.Windows.Forms.ToolStripMenuItem mnuPreferences;
         private System.Windows.Forms.StatusStrip statusStrip;
@@ -47,6 +50,9 @@ namespace ValneTix.UI.Forms
             this.mnuTournament = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuNotes = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuStaff = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuEvents = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuNewEvent = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuEventNotes = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuTools = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuPreferences = new System.Windows.Forms.ToolStripMenuItem();
             this.statusStrip = new System.Windows.Forms.StatusStrip();
@@ -61,7 +67,7 @@ namespace ValneTix.UI.Forms
             this.statusStrip.SuspendLayout();
             this.pnlTournament.SuspendLayout();
             this.SuspendLayout();
-            this.menuStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.mnuFile, this.mnuTournament, this.mnuTools });
+            this.menuStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.mnuFile, this.mnuTournament, this.mnuEvents, this.mnuTools });
             this.menuStrip.Name = "menuStrip";
             this.mnuNewTourn.Name = "mnuNewTourn";
             this.mnuNewTourn.Text = "&New Tournament...";
@@ -99,6 +105,15 @@ namespace ValneTix.UI.Forms
             this.mnuPreferences.Name = "mnuPreferences";
             this.mnuPreferences.Text = "&Preferences...";
             this.mnuPreferences.Click += new System.EventHandler(this.mnuPreferences_Click);
+            this.mnuNewEvent.Name = "mnuNewEvent";
+            this.mnuNewEvent.Text = "&New Event...";
+            this.mnuNewEvent.Click += new System.EventHandler(this.mnuNewEvent_Click);
+            this.mnuEventNotes.Name = "mnuEventNotes";
+            this.mnuEventNotes.Text = "Event &Notes...";
+            this.mnuEventNotes.Click += new System.EventHandler(this.mnuEventNotes_Click);
+            this.mnuEvents.Name = "mnuEvents";
+            this.mnuEvents.Text = "&Events";
+            this.mnuEvents.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { this.mnuNewEvent, this.mnuEventNotes });
             this.mnuTools.Name = "mnuTools";
             this.mnuTools.Text = "T&ools";
             this.mnuTools.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { this.mnuPreferences });
@@ -118,6 +133,7 @@ namespace ValneTix.UI.Forms
             this.lbEvents.Location = new System.Drawing.Point(12, 102);
             this.lbEvents.Name = "lbEvents";
             this.lbEvents.Size = new System.Drawing.Size(360, 520);
+            this.lbEvents.SelectedIndexChanged += new System.EventHandler(this.lbEvents_SelectedIndexChanged);
             this.pnlTournament.Controls.Add(this.lblTournName);
             this.pnlTournament.Controls.Add(this.lblTournInfo);
             this.pnlTournament.Controls.Add(this.lblEvents);

@@ -61,6 +61,7 @@ namespace ValneTix.UI.Forms
             mnuCloseTourn.Enabled = open;
             mnuSaveTournFile.Enabled = open;
             mnuTournament.Enabled = open;
+            mnuEvents.Enabled = open && !AppInitializer.CheckInMode;
             mnuResetDatabase.Enabled = !AppInitializer.CheckInMode;
             timerAutosave.Enabled = open && UIPreferences.AutosaveMinutes > 0;
             if (timerAutosave.Enabled)
@@ -74,6 +75,7 @@ namespace ValneTix.UI.Forms
             lbEvents.Items.Clear();
             foreach (FencingEvent ev in t.Events)
                 lbEvents.Items.Add(EventNameBuilder.Build(ev));
+            mnuEventNotes.Enabled = lbEvents.SelectedIndex >= 0;
         }
 
         private void MainWindow_Shown(object sender, EventArgs e)
@@ -261,6 +263,34 @@ namespace ValneTix.UI.Forms
                 t.RefereeAssigners = dlg.Assigners;
             }
             RunGuarded(m_pres.SaveTournament);
+        }
+
+        private void mnuNewEvent_Click(object sender, EventArgs e)
+        {
+            using (NewEventForm dlg = new NewEventForm(m_pres.Tournament.ID))
+            {
+                if (dlg.ShowDialog(this) != DialogResult.OK)
+                    return;
+            }
+            RunGuarded(m_pres.RefreshTournament);
+            UpdateView();
+            lbEvents.SelectedIndex = lbEvents.Items.Count - 1;
+        }
+
+        private void mnuEventNotes_Click(object sender, EventArgs e)
+        {
+            FencingEvent ev = m_pres.Tournament.Events[lbEvents.SelectedIndex];
+            using (EventNotesForm dlg = new EventNotesForm(ev))
+            {
+                if (dlg.ShowDialog(this) != DialogResult.OK)
+                    return;
+            }
+            RunGuarded(m_pres.SaveTournament);
+        }
+
+        private void lbEvents_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            mnuEventNotes.Enabled = lbEvents.SelectedIndex >= 0;
         }
 
         private void timerAutosave_Tick(object sender, EventArgs e)

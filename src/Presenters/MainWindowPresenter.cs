@@ -123,6 +123,14 @@ namespace ValneTix.Presenters
         }
 
         /// <summary>
+        /// Reads the open tournament again, with the events that other forms added to it.
+        /// </summary>
+        public void RefreshTournament()
+        {
+            IoC.Resolve<ITournamentRepository>().Refresh(UnitOfWork, m_tourn);
+        }
+
+        /// <summary>
         /// Keeps the notes, or the staff, edited on the open tournament.
         /// </summary>
         public void SaveTournament()

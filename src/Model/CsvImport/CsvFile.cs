@@ -12,9 +12,8 @@ namespace ValneTix.Model.CsvImport
     /// The caller names the fields it wants by their place (colToFieldNameMap: 0 = "SCHOOL"...)
     /// and gets exactly those for each row: a field the row lacks is empty, a field past the last
     /// one wanted is ignored. When the first row names one of the fields (any case) it is a
-    /// header: it is not passed on, and each field it names is taken from its column there; a
-    /// field it doesn't name stays at its own place when the header has a column there (named
-    /// otherwise), and is empty when it hasn't. Dispose closes the file.
+    /// header: it is not passed on, each field it names is taken from its column there, and a
+    /// field it doesn't name is empty. Dispose closes the file.
     /// </summary>
     public class CsvFile : IDisposable
     {
@@ -84,9 +83,8 @@ namespace ValneTix.Model.CsvImport
                 int col = row.FindIndex(h => string.Equals(h, field.Value, StringComparison.OrdinalIgnoreCase));
                 if (col >= 0)
                     isHeader = true;
-                // A field the header doesn't name is at its own place if the header has a
-                // column there, else in none.
-                cols[field.Key] = col >= 0 ? col : (field.Key < row.Count ? field.Key : int.MaxValue);
+                // A field the header doesn't name is in no column.
+                cols[field.Key] = col >= 0 ? col : int.MaxValue;
             }
             if (isHeader)
                 cols.CopyTo(sourceCol, 0);
