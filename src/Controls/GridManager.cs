@@ -8,6 +8,7 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using ValneTix.Model.Core;
+using ValneTix.Presenters;
 using ValneTix.UI.Printing;
 using ValneTix.UI.Properties;
 using ValneTix.UI.Reports;
@@ -67,6 +68,7 @@ namespace ValneTix.UI.Controls
         private readonly HashSet<int> m_unsortableCols = new HashSet<int>();
         private readonly HashSet<int> m_multiSelectButtonCols = new HashSet<int>();
         private readonly HashSet<int> m_lockedCols = new HashSet<int>();
+        private readonly Dictionary<int, string[]> m_suggestions = new Dictionary<int, string[]>();
 
         private DataGridViewColumn m_sortColumn;
         private SortOrder m_sortOrder = SortOrder.Ascending;
@@ -103,6 +105,7 @@ namespace ValneTix.UI.Controls
             m_unsortableCols.Clear();
             m_multiSelectButtonCols.Clear();
             m_lockedCols.Clear();
+            m_suggestions.Clear();
             m_sortColumn = null;
             m_sortOrder = SortOrder.Ascending;
             m_bSortable = true;
@@ -143,6 +146,7 @@ namespace ValneTix.UI.Controls
             grid.CurrentCellDirtyStateChanged += Grid_CurrentCellDirtyStateChanged;
             grid.DataError += Grid_DataError;
             grid.RowPostPaint += Grid_RowPostPaint;
+            grid.EditingControlShowing += Grid_EditingControlShowing;
         }
 
         /// <summary>
@@ -159,6 +163,7 @@ namespace ValneTix.UI.Controls
             m_grid.CurrentCellDirtyStateChanged -= Grid_CurrentCellDirtyStateChanged;
             m_grid.DataError -= Grid_DataError;
             m_grid.RowPostPaint -= Grid_RowPostPaint;
+            m_grid.EditingControlShowing -= Grid_EditingControlShowing;
             if (m_headerMenu != null)
             {
                 m_headerMenu.Dispose();
@@ -347,6 +352,33 @@ namespace ValneTix.UI.Controls
         /// The column of a competitor's CheckInState (see CheckInColumn); new rows are not checked
         /// in.
         /// </summary>
+        /// <summary>
+        /// A column of weapon ratings as text: typed text is read by the rating factory through
+        /// the editor (the presenter) and shown as the factory writes it; text it can't read is
+        /// refused with its error (WeaponRatingCell). The rating letters are offered while typing.
+        /// weapon is the ratings' weapon, Unknown for the weapon of the event shown.
+        /// </summary>
+        public DataGridViewColumn AddWeaponRatingColumn(GridColumnID id, Weapon weapon, IWeaponRatingFactory factory,
+            IWeaponRatingEditor editor, string header, string desc)
+        {
+            DataGridViewColumn col = AddColumn(id, new WeaponRatingColumn(weapon, factory, editor), header, desc);
+            col.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
+            if (factory != null && !factory.IsNumeric)
+                m_suggestions[(int)id] = factory.RatingLetters.ToArray();
+            return col;
+        }
+
+        /// <summary>
+        /// A column of memberships as text, "authority number" (e.g. "USFA 100123456"); the
+        /// authorities' abbreviations are offered while typing.
+        /// </summary>
+        public DataGridViewColumn AddMembershipColumn(GridColumnID id, IEnumerable<string> authAbbrs, string header, string desc)
+        {
+            DataGridViewColumn col = AddColumn(id, new DataGridViewTextBoxColumn(), header, desc);
+            m_suggestions[(int)id] = (authAbbrs ?? Enumerable.Empty<string>()).Select(a => a + " ").ToArray();
+            return col;
+        }
+
         public DataGridViewColumn AddCheckInColumn(GridColumnID id, string header, string desc)
         {
             return AddColumn(id, new CheckInColumn(), header, desc);
@@ -1276,8 +1308,36 @@ namespace ValneTix.UI.Controls
             }
         }
 
+        private void Grid_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
+        {
+            // The grid reuses one text box for every text column, so its suggestions are set or
+            // cleared for each cell edited.
+            TextBox box = e.Control as TextBox;
+            DataGridViewCell cell = m_grid.CurrentCell;
+            if (box == null || cell == null)
+                return;
+            object id = cell.OwningColumn.Tag;
+            string[] suggestions;
+            if (id is GridColumnID && m_suggestions.TryGetValue((int)(GridColumnID)id, out suggestions) && suggestions.Length > 0)
+            {
+                AutoCompleteStringCollection source = new AutoCompleteStringCollection();
+                source.AddRange(suggestions);
+                box.AutoCompleteCustomSource = source;
+                box.AutoCompleteSource = AutoCompleteSource.CustomSource;
+                box.AutoCompleteMode = AutoCompleteMode.Suggest;
+            }
+            else
+            {
+                box.AutoCompleteMode = AutoCompleteMode.None;
+            }
+        }
+
         private void Grid_DataError(object sender, DataGridViewDataErrorEventArgs e)
         {
+            // A value a cell refused with a validation error (a weapon rating the authority can't
+            // read) is explained to the user.
+            if (e.Exception is FormatException && e.Exception.InnerException is ValneTix.Common.FTValidationException)
+                MessageBox.Show(e.Exception.Message, Strings.General_Warning, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             // A value the column can't show (a club missing from the drop-down, text in a number
             // column) shows blank instead of throwing; a bad edit stays in the cell for the user.
             e.ThrowException = false;

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using ValneTix.Common;
 using ValneTix.Model.Core;
-using ValneTix.Model.AbstractDataTypes;
 using ValneTix.Presenters;
 using ValneTix.UI.Controls;
 using ValneTix.UI.Properties;

@@ -5,7 +5,6 @@ using System.Linq;
 using ValneTix.Presenters;
 using System.Text;
 using System.Drawing;
-using ValneTix.Flags;
 
 namespace ValneTix.UI.Forms
 {

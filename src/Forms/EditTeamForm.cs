@@ -5,11 +5,9 @@ using System.Windows.Forms;
 
 using ValneTix.Common;
 using ValneTix.Model.Core;
-using ValneTix.Model.Core.Common;
 using ValneTix.Model.Repository;
 using ValneTix.UI.Controls;
 using ValneTix.UI.Printing;
-using ValneTix.Common.Operations;
 using ValneTix.Presenters;
 using ValneTix.UI.Properties;
 

@@ -267,14 +267,16 @@ namespace ValneTix.UI.Forms
 
         private void mnuNewEvent_Click(object sender, EventArgs e)
         {
-            using (NewEventForm dlg = new NewEventForm(m_pres.Tournament.ID))
+            RunGuarded(delegate
             {
-                if (dlg.ShowDialog(this) != DialogResult.OK)
-                    return;
-            }
-            RunGuarded(m_pres.RefreshTournament);
+                using (NewEventForm dlg = new NewEventForm(m_pres.Tournament.ID))
+                {
+                    if (dlg.ShowDialog(this) != DialogResult.OK)
+                        return;
+                }
+                m_pres.RefreshTournament();
+            });
             UpdateView();
-            lbEvents.SelectedIndex = lbEvents.Items.Count - 1;
         }
 
         private void mnuEventNotes_Click(object sender, EventArgs e)

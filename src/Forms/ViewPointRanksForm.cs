@@ -65,7 +65,7 @@ namespace ValneTix.UI.Forms
             m_gridMgr.SetColumnReadOnly(GridColumnID.Country, true);
 
             // Select the first list
-            cbLists.SelectedIndex = 0;
+            cbLists.SelectedIndex = cbLists.Items.Count > 0 ? 0 : -1;
             SelectPointList();
 
             // In check-in mode, lists can still be viewed, edited, added to, exported and printed,

@@ -9,6 +9,25 @@ namespace ValneTix.Model.Core
         public FencingEvent ParentEvent { get; set; }
         public CheckInState CheckInState { get; set; }
 
+        // --- Registration (issue 5, J9/J10) ---
+
+        /// <summary>
+        /// What the competitor has paid of the event's entry fee.
+        /// </summary>
+        public float EventFeePaid { get; set; }
+
+        /// <summary>
+        /// True when the competitor has qualified for the event beforehand (a qualifier event).
+        /// </summary>
+        public bool PreQualified { get; set; }
+
+        public bool IsTeam
+        {
+            get { return this is Team; }
+        }
+
+        // --- end of registration ---
+
         public abstract object AcceptVisitor(ICompetitorVisitor visitor, params object[] args);
     }
 }

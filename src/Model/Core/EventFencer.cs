@@ -17,5 +17,42 @@ namespace ValneTix.Model.Core
         /// The fencer's rank on the event's primary point list, 0 or less for none.
         /// </summary>
         public float PrimaryRankInEvent { get; set; }
+
+        // --- Registration (issue 5, J10) ---
+
+        /// <summary>
+        /// The team the fencer is a member of.
+        /// </summary>
+        public Team ParentTeam { get; set; }
+
+        /// <summary>
+        /// True when the member fences for the team (not only on its roster).
+        /// </summary>
+        public bool IsStarter { get; set; }
+
+        /// <summary>
+        /// Takes the fencer's rating in the event's weapon and value on its primary point list as
+        /// they are now.
+        /// </summary>
+        public void Snapshot()
+        {
+            EventSnapshot now = EventSnapshot.Take(ParentTeam == null ? null : ParentTeam.ParentEvent, Fencer);
+            RatingInEvent = now.Rating;
+            PrimaryRankInEvent = now.PrimaryRank;
+        }
+
+        /// <summary>
+        /// True when the fencer's rating or point list value is no longer the one the event took.
+        /// </summary>
+        public bool IsSnapshotStale
+        {
+            get
+            {
+                EventSnapshot now = EventSnapshot.Take(ParentTeam == null ? null : ParentTeam.ParentEvent, Fencer);
+                return !now.SameRating(RatingInEvent as WeaponRating) || now.PrimaryRank != PrimaryRankInEvent;
+            }
+        }
+
+        // --- end of registration ---
     }
 }

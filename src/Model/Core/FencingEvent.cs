@@ -135,5 +135,58 @@ namespace ValneTix.Model.Core
         }
 
         public abstract object AcceptVisitor(IEventVisitor visitor, params object[] args);
+
+        // --- Registration (issue 5, J9/J10) ---
+
+        private readonly List<TimeMark> m_timeMarks = new List<TimeMark>();
+
+        /// <summary>
+        /// The competitors as the unit of work saves them (owned by the event).
+        /// </summary>
+        internal List<Competitor> CompetitorList
+        {
+            get { return m_competitors; }
+        }
+
+        /// <summary>
+        /// True once check-in has been closed (it can be reopened until the event starts).
+        /// </summary>
+        public bool IsRegistrationClosed { get; set; }
+
+        /// <summary>
+        /// What happened to the event and when (check-in closed, round started...), in order.
+        /// </summary>
+        public List<TimeMark> TimeMarks
+        {
+            get { return m_timeMarks; }
+        }
+
+        /// <summary>
+        /// Notes that the thing happened now.
+        /// </summary>
+        public void AddTimeMark(string text)
+        {
+            m_timeMarks.Add(new TimeMark { Time = DateTime.Now, Text = text ?? "" });
+        }
+
+        /// <summary>
+        /// Enters the competitor in the event.
+        /// </summary>
+        public void AddCompetitor(Competitor c)
+        {
+            c.ParentEvent = this;
+            if (!m_competitors.Contains(c))
+                m_competitors.Add(c);
+        }
+
+        /// <summary>
+        /// Takes the competitor out of the event (deleted at the next save).
+        /// </summary>
+        public void RemoveCompetitor(Competitor c)
+        {
+            m_competitors.Remove(c);
+        }
+
+        // --- end of registration ---
     }
 }

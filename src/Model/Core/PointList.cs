@@ -11,6 +11,24 @@ namespace ValneTix.Model.Core
         public string Name { get; set; } = "";
         public string Abbreviation { get; set; } = "";
 
+        // --- Ranks (issue 5, J12) ---
+
+        /// <summary>
+        /// The fencers' ranks on the list, in every weapon; saved and deleted with the list.
+        /// </summary>
+        public System.Collections.Generic.List<RankValue> Ranks { get; } = new System.Collections.Generic.List<RankValue>();
+
+        /// <summary>
+        /// The fencer's rank in the weapon on this list, or null when the fencer has none.
+        /// </summary>
+        public RankValue GetRank(Person fencer, Weapon weapon)
+        {
+            return Ranks.Find(r => r.Weapon == weapon && r.Fencer != null && fencer != null
+                                   && (r.Fencer == fencer || (fencer.ID != 0 && r.Fencer.ID == fencer.ID)));
+        }
+
+        // --- end of ranks ---
+
         public override string ToString()
         {
             return Name;

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 
 namespace ValneTix.Model.Core
 {
@@ -11,7 +12,7 @@ namespace ValneTix.Model.Core
 
         public string Name { get; set; } = "";
 
-        public IList<EventFencer> TeamMembers
+        public List<EventFencer> TeamMembers
         {
             get { return m_teamMembers; }
         }
@@ -20,5 +21,108 @@ namespace ValneTix.Model.Core
         {
             return visitor.VisitTeam(this, args);
         }
+
+        // --- Registration (issue 5, J10) ---
+
+        /// <summary>
+        /// The most members a relay team has: three who fence and an alternate.
+        /// </summary>
+        public const int kMaxRelayMembers = 4;
+
+        /// <summary>
+        /// The most members on the roster of a school team (a team event other than the relay).
+        /// </summary>
+        public const int kMaxRosterMembers = 16;
+
+        /// <summary>
+        /// The team event the team is entered in.
+        /// </summary>
+        public new TeamEvent ParentEvent
+        {
+            get { return (TeamEvent)base.ParentEvent; }
+            set { base.ParentEvent = value; }
+        }
+
+        public string Captain { get; set; } = "";
+        public FencingClub Club1 { get; private set; }
+        public Division Division { get; private set; }
+        public Country Country { get; private set; }
+
+        /// <summary>
+        /// The points the team seeds by (manual or from its members).
+        /// </summary>
+        public float TeamPoints { get; set; }
+
+        /// <summary>
+        /// The rank the team seeds by, 0 for none.
+        /// </summary>
+        public float TeamRank { get; set; }
+
+        /// <summary>
+        /// What the team has paid of the tournament's registration fee.
+        /// </summary>
+        public float RegFeePaid { get; set; }
+
+        public string RegNotes { get; set; } = "";
+
+        /// <summary>
+        /// The members who fence for the team: all of them, unless starters were picked.
+        /// </summary>
+        public IEnumerable<EventFencer> EventFencers
+        {
+            get { return m_teamMembers.Where(ef => ef.IsStarter); }
+        }
+
+        /// <summary>
+        /// The people on the team, in the order of its members.
+        /// </summary>
+        public IEnumerable<Person> GetAllPeople()
+        {
+            return m_teamMembers.Select(ef => ef.Fencer);
+        }
+
+        /// <summary>
+        /// The team's member for the person, or null.
+        /// </summary>
+        public EventFencer FindTeamMember(Person p)
+        {
+            return m_teamMembers.FirstOrDefault(ef => ef.Fencer == p);
+        }
+
+        /// <summary>
+        /// Puts the person on the team (at the end), its rating and point list value taken now.
+        /// </summary>
+        public EventFencer AddMember(Person p)
+        {
+            EventFencer ef = new EventFencer { Fencer = p, ParentTeam = this, IsStarter = true };
+            ef.Snapshot();
+            m_teamMembers.Add(ef);
+            return ef;
+        }
+
+        public void SetClub(FencingClub club)
+        {
+            Club1 = club;
+        }
+
+        public void SetDivision(Division div)
+        {
+            Division = div;
+        }
+
+        public void SetCountry(Country country)
+        {
+            Country = country;
+        }
+
+        /// <summary>
+        /// The most members a team of the event may have (a relay team's when ev is null).
+        /// </summary>
+        public static int GetMaxMembers(FencingEvent ev)
+        {
+            return ev != null && ev.IsNonRelayTeamEvent ? kMaxRosterMembers : kMaxRelayMembers;
+        }
+
+        // --- end of registration ---
     }
 }

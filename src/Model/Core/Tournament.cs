@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace ValneTix.Model.Core
 {
@@ -71,6 +72,98 @@ namespace ValneTix.Model.Core
         }
 
         // --- end of point lists ---
+
+        // --- Registration (issue 5, J9) ---
+
+        /// <summary>
+        /// What each fencer has paid of the registration fee, and the desk's notes on the fencer;
+        /// saved with the tournament.
+        /// </summary>
+        public List<TournamentRegistration> Registrations { get; } = new List<TournamentRegistration>();
+
+        /// <summary>
+        /// The changes made to people's names and affiliations during the tournament, in order;
+        /// saved with the tournament.
+        /// </summary>
+        public List<PersonChange> PersonChanges { get; } = new List<PersonChange>();
+
+        /// <summary>
+        /// What each fencer has paid of the registration fee (fencers who paid nothing and have no
+        /// notes are left out).
+        /// </summary>
+        public IDictionary<Person, float> RegFeesPaid
+        {
+            get { return Registrations.Where(r => r.Person != null).ToDictionary(r => r.Person, r => r.FeePaid); }
+        }
+
+        public float GetRegFeePaid(Person p)
+        {
+            TournamentRegistration reg = FindRegistration(p);
+            return reg == null ? 0 : reg.FeePaid;
+        }
+
+        public void SetRegFeePaid(Person p, float paid)
+        {
+            GetOrAddRegistration(p).FeePaid = paid;
+        }
+
+        /// <summary>
+        /// The registration desk's notes on the fencer ("" for none).
+        /// </summary>
+        public string GetRegNotes(Person p)
+        {
+            TournamentRegistration reg = FindRegistration(p);
+            return reg == null ? "" : reg.Notes;
+        }
+
+        public void SetRegNotes(Person p, string notes)
+        {
+            GetOrAddRegistration(p).Notes = notes ?? "";
+        }
+
+        /// <summary>
+        /// Logs a change of one of the person's fields, from oldVal to newVal.
+        /// </summary>
+        public void RecordPersonChange(Person p, PersonChangeField field, string oldVal, string newVal)
+        {
+            PersonChanges.Add(new PersonChange
+            {
+                Person = p, Field = field, OldValue = oldVal ?? "", NewValue = newVal ?? "", ChangeTime = DateTime.Now
+            });
+        }
+
+        /// <summary>
+        /// Copies the person's changed clubs, division and country onto the tournament's referees
+        /// who are that person (a fencer's competitors read them from the person).
+        /// </summary>
+        public void ApplyPersonAffiliationChanges(Person p)
+        {
+            foreach (Referee r in Referees.Where(r => r.Person == p))
+            {
+                r.Club1 = p.Club1;
+                r.Club2 = p.Club2;
+                r.Division = p.Division;
+                r.Country = p.Country;
+            }
+        }
+
+        private TournamentRegistration FindRegistration(Person p)
+        {
+            return Registrations.Find(r => r.Person == p || (p != null && p.ID != 0 && r.Person != null && r.Person.ID == p.ID));
+        }
+
+        private TournamentRegistration GetOrAddRegistration(Person p)
+        {
+            TournamentRegistration reg = FindRegistration(p);
+            if (reg == null)
+            {
+                reg = new TournamentRegistration { Person = p };
+                Registrations.Add(reg);
+            }
+            return reg;
+        }
+
+        // --- end of registration ---
 
         public override string ToString()
         {

@@ -52,6 +52,14 @@ namespace ValneTix.Model.Db
                                     (e, v) => { if (e.SeedStrategy != null) e.SeedStrategy.SeedFromEvent = v; });
 
             OwnedList<Round>("FencingEventID", e => e.Rounds, (r, e) => r.ParentEvent = e);
+
+            // Registration (issue 5, J9/J10): check-in closed, the time marks and the competitors.
+            Column("RegistrationClosed", e => e.IsRegistrationClosed, (e, v) => e.IsRegistrationClosed = v);
+            RowMapper<TimeMark> timeMarks = new RowMapper<TimeMark>()
+                .Column("MarkTime", m => m.Time, (m, v) => m.Time = v)
+                .Column("MarkText", m => m.Text, (m, v) => m.Text = v);
+            ValueList("EventTimeMark", "FencingEventID", e => e.TimeMarks, timeMarks);
+            OwnedList<Competitor>("FencingEventID", e => e.CompetitorList, (c, e) => c.ParentEvent = e);
         }
 
         public override string DefaultOrder

@@ -25,8 +25,11 @@ namespace ValneTix.Model.Db
             // The event model's mappers follow here, each after the ones it refers to
             // (FencingEvent, Referee, then what they own).
             Register(new PointListMapper());
+            Register(new RankValueMapper());
             Register(new FencingEventMapper());
             Register(new RoundMapper());
+            Register(new CompetitorMapper());
+            Register(new EventFencerMapper());
         }
 
         /// <summary>

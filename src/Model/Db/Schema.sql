@@ -157,7 +157,8 @@ CREATE TABLE FencingEvent (
     SeedNumToProtect INTEGER NOT NULL,
     SeedPrimaryListID BIGINT NULL REFERENCES PointList (ID),
     SeedSecondaryListID BIGINT NULL REFERENCES PointList (ID),
-    SeedFromEventID BIGINT NULL
+    SeedFromEventID BIGINT NULL,
+    RegistrationClosed BOOLEAN NOT NULL
 );
 
 CREATE INDEX IX_FencingEvent_Tournament ON FencingEvent (TournamentID);
@@ -203,6 +204,106 @@ CREATE TABLE PersonRefRating (
 
 CREATE INDEX IX_PersonRefRating_Person ON PersonRefRating (PersonID);
 -- ---- end of people ----
+
+-- ---- Point ranks (issue 5, J12): a fencer's rank or points in a weapon on a point list ----
+-- Weapon holds the value of the model's Weapon enum; the person is the shared one of the people
+-- database.
+CREATE TABLE PointRank (
+    ID BIGINT NOT NULL PRIMARY KEY,
+    RowVersion BIGINT NOT NULL,
+    PointListID BIGINT NOT NULL REFERENCES PointList (ID) ON DELETE CASCADE,
+    PersonID BIGINT NOT NULL REFERENCES Person (ID) ON DELETE CASCADE,
+    Weapon INTEGER NOT NULL,
+    RankValue REAL NOT NULL
+);
+
+CREATE INDEX IX_PointRank_PointList ON PointRank (PointListID);
+CREATE INDEX IX_PointRank_Person ON PointRank (PersonID);
+-- ---- end of point ranks ----
+
+-- ---- Registration (issue 5, J9/J10): competitors, team members, fees, notes, logs ----
+-- A competitor is a fencer (IsTeam false: PersonID, MaskNum and the fencer's rating and point
+-- list values as the event took them) or a team (IsTeam true: the Team* columns and its
+-- members in EventFencer). CheckInState holds the value of the model's CheckInState enum.
+CREATE TABLE Competitor (
+    ID BIGINT NOT NULL PRIMARY KEY,
+    RowVersion BIGINT NOT NULL,
+    FencingEventID BIGINT NOT NULL REFERENCES FencingEvent (ID) ON DELETE CASCADE,
+    IsTeam BOOLEAN NOT NULL,
+    CheckInState INTEGER NOT NULL,
+    EventFeePaid REAL NOT NULL,
+    PreQualified BOOLEAN NOT NULL,
+    PersonID BIGINT NULL REFERENCES Person (ID),
+    MaskNum VARCHAR(20) NOT NULL,
+    Rated BOOLEAN NOT NULL,
+    RatingLetter VARCHAR(2) NOT NULL,
+    RatingYear INTEGER NOT NULL,
+    RatingRank INTEGER NOT NULL,
+    PrimaryRank REAL NOT NULL,
+    SecondaryRank REAL NOT NULL,
+    TeamName VARCHAR(200) NOT NULL,
+    Captain VARCHAR(200) NOT NULL,
+    Club1ID BIGINT NULL REFERENCES FencingClub (ID),
+    DivisionID BIGINT NULL REFERENCES Division (ID),
+    CountryID BIGINT NULL REFERENCES Country (ID),
+    TeamPoints REAL NOT NULL,
+    TeamRank REAL NOT NULL,
+    RegFeePaid REAL NOT NULL,
+    RegNotes TEXT NOT NULL
+);
+
+CREATE INDEX IX_Competitor_Event ON Competitor (FencingEventID);
+CREATE INDEX IX_Competitor_Person ON Competitor (PersonID);
+
+-- A member of a team, in the team's order (Position).
+CREATE TABLE EventFencer (
+    ID BIGINT NOT NULL PRIMARY KEY,
+    RowVersion BIGINT NOT NULL,
+    TeamID BIGINT NOT NULL REFERENCES Competitor (ID) ON DELETE CASCADE,
+    Position INTEGER NOT NULL,
+    PersonID BIGINT NOT NULL REFERENCES Person (ID),
+    IsStarter BOOLEAN NOT NULL,
+    Rated BOOLEAN NOT NULL,
+    RatingLetter VARCHAR(2) NOT NULL,
+    RatingYear INTEGER NOT NULL,
+    RatingRank INTEGER NOT NULL,
+    PrimaryRank REAL NOT NULL
+);
+
+CREATE INDEX IX_EventFencer_Team ON EventFencer (TeamID);
+
+CREATE TABLE EventTimeMark (
+    FencingEventID BIGINT NOT NULL REFERENCES FencingEvent (ID) ON DELETE CASCADE,
+    ItemIndex INTEGER NOT NULL,
+    MarkTime TIMESTAMP NOT NULL,
+    MarkText VARCHAR(200) NOT NULL
+);
+
+CREATE INDEX IX_EventTimeMark_Event ON EventTimeMark (FencingEventID);
+
+CREATE TABLE TournamentRegistration (
+    TournamentID BIGINT NOT NULL REFERENCES Tournament (ID) ON DELETE CASCADE,
+    ItemIndex INTEGER NOT NULL,
+    PersonID BIGINT NOT NULL REFERENCES Person (ID) ON DELETE CASCADE,
+    FeePaid REAL NOT NULL,
+    Notes TEXT NOT NULL
+);
+
+CREATE INDEX IX_TournamentRegistration_Tournament ON TournamentRegistration (TournamentID);
+
+-- Field holds the value of the model's PersonChangeField enum.
+CREATE TABLE PersonChange (
+    TournamentID BIGINT NOT NULL REFERENCES Tournament (ID) ON DELETE CASCADE,
+    ItemIndex INTEGER NOT NULL,
+    PersonID BIGINT NOT NULL REFERENCES Person (ID) ON DELETE CASCADE,
+    Field INTEGER NOT NULL,
+    OldValue VARCHAR(200) NOT NULL,
+    NewValue VARCHAR(200) NOT NULL,
+    ChangeTime TIMESTAMP NOT NULL
+);
+
+CREATE INDEX IX_PersonChange_Tournament ON PersonChange (TournamentID);
+-- ---- end of registration ----
 
 -- [ShippedData]
 -- Countries by their IOC three-letter codes.

@@ -29,6 +29,25 @@ namespace ValneTix.Model.Db
             OwnedList<PointList>("TournamentID", t => t.PointLists, (p, t) => p.ParentTournament = t);
             // Added for the event model (issue 4): the tournament's point lists.
             OwnedList<PointList>("TournamentID", t => t.PointLists, (p, t) => p.ParentTournament = t);
+            MapRegistration();
+        }
+
+        // Registration (issue 5, J9): fees and notes of the fencers, and the log of changes to
+        // people.
+        private void MapRegistration()
+        {
+            RowMapper<TournamentRegistration> regs = new RowMapper<TournamentRegistration>()
+                .Reference<Person>("PersonID", r => r.Person, (r, v) => r.Person = v)
+                .Column("FeePaid", r => r.FeePaid, (r, v) => r.FeePaid = v)
+                .Column("Notes", r => r.Notes, (r, v) => r.Notes = v);
+            ValueList("TournamentRegistration", "TournamentID", t => t.Registrations, regs);
+            RowMapper<PersonChange> changes = new RowMapper<PersonChange>()
+                .Reference<Person>("PersonID", c => c.Person, (c, v) => c.Person = v)
+                .Column("Field", c => c.Field, (c, v) => c.Field = v)
+                .Column("OldValue", c => c.OldValue, (c, v) => c.OldValue = v)
+                .Column("NewValue", c => c.NewValue, (c, v) => c.NewValue = v)
+                .Column("ChangeTime", c => c.ChangeTime, (c, v) => c.ChangeTime = v);
+            ValueList("PersonChange", "TournamentID", t => t.PersonChanges, changes);
         }
 
         public override string DefaultOrder
