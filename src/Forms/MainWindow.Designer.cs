@@ -18,6 +18,7 @@ namespace ValneTix.UI.Forms
         private System.Windows.Forms.ToolStripMenuItem mnuTournament;
         private System.Windows.Forms.ToolStripMenuItem mnuNotes;
         private System.Windows.Forms.ToolStripMenuItem mnuStaff;
+        private System.Windows.Forms.ToolStripMenuItem mnuPointRanks;
         private System.Windows.Forms.ToolStripMenuItem mnuEvents;
         private System.Windows.Forms.ToolStripMenuItem mnuNewEvent;
         private System.Windows.Forms.ToolStripMenuItem mnuEventNotes;
@@ -50,6 +51,7 @@ namespace ValneTix.UI.Forms
             this.mnuTournament = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuNotes = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuStaff = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuPointRanks = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuEvents = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuNewEvent = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuEventNotes = new System.Windows.Forms.ToolStripMenuItem();
@@ -99,9 +101,12 @@ namespace ValneTix.UI.Forms
             this.mnuStaff.Name = "mnuStaff";
             this.mnuStaff.Text = "&Staff...";
             this.mnuStaff.Click += new System.EventHandler(this.mnuStaff_Click);
+            this.mnuPointRanks.Name = "mnuPointRanks";
+            this.mnuPointRanks.Text = "&Point Lists and Ranks...";
+            this.mnuPointRanks.Click += new System.EventHandler(this.mnuPointRanks_Click);
             this.mnuTournament.Name = "mnuTournament";
             this.mnuTournament.Text = "&Tournament";
-            this.mnuTournament.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { this.mnuNotes, this.mnuStaff });
+            this.mnuTournament.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { this.mnuNotes, this.mnuStaff, this.mnuPointRanks });
             this.mnuPreferences.Name = "mnuPreferences";
             this.mnuPreferences.Text = "&Preferences...";
             this.mnuPreferences.Click += new System.EventHandler(this.mnuPreferences_Click);

@@ -295,6 +295,17 @@ namespace ValneTix.UI.Forms
             mnuEventNotes.Enabled = lbEvents.SelectedIndex >= 0;
         }
 
+        private void mnuPointRanks_Click(object sender, EventArgs e)
+        {
+            RunGuarded(delegate
+            {
+                using (ViewPointRanksForm dlg = new ViewPointRanksForm(m_pres.UnitOfWork, m_pres.Tournament.ID))
+                    dlg.ShowDialog(this);
+                m_pres.SaveTournament();
+            });
+            UpdateView();
+        }
+
         private void timerAutosave_Tick(object sender, EventArgs e)
         {
             if (m_pres.Tournament != null)

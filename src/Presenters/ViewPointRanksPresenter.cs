@@ -78,10 +78,9 @@ namespace ValneTix.Presenters
             if (rank <= 0f)
             {
                 rv.Value = 0f;
+                pl.Ranks.Remove(rv);
                 if (stored != null)
                     pl.Ranks.Remove(stored);
-                if (stored != rv)
-                    pl.Ranks.Remove(rv);
             }
             else
             {

@@ -5,11 +5,11 @@ using System.Drawing.Printing;
 using System.Linq;
 using System.Text;
 
-using ValneTix.Common.Extensions;
 using ValneTix.Model.Core;
 using ValneTix.Presenters;
 using ValneTix.UI.Properties;
 using ValneTix.UI.Reports;
+using Graphics = System.Drawing.Graphics;
 
 namespace ValneTix.UI.Printing
 {

@@ -13,5 +13,15 @@ namespace ValneTix.Model.Core
         public abstract RoundType RoundType { get; }
 
         public abstract object AcceptVisitor(IRoundVisitor visitor, params object[] args);
+
+        /// <summary>
+        /// The competitor's seed in the round: here its place in the event's initial seeding
+        /// (SeedOrder), as the registration round seeds; a round that seeds by results
+        /// overrides it.
+        /// </summary>
+        public virtual Seed GetSeed(Competitor c)
+        {
+            return new Seed(SeedOrder.Sort(ParentEvent).IndexOf(c) + 1);
+        }
     }
 }

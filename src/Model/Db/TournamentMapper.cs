@@ -27,8 +27,6 @@ namespace ValneTix.Model.Db
             OwnedList<FencingEvent>("TournamentID", t => t.Events, (e, t) => e.ParentTournament = t);
             OwnedList<Referee>("TournamentID", t => t.Referees, (r, t) => r.ParentTournament = t);
             OwnedList<PointList>("TournamentID", t => t.PointLists, (p, t) => p.ParentTournament = t);
-            // Added for the event model (issue 4): the tournament's point lists.
-            OwnedList<PointList>("TournamentID", t => t.PointLists, (p, t) => p.ParentTournament = t);
             MapRegistration();
         }
 

@@ -1,0 +1,113 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using ValneTix.Common;
+using ValneTix.Model.Core;
+using ValneTix.Model.Repository;
+using ValneTix.Presenters;
+using ValneTix.UI.Properties;
+
+namespace ValneTix.UI.Forms
+{
+    /// <summary>
+    /// Imports an event's registrations from a CSV file: the user picks the file, reads it and
+    /// sees what would be entered with the file's errors and warnings, then imports
+    /// (ImportEventRegPresenter does the work, on the caller's unit of work).
+    /// </summary>
+    public partial class ImportEventRegWizard : FTForm
+    {
+        private readonly ImportEventRegPresenter m_pres;
+        private int m_numImported;
+
+        public ImportEventRegWizard(IUnitOfWork uow, FencingEvent ev)
+        {
+            m_pres = new ImportEventRegPresenter(uow, ev);
+            SetPresenter(m_pres);
+            InitializeComponent();
+            FontFixer.FixFonts(this);
+            Text = Strings.ImportEventRegWizard_Title;
+            lblEvent.Text = EventNameBuilder.Build(ev);
+            txtColumns.Text = string.Join(", ", m_pres.ColumnNames);
+            lblResult.Text = "";
+            butImport.Enabled = false;
+        }
+
+        /// <summary>
+        /// Shows the wizard; true when registrations were imported.
+        /// </summary>
+        public bool Run()
+        {
+            return ShowDialog() == DialogResult.OK && m_numImported > 0;
+        }
+
+        private void butBrowse_Click(object sender, EventArgs e)
+        {
+            if (openFileDialog.ShowDialog(this) == DialogResult.OK)
+            {
+                txtFile.Text = openFileDialog.FileName;
+                ReadFile();
+            }
+        }
+
+        private void butRead_Click(object sender, EventArgs e)
+        {
+            ReadFile();
+        }
+
+        private void ReadFile()
+        {
+            lbMessages.Items.Clear();
+            butImport.Enabled = false;
+            lblResult.Text = "";
+            string path = txtFile.Text.Trim();
+            if (!File.Exists(path))
+            {
+                UIUtil.ShowWarning(Strings.CsvImport_FileNotFound);
+                return;
+            }
+
+            Cursor = Cursors.WaitCursor;
+            try
+            {
+                m_pres.ReadFile(path);
+            }
+            catch (FTValidationException ex)
+            {
+                UIUtil.ShowValidationError(ex);
+                return;
+            }
+            catch (IOException ex)
+            {
+                UIUtil.ShowError(Strings.CsvImport_UnableToLoad + Environment.NewLine + ex.Message, "ImportEventReg");
+                return;
+            }
+            finally
+            {
+                Cursor = Cursors.Default;
+            }
+
+            if (m_pres.Messages.Count == 0)
+                lbMessages.Items.Add(Strings.CsvImport_NoErrors);
+            foreach (string msg in m_pres.Messages)
+                lbMessages.Items.Add(msg);
+            int count = m_pres.PendingCompetitors.Count();
+            lblResult.Text = string.Format("{0} registrations will be imported.", count);
+            butImport.Enabled = count > 0;
+        }
+
+        private void butImport_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                m_numImported = m_pres.Import();
+            }
+            catch (FTDatabaseException ex)
+            {
+                UIUtil.ShowError(ex, "ImportEventReg");
+                return;
+            }
+            DialogResult = DialogResult.OK;
+        }
+    }
+}
