@@ -22,6 +22,7 @@ namespace ValneTix.UI.Forms
         private System.Windows.Forms.ToolStripMenuItem mnuEvents;
         private System.Windows.Forms.ToolStripMenuItem mnuNewEvent;
         private System.Windows.Forms.ToolStripMenuItem mnuEventNotes;
+        private System.Windows.Forms.ToolStripMenuItem mnuCompetitors;
         private System.Windows.Forms.ToolStripMenuItem mnuTools;
         private System.Windows.Forms.ToolStripMenuItem mnuPreferences;
         private System.Windows.Forms.StatusStrip statusStrip;
@@ -55,6 +56,7 @@ namespace ValneTix.UI.Forms
             this.mnuEvents = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuNewEvent = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuEventNotes = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuCompetitors = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuTools = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuPreferences = new System.Windows.Forms.ToolStripMenuItem();
             this.statusStrip = new System.Windows.Forms.StatusStrip();
@@ -116,9 +118,12 @@ namespace ValneTix.UI.Forms
             this.mnuEventNotes.Name = "mnuEventNotes";
             this.mnuEventNotes.Text = "Event &Notes...";
             this.mnuEventNotes.Click += new System.EventHandler(this.mnuEventNotes_Click);
+            this.mnuCompetitors.Name = "mnuCompetitors";
+            this.mnuCompetitors.Text = "&Competitors...";
+            this.mnuCompetitors.Click += new System.EventHandler(this.mnuCompetitors_Click);
             this.mnuEvents.Name = "mnuEvents";
             this.mnuEvents.Text = "&Events";
-            this.mnuEvents.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { this.mnuNewEvent, this.mnuEventNotes });
+            this.mnuEvents.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { this.mnuNewEvent, this.mnuCompetitors, this.mnuEventNotes });
             this.mnuTools.Name = "mnuTools";
             this.mnuTools.Text = "T&ools";
             this.mnuTools.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { this.mnuPreferences });

@@ -61,7 +61,8 @@ namespace ValneTix.UI.Forms
             mnuCloseTourn.Enabled = open;
             mnuSaveTournFile.Enabled = open;
             mnuTournament.Enabled = open;
-            mnuEvents.Enabled = open && !AppInitializer.CheckInMode;
+            mnuEvents.Enabled = open;
+            mnuNewEvent.Enabled = !AppInitializer.CheckInMode;
             mnuResetDatabase.Enabled = !AppInitializer.CheckInMode;
             timerAutosave.Enabled = open && UIPreferences.AutosaveMinutes > 0;
             if (timerAutosave.Enabled)
@@ -76,6 +77,7 @@ namespace ValneTix.UI.Forms
             foreach (FencingEvent ev in t.Events)
                 lbEvents.Items.Add(EventNameBuilder.Build(ev));
             mnuEventNotes.Enabled = lbEvents.SelectedIndex >= 0;
+            mnuCompetitors.Enabled = m_pres.Tournament.Events.Count > 0;
         }
 
         private void MainWindow_Shown(object sender, EventArgs e)
@@ -274,6 +276,18 @@ namespace ValneTix.UI.Forms
                     if (dlg.ShowDialog(this) != DialogResult.OK)
                         return;
                 }
+                m_pres.RefreshTournament();
+            });
+            UpdateView();
+        }
+
+        private void mnuCompetitors_Click(object sender, EventArgs e)
+        {
+            long evID = lbEvents.SelectedIndex >= 0 ? m_pres.Tournament.Events[lbEvents.SelectedIndex].ID : 0;
+            RunGuarded(delegate
+            {
+                using (CompetitorListForm dlg = new CompetitorListForm(null, m_pres.Tournament.ID, evID))
+                    dlg.ShowDialog(this);
                 m_pres.RefreshTournament();
             });
             UpdateView();

@@ -19,7 +19,7 @@ namespace ValneTix.Presenters
         /// <summary>
         /// How long before check-in opens an event counts as registering soon.
         /// </summary>
-        public static readonly TimeSpan kRegSoon = TimeSpan.FromHours(1);
+        private static readonly TimeSpan s_regSoon = TimeSpan.FromHours(1);
 
         private readonly ICompetitorListView m_view;
         private readonly Tournament m_tourn;
@@ -86,12 +86,12 @@ namespace ValneTix.Presenters
 
         /// <summary>
         /// The tournament's events, all of them or only those whose check-in is open or opens
-        /// within kRegSoon (and not started).
+        /// within an hour (and not started).
         /// </summary>
         public IEnumerable<FencingEvent> OnGetEvents(bool bOnlyRegSoon)
         {
             DateTime now = DateTime.Now;
-            return m_tourn.Events.Where(e => !bOnlyRegSoon || (!e.IsStarted && e.DateAndTime - e.RegDuration - now <= kRegSoon)).ToList();
+            return m_tourn.Events.Where(e => !bOnlyRegSoon || (!e.IsStarted && e.DateAndTime - e.RegDuration - now <= s_regSoon)).ToList();
         }
 
         /// <summary>
@@ -323,16 +323,21 @@ namespace ValneTix.Presenters
         /// </summary>
         public void OnQuickCheckIn(Competitor c, bool bScrollToCompetitor)
         {
-            if (c.CheckInState != CheckInState.CheckedIn)
+            if (c.CheckInState == CheckInState.CheckedIn)
             {
-                if (!m_view.ConfirmQuickCheckIn(c, GetRegNotes(c), HasExpiredMembership(c), IsUnpaid(c)))
-                {
-                    m_view.UpdateAfterQuickCheckIn(c, false);
-                    return;
-                }
-                c.CheckInState = CheckInState.CheckedIn;
-                OnSaveChanges();
+                // Already in: the quick check-in box only brings the row into view (the grid,
+                // which passes false, is showing it already).
+                if (bScrollToCompetitor)
+                    m_view.UpdateAfterQuickCheckIn(c, true);
+                return;
             }
+            if (!m_view.ConfirmQuickCheckIn(c, GetRegNotes(c), HasExpiredMembership(c), IsUnpaid(c)))
+            {
+                m_view.UpdateAfterQuickCheckIn(c, false);
+                return;
+            }
+            c.CheckInState = CheckInState.CheckedIn;
+            OnSaveChanges();
             m_view.UpdateAfterQuickCheckIn(c, bScrollToCompetitor);
         }
 
@@ -510,7 +515,8 @@ namespace ValneTix.Presenters
         }
 
         /// <summary>
-        /// Reads the fencer's entry and person again from the database.
+        /// Reads the fencer's entry and person again from the database (as another station may
+        /// have changed them), after saving what this one changed.
         /// </summary>
         public void OnRefreshIndividual(Individual ind)
         {
@@ -518,7 +524,8 @@ namespace ValneTix.Presenters
         }
 
         /// <summary>
-        /// Reads the team and its members again from the database.
+        /// Reads the team and its members again from the database, after saving what this
+        /// station changed.
         /// </summary>
         public void OnRefreshTeam(Team t)
         {
@@ -672,6 +679,7 @@ namespace ValneTix.Presenters
                 return;
             try
             {
+                unit.Save();
                 foreach (object o in entities)
                 {
                     if (o != null && unit.Contains(o))

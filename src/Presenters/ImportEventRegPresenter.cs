@@ -80,11 +80,6 @@ namespace ValneTix.Presenters
             Field(m_regFeeCol, StringCode.RegFeePaid);
         }
 
-        public FencingEvent Event
-        {
-            get { return m_event; }
-        }
-
         /// <summary>
         /// The column names the file's first row may use.
         /// </summary>
@@ -325,7 +320,7 @@ namespace ValneTix.Presenters
                 p.IsMale = gender.StartsWith("M");
             else if (m_event.GenderMix != GenderMix.Mixed)
                 p.IsMale = m_event.GenderMix == GenderMix.Mens;
-            else
+            else if (m_named.Contains(kGender))
                 m_messages.Add(Message(StringCode.FencerInvalidGender_XYZ, f[kGender], line));
 
             string club = f[kClub];
