@@ -229,15 +229,18 @@ namespace ValneTix.UI.Forms
 
         private void mnuPreferences_Click(object sender, EventArgs e)
         {
-            using (EditPrefsForm dlg = new EditPrefsForm())
+            RunGuarded(delegate
             {
-                string language = UIPreferences.Language;
-                if (dlg.ShowDialog(this) != DialogResult.OK)
-                    return;
-                Preferences.Save();
-                if (language != UIPreferences.Language)
-                    UIUtil.ShowInfo(Strings.MainWindow_ApplyLangChanges, Strings.MainWindow_ChangeLanguage);
-            }
+                using (EditPrefsForm dlg = new EditPrefsForm())
+                {
+                    string language = UIPreferences.Language;
+                    if (dlg.ShowDialog(this) != DialogResult.OK)
+                        return;
+                    Preferences.Save();
+                    if (language != UIPreferences.Language)
+                        UIUtil.ShowInfo(Strings.MainWindow_ApplyLangChanges, Strings.MainWindow_ChangeLanguage);
+                }
+            });
             UpdateView();
         }
 

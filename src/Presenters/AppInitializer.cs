@@ -130,7 +130,7 @@ namespace ValneTix.Presenters
                     return connected;
                 }
             }
-            catch (SocketException)
+            catch (Exception ex) when (ex is SocketException || ex is ArgumentOutOfRangeException)
             {
                 return false;
             }

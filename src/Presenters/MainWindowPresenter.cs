@@ -86,11 +86,14 @@ namespace ValneTix.Presenters
         }
 
         /// <summary>
-        /// Writes the whole open tournament to a tournament file, which later saves reuse.
+        /// Writes the whole open tournament, as stored, to a tournament file, which later saves
+        /// reuse. It is read afresh: other forms' units of work may have changed what this one
+        /// holds (a fencer renamed in the competitor list).
         /// </summary>
         public void SaveTournamentFile(string fileName)
         {
-            TournamentFile.Save(UnitOfWork, m_tourn, fileName);
+            using (IUnitOfWork uow = ValneTix.Model.Repository.UnitOfWork.Create())
+                TournamentFile.Save(uow, IoC.Resolve<ITournamentRepository>().GetByID(uow, m_tourn.ID), fileName);
             m_tournFileName = fileName;
         }
 

@@ -130,6 +130,31 @@ namespace ValneTix.Tests
         }
 
         [Fact]
+        public void TournamentFileHoldsChangesMadeByOtherForms()
+        {
+            MainWindowPresenter main = NewTournament("Relay Cup");
+            IndividualEvent ev = new IndividualEvent { Authority = main.Tournament.Authority, DateAndTime = main.Tournament.StartDate };
+            main.Tournament.Events.Add(ev);
+            ev.AddCompetitor(new Individual { Fencer = new Person { FirstName = "Ann", LastName = "Lee" } });
+            main.SaveTournament();
+
+            // The competitor list renames the fencer on its own unit of work.
+            using (IUnitOfWork other = UnitOfWork.Create())
+            {
+                IoC.Resolve<IPersonRepository>().GetAll(other).Single().FirstName = "Anna";
+                other.Save();
+            }
+            main.RefreshTournament();
+            string file = Path.Combine(Path.GetDirectoryName(Database.Current.FileName), "relay.vtx");
+            main.SaveTournamentFile(file);
+
+            TestEnv.NewDatabase();
+            MainWindowPresenter loaded = new MainWindowPresenter(null);
+            loaded.LoadTournamentFile(file);
+            Assert.Equal("Anna", ((Individual)loaded.Tournament.Events.Single().CompetitorList.Single()).Fencer.FirstName);
+        }
+
+        [Fact]
         public void FinishedRoundSavesTheTournamentFile()
         {
             MainWindowPresenter main = NewTournament("Autosave Games");
