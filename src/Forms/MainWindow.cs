@@ -153,6 +153,7 @@ namespace ValneTix.UI.Forms
                 using (TournamentDatabaseForm dlg = new TournamentDatabaseForm())
                 {
                     DialogResult result = dlg.ShowDialog(this);
+                    CloseTournamentIfDeleted();
                     if (result == DialogResult.OK)
                         m_pres.OpenTournament(dlg.SelectedTournamentID);
                     else if (result == DialogResult.Retry)
@@ -160,6 +161,26 @@ namespace ValneTix.UI.Forms
                 }
             });
             UpdateView();
+        }
+
+        /// <summary>
+        /// Closes the open tournament when it was deleted from the tournament database.
+        /// </summary>
+        private void CloseTournamentIfDeleted()
+        {
+            if (m_pres.Tournament == null)
+                return;
+            try
+            {
+                m_pres.RefreshTournament();
+            }
+            catch (FTException ex)
+            {
+                if (ex.ErrorCode != FTErrorCode.ConcurrencyError)
+                    throw;
+                UIUtil.ShowInfo(Strings.MainWindow_TournDeletedMsg, Strings.MainWindow_TournDeletedTitle);
+                m_pres.CloseTournament();
+            }
         }
 
         private void mnuCloseTourn_Click(object sender, EventArgs e)
