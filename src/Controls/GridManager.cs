@@ -251,6 +251,7 @@ namespace ValneTix.UI.Controls
         {
             DataGridViewColumn col = AddColumn(id, new DataGridViewTextBoxColumn(), header, desc);
             col.ValueType = typeof(DateTime);
+            col.CellTemplate.ValueType = col.ValueType;
             col.DefaultCellStyle.Format = "g";
             return col;
         }
@@ -262,6 +263,7 @@ namespace ValneTix.UI.Controls
         {
             DataGridViewColumn col = AddColumn(id, new DataGridViewTextBoxColumn(), header, desc);
             col.ValueType = typeof(DateTime);
+            col.CellTemplate.ValueType = col.ValueType;
             col.DefaultCellStyle.Format = string.IsNullOrEmpty(format) ? "d" : format;
             return col;
         }
@@ -270,6 +272,7 @@ namespace ValneTix.UI.Controls
         {
             DataGridViewColumn col = AddColumn(id, new DataGridViewTextBoxColumn(), header, desc);
             col.ValueType = typeof(TimeSpan);
+            col.CellTemplate.ValueType = col.ValueType;
             col.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
             return col;
         }
@@ -1078,6 +1081,7 @@ namespace ValneTix.UI.Controls
         {
             DataGridViewColumn col = AddColumn(id, new DataGridViewTextBoxColumn(), header, desc);
             col.ValueType = valueType;
+            col.CellTemplate.ValueType = col.ValueType;
             col.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
             if (format != null)
                 col.DefaultCellStyle.Format = format;
