@@ -1,8 +1,14 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
 namespace ValneTix.Model.Core
 {
     /// <summary>
     /// One round of an event. Its number is its place in the event's Rounds: round 0 is the
-    /// registration round, the later ones follow as the event runs.
+    /// registration round, the later ones follow as the event runs. The base members describe the
+    /// registration round (its seeding is the event's initial seeding, everyone in it goes on);
+    /// the other kinds of round override what they do otherwise.
     /// </summary>
     public abstract class Round
     {
@@ -15,6 +21,40 @@ namespace ValneTix.Model.Core
         public abstract object AcceptVisitor(IRoundVisitor visitor, params object[] args);
 
         /// <summary>
+        /// Set when the next round starts or the event is finished; a finished round is read-only.
+        /// </summary>
+        public bool Finished { get; set; }
+
+        /// <summary>
+        /// When the round was started (null for the registration round before the start).
+        /// </summary>
+        public DateTime? StartTime { get; set; }
+
+        /// <summary>
+        /// True when the round has come to its end, so that the next round may start.
+        /// </summary>
+        public virtual bool CanBeFinished
+        {
+            get { return false; }
+        }
+
+        /// <summary>
+        /// True while a round is still being laid out (a new pool round).
+        /// </summary>
+        public virtual bool IsSetupMode
+        {
+            get { return false; }
+        }
+
+        /// <summary>
+        /// How many of the best seeds skip this round.
+        /// </summary>
+        public virtual int NumByes
+        {
+            get { return 0; }
+        }
+
+        /// <summary>
         /// The competitor's seed in the round: here its place in the event's initial seeding
         /// (SeedOrder), as the registration round seeds; a round that seeds by results
         /// overrides it.
@@ -22,6 +62,32 @@ namespace ValneTix.Model.Core
         public virtual Seed GetSeed(Competitor c)
         {
             return new Seed(SeedOrder.Sort(ParentEvent).IndexOf(c) + 1);
+        }
+
+        /// <summary>
+        /// The round's competitors in seed order: here the event's initial seeding.
+        /// </summary>
+        public virtual List<Competitor> SeededCompetitors
+        {
+            get { return SeedOrder.Sort(ParentEvent); }
+        }
+
+        /// <summary>
+        /// The competitors who go on to the next round, in their result order (the next round's
+        /// seeding): here everyone seeded who is checked in.
+        /// </summary>
+        public virtual List<Competitor> GetAdvancing()
+        {
+            return SeededCompetitors.Where(c => c.CheckInState == CheckInState.CheckedIn).ToList();
+        }
+
+        /// <summary>
+        /// The competitors who are out of the event in this round, with their final place: none
+        /// here.
+        /// </summary>
+        public virtual List<Tuple<Competitor, int>> GetEliminatedPlaces()
+        {
+            return new List<Tuple<Competitor, int>>();
         }
     }
 }

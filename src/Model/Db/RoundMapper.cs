@@ -18,6 +18,9 @@ namespace ValneTix.Model.Db
             Column("RoundType", r => r.RoundType, (r, v) => { });
             Column("ElimType", r => r is EliminationRound ? ((EliminationRound)r).ElimType : EliminationType.NoElimination,
                    (r, v) => { if (r is EliminationRound) ((EliminationRound)r).ElimType = v; });
+            // Running an event (issue 9): the round's state.
+            Column("Finished", r => r.Finished, (r, v) => r.Finished = v);
+            Column("StartTime", r => r.StartTime, (r, v) => r.StartTime = v);
         }
 
         public override string DefaultOrder

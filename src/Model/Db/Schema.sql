@@ -171,7 +171,9 @@ CREATE TABLE EventRound (
     FencingEventID BIGINT NOT NULL REFERENCES FencingEvent (ID) ON DELETE CASCADE,
     RoundNum INTEGER NOT NULL,
     RoundType INTEGER NOT NULL,
-    ElimType INTEGER NOT NULL
+    ElimType INTEGER NOT NULL,
+    Finished BOOLEAN NOT NULL,
+    StartTime TIMESTAMP NULL
 );
 
 CREATE INDEX IX_EventRound_Event ON EventRound (FencingEventID);
