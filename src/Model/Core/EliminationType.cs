@@ -1,8 +1,9 @@
 namespace ValneTix.Model.Core
 {
     /// <summary>
-    /// The kind of a direct elimination round or tree; Rep16/Rep32 and SingleElim name the same
-    /// kinds as REP16/REP32 and SE.
+    /// The kind of a direct elimination round or tree. Names of one kind are aliases: DE = SE =
+    /// SingleElim (one table, perhaps with a fence-off for third), REP16 = Rep16, REP32 = Rep32
+    /// (repechage), APF = APF8 and FIELD = APF16 (all places fenced).
     /// </summary>
     public enum EliminationType
     {
@@ -10,13 +11,14 @@ namespace ValneTix.Model.Core
         DE = 1,
         REP16 = 2,
         REP32 = 3,
-        APF = 4,
         APF8 = 5,
         APF16 = 6,
-        FIELD = 7,
-        SE = 8,
+
+        SE = DE,
+        SingleElim = DE,
         Rep16 = REP16,
         Rep32 = REP32,
-        SingleElim = SE
+        APF = APF8,
+        FIELD = APF16
     }
 }

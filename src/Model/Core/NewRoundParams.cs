@@ -29,5 +29,10 @@ namespace ValneTix.Model.Core
         /// How many of the top seeds are drawn at random into their places in the table.
         /// </summary>
         public int RandomizeTopN { get; set; }
+
+        /// <summary>
+        /// The score sheet of an elimination round's bouts (issue 11).
+        /// </summary>
+        public ScoreSheetType ScoreSheet { get; set; }
     }
 }

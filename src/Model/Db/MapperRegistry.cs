@@ -30,6 +30,10 @@ namespace ValneTix.Model.Db
             Register(new RoundMapper());
             Register(new CompetitorMapper());
             Register(new EventFencerMapper());
+            // Direct elimination (issue 11): trees, tables, bouts, after rounds and competitors.
+            Register(new EliminationTreeMapper());
+            Register(new TreeTableMapper());
+            Register(new EliminationBoutMapper());
         }
 
         /// <summary>

@@ -21,11 +21,23 @@ namespace ValneTix.Model.Db
             // Running an event (issue 9): the round's state.
             Column("Finished", r => r.Finished, (r, v) => r.Finished = v);
             Column("StartTime", r => r.StartTime, (r, v) => r.StartTime = v);
+            // Direct elimination (issue 11): byes, score sheet, seeding and trees.
+            Column("ElimNumByes", r => Elim(r) == null ? 0 : Elim(r).ElimNumByes, (r, v) => { if (Elim(r) != null) Elim(r).ElimNumByes = v; });
+            Column("ScoreSheet", r => Elim(r) == null ? ScoreSheetType.Fifteen : Elim(r).ScoreSheet, (r, v) => { if (Elim(r) != null) Elim(r).ScoreSheet = v; });
+            RowMapper<ElimSeedEntry> seeds = new RowMapper<ElimSeedEntry>()
+                .Reference<Competitor>("CompetitorID", s => s.Competitor, (s, v) => s.Competitor = v);
+            ValueList("ElimRoundSeed", "RoundID", r => Elim(r) == null ? new List<ElimSeedEntry>() : Elim(r).Seeding, seeds);
+            OwnedList<EliminationTree>("RoundID", r => Elim(r) == null ? new List<EliminationTree>() : Elim(r).Trees, (t, r) => t.ParentRound = Elim(r));
         }
 
         public override string DefaultOrder
         {
             get { return "FencingEventID, RoundNum"; }
+        }
+
+        private static EliminationRound Elim(Round r)
+        {
+            return r as EliminationRound;
         }
 
         protected override Round Create(IDictionary<string, object> row)

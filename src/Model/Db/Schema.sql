@@ -612,3 +612,76 @@ INSERT INTO IdSequence (TableName, NextID) SELECT 'AgeLimit', COALESCE(MAX(ID), 
 INSERT INTO IdSequence (TableName, NextID) SELECT 'FencingClub', COALESCE(MAX(ID), 0) + 1 FROM FencingClub;
 INSERT INTO IdSequence (TableName, NextID) SELECT 'Person', COALESCE(MAX(ID), 0) + 1 FROM Person;
 INSERT INTO IdSequence (TableName, NextID) SELECT 'Tournament', COALESCE(MAX(ID), 0) + 1 FROM Tournament;
+
+-- ---- Direct elimination (issue 11, J16/J17): trees, tables and bouts of elimination rounds ----
+-- ElimNumByes: the top seeds who skip the round; ScoreSheet holds the model's ScoreSheetType.
+ALTER TABLE EventRound ADD COLUMN ElimNumByes INTEGER NOT NULL DEFAULT 0;
+ALTER TABLE EventRound ADD COLUMN ScoreSheet INTEGER NOT NULL DEFAULT 0;
+
+-- The round's seeding, best first. CompetitorID has no foreign key: rounds are written before
+-- the competitors of their event.
+CREATE TABLE ElimRoundSeed (
+    RoundID BIGINT NOT NULL REFERENCES EventRound (ID) ON DELETE CASCADE,
+    ItemIndex INTEGER NOT NULL,
+    CompetitorID BIGINT NOT NULL
+);
+
+CREATE INDEX IX_ElimRoundSeed_Round ON ElimRoundSeed (RoundID);
+
+CREATE TABLE ElimTree (
+    ID BIGINT NOT NULL PRIMARY KEY,
+    RowVersion BIGINT NOT NULL,
+    RoundID BIGINT NOT NULL REFERENCES EventRound (ID) ON DELETE CASCADE,
+    TreeNum INTEGER NOT NULL,
+    TreeSize INTEGER NOT NULL,
+    EndSize INTEGER NOT NULL
+);
+
+CREATE INDEX IX_ElimTree_Round ON ElimTree (RoundID);
+
+-- The strip settings of a table as AssignElimStripsForm last applied them (PartStrips: 8
+-- strips joined with '|').
+CREATE TABLE ElimTable (
+    ID BIGINT NOT NULL PRIMARY KEY,
+    RowVersion BIGINT NOT NULL,
+    TreeID BIGINT NOT NULL REFERENCES ElimTree (ID) ON DELETE CASCADE,
+    TableNum INTEGER NOT NULL,
+    TableSize INTEGER NOT NULL,
+    NumParts INTEGER NOT NULL,
+    NumPartsByBout INTEGER NOT NULL,
+    NumPartsByPart INTEGER NOT NULL,
+    StartTime TIMESTAMP NULL,
+    BoutDelayMins INTEGER NOT NULL,
+    BoutStrips VARCHAR(200) NOT NULL,
+    CycleByStrip BOOLEAN NOT NULL,
+    CascadeTo8 BOOLEAN NOT NULL,
+    PartStrips VARCHAR(200) NOT NULL
+);
+
+CREATE INDEX IX_ElimTable_Tree ON ElimTable (TreeID);
+
+-- TopScores/BottomScores: one score a part, "15V" or "12D", joined with ','; empty until
+-- fenced. TopWDX/BottomWDX hold the model's WDXReason, NULL when the side did not leave.
+CREATE TABLE ElimBout (
+    ID BIGINT NOT NULL PRIMARY KEY,
+    RowVersion BIGINT NOT NULL,
+    TableID BIGINT NOT NULL REFERENCES ElimTable (ID) ON DELETE CASCADE,
+    BoutIndex INTEGER NOT NULL,
+    Competitor1ID BIGINT NULL REFERENCES Competitor (ID),
+    Competitor2ID BIGINT NULL REFERENCES Competitor (ID),
+    TopScores VARCHAR(40) NOT NULL,
+    BottomScores VARCHAR(40) NOT NULL,
+    TopWDX INTEGER NULL,
+    BottomWDX INTEGER NULL,
+    StripNum VARCHAR(20) NOT NULL,
+    StartTime TIMESTAMP NULL,
+    IsPrinted BOOLEAN NOT NULL,
+    OnStrip BOOLEAN NOT NULL,
+    NoSignature1 BOOLEAN NOT NULL,
+    NoSignature2 BOOLEAN NOT NULL,
+    NoSignature3 BOOLEAN NOT NULL,
+    NoSignature4 BOOLEAN NOT NULL
+);
+
+CREATE INDEX IX_ElimBout_Table ON ElimBout (TableID);
+-- ---- end of direct elimination ----
