@@ -1,18 +1,9 @@
 using System.Windows.Forms;
 using System.Drawing;
 using ValneTix;
-using ValneTix.Model.Participants;
 using ValneTix.Model.Core;
-using ValneTix.Model.Tournaments;
-using ValneTix.Model.Scoring;
-using ValneTix.Model.History;
-using ValneTix.Model.Tournaments.Pools;
-using ValneTix.Controls;
 using ValneTix.Presenters;
 using ValneTix.UI.Properties;
-using ValneTix.Common.EventModel;
-using Util = ValneTix.Common.UtilityClass;
-using ValneTix.UI.Utility;
 
 namespace ValneTix.UI.Forms
 {

@@ -1,19 +1,10 @@
 using System.Windows.Forms;
 using System.Drawing.Printing;
 using ValneTix;
-using ValneTix.Model.Participants;
 using ValneTix.Model.Core;
-using ValneTix.Model.Tournaments;
-using ValneTix.Model.Scoring;
-using ValneTix.Model.History;
-using ValneTix.Model.Tournaments.Pools;
-using ValneTix.Controls;
 using ValneTix.Presenters;
 using ValneTix.UI.Forms;
 using ValneTix.UI.Properties;
-using ValneTix.UI.Utility;
-using ValneTix.Common.EventModel;
-using Util = ValneTix.Common.UtilityClass;
 using Microsoft.Win32;
 
 namespace ValneTix.UI.Forms
@@ -38,7 +29,7 @@ namespace ValneTix.UI.Forms
         /// No argument checks are made; a zero or negative count gives an empty view that matches
         /// no bout.
         /// </summary>
-        public ElimTreeView(int treeNum, int startTable, int startBout, int numTables, int numBouts, bool bFlip, float offsetx, bool bDrawHeaders, bool bSamePage)
+        public ElimTreeView(int treeNum, int startTable, int startBout, int numTables, int numBouts, bool bFlip = false, float offsetx = 0f, bool bDrawHeaders = true, bool bSamePage = false)
         {
             m_treeNum = treeNum;
             m_startTable = startTable;

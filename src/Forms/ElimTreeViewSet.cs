@@ -4,19 +4,10 @@ using System.Windows.Forms;
 using System.Drawing.Printing;
 using System.Linq;
 using ValneTix;
-using ValneTix.Model.Participants;
 using ValneTix.Model.Core;
-using ValneTix.Model.Tournaments;
-using ValneTix.Model.Scoring;
-using ValneTix.Model.History;
-using ValneTix.Model.Tournaments.Pools;
-using ValneTix.Controls;
 using ValneTix.Presenters;
 using ValneTix.UI.Forms;
 using ValneTix.UI.Properties;
-using ValneTix.UI.Utility;
-using ValneTix.Common.EventModel;
-using Util = ValneTix.Common.UtilityClass;
 using Microsoft.Win32;
 
 namespace ValneTix.UI.Forms
@@ -47,7 +38,7 @@ namespace ValneTix.UI.Forms
         /// <summary>
         /// Only the tree's TreeNum is kept, so the view holds no reference to the tree.
         /// </summary>
-        public void AddView(EliminationTree tree, int startTable, int startBout, int numTables, int numBouts, bool bFlip, float offsetx, bool bDrawHeaders, bool bSamePage)
+        public void AddView(EliminationTree tree, int startTable, int startBout, int numTables, int numBouts, bool bFlip = false, float offsetx = 0f, bool bDrawHeaders = true, bool bSamePage = false)
         {
             m_views.Add(new ElimTreeView(tree.TreeNum, startTable, startBout, numTables, numBouts, bFlip, offsetx, bDrawHeaders, bSamePage));
         }
