@@ -110,6 +110,32 @@ namespace ValneTix.Tests
         }
 
         [Fact]
+        public void RanksOfAListAnEventSeedsByAreKept()
+        {
+            long tournID = NewTournamentWithFencers();
+            MainWindowPresenter main = new MainWindowPresenter(null);
+            main.OpenTournament(tournID);
+            // An event seeding by a new list, made in the new event form's own unit of work.
+            using (NewEventPresenter pres = new NewEventPresenter(tournID))
+            {
+                PointList list = new PointList { Name = "NJ State", Abbreviation = "NJSR" };
+                pres.Tournament.AddPointList(list);
+                pres.EventParams.Weapon = Weapon.Epee;
+                pres.EventParams.SeedStrategy = new SeedStrategy(SeedStrategyType.PointList) { PrimaryPointList = list };
+                pres.AddNewEvent();
+            }
+            main.RefreshTournament();
+
+            using (ViewPointRanksPresenter view = new ViewPointRanksPresenter(main.UnitOfWork, tournID))
+            {
+                Person eve = IoC.Resolve<IPersonRepository>().GetByMemberNum(view.UnitOfWork, view.Authority, "200").Single();
+                view.OnSetWeaponRanking(new RankValue(eve, Weapon.Epee, view.PointLists.Single(), 0f), 2f);
+            }
+            using (ViewPointRanksPresenter view = new ViewPointRanksPresenter(null, tournID))
+                Assert.Equal("Fox", view.GetFencerRanks(view.PointLists.Single(), Weapon.Epee, GenderMix.Any).Single().Fencer.LastName);
+        }
+
+        [Fact]
         public void RowsWithMissingOrExtraFieldsOrUnknownFencersAreReported()
         {
             long tournID = NewTournamentWithFencers();

@@ -451,6 +451,7 @@ namespace ValneTix.Model.Repository
                 }
                 if (known.Count > 0)
                     Reload(childMapper, known, knownRows);
+                EnsureOwnedLoaded(known);
                 Materialize(childMapper, freshRows, true);
 
                 // The stored children of each parent, in the order read.
