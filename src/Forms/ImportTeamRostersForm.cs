@@ -503,7 +503,6 @@ namespace ValneTix.UI.Forms
             AutoScaleDimensions = new SizeF(6F, 13F);
             AutoScaleMode = AutoScaleMode.Font;
             ClientSize = new Size(393, 415);
-            ControlBox = false;
             Controls.Add(butBrowseAthletes);
             Controls.Add(txtAthletePath);
             Controls.Add(label3);
@@ -526,6 +525,9 @@ namespace ValneTix.UI.Forms
             Text = "Import Teams from CSV Files";
             ResumeLayout(false);
             PerformLayout();
+            // Set after the layout is scaled: Mono leaves the title bar out of the size of a form
+            // without a control box while it scales it, and the bottom buttons end up cut off.
+            ControlBox = false;
         }
     }
 }

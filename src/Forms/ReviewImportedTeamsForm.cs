@@ -303,7 +303,6 @@ namespace ValneTix.UI.Forms
 			this.AutoScaleDimensions = new SizeF(6F, 13F);
 			this.AutoScaleMode = AutoScaleMode.Font;
 			this.ClientSize = new Size(488, 242);
-			this.ControlBox = false;
 			this.Controls.Add(this.label6);
 			this.Controls.Add(this.butDone);
 			this.Controls.Add(this.txtAbbr);
@@ -328,6 +327,9 @@ namespace ValneTix.UI.Forms
 			((ISupportInitialize)(this.udPoints)).EndInit();
 			this.ResumeLayout(false);
 			this.PerformLayout();
+			// Set after the layout is scaled: Mono leaves the title bar out of the size of a form
+			// without a control box while it scales it, and the bottom buttons end up cut off.
+			this.ControlBox = false;
 		}
 	}
 }
