@@ -144,6 +144,7 @@ namespace ValneTix.UI.Forms
             this.lbEvents.Name = "lbEvents";
             this.lbEvents.Size = new System.Drawing.Size(360, 520);
             this.lbEvents.SelectedIndexChanged += new System.EventHandler(this.lbEvents_SelectedIndexChanged);
+            this.pnlTournament.Size = new System.Drawing.Size(1000, 654);
             this.pnlTournament.Controls.Add(this.lblTournName);
             this.pnlTournament.Controls.Add(this.lblTournInfo);
             this.pnlTournament.Controls.Add(this.lblEvents);
