@@ -228,7 +228,7 @@ namespace ValneTix.UI.Forms
 
 			// Without a valid, unexpired licence, the qualification rule and format can't be
 			// changed.
-			if (!(Common.ClientLicenseManager.Instance).IsValidAndUnexpired)
+			if (!(ClientLicenseManager.Instance).IsValidAndUnexpired)
 			{
 				cbQualRule.Enabled = false;
 				butFormat.Enabled = false;

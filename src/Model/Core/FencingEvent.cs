@@ -188,5 +188,49 @@ namespace ValneTix.Model.Core
         }
 
         // --- end of registration ---
+
+        // --- Running the event (issue 9) ---
+
+        /// <summary>
+        /// True while check-in is open: from RegDuration before the start until it is closed.
+        /// </summary>
+        public bool IsRegistrationOpen
+        {
+            get { return !IsRegistrationClosed && DateTime.Now >= DateAndTime - RegDuration; }
+        }
+
+        /// <summary>
+        /// True when the current round has brought the event to its end: a dual meet, or an
+        /// elimination round fenced to a single winner.
+        /// </summary>
+        public bool CanEventBeFinished
+        {
+            get
+            {
+                Round r = CurrentRound;
+                if (!IsStarted || IsFinished)
+                    return false;
+                if (r is DualMeetRound)
+                    return true;
+                return r is EliminationRound && r.CanBeFinished && r.GetAdvancing().Count <= 1;
+            }
+        }
+
+        /// <summary>
+        /// The number of the round in which the competitor was eliminated, or -1.
+        /// </summary>
+        public int GetRoundOfElimination(Competitor c)
+        {
+            foreach (Round r in m_rounds)
+            {
+                if (r is ResultsRound)
+                    break;
+                if (r.GetEliminatedPlaces().Any(t => t.Item1 == c))
+                    return r.RoundNum;
+            }
+            return -1;
+        }
+
+        // --- end of running the event ---
     }
 }

@@ -21,6 +21,9 @@ namespace ValneTix.Model.Db
             // Running an event (issue 9): the round's state.
             Column("Finished", r => r.Finished, (r, v) => r.Finished = v);
             Column("StartTime", r => r.StartTime, (r, v) => r.StartTime = v);
+            // A results round's final places; other rounds have none.
+            ValueList("EventFinalResult", "RoundID", r => r is ResultsRound ? ((ResultsRound)r).Results : new List<FinalResult>(),
+                      new FinalResultRowMapper());
         }
 
         public override string DefaultOrder
