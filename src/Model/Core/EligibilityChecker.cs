@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace ValneTix.Model.Core
 {
@@ -85,6 +86,46 @@ namespace ValneTix.Model.Core
                     result[p] = e;
             }
             return result;
+        }
+
+        /// <summary>
+        /// The checked-in fencers of the event who may not fence in it, each with the reason, as
+        /// the event start shows them (IneligibleFencerForm): the fencers of an individual event,
+        /// the members of the teams of a team event.
+        /// </summary>
+        public static Dictionary<Person, Eligibility> FindIneligible(FencingEvent ev)
+        {
+            return FindIneligible(ev, GetStartingFencers(ev));
+        }
+
+        /// <summary>
+        /// The checked-in fencers of the event without a membership of its authority current on
+        /// the event's day, as the event start lists them (ExpiredMembershipsForm).
+        /// </summary>
+        public static List<Person> FindExpiredMemberships(FencingEvent ev)
+        {
+            List<Person> result = new List<Person>();
+            foreach (Person p in GetStartingFencers(ev))
+            {
+                if (!HasCurrentMembership(ev, p))
+                    result.Add(p);
+            }
+            return result;
+        }
+
+        private static List<Person> GetStartingFencers(FencingEvent ev)
+        {
+            List<Person> fencers = new List<Person>();
+            foreach (Competitor c in ev.CheckedInCompetitors)
+            {
+                Individual ind = c as Individual;
+                Team team = c as Team;
+                if (ind != null && ind.Fencer != null)
+                    fencers.Add(ind.Fencer);
+                else if (team != null)
+                    fencers.AddRange(team.GetAllPeople());
+            }
+            return fencers.Distinct().ToList();
         }
 
         /// <summary>

@@ -188,5 +188,23 @@ namespace ValneTix.Model.Core
         }
 
         // --- end of registration ---
+
+        // --- Event start checks (seed, issue 9) ---
+
+        /// <summary>
+        /// The competitors not yet checked in; each must be checked in or scratched before the
+        /// event starts.
+        /// </summary>
+        public IEnumerable<Competitor> AbsentCompetitors
+        {
+            get { return m_competitors.Where(c => c.CheckInState == CheckInState.NotCheckedIn); }
+        }
+
+        public IEnumerable<Competitor> ScratchedCompetitors
+        {
+            get { return m_competitors.Where(c => c.CheckInState == CheckInState.Scratched); }
+        }
+
+        // --- end of event start checks ---
     }
 }

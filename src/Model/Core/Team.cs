@@ -45,6 +45,15 @@ namespace ValneTix.Model.Core
 
         public string Captain { get; set; } = "";
         public FencingClub Club1 { get; private set; }
+
+        /// <summary>
+        /// A team stands for one club: it has no second club, so this is always null.
+        /// </summary>
+        public FencingClub Club2
+        {
+            get { return null; }
+        }
+
         public Division Division { get; private set; }
         public Country Country { get; private set; }
 
