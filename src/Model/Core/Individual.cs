@@ -99,5 +99,25 @@ namespace ValneTix.Model.Core
         }
 
         // --- end of registration ---
+
+        // --- Initial seeding (seed, issue 9) ---
+
+        /// <summary>
+        /// True when the fencer's seed is protected: under a seeding by rank within rating that
+        /// protects the top seeds (SeedStrategy.NumToProtect), a rated fencer among the first
+        /// NumToProtect of the seeding.
+        /// </summary>
+        public bool ProtectedInSeeding
+        {
+            get
+            {
+                SeedStrategy ss = base.ParentEvent == null ? null : base.ParentEvent.SeedStrategy;
+                if (ss == null || ss.SeedStratType != SeedStrategyType.PointListWithinRating || ss.NumToProtect <= 0
+                    || RatingInEvent == null)
+                    return false;
+                int index = SeedOrder.Sort(base.ParentEvent).IndexOf(this);
+                return index >= 0 && index < ss.NumToProtect;
+            }
+        }
     }
 }
