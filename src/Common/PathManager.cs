@@ -32,5 +32,20 @@ namespace ValneTix.Common
                 return path;
             }
         }
+
+        /// <summary>
+        /// The full path of a data file shipped with the program (in its Data folder, or beside
+        /// it); FileNotFoundException when it is in neither.
+        /// </summary>
+        public static string LocateDataFile(string fileName)
+        {
+            string baseDir = AppDomain.CurrentDomain.BaseDirectory;
+            foreach (string path in new[] { Path.Combine(Path.Combine(baseDir, "Data"), fileName), Path.Combine(baseDir, fileName) })
+            {
+                if (File.Exists(path))
+                    return path;
+            }
+            throw new FileNotFoundException("Data file not found", fileName);
+        }
     }
 }

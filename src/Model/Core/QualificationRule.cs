@@ -9,6 +9,16 @@ namespace ValneTix.Model.Core
         public int ID { get; set; }
         public string Name { get; set; } = "";
 
+        /// <summary>
+        /// The short mark of the qualification in the results ("DIV1", "JR"...).
+        /// </summary>
+        public string Code { get; set; } = "";
+
+        /// <summary>
+        /// The share (percent, rounded up) of an event's placed competitors who qualify.
+        /// </summary>
+        public int Percent { get; set; }
+
         public override string ToString()
         {
             return Name;

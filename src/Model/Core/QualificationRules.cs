@@ -39,7 +39,9 @@ namespace ValneTix.Model.Core
                 return XDocument.Parse(xml).Root.Elements("Rule").Select(r => new QualificationRule
                 {
                     ID = (int)r.Attribute("ID"),
-                    Name = (string)r.Attribute("Name")
+                    Name = (string)r.Attribute("Name"),
+                    Code = (string)r.Attribute("Code") ?? "",
+                    Percent = (int?)r.Attribute("Percent") ?? 0
                 }).ToList();
             }
             catch (Exception ex)

@@ -1,3 +1,4 @@
+using System;
 using System.Globalization;
 
 namespace ValneTix.Model.Core
@@ -8,7 +9,7 @@ namespace ValneTix.Model.Core
     /// An unrated fencer has no WeaponRating at all. Made by the authority's
     /// IWeaponRatingFactory.
     /// </summary>
-    public class WeaponRating : Rating
+    public class WeaponRating : Rating, IComparable<WeaponRating>
     {
         /// <summary>
         /// The letter, A (highest) to E; empty for a numeric rating.
@@ -29,6 +30,16 @@ namespace ValneTix.Model.Core
         public bool IsLetter
         {
             get { return Letter.Length > 0; }
+        }
+
+        /// <summary>
+        /// Orders ratings by strength: a lower rank first, then (same rank) an earlier year.
+        /// </summary>
+        public int CompareTo(WeaponRating other)
+        {
+            if (other == null)
+                return 1;
+            return Rank != other.Rank ? Rank.CompareTo(other.Rank) : Year.CompareTo(other.Year);
         }
 
         public override string ToString()
