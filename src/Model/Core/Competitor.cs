@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 namespace ValneTix.Model.Core
 {
     /// <summary>
@@ -27,6 +29,11 @@ namespace ValneTix.Model.Core
         }
 
         // --- end of registration ---
+
+        /// <summary>
+        /// The fencers who fence for the competitor: a team's members, or the individual himself.
+        /// </summary>
+        public abstract IEnumerable<EventFencer> EventFencers { get; }
 
         public abstract object AcceptVisitor(ICompetitorVisitor visitor, params object[] args);
     }

@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 namespace ValneTix.Model.Core
 {
     /// <summary>
@@ -101,6 +103,14 @@ namespace ValneTix.Model.Core
         // --- end of registration ---
 
         // --- Initial seeding (seed, issue 9) ---
+
+        /// <summary>
+        /// The fencer, as the one member who fences for the entry, with the values the event took.
+        /// </summary>
+        public override IEnumerable<EventFencer> EventFencers
+        {
+            get { yield return new EventFencer { Fencer = Fencer, RatingInEvent = RatingInEvent, PrimaryRankInEvent = PrimaryRankInEvent, IsStarter = true }; }
+        }
 
         /// <summary>
         /// True when the fencer's seed is protected: under a seeding by rank within rating that

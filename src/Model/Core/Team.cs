@@ -77,7 +77,7 @@ namespace ValneTix.Model.Core
         /// <summary>
         /// The members who fence for the team: all of them, unless starters were picked.
         /// </summary>
-        public IEnumerable<EventFencer> EventFencers
+        public override IEnumerable<EventFencer> EventFencers
         {
             get { return m_teamMembers.Where(ef => ef.IsStarter); }
         }

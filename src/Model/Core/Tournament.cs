@@ -169,5 +169,10 @@ namespace ValneTix.Model.Core
         {
             return Name;
         }
+
+        /// <summary>
+        /// The kind of competition under FIE rules (None for any other tournament).
+        /// </summary>
+        public FIEEventType FIEEventType { get; set; }
     }
 }
