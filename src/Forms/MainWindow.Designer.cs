@@ -19,6 +19,7 @@ namespace ValneTix.UI.Forms
         private System.Windows.Forms.ToolStripMenuItem mnuNotes;
         private System.Windows.Forms.ToolStripMenuItem mnuStaff;
         private System.Windows.Forms.ToolStripMenuItem mnuPointRanks;
+        private System.Windows.Forms.ToolStripMenuItem mnuReferees;
         private System.Windows.Forms.ToolStripMenuItem mnuEvents;
         private System.Windows.Forms.ToolStripMenuItem mnuNewEvent;
         private System.Windows.Forms.ToolStripMenuItem mnuEventNotes;
@@ -53,6 +54,7 @@ namespace ValneTix.UI.Forms
             this.mnuNotes = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuStaff = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuPointRanks = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuReferees = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuEvents = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuNewEvent = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuEventNotes = new System.Windows.Forms.ToolStripMenuItem();
@@ -106,9 +108,12 @@ namespace ValneTix.UI.Forms
             this.mnuPointRanks.Name = "mnuPointRanks";
             this.mnuPointRanks.Text = "&Point Lists and Ranks...";
             this.mnuPointRanks.Click += new System.EventHandler(this.mnuPointRanks_Click);
+            this.mnuReferees.Name = "mnuReferees";
+            this.mnuReferees.Text = "&Referees...";
+            this.mnuReferees.Click += new System.EventHandler(this.mnuReferees_Click);
             this.mnuTournament.Name = "mnuTournament";
             this.mnuTournament.Text = "&Tournament";
-            this.mnuTournament.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { this.mnuNotes, this.mnuStaff, this.mnuPointRanks });
+            this.mnuTournament.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { this.mnuNotes, this.mnuStaff, this.mnuPointRanks, this.mnuReferees });
             this.mnuPreferences.Name = "mnuPreferences";
             this.mnuPreferences.Text = "&Preferences...";
             this.mnuPreferences.Click += new System.EventHandler(this.mnuPreferences_Click);

@@ -344,6 +344,15 @@ namespace ValneTix.UI.Forms
             UpdateView();
         }
 
+        private void mnuReferees_Click(object sender, EventArgs e)
+        {
+            RunGuarded(delegate
+            {
+                using (TournRefereeListForm dlg = new TournRefereeListForm(m_pres.UnitOfWork, m_pres.Tournament.ID))
+                    dlg.ShowDialog(this);
+            });
+        }
+
         private void timerAutosave_Tick(object sender, EventArgs e)
         {
             if (m_pres.Tournament != null)

@@ -1,5 +1,4 @@
 using ValneTix.Common;
-using ValneTix.Flags;
 using ValneTix.Model.Core;
 using ValneTix.Model.Repository;
 using ValneTix.Presenters;
@@ -308,10 +307,12 @@ namespace ValneTix.UI.Forms
 
         private void butReportRefUsage_Click(object sender, EventArgs e)
         {
+#if REFEREE_USAGE_REPORT // the button is hidden; the report needs the reports (J23) in the build
             using (ReportForm rf = new ReportForm(new ValneTix.UI.Reports.RefereeUsageReport(m_pres.ParentEvent, false)))
             {
                 rf.ShowDialog();
             }
+#endif
         }
         #endregion
 

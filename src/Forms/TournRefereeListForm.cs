@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using ValneTix.Common.SupportClasses;
 using ValneTix.Model;
 using ValneTix.Model.Core;
 using ValneTix.Model.Repository;

@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 namespace ValneTix.Model.Core
 {
     /// <summary>
@@ -11,6 +13,34 @@ namespace ValneTix.Model.Core
         public int RoundNum { get; set; }
 
         public abstract RoundType RoundType { get; }
+
+        // --- Round referees (issue 12) ---
+
+        /// <summary>
+        /// The tournament's referees chosen for the round (for the registration round, RoundNum
+        /// 0, for the whole event), in the order they were chosen.
+        /// </summary>
+        public List<Referee> RoundRefs { get; } = new List<Referee>();
+
+        /// <summary>
+        /// Adds the referee to RoundRefs unless already there.
+        /// </summary>
+        public void AddReferee(Referee r)
+        {
+            if (r != null && !RoundRefs.Contains(r))
+                RoundRefs.Add(r);
+        }
+
+        /// <summary>
+        /// True when the referee is assigned to a pool or bout of the round, so that it can't be
+        /// taken out of RoundRefs; rounds with such assignments override it.
+        /// </summary>
+        public virtual bool IsRefereeAssigned(Referee r)
+        {
+            return false;
+        }
+
+        // --- end of round referees ---
 
         public abstract object AcceptVisitor(IRoundVisitor visitor, params object[] args);
 

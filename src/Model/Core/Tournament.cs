@@ -165,6 +165,34 @@ namespace ValneTix.Model.Core
 
         // --- end of registration ---
 
+        // --- Referees (issue 12) ---
+
+        /// <summary>
+        /// The person's referee entry in the tournament, or null.
+        /// </summary>
+        public Referee FindReferee(Person p)
+        {
+            return Referees.Find(r => r.Person == p || (p != null && p.ID != 0 && r.Person != null && r.Person.ID == p.ID));
+        }
+
+        /// <summary>
+        /// Makes the person a referee of the tournament (the entry already there, if any),
+        /// with the person's affiliations and ratings taken.
+        /// </summary>
+        public Referee AddReferee(Person p)
+        {
+            Referee r = FindReferee(p);
+            if (r == null)
+            {
+                r = new Referee { Person = p, ParentTournament = this };
+                Referees.Add(r);
+            }
+            r.Snapshot();
+            return r;
+        }
+
+        // --- end of referees ---
+
         public override string ToString()
         {
             return Name;

@@ -22,6 +22,7 @@ namespace ValneTix.Model.Db
             Register(new FencingClubMapper());
             Register(new PersonMapper());
             Register(new TournamentMapper());
+            Register(new RefereeMapper());
             // The event model's mappers follow here, each after the ones it refers to
             // (FencingEvent, Referee, then what they own).
             Register(new PointListMapper());

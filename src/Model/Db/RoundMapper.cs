@@ -18,6 +18,9 @@ namespace ValneTix.Model.Db
             Column("RoundType", r => r.RoundType, (r, v) => { });
             Column("ElimType", r => r is EliminationRound ? ((EliminationRound)r).ElimType : EliminationType.NoElimination,
                    (r, v) => { if (r is EliminationRound) ((EliminationRound)r).ElimType = v; });
+            // Round referees (issue 12): the round's referees, by their ids, in order.
+            ValueLists.Add(new ValueListMap("RoundReferee", "EventRoundID", r => new ReferenceItemList<Referee>(((Round)r).RoundRefs),
+                                            ReferenceItemList<Referee>.Mapper("RefereeID")));
         }
 
         public override string DefaultOrder

@@ -305,6 +305,38 @@ CREATE TABLE PersonChange (
 CREATE INDEX IX_PersonChange_Tournament ON PersonChange (TournamentID);
 -- ---- end of registration ----
 
+-- ---- Referees (issue 12): a tournament's referees and the referees of each round ----
+-- A referee is a person of the people database refereeing at the tournament, with the clubs,
+-- division, country and ratings the tournament took; a rating is its rank in the authority's
+-- list (0: unrated) and its text.
+CREATE TABLE Referee (
+    ID BIGINT NOT NULL PRIMARY KEY,
+    RowVersion BIGINT NOT NULL,
+    TournamentID BIGINT NOT NULL REFERENCES Tournament (ID) ON DELETE CASCADE,
+    PersonID BIGINT NOT NULL REFERENCES Person (ID),
+    Club1ID BIGINT NULL REFERENCES FencingClub (ID),
+    Club2ID BIGINT NULL REFERENCES FencingClub (ID),
+    DivisionID BIGINT NULL REFERENCES Division (ID),
+    CountryID BIGINT NULL REFERENCES Country (ID),
+    FoilRank INTEGER NOT NULL,
+    FoilRating VARCHAR(50) NOT NULL,
+    EpeeRank INTEGER NOT NULL,
+    EpeeRating VARCHAR(50) NOT NULL,
+    SaberRank INTEGER NOT NULL,
+    SaberRating VARCHAR(50) NOT NULL
+);
+
+CREATE INDEX IX_Referee_Tournament ON Referee (TournamentID);
+
+CREATE TABLE RoundReferee (
+    EventRoundID BIGINT NOT NULL REFERENCES EventRound (ID) ON DELETE CASCADE,
+    ItemIndex INTEGER NOT NULL,
+    RefereeID BIGINT NOT NULL REFERENCES Referee (ID) ON DELETE CASCADE
+);
+
+CREATE INDEX IX_RoundReferee_Round ON RoundReferee (EventRoundID);
+-- ---- end of referees ----
+
 -- [ShippedData]
 -- Countries by their IOC three-letter codes.
 INSERT INTO Country (ID, RowVersion, Abbreviation, Name) VALUES

@@ -26,5 +26,11 @@ namespace ValneTix.Model.Repository
         /// the id excludeID (0 for none), by last and first name.
         /// </summary>
         IList<Person> GetSimilarPeople(IUnitOfWork uow, string firstName, string lastName, string nickName, long excludeID);
+
+        /// <summary>
+        /// The people the criteria ask for, by last and first name, at most maxResults of them
+        /// (all for 0 or less).
+        /// </summary>
+        IList<Person> Search(IUnitOfWork uow, PersonSearchCriteria psc, int maxResults);
     }
 }

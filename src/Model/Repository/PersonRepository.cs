@@ -41,6 +41,35 @@ namespace ValneTix.Model.Repository
             return candidates.Where(p => p.ID != excludeID && PersonRules.IsSimilar(p, firstName, lastName, nickName)).ToList();
         }
 
+        public IList<Person> Search(IUnitOfWork uow, PersonSearchCriteria psc, int maxResults)
+        {
+            List<string> where = new List<string>();
+            string first = LikePrefix(psc.FirstName), last = LikePrefix(psc.LastName), nick = LikePrefix(psc.NickName);
+            if (!string.IsNullOrEmpty(psc.FirstName))
+                where.Add("LOWER(FirstName) LIKE @first ESCAPE '\\'");
+            if (!string.IsNullOrEmpty(psc.LastName))
+                where.Add("LOWER(LastName) LIKE @last ESCAPE '\\'");
+            if (!string.IsNullOrEmpty(psc.NickName))
+                where.Add("LOWER(NickName) LIKE @nick ESCAPE '\\'");
+            if (!string.IsNullOrEmpty(psc.MemberNum))
+                where.Add("ID IN (SELECT PersonID FROM Membership WHERE MemberNum = @num)");
+            if (psc.Club != null)
+                where.Add("(Club1ID = @club OR Club2ID = @club)");
+            if (psc.Division != null)
+                where.Add("DivisionID = @div");
+            if (psc.Country != null)
+                where.Add("CountryID = @country");
+            object args = new
+            {
+                first, last, nick, num = (psc.MemberNum ?? "").Trim(),
+                club = psc.Club == null ? 0 : psc.Club.ID, div = psc.Division == null ? 0 : psc.Division.ID,
+                country = psc.Country == null ? 0 : psc.Country.ID
+            };
+            IList<Person> found = Uow(uow).Query<Person>(where.Count == 0 ? "1 = 1" : string.Join(" AND ", where), args, false, null);
+            IEnumerable<Person> matching = psc.RefRating == null ? found : found.Where(p => psc.RefRating.Matches(p));
+            return (maxResults > 0 ? matching.Take(maxResults) : matching).ToList();
+        }
+
         /// <summary>
         /// A LIKE pattern, lower case, matching what starts with the text.
         /// </summary>

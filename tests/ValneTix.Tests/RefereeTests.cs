@@ -1,0 +1,210 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using ValneTix.Common;
+using ValneTix.Model.Core;
+using ValneTix.Model.Repository;
+using ValneTix.Presenters;
+using ValneTix.UI;
+using ValneTix.UI.Forms;
+using Xunit;
+
+namespace ValneTix.Tests
+{
+    /// <summary>
+    /// Referees (J18, J19): the tournament's referee list (search, add, import, ratings, remove)
+    /// and the referees of a round, with the rules: rating texts, search by rating, removal
+    /// refused while a round lists the referee.
+    /// </summary>
+    public class RefereeTests
+    {
+        /// <summary>
+        /// The referee list and round referee forms as their presenters see them: every warning
+        /// is answered with OK.
+        /// </summary>
+        private class RefsView : ITournRefListView, IRoundRefsView
+        {
+            public readonly List<string> Said = new List<string>();
+            public bool EditPersonDetails(ref long id) => false;
+            public void UpdatePersonAfterEdit(Person per, object arg)
+            {
+            }
+            public bool WarnRefereeAlreadyInTournament(Person per)
+            {
+                Said.Add("already " + per.LastName);
+                return true;
+            }
+            public void UpdateAfterRefereesAdded(IEnumerable<Referee> addedRefs) => Said.Add("added " + addedRefs.Count());
+        }
+
+        /// <summary>
+        /// A USFA tournament with one foil event, and four people of two clubs; Ames is a level 4
+        /// foil referee.
+        /// </summary>
+        private static long NewTournament()
+        {
+            TestEnv.NewDatabase();
+            StringRepository.SetProvider(new ModelStrings());
+            UIPreferences.DefaultAuthAbbr = "USFA";
+            using (IUnitOfWork uow = UnitOfWork.Create())
+            {
+                Tournament t = new Tournament { Name = "Fall Open" };
+                t.Authority = IoC.Resolve<IAuthorityRepository>().GetByAbbr(uow, "USFA");
+                IoC.Resolve<ITournamentRepository>().Add(uow, t);
+                FencingClub a = new FencingClub { Name = "Summit", Abbreviation = "SUM" }, b = new FencingClub { Name = "Bergen", Abbreviation = "BER" };
+                foreach (string name in new[] { "Ames Lee", "Brody Tom", "Chen Mia", "Diaz Rob" })
+                    uow.Add(new Person { LastName = name.Split(' ')[0], FirstName = name.Split(' ')[1], Club1 = name[0] < 'C' ? a : b });
+                uow.Save();
+                Person ames = IoC.Resolve<IPersonRepository>().SearchByName(uow, "", "Ames").Single();
+                ames.SetRefRating(AuthDataFactory.GetAuthData("USFA").RefRatingFactory.Create(Weapon.Foil, "4", t.Authority));
+                uow.Save();
+                long tid = t.ID;
+                using (NewEventPresenter pres = new NewEventPresenter(tid))
+                    pres.AddNewEvent();
+                return tid;
+            }
+        }
+
+        private static PersonSearchCriteria ByRating(SearchCompareOp op, int? rank, Authority auth = null) =>
+            new PersonSearchCriteria { RefRating = new RatingSearchCriteria { Weapon = Weapon.Foil, Operation = op, Rank = rank, Authority = auth } };
+
+        [Fact]
+        public void RefereesAreFoundAddedImportedRatedAndRemoved()
+        {
+            long tid = NewTournament();
+            RefsView view = new RefsView();
+            using (TournRefereeListPresenter pres = new TournRefereeListPresenter(null, view, tid))
+            {
+                // Search as AddRefereeForm does: by club, by rating, with a limit.
+                AddRefereePresenter search = new AddRefereePresenter(pres.UnitOfWork, pres.Tournament);
+                bool limited;
+                FencingClub summit = search.OnGetClubs().First(c => c.Name == "Summit");
+                Assert.Equal(new[] { "Ames", "Brody" }, search.Search(new PersonSearchCriteria { Club = summit }, 100, out limited).Select(p => p.LastName));
+                PersonSearchCriteria rated = ByRating(SearchCompareOp.GreaterThanOrEqual, 6);
+                rated.RefRating.Authority = search.OnGetAuthority("USFA");
+                Assert.Equal("Ames", search.Search(rated, 100, out limited).Single().LastName);
+                IList<Person> three = search.Search(new PersonSearchCriteria(), 3, out limited);
+                Assert.True(limited);
+
+                pres.OnAddReferees(three);
+                pres.OnAddReferees(three.Take(1));
+                Assert.Equal(new[] { "added 3", "already Ames", "added 1" }, view.Said);
+                Assert.Equal("4", pres.Tournament.Referees[0].GetRating(Weapon.Foil).ToString());
+
+                // A grid edit of Brody's epee rating, then the referee takes it.
+                Referee brody = pres.Tournament.Referees[1];
+                pres.OnSetRefRating(brody.Person, pres.AuthData.RefRatingFactory, Weapon.Epee, "8", "USFA");
+                pres.OnEditRefereeComplete(brody);
+                pres.OnSaveChanges();
+
+                // Import one referee from a CSV file, as the wizard does.
+                string csv = Path.Combine(Path.GetDirectoryName(Preferences.FileName), "refs.csv");
+                File.WriteAllText(csv, "Last Name,First Name,Saber Referee Rating,Country\nEvans,Sue,2,CAN\nFord,,3,\n");
+                ImportRefereePresenter imp = new ImportRefereePresenter(pres.UnitOfWork, pres.Tournament.Authority) { Tournament = pres.Tournament };
+                imp.ReadFile(csv);
+                Assert.Single(imp.Messages);
+                Assert.Equal(1, imp.Import());
+                Assert.Equal("CAN", imp.Imported.Single().Country.Abbreviation);
+
+                Assert.True(pres.OnRemoveReferee(pres.Tournament.Referees[2]));
+            }
+            using (IUnitOfWork uow = UnitOfWork.Create())
+            {
+                Tournament t = IoC.Resolve<ITournamentRepository>().GetByID(uow, tid);
+                Assert.Equal(new[] { "Ames", "Brody", "Evans" }, t.Referees.Select(r => r.Person.LastName));
+                Assert.Equal("8", t.Referees[1].EpeeRating.ToString());
+                Assert.Equal("2", t.Referees[2].SaberRating.ToString());
+            }
+
+            // The list as the user sees it: Tournament > Referees.
+            TestEnv.OnUiThread(() =>
+            {
+                using (TournRefereeListForm form = new TournRefereeListForm(null, tid))
+                    Snap(form, "TournRefereeListForm");
+                using (IUnitOfWork uow = UnitOfWork.Create())
+                using (AddRefereeForm form = new AddRefereeForm(uow, IoC.Resolve<ITournamentRepository>().GetByID(uow, tid)))
+                    Snap(form, "AddRefereeForm");
+            });
+        }
+
+        [Fact]
+        public void RoundRefereesAreKeptInOrderAndHoldTheirReferees()
+        {
+            long tid = NewTournament();
+            RefsView view = new RefsView();
+            using (TournRefereeListPresenter list = new TournRefereeListPresenter(null, view, tid))
+            {
+                list.OnAddReferees(IoC.Resolve<IPersonRepository>().SearchByName(list.UnitOfWork, "", ""));
+                Round round = list.Tournament.Events[0].Rounds[0];
+                RoundRefereesPresenter pres = new RoundRefereesPresenter(list.UnitOfWork, view, round);
+                Assert.False(pres.ReadOnly);
+                Assert.Equal(4, pres.TournRefs.Count());
+                List<Referee> chosen = new List<Referee> { list.Tournament.Referees[3], list.Tournament.Referees[1] };
+                pres.OnSaveChanges(chosen);
+                Assert.Equal(2, pres.TournRefs.Count());
+                pres.OnAddRefereesToTournament(new[] { chosen[0].Person });
+                Assert.Equal("already Diaz", view.Said.Last());
+
+                // A referee a round lists can't be removed from the tournament.
+                Assert.False(list.OnRemoveReferee(chosen[0]));
+                Assert.True(list.OnRemoveReferee(list.Tournament.Referees[0]));
+            }
+            using (IUnitOfWork uow = UnitOfWork.Create())
+            {
+                Tournament t = IoC.Resolve<ITournamentRepository>().GetByID(uow, tid);
+                Round round = t.Events[0].Rounds[0];
+                Assert.Equal(new[] { "Diaz", "Brody" }, round.RoundRefs.Select(r => r.Person.LastName));
+                Assert.Same(t.Referees.Single(r => r.Person.LastName == "Diaz"), round.RoundRefs[0]);
+                TestEnv.OnUiThread(() =>
+                {
+                    using (RoundRefereesForm form = new RoundRefereesForm(uow, round))
+                        Snap(form, "RoundRefereesForm");
+                });
+            }
+        }
+
+        [Fact]
+        public void RatingTextsAndRatingSearchFollowTheAuthoritysRanks()
+        {
+            IRefRatingFactory usfa = AuthDataFactory.GetAuthData("USFA").RefRatingFactory;
+            FTValidationException ex = Assert.Throws<FTValidationException>(() => usfa.Create(Weapon.Foil, "Z", null));
+            Assert.Equal(FTErrorCode.RefereeRatingInvalid, ex.ErrorCode);
+
+            Authority auth = new Authority { Abbreviation = "USFA" };
+            Person unrated = new Person(), rated = new Person();
+            rated.SetRefRating(usfa.Create(Weapon.Foil, "4", auth));
+            // Unrated ranks lowest: "at most unrated" is "unrated"; "at least" a rank leaves it out.
+            Assert.True(ByRating(SearchCompareOp.Equals, null, auth).RefRating.Matches(unrated));
+            Assert.False(ByRating(SearchCompareOp.Equals, null, auth).RefRating.Matches(rated));
+            Assert.False(ByRating(SearchCompareOp.GreaterThanOrEqual, 1, auth).RefRating.Matches(unrated));
+            Assert.True(ByRating(SearchCompareOp.LessThanOrEqual, rated.RefRatings[0].Rank, auth).RefRating.Matches(rated));
+        }
+
+        private static void Snap(Form form, string name)
+        {
+            form.Show();
+            Application.DoEvents();
+            using (Bitmap bmp = new Bitmap(form.Width, form.Height))
+            {
+                Draw(form, bmp, Point.Empty);
+                if (Directory.Exists("/tmp/refshots"))
+                    bmp.Save(Path.Combine("/tmp/refshots", name + ".png"));
+            }
+            form.Close();
+        }
+
+        // Mono's DrawToBitmap draws a control without its children.
+        private static void Draw(Control c, Bitmap bmp, Point at)
+        {
+            c.DrawToBitmap(bmp, new Rectangle(at, c.Size));
+            foreach (Control child in c.Controls.Cast<Control>().Reverse())
+            {
+                if (child.Visible)
+                    Draw(child, bmp, new Point(at.X + child.Left, at.Y + child.Top));
+            }
+        }
+    }
+}
