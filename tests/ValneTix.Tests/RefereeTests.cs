@@ -183,6 +183,39 @@ namespace ValneTix.Tests
             Assert.True(ByRating(SearchCompareOp.LessThanOrEqual, rated.RefRatings[0].Rank, auth).RefRating.Matches(rated));
         }
 
+        [Fact]
+        public void AutoAssignmentFillsEmptySlotsAvoidingConflictsWithinItsLimits()
+        {
+            FencingClub summit = new FencingClub { ID = 1 }, bergen = new FencingClub { ID = 2 };
+            Referee a = new Referee { Person = new Person { LastName = "A" }, Club1 = summit };
+            Referee b = new Referee { Person = new Person { LastName = "B" }, Club1 = bergen };
+            Referee c = new Referee { Person = new Person { LastName = "C" } };
+            RefAssignmentGroup Pool(FencingClub club, int hour) =>
+                new RefAssignmentGroup(null, new[] { new Individual { Fencer = new Person { Club1 = club } } }) { ScheduledTime = DateTime.Today.AddHours(hour) };
+
+            // Two pools at 9: the Summit pool gets Bergen's referee and the Bergen pool Summit's.
+            RefAssignmentGroup p1 = Pool(summit, 9), p2 = Pool(bergen, 9);
+            RefereeAssigner.AssignRefs(new[] { p1, p2 }, new[] { a, b }, true, false, false, 1, 1);
+            Assert.Equal(new[] { b, a }, new[] { p1.AllReferees.Single(), p2.AllReferees.Single() });
+
+            // Second referees: a filled slot stays; one pool per referee per time, so with only
+            // the referees already at 9 the slots stay empty, and C takes one.
+            RefereeAssigner.AssignRefs(new[] { p1, p2, p1, p2 }, new[] { a, b }, true, false, false, 2, 2);
+            Assert.Equal(1, p1.AllReferees.Count());
+            RefereeAssigner.AssignRefs(new[] { p1, p2, p1, p2 }, new[] { c }, true, false, false, 2, 2);
+            Assert.Equal(new[] { b, c }, p1.AllReferees);
+            Assert.Equal(new[] { a }, p2.AllReferees);
+
+            // An empty first slot before a filled second is filled in place; at most one group
+            // per referee when maxPerReferee is 1, even at other times.
+            RefAssignmentGroup p3 = Pool(bergen, 11), p4 = Pool(summit, 12);
+            p3.AddReferee(null);
+            p3.AddReferee(c);
+            RefereeAssigner.AssignRefs(new[] { p3, p4 }, new[] { a }, true, false, false, 1, 1);
+            Assert.Equal(new[] { a, c }, p3.AllReferees);
+            Assert.Empty(p4.AllReferees);
+        }
+
         private static void Snap(Form form, string name)
         {
             form.Show();
