@@ -24,6 +24,9 @@ namespace ValneTix.Model.Db
             // A results round's final places; other rounds have none.
             ValueList("EventFinalResult", "RoundID", r => r is ResultsRound ? ((ResultsRound)r).Results : new List<FinalResult>(),
                       new FinalResultRowMapper());
+            // Round referees (issue 12): the round's referees, by their ids, in order.
+            ValueLists.Add(new ValueListMap("RoundReferee", "EventRoundID", r => new ReferenceItemList<Referee>(((Round)r).RoundRefs),
+                                            ReferenceItemList<Referee>.Mapper("RefereeID")));
         }
 
         public override string DefaultOrder
