@@ -30,6 +30,9 @@ namespace ValneTix.Model.Db
             Register(new RoundMapper());
             Register(new CompetitorMapper());
             Register(new EventFencerMapper());
+            // Dual meets (issue 13).
+            Register(new DualMeetMatchMapper());
+            Register(new DualMeetEncounterMapper());
         }
 
         /// <summary>

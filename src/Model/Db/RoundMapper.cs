@@ -21,11 +21,23 @@ namespace ValneTix.Model.Db
             // Running an event (issue 9): the round's state.
             Column("Finished", r => r.Finished, (r, v) => r.Finished = v);
             Column("StartTime", r => r.StartTime, (r, v) => r.StartTime = v);
+            // Dual meets (issue 13): the two teams, which is home, the timeouts and the matches.
+            Reference<Competitor>("DualTeam1ID", r => Dual(r) == null ? null : Dual(r).Team1, (r, v) => { if (Dual(r) != null) Dual(r).Team1 = v as Team; });
+            Reference<Competitor>("DualTeam2ID", r => Dual(r) == null ? null : Dual(r).Team2, (r, v) => { if (Dual(r) != null) Dual(r).Team2 = v as Team; });
+            Column("DualTeam1IsHome", r => Dual(r) == null || Dual(r).Team1IsHome, (r, v) => { if (Dual(r) != null) Dual(r).Team1IsHome = v; });
+            Column("DualHomeTimeouts", r => Dual(r) == null ? 0 : Dual(r).HomeTimeouts, (r, v) => { if (Dual(r) != null) Dual(r).HomeTimeouts = v; });
+            Column("DualAwayTimeouts", r => Dual(r) == null ? 0 : Dual(r).AwayTimeouts, (r, v) => { if (Dual(r) != null) Dual(r).AwayTimeouts = v; });
+            OwnedList<DualMeetMatch>("RoundID", r => Dual(r) == null ? new List<DualMeetMatch>() : Dual(r).Matches, (m, r) => m.ParentRound = Dual(r));
         }
 
         public override string DefaultOrder
         {
             get { return "FencingEventID, RoundNum"; }
+        }
+
+        private static DualMeetRound Dual(Round r)
+        {
+            return r as DualMeetRound;
         }
 
         protected override Round Create(IDictionary<string, object> row)

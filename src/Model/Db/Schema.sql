@@ -307,6 +307,43 @@ CREATE TABLE PersonChange (
 CREATE INDEX IX_PersonChange_Tournament ON PersonChange (TournamentID);
 -- ---- end of registration ----
 
+-- ---- Dual meets (issue 13): the teams of a dual-meet round, its matches (one a weapon) and
+-- their nine bouts. Weapon holds the value of the model's Weapon enum; a score not entered is -1;
+-- HomePosition and AwayPosition are the fencers' places (0-2) in their teams.
+ALTER TABLE EventRound ADD COLUMN DualTeam1ID BIGINT NULL REFERENCES Competitor (ID) ON DELETE SET NULL;
+ALTER TABLE EventRound ADD COLUMN DualTeam2ID BIGINT NULL REFERENCES Competitor (ID) ON DELETE SET NULL;
+ALTER TABLE EventRound ADD COLUMN DualTeam1IsHome BOOLEAN NOT NULL DEFAULT 1;
+ALTER TABLE EventRound ADD COLUMN DualHomeTimeouts INTEGER NOT NULL DEFAULT 0;
+ALTER TABLE EventRound ADD COLUMN DualAwayTimeouts INTEGER NOT NULL DEFAULT 0;
+
+CREATE TABLE DualMeetMatch (
+    ID BIGINT NOT NULL PRIMARY KEY,
+    RowVersion BIGINT NOT NULL,
+    RoundID BIGINT NOT NULL REFERENCES EventRound (ID) ON DELETE CASCADE,
+    Weapon INTEGER NOT NULL,
+    StripNum VARCHAR(20) NOT NULL,
+    RefereeID BIGINT NULL,
+    UseLetters BOOLEAN NOT NULL
+);
+
+CREATE INDEX IX_DualMeetMatch_Round ON DualMeetMatch (RoundID);
+
+CREATE TABLE DualMeetEncounter (
+    ID BIGINT NOT NULL PRIMARY KEY,
+    RowVersion BIGINT NOT NULL,
+    MatchID BIGINT NOT NULL REFERENCES DualMeetMatch (ID) ON DELETE CASCADE,
+    EncounterNum INTEGER NOT NULL,
+    HomePosition INTEGER NOT NULL,
+    AwayPosition INTEGER NOT NULL,
+    HomeFencerID BIGINT NULL REFERENCES EventFencer (ID) ON DELETE SET NULL,
+    AwayFencerID BIGINT NULL REFERENCES EventFencer (ID) ON DELETE SET NULL,
+    HomeScore INTEGER NOT NULL,
+    AwayScore INTEGER NOT NULL
+);
+
+CREATE INDEX IX_DualMeetEncounter_Match ON DualMeetEncounter (MatchID);
+-- ---- end of dual meets ----
+
 -- [ShippedData]
 -- Countries by their IOC three-letter codes.
 INSERT INTO Country (ID, RowVersion, Abbreviation, Name) VALUES

@@ -1,0 +1,163 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using ValneTix.Common;
+using ValneTix.Model.Core;
+using ValneTix.Model.Repository;
+using ValneTix.Presenters;
+using ValneTix.UI.Forms;
+using Xunit;
+
+namespace ValneTix.Tests
+{
+    /// <summary>
+    /// Dual meets (J21): setup, bouts scored through the round presenter, substitution, the
+    /// meet's result; the rules of bout orders, winners and ties.
+    /// </summary>
+    public class DualMeetTests
+    {
+        /// <summary>
+        /// A started dual meet (NCAA when ncaa) between Ardmore (home) and Bexley, four fencers
+        /// each; returns the event's id and, in roundID, the round's.
+        /// </summary>
+        internal static long NewDualMeet(bool ncaa, out long roundID)
+        {
+            TestEnv.NewDatabase();
+            long tid;
+            using (IUnitOfWork uow = UnitOfWork.Create())
+            {
+                Tournament t = new Tournament { Name = "League Night", StartDate = DateTime.Today, EndDate = DateTime.Today };
+                t.Authority = IoC.Resolve<IAuthorityRepository>().GetByAbbr(uow, ncaa ? "NCAA" : "USFA");
+                IoC.Resolve<ITournamentRepository>().Add(uow, t);
+                uow.Save();
+                tid = t.ID;
+            }
+            using (NewEventPresenter pres = new NewEventPresenter(tid))
+            {
+                pres.EventParams.IsTeamEvent = true;
+                pres.EventParams.TeamType = TeamType.DualMeet;
+                pres.AddNewEvent();
+            }
+            using (IUnitOfWork uow = UnitOfWork.Create())
+            {
+                FencingEvent ev = IoC.Resolve<ITournamentRepository>().GetByID(uow, tid).Events.Single();
+                foreach (string school in new[] { "Ardmore", "Bexley" })
+                {
+                    Team team = new Team { Name = school, CheckInState = CheckInState.CheckedIn };
+                    ev.AddCompetitor(team);
+                    for (int i = 1; i <= 4; i++)
+                    {
+                        Person p = new Person { FirstName = school.Substring(0, 1) + i, LastName = school };
+                        uow.Add(p);
+                        team.AddMember(p);
+                    }
+                }
+                uow.Save();
+                Team[] teams = ev.AllCompetitors.Cast<Team>().ToArray();
+                DualMeetRound dmr = new DualMeetRound(ev, teams[1], teams[0]);
+                ev.AddRound(dmr);
+                TestEnv.OnUiThread(() =>
+                {
+                    using (DualMeetMatchSetupForm form = new DualMeetMatchSetupForm(dmr))
+                    {
+                        form.Show();
+                        Find<RadioButton>(form, "rbHomeB").Checked = true;
+                        Find<CheckBox>(form, "chkEpee").Checked = false;
+                        foreach (string w in new[] { "Foil", "Saber" })
+                        {
+                            for (int i = 0; i < 3; i++)
+                            {
+                                Find<ComboBox>(form, "cb" + w + "A" + "ABC"[i]).SelectedIndex = i + 1;
+                                Find<ComboBox>(form, "cb" + w + "B" + "ABC"[i]).SelectedIndex = i + 1;
+                            }
+                        }
+                        Find<Button>(form, "butOk").PerformClick();
+                        Assert.Equal(DialogResult.OK, form.DialogResult);
+                    }
+                });
+                uow.Save();
+                roundID = dmr.ID;
+                return ev.ID;
+            }
+        }
+
+        private static T Find<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true).Single();
+        }
+
+        /// <summary>
+        /// The view: its score boxes and what it was told.
+        /// </summary>
+        private class View : IDualMeetRoundView
+        {
+            public Dictionary<string, int[]> Scores = new Dictionary<string, int[]>();
+            public int Updates;
+
+            public int[] GetScores(Weapon w, int encNum) => Scores[w + "" + encNum];
+            public void UpdateRound(IUnitOfWork uow, Round r) => Updates++;
+            public void ShowDatabaseException(FTDatabaseException ex) => throw ex;
+            public void ShowVSMImportError(FTException fex) => throw fex;
+            public void AnnounceRoundAborted() { }
+        }
+
+        private static bool Score(DualMeetRoundPresenter pres, View view, Weapon w, int encNum, int home, int away)
+        {
+            view.Scores[w + "" + encNum] = new[] { home, away };
+            return pres.OnScoreChanged(w, encNum);
+        }
+
+        [Fact]
+        public void DualMeetIsSetUpScoredAndWonWithASubstitution()
+        {
+            long roundID;
+            long eventID = NewDualMeet(false, out roundID);
+
+            using (IUnitOfWork uow = UnitOfWork.Create())
+            {
+                View view = new View();
+                DualMeetRoundPresenter pres = new DualMeetRoundPresenter(uow, eventID, roundID, view);
+                int changes = 0;
+                pres.RoundStateChanged += (s, e) => changes++;
+                DualMeetRound dmr = pres.Round;
+                Assert.Equal("Ardmore", dmr.HomeTeam.Name);
+                Assert.Null(dmr.EpeeMatch);
+                Assert.Equal(new[] { "A-A", "B-B", "C-C", "B-A", "C-B", "A-C", "C-A", "A-B", "B-C" },
+                             dmr.FoilMatch.Encounters.Select(e => e.HomeLetter + "-" + e.AwayLetter));
+
+                // Bexley's fourth fencer comes in for B in foil bout 5: he fences bouts 5 and 8.
+                EventFencer current;
+                EventFencer[] bexley = pres.GetTeamFencers(false, Weapon.Foil, 5, out current);
+                Assert.Equal("B2", current.Fencer.FirstName);
+                pres.ChangeFencer(Weapon.Foil, 5, false, bexley[3]);
+
+                Assert.False(Score(pres, view, Weapon.Foil, 1, 6, 2));
+                for (int i = 1; i <= 9; i++)
+                {
+                    Assert.True(Score(pres, view, Weapon.Foil, i, i <= 5 ? 5 : 3, i <= 5 ? 3 : 5));
+                    Assert.True(Score(pres, view, Weapon.Saber, i, i <= 4 ? 5 : 2, i <= 4 ? 1 : 5));
+                }
+                Assert.Equal(1, changes);
+                Assert.Null(pres.GetTeamFencers(true, Weapon.Saber, 9, out current));
+            }
+
+            using (IUnitOfWork uow = UnitOfWork.Create())
+            {
+                DualMeetRound dmr = new DualMeetRoundPresenter(uow, eventID, roundID, new View()).Round;
+                Assert.Equal("B2", dmr.FoilMatch.GetEncounter(2).AwayFencer.Fencer.FirstName);
+                Assert.Equal("B4", dmr.FoilMatch.GetEncounter(5).AwayFencer.Fencer.FirstName);
+                Assert.Equal("B4", dmr.FoilMatch.GetEncounter(8).AwayFencer.Fencer.FirstName);
+                Assert.Equal("Ardmore", dmr.FoilMatch.WinningTeam.Name);
+                Assert.Equal("Bexley", dmr.SaberMatch.WinningTeam.Name);
+                Assert.Equal(new[] { 9, 9 }, new[] { dmr.NumHomeVictories, dmr.NumAwayVictories });
+                Assert.True(dmr.CanBeFinished);
+                Assert.False(dmr.HomeIsWinner || dmr.AwayIsWinner);
+                Assert.Equal(2, dmr.GetAdvancing().Count);
+                int home, away;
+                dmr.GetNumRoundVictories(2, out home, out away);
+                Assert.Equal(new[] { 3, 3 }, new[] { home, away });
+            }
+        }
+    }
+}
