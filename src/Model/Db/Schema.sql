@@ -375,6 +375,33 @@ CREATE TABLE DualMeetEncounter (
 CREATE INDEX IX_DualMeetEncounter_Match ON DualMeetEncounter (MatchID);
 -- ---- end of dual meets ----
 
+-- ---- Running an event (issue 9): the final places a results round keeps ----
+-- A fencer's rating before the event's award (Old*) and the one awarded (New*), when Has* is set.
+CREATE TABLE EventFinalResult (
+    RoundID BIGINT NOT NULL REFERENCES EventRound (ID) ON DELETE CASCADE,
+    ItemIndex INTEGER NOT NULL,
+    IsTeam BOOLEAN NOT NULL,
+    CompetitorID BIGINT NOT NULL REFERENCES Competitor (ID) ON DELETE CASCADE,
+    FinalPlace INTEGER NOT NULL,
+    BlackCarded BOOLEAN NOT NULL,
+    ScratchedNoShow BOOLEAN NOT NULL,
+    EarnedQualification BOOLEAN NOT NULL,
+    QualificationString VARCHAR(100) NOT NULL,
+    HasOldRating BOOLEAN NOT NULL,
+    OldRatingWeapon INTEGER NOT NULL,
+    OldRatingLetter VARCHAR(2) NOT NULL,
+    OldRatingYear INTEGER NOT NULL,
+    OldRatingRank INTEGER NOT NULL,
+    OldRatingAuthorityID BIGINT NULL REFERENCES Authority (ID),
+    HasNewRating BOOLEAN NOT NULL,
+    NewRatingWeapon INTEGER NOT NULL,
+    NewRatingLetter VARCHAR(2) NOT NULL,
+    NewRatingYear INTEGER NOT NULL,
+    NewRatingRank INTEGER NOT NULL,
+    NewRatingAuthorityID BIGINT NULL REFERENCES Authority (ID)
+);
+-- ---- end of running an event ----
+
 -- [ShippedData]
 -- Countries by their IOC three-letter codes.
 INSERT INTO Country (ID, RowVersion, Abbreviation, Name) VALUES
@@ -680,30 +707,3 @@ INSERT INTO IdSequence (TableName, NextID) SELECT 'AgeLimit', COALESCE(MAX(ID), 
 INSERT INTO IdSequence (TableName, NextID) SELECT 'FencingClub', COALESCE(MAX(ID), 0) + 1 FROM FencingClub;
 INSERT INTO IdSequence (TableName, NextID) SELECT 'Person', COALESCE(MAX(ID), 0) + 1 FROM Person;
 INSERT INTO IdSequence (TableName, NextID) SELECT 'Tournament', COALESCE(MAX(ID), 0) + 1 FROM Tournament;
-
--- ---- Running an event (issue 9): the final places a results round keeps ----
--- A fencer's rating before the event's award (Old*) and the one awarded (New*), when Has* is set.
-CREATE TABLE EventFinalResult (
-    RoundID BIGINT NOT NULL REFERENCES EventRound (ID) ON DELETE CASCADE,
-    ItemIndex INTEGER NOT NULL,
-    IsTeam BOOLEAN NOT NULL,
-    CompetitorID BIGINT NOT NULL REFERENCES Competitor (ID) ON DELETE CASCADE,
-    FinalPlace INTEGER NOT NULL,
-    BlackCarded BOOLEAN NOT NULL,
-    ScratchedNoShow BOOLEAN NOT NULL,
-    EarnedQualification BOOLEAN NOT NULL,
-    QualificationString VARCHAR(100) NOT NULL,
-    HasOldRating BOOLEAN NOT NULL,
-    OldRatingWeapon INTEGER NOT NULL,
-    OldRatingLetter VARCHAR(2) NOT NULL,
-    OldRatingYear INTEGER NOT NULL,
-    OldRatingRank INTEGER NOT NULL,
-    OldRatingAuthorityID BIGINT NULL REFERENCES Authority (ID),
-    HasNewRating BOOLEAN NOT NULL,
-    NewRatingWeapon INTEGER NOT NULL,
-    NewRatingLetter VARCHAR(2) NOT NULL,
-    NewRatingYear INTEGER NOT NULL,
-    NewRatingRank INTEGER NOT NULL,
-    NewRatingAuthorityID BIGINT NULL REFERENCES Authority (ID)
-);
--- ---- end of running an event ----
