@@ -30,6 +30,9 @@ namespace ValneTix.Model.Db
             Register(new RoundMapper());
             Register(new CompetitorMapper());
             Register(new EventFencerMapper());
+            // Pools (issue 10): after rounds and competitors.
+            Register(new PoolDataMapper());
+            Register(new PoolBoutMapper());
         }
 
         /// <summary>

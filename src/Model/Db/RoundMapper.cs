@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using ValneTix.Model.Core;
 
@@ -21,6 +22,38 @@ namespace ValneTix.Model.Db
             // Running an event (issue 9): the round's state.
             Column("Finished", r => r.Finished, (r, v) => r.Finished = v);
             Column("StartTime", r => r.StartTime, (r, v) => r.StartTime = v);
+
+            // Pools (issue 10): a pool round's options, sizes, seeding and pools.
+            Column("PoolMaxScore", r => Pool(r, p => p.MaxPoolScore), (r, v) => Set(r, p => p.MaxPoolScore = v.GetValueOrDefault()));
+            Column("PoolPromotePercent", r => Pool(r, p => p.PromotePercent), (r, v) => Set(r, p => p.PromotePercent = v.GetValueOrDefault()));
+            Column("PoolNumToPromote", r => Pool(r, p => p.NumToPromote), (r, v) => Set(r, p => p.NumToPromote = v.GetValueOrDefault()));
+            Column("PoolSetupComplete", r => Pool(r, p => p.SetupComplete), (r, v) => Set(r, p => p.SetupComplete = v.GetValueOrDefault()));
+            Column("PoolLayoutLog", r => r is PoolRound ? ((PoolRound)r).LayoutLog : null, (r, v) => Set(r, p => p.LayoutLog = v ?? ""));
+            Column("PoolMinSize", r => Pool(r, p => p.MinPoolSize), (r, v) => Set(r, p => p.MinPoolSize = v.GetValueOrDefault()));
+            Column("PoolMaxSize", r => Pool(r, p => p.MaxPoolSize), (r, v) => Set(r, p => p.MaxPoolSize = v.GetValueOrDefault()));
+            Column("PoolMinClub", r => Pool(r, p => p.Options.MinimizeClubConflicts), (r, v) => Set(r, p => p.Options.MinimizeClubConflicts = v.GetValueOrDefault()));
+            Column("PoolMinClub2", r => Pool(r, p => p.Options.MinimizeIncludeClub2), (r, v) => Set(r, p => p.Options.MinimizeIncludeClub2 = v.GetValueOrDefault()));
+            Column("PoolMinDivision", r => Pool(r, p => p.Options.MinimizeDivisionConflicts), (r, v) => Set(r, p => p.Options.MinimizeDivisionConflicts = v.GetValueOrDefault()));
+            Column("PoolMinCountry", r => Pool(r, p => p.Options.MinimizeCountryConflicts), (r, v) => Set(r, p => p.Options.MinimizeCountryConflicts = v.GetValueOrDefault()));
+            Column("PoolNumShark", r => Pool(r, p => p.Options.NumSharkPools), (r, v) => Set(r, p => p.Options.NumSharkPools = v.GetValueOrDefault()));
+            Column("PoolGrouped", r => Pool(r, p => p.Options.UseGroupedPools), (r, v) => Set(r, p => p.Options.UseGroupedPools = v.GetValueOrDefault()));
+            Column("PoolRandomize", r => Pool(r, p => p.Options.RandomizeInPool), (r, v) => Set(r, p => p.Options.RandomizeInPool = v.GetValueOrDefault()));
+            Column("PoolTeammateType", r => Pool(r, p => p.Options.TeammateType), (r, v) => Set(r, p => p.Options.TeammateType = v.GetValueOrDefault()));
+            RowMapper<PoolEntry> seeding = new RowMapper<PoolEntry>()
+                .Reference<Competitor>("CompetitorID", e => e.Competitor, (e, v) => e.Competitor = v);
+            ValueList("PoolRoundSeeding", "EventRoundID", r => r is PoolRound ? ((PoolRound)r).SeedEntries : new List<PoolEntry>(), seeding);
+            OwnedList<PoolData>("EventRoundID", r => r is PoolRound ? ((PoolRound)r).PoolList : new List<PoolData>(), (p, r) => p.ParentRound = (PoolRound)r);
+        }
+
+        private static TValue? Pool<TValue>(Round r, Func<PoolRound, TValue> get) where TValue : struct
+        {
+            return r is PoolRound ? get((PoolRound)r) : (TValue?)null;
+        }
+
+        private static void Set(Round r, Action<PoolRound> set)
+        {
+            if (r is PoolRound)
+                set((PoolRound)r);
         }
 
         public override string DefaultOrder

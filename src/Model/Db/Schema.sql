@@ -603,6 +603,83 @@ INSERT INTO AgeLimit (ID, RowVersion, Abbreviation, Name, ShortName) VALUES
     (12, 1, 'V70', 'Veteran 70', 'Vet70'),
     (13, 1, 'VCMB', 'Veteran Combined', 'VetCmb');
 
+-- ---- Pools (issue 10): a pool round's settings, its seeding, pools, their competitors and bouts ----
+-- Options and sizes of a pool round (NULL/0 in the other rounds' rows). TeammateType holds the
+-- model's AffiliationType.
+ALTER TABLE EventRound ADD COLUMN PoolMaxScore INTEGER NULL;
+ALTER TABLE EventRound ADD COLUMN PoolPromotePercent INTEGER NULL;
+ALTER TABLE EventRound ADD COLUMN PoolNumToPromote INTEGER NULL;
+ALTER TABLE EventRound ADD COLUMN PoolSetupComplete BOOLEAN NULL;
+ALTER TABLE EventRound ADD COLUMN PoolLayoutLog TEXT NULL;
+ALTER TABLE EventRound ADD COLUMN PoolMinSize INTEGER NULL;
+ALTER TABLE EventRound ADD COLUMN PoolMaxSize INTEGER NULL;
+ALTER TABLE EventRound ADD COLUMN PoolMinClub BOOLEAN NULL;
+ALTER TABLE EventRound ADD COLUMN PoolMinClub2 BOOLEAN NULL;
+ALTER TABLE EventRound ADD COLUMN PoolMinDivision BOOLEAN NULL;
+ALTER TABLE EventRound ADD COLUMN PoolMinCountry BOOLEAN NULL;
+ALTER TABLE EventRound ADD COLUMN PoolNumShark INTEGER NULL;
+ALTER TABLE EventRound ADD COLUMN PoolGrouped BOOLEAN NULL;
+ALTER TABLE EventRound ADD COLUMN PoolRandomize BOOLEAN NULL;
+ALTER TABLE EventRound ADD COLUMN PoolTeammateType INTEGER NULL;
+
+-- A pool round's competitors in seed order (rounds are written before competitors, so no
+-- foreign key on the competitor).
+CREATE TABLE PoolRoundSeeding (
+    EventRoundID BIGINT NOT NULL REFERENCES EventRound (ID) ON DELETE CASCADE,
+    ItemIndex INTEGER NOT NULL,
+    CompetitorID BIGINT NOT NULL
+);
+
+CREATE INDEX IX_PoolRoundSeeding_Round ON PoolRoundSeeding (EventRoundID);
+
+CREATE TABLE Pool (
+    ID BIGINT NOT NULL PRIMARY KEY,
+    RowVersion BIGINT NOT NULL,
+    EventRoundID BIGINT NOT NULL REFERENCES EventRound (ID) ON DELETE CASCADE,
+    PoolNum INTEGER NOT NULL,
+    QuickID INTEGER NOT NULL,
+    StripNum VARCHAR(20) NOT NULL,
+    ScheduledTime TIMESTAMP NULL,
+    TeammateOrder BOOLEAN NOT NULL,
+    WheelchairOrder BOOLEAN NOT NULL
+);
+
+CREATE INDEX IX_Pool_Round ON Pool (EventRoundID);
+
+-- A pool's competitors in pool order; WDXReason holds the model's enum (NULL: fencing).
+CREATE TABLE PoolCompetitor (
+    PoolID BIGINT NOT NULL REFERENCES Pool (ID) ON DELETE CASCADE,
+    ItemIndex INTEGER NOT NULL,
+    CompetitorID BIGINT NOT NULL REFERENCES Competitor (ID),
+    WDXReason INTEGER NULL
+);
+
+CREATE INDEX IX_PoolCompetitor_Pool ON PoolCompetitor (PoolID);
+
+CREATE TABLE PoolBout (
+    ID BIGINT NOT NULL PRIMARY KEY,
+    RowVersion BIGINT NOT NULL,
+    PoolID BIGINT NOT NULL REFERENCES Pool (ID) ON DELETE CASCADE,
+    Competitor1ID BIGINT NOT NULL REFERENCES Competitor (ID),
+    Competitor2ID BIGINT NOT NULL REFERENCES Competitor (ID),
+    Scored BOOLEAN NOT NULL,
+    Score1 INTEGER NOT NULL,
+    Score2 INTEGER NOT NULL,
+    Victory1 BOOLEAN NOT NULL,
+    StripNum VARCHAR(20) NOT NULL,
+    -- An ABC team pool bout's three bouts (ABCMatch true): each score NULL until entered, and
+    -- ABCVictory* true when side A (Competitor1) won that letter's bout.
+    ABCMatch BOOLEAN NOT NULL,
+    ABCQuickID INTEGER NOT NULL,
+    ABCScoreAA INTEGER NULL, ABCScoreBA INTEGER NULL, ABCVictoryA BOOLEAN NOT NULL,
+    ABCScoreAB INTEGER NULL, ABCScoreBB INTEGER NULL, ABCVictoryB BOOLEAN NOT NULL,
+    ABCScoreAC INTEGER NULL, ABCScoreBC INTEGER NULL, ABCVictoryC BOOLEAN NOT NULL
+);
+
+CREATE INDEX IX_PoolBout_Pool ON PoolBout (PoolID);
+
+-- ---- end of pools ----
+
 -- The next id of each table: ids below it are taken. A table missing here starts after its
 -- highest id the first time a row is added to it.
 INSERT INTO IdSequence (TableName, NextID) SELECT 'Country', COALESCE(MAX(ID), 0) + 1 FROM Country;

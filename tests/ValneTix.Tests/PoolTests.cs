@@ -1,0 +1,130 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using ValneTix.Common;
+using ValneTix.Model.Core;
+using ValneTix.Model.Repository;
+using Xunit;
+
+namespace ValneTix.Tests
+{
+    /// <summary>
+    /// Pool rounds (J13-J15): layout with club separation, scoring, results and promotion.
+    /// </summary>
+    public class PoolTests
+    {
+        /// <summary>
+        /// An event of n fencers checked in, seeded in order, their clubs taken in turn from
+        /// clubs (a list of club numbers); saved when uow is given.
+        /// </summary>
+        internal static IndividualEvent NewEvent(IUnitOfWork uow, params int[] clubOf)
+        {
+            var ev = new IndividualEvent { Authority = new Authority { Abbreviation = "USFA" }, Weapon = Weapon.Foil };
+            var clubs = Enumerable.Range(1, clubOf.Max()).Select(i => new FencingClub { Name = "Club " + i, Abbreviation = "C" + i }).ToList();
+            if (uow != null)
+            {
+                Tournament t = new Tournament { Name = "T", StartDate = DateTime.Today, EndDate = DateTime.Today };
+                t.Authority = IoC.Resolve<IAuthorityRepository>().GetByAbbr(uow, "USFA");
+                ev.Authority = t.Authority;
+                IoC.Resolve<ITournamentRepository>().Add(uow, t);
+                t.Events.Add(ev);
+                ev.ParentTournament = t;
+                clubs.ForEach(uow.Add);
+            }
+            for (int i = 0; i < clubOf.Length; i++)
+            {
+                var p = new Person { FirstName = "F" + i, LastName = "L" + i, Club1 = clubs[clubOf[i] - 1] };
+                if (uow != null)
+                    uow.Add(p);
+                ev.AddCompetitor(new Individual { Fencer = p, CheckInState = CheckInState.CheckedIn });
+            }
+            if (uow != null)
+                uow.Save();
+            return ev;
+        }
+
+        internal static PoolRound NewRound(FencingEvent ev, int numPools, int promotePercent = 0)
+        {
+            List<Competitor> seeded = ev.AllCompetitors.ToList();
+            var pr = new PoolRound(ev, seeded, new PoolOptions(), PoolSizeSet.ForNumPools(seeded.Count, numPools), promotePercent);
+            pr.RoundNum = ev.Rounds.Count;
+            ev.Rounds.Add(pr);
+            return pr;
+        }
+
+        private static void Score(PoolBout b, int s1, int s2)
+        {
+            b.SetScore(b.Competitor1, s1, s2, s1 > s2);
+        }
+
+        [Fact]
+        public void PoolRoundIsLaidOutScoredRankedAndKept()
+        {
+            TestEnv.NewDatabase();
+            long roundID;
+            using (IUnitOfWork uow = UnitOfWork.Create())
+            {
+                // 13 fencers of three clubs (5, 4, 4), seeded so serpentine puts club 1 in pool 1.
+                IndividualEvent ev = NewEvent(uow, 1, 2, 3, 1, 1, 2, 3, 1, 1, 2, 3, 2, 3);
+                PoolRound pr = NewRound(ev, 2);
+                Assert.True(pr.IsSetupMode);
+                Assert.Equal(new[] { 7, 6 }, pr.Pools.Select(p => p.PoolSize));
+                foreach (PoolData pd in pr.Pools)
+                {
+                    foreach (var n in AffiliationCounter.GetClubCounts(pd.AllCompetitors, false).Values)
+                        Assert.True(n <= 3);
+                }
+                Assert.Contains(StringCode.Seed_Conflict_Resolution.ToString(), pr.LayoutLog);
+
+                Competitor moved = pr.GetPool(1).AllCompetitors.Last();
+                Assert.True(pr.MoveLayoutCompetitor(moved, 1, 2, 0));
+                Assert.Equal(moved, pr.GetPool(2).AllCompetitors.First());
+                pr.CompleteSetup();
+                Assert.Equal(15, pr.GetPool(1).Bouts.Count);
+                Assert.False(pr.CanBeFinished);
+
+                uow.Save();
+                roundID = pr.ID;
+            }
+
+            using (IUnitOfWork uow = UnitOfWork.Create())
+            {
+                var pr = (PoolRound)((UnitOfWork)uow).GetByID<Round>(roundID);
+                Assert.False(pr.IsSetupMode);
+                PoolData p1 = pr.GetPool(1);
+                Assert.Equal(15, p1.Bouts.Count);
+                // The lower seed wins every bout 5-2, except the first bout, a 3-3 tie won by the second.
+                foreach (PoolData pd in pr.Pools)
+                {
+                    foreach (PoolBout b in pd.Bouts)
+                    {
+                        bool firstBetter = pr.GetSeed(b.Competitor1).Value < pr.GetSeed(b.Competitor2).Value;
+                        b.SetScore(b.Competitor1, firstBetter ? 5 : 2, firstBetter ? 2 : 5, firstBetter);
+                    }
+                }
+                PoolBout tie = p1.Bouts[0];
+                tie.SetScore(tie.Competitor1, 3, 3, false);
+                Assert.True(pr.CanBeFinished);
+                uow.Save();
+            }
+
+            using (IUnitOfWork uow = UnitOfWork.Create())
+            {
+                var pr = (PoolRound)((UnitOfWork)uow).GetByID<Round>(roundID);
+                PoolBout tie = pr.GetPool(1).Bouts[0];
+                Assert.False(tie.GetScore(tie.Competitor1).Victory);
+                Assert.Equal("V3", tie.GetScore(tie.Competitor2).VDScore);
+
+                IList<PoolResult> res = pr.GetPoolResults();
+                Assert.Equal(13, res.Count);
+                PoolResult top = res[0];
+                Assert.Equal(1, top.Place);
+                Assert.Equal(1.0, top.WinPercentage);
+                Assert.Equal(top.TouchesScored - top.TouchesReceived, top.Indicator);
+                // Places never go down the list, and every competitor of pool 1 (6 after the move) fenced 5 bouts.
+                Assert.True(res.Zip(res.Skip(1), (a, b) => a.Place <= b.Place).All(x => x));
+                Assert.All(res.Where(r => pr.GetPool(1).AllCompetitors.Contains(r.Competitor)), r => Assert.Equal(5, r.BoutsFenced));
+            }
+        }
+    }
+}
