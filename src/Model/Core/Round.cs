@@ -73,6 +73,14 @@ namespace ValneTix.Model.Core
         }
 
         /// <summary>
+        /// A pool round's results in place order; null for the other rounds.
+        /// </summary>
+        public virtual IList<PoolResult> GetPoolResults()
+        {
+            return null;
+        }
+
+        /// <summary>
         /// The competitors who go on to the next round, in their result order (the next round's
         /// seeding): here everyone seeded who is checked in.
         /// </summary>
