@@ -51,6 +51,17 @@ namespace ValneTix.Presenters
         void OnTooFewPoolCompetitors();
 
         /// <summary>
+        /// Lets the operator choose the pool sizes (among sizeSets) and the options of a new pool
+        /// round, kept in po (false stops).
+        /// </summary>
+        bool OnSelectPoolOptions(PoolOptions po, IList<PoolSizeSet> sizeSets, int numComps, int promotePercent, FencingEvent ev);
+
+        /// <summary>
+        /// Shows who the pool round promotes, which the operator may change: true CANCELS.
+        /// </summary>
+        bool OnPoolPromotion(PoolPromoter promoter);
+
+        /// <summary>
         /// The number of pool rounds whose results are combined; bCancel when cancelled.
         /// </summary>
         int OnCombinePoolResults(int numPoolRounds, int defNumCombine, out bool bCancel);
@@ -77,6 +88,16 @@ namespace ValneTix.Presenters
         bool OnSetupDualMeetRound(DualMeetRound dmr);
 
         bool OnConfirmFinishEvent();
+
+        /// <summary>
+        /// Shows the ratings the event awards (false stops the finish).
+        /// </summary>
+        bool OnAwardRatings(RatingAwarder awarder);
+
+        /// <summary>
+        /// Shows the fencers who qualify (false stops the finish).
+        /// </summary>
+        bool OnDetermineQualifiers(QualificationAwarder awarder);
 
         /// <summary>
         /// Reads the tournament again (what other units of work changed); errors are shown or

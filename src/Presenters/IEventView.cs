@@ -28,6 +28,12 @@ namespace ValneTix.Presenters
         int GetSelectedRoundNum();
 
         /// <summary>
+        /// Shows a round's seeding (the seeding report), with the pool results of the round
+        /// before it (null when that was no pool round).
+        /// </summary>
+        void ShowRoundSeeding(Round round, IEnumerable<PoolResult> poolResults);
+
+        /// <summary>
         /// Asks whether to unfinish the event (FIE rules: with a change report).
         /// </summary>
         bool ConfirmUnfinishEvent(FencingEvent ev);

@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using ValneTix.Common;
 using ValneTix.Model.Core;
@@ -131,6 +132,20 @@ namespace ValneTix.Presenters
         public void RefreshTournament()
         {
             IoC.Resolve<ITournamentRepository>().Refresh(UnitOfWork, m_tourn);
+        }
+
+        /// <summary>
+        /// Raised when an event was renamed, for the main window to show the new name.
+        /// </summary>
+        public event Action<FencingEvent> EventNameChanged;
+
+        /// <summary>
+        /// Tells the main window that the event was renamed.
+        /// </summary>
+        public void OnEventNameChanged(FencingEvent ev)
+        {
+            if (EventNameChanged != null)
+                EventNameChanged(ev);
         }
 
         /// <summary>

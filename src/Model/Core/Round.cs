@@ -81,6 +81,15 @@ namespace ValneTix.Model.Core
         }
 
         /// <summary>
+        /// The round's competitors in seed order, each with its seed and, for one withdrawn,
+        /// excluded or not shown up, the reason: here the event's initial seeding.
+        /// </summary>
+        public virtual IEnumerable<Tuple<Competitor, Seed, WDXReason?>> GetSeeding()
+        {
+            return SeededCompetitors.Select((c, i) => Tuple.Create(c, new Seed(i + 1), (WDXReason?)null)).ToList();
+        }
+
+        /// <summary>
         /// The competitors who go on to the next round, in their result order (the next round's
         /// seeding): here everyone seeded who is checked in.
         /// </summary>

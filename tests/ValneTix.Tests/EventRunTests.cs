@@ -1,0 +1,180 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using ValneTix.Common;
+using ValneTix.Model.Core;
+using ValneTix.Model.Repository;
+using ValneTix.Presenters;
+using Xunit;
+
+namespace ValneTix.Tests
+{
+    /// <summary>
+    /// Running an event from its tab (issue 9): EventPresenter's start, next round, finish, abort
+    /// and unfinish, with the operator's answers scripted through IEventView's responder; the
+    /// registration round's settings.
+    /// </summary>
+    public class EventRunTests
+    {
+        /// <summary>
+        /// Answers the round-change questions as scripted and notes each one asked.
+        /// </summary>
+        private class Responder : IChangeRoundResponder
+        {
+            public readonly List<string> Asked = new List<string>();
+            public Func<FencingEvent, bool> Absent = ev => { foreach (Competitor c in ev.AbsentCompetitors.ToList()) c.CheckInState = CheckInState.Scratched; return true; };
+            public Queue<NewRoundType> Next = new Queue<NewRoundType>();
+            public bool Barrage;
+
+            private bool Ask(string what, bool answer = true) { Asked.Add(what); return answer; }
+            public IUnitOfWork UnitOfWork { get; set; }
+            public void SetWaitCursor(bool bWait) { }
+            public bool OnRegNotClosed() { return Ask("RegNotClosed"); }
+            public string CloseRegTimeMarkString { get { return "Check-in closed"; } }
+            public bool OnAbsentCompetitors(FencingEvent ev) { return Ask("Absent", Absent(ev)); }
+            public void OnNoCompetitorsError() { Ask("NoCompetitors"); }
+            public bool OnIneligibleFencers(Dictionary<Person, Eligibility> badList, bool q) { return Ask("Ineligible"); }
+            public bool OnExpiredMemberships(List<Person> badMems, bool q) { return Ask("Expired"); }
+            public bool OnShowInitialSeeding(FencingEvent ev, out bool keep) { keep = false; return Ask("Seeding"); }
+            public bool OnSelectNextRound(NewRoundParams nrp, int numActive) { nrp.RoundType = Next.Dequeue(); return Ask("Next " + nrp.RoundType + " of " + numActive); }
+            public bool BreakTieAtTopNByes(List<Competitor> comps, List<Competitor> byes, int topN, int n, bool b) { return Ask("ByesTie"); }
+            public void OnTooFewPoolCompetitors() { Ask("TooFewPool"); }
+            public bool OnSelectPoolOptions(PoolOptions po, IList<PoolSizeSet> sets, int n, int pct, FencingEvent ev) { return Ask("PoolOptions"); }
+            public bool OnPoolPromotion(PoolPromoter promoter) { return !Ask("Promotion"); }
+            public int OnCombinePoolResults(int numPoolRounds, int defNum, out bool bCancel) { bCancel = false; Ask("Combine"); return defNum; }
+            public bool OnBarrageNeeded(int numTied, out bool bCancel) { bCancel = false; return Ask("Barrage " + numTied, Barrage); }
+            public bool OnSelectElimOptions(int numActive, FencingEvent ev, NewRoundParams nrp) { return Ask("ElimOptions"); }
+            public void OnTooFewSingleElimCompetitors() { Ask("TooFewDE"); }
+            public void OnTooFewRepCompetitors() { }
+            public void OnTooManyRepCompetitors(int repSize) { }
+            public void OnTooFewApfCompetitors(int apfSize, int minComps) { }
+            public void OnTooManyApfCompetitors(int apfSize) { }
+            public void OnBadNumberOfDualMeetCompetitors() { Ask("BadDualMeet"); }
+            public bool OnSetupDualMeetRound(DualMeetRound dmr) { return Ask("DualMeetSetup"); }
+            public bool OnConfirmFinishEvent() { return Ask("ConfirmFinish"); }
+            public bool OnAwardRatings(RatingAwarder awarder) { return Ask("AwardRatings"); }
+            public bool OnDetermineQualifiers(QualificationAwarder awarder) { return Ask("Qualifiers"); }
+            public void RefreshTournament(Tournament t) { }
+        }
+
+        /// <summary>
+        /// The event tab: confirms aborts and unfinishes, names time marks, counts updates.
+        /// </summary>
+        private class View : IEventView, IMainView
+        {
+            public Responder Resp = new Responder();
+            public int Updates, SavesAfterRound;
+            public FencingEvent Shown;
+            public void UpdateView(IUnitOfWork uow, FencingEvent ev) { Updates++; Shown = ev; }
+            public void ShowDatabaseException(FTDatabaseException ex) { throw ex; }
+            public void ShowCompetitorList(IUnitOfWork uow, long tournID, long eventID) { }
+            public void ShowInitialSeeding(IUnitOfWork uow, FencingEvent ev) { }
+            public int GetSelectedRoundNum() { return Shown == null ? 0 : Shown.Rounds.Count - 1; }
+            public void ShowRoundSeeding(Round round, IEnumerable<PoolResult> poolResults) { }
+            public bool ConfirmUnfinishEvent(FencingEvent ev) { return true; }
+            public bool ConfirmAbortRound(FencingEvent ev) { return true; }
+            public void ShowRoundRefs(IUnitOfWork uow, Round r) { }
+            public void ShowTimeMarks(FencingEvent ev) { }
+            public void ShowEventFormat(FencingEvent ev, IEnumerable<RoundFormat> roundFormats) { }
+            public void ShowEventNotes(FencingEvent ev) { }
+            public bool EditEventName(FencingEvent ev) { return false; }
+            public string GetFinishEventTimeMark(FencingEvent ev) { return "Finished"; }
+            public string GetUnfinishEventTimeMark(FencingEvent ev) { return "Unfinished"; }
+            public string GetStartRoundTimeMark(Round r) { return "Started " + r.RoundNum; }
+            public string GetAbortRoundTimeMark(Round r) { return "Aborted " + r.RoundNum; }
+            public IChangeRoundResponder GetFinishRoundResponder(IUnitOfWork uow) { Resp.UnitOfWork = uow; return Resp; }
+            public void SaveAfterRoundFinished() { SavesAfterRound++; }
+        }
+
+        /// <summary>
+        /// An individual foil event of n fencers (rated E down the list), the last one absent;
+        /// check-in still open.
+        /// </summary>
+        private static long NewEvent(int n)
+        {
+            TestEnv.NewDatabase();
+            using (IUnitOfWork uow = UnitOfWork.Create())
+            {
+                Tournament t = new Tournament { Name = "T", StartDate = DateTime.Today, EndDate = DateTime.Today };
+                t.Authority = IoC.Resolve<IAuthorityRepository>().GetByAbbr(uow, "USFA");
+                IoC.Resolve<ITournamentRepository>().Add(uow, t);
+                IndividualEvent ev = new IndividualEvent { Authority = t.Authority, ParentTournament = t, Weapon = Weapon.Foil };
+                t.Events.Add(ev);
+                ev.AddRound(new RegRound());
+                for (int i = 0; i < n; i++)
+                {
+                    Person p = new Person { FirstName = "F" + i, LastName = "L" + i };
+                    uow.Add(p);
+                    ev.AddCompetitor(new Individual { Fencer = p, CheckInState = i < n - 1 ? CheckInState.CheckedIn : CheckInState.NotCheckedIn });
+                }
+                uow.Save();
+                return ev.ID;
+            }
+        }
+
+        private static EventPresenter NewPresenter(long evID, View view)
+        {
+            return new EventPresenter(evID, view, new MainWindowPresenter(view));
+        }
+
+        /// <summary>
+        /// Completes and scores every pool: the better seed (the earlier in the pool) wins 5-n.
+        /// </summary>
+        private static void FencePools(PoolRound pr)
+        {
+            pr.CompleteSetup();
+            foreach (PoolData pd in pr.Pools)
+            {
+                List<Competitor> order = pd.AllCompetitors.ToList();
+                foreach (PoolBout b in pd.Bouts)
+                {
+                    bool firstWins = order.IndexOf(b.Competitor1) < order.IndexOf(b.Competitor2);
+                    int loser = (order.IndexOf(b.Competitor1) + order.IndexOf(b.Competitor2)) % 5;
+                    b.SetScore(b.Competitor1, firstWins ? 5 : loser, firstWins ? loser : 5, firstWins);
+                }
+            }
+        }
+
+        [Fact]
+        public void EventRunsFromStartThroughPoolsToItsResultsAndIsKept()
+        {
+            long evID = NewEvent(8);
+            View view = new View();
+            EventPresenter pres = NewPresenter(evID, view);
+            view.Resp.Next.Enqueue(NewRoundType.Pools);
+            view.Resp.Next.Enqueue(NewRoundType.None);
+
+            pres.StartEventCommand();
+            FencingEvent ev = pres.Event;
+            Assert.Equal(new[] { "RegNotClosed", "Absent", "Expired", "Seeding", "Next Pools of 7", "PoolOptions" }, view.Resp.Asked);
+            Assert.True(EventPresenter.IsEventStarted(ev));
+            Assert.True(ev.Rounds[0].Finished && ev.IsRegistrationClosed);
+            PoolRound pr = Assert.IsType<PoolRound>(ev.CurrentRound);
+            Assert.Equal(7, pr.SeededCompetitors.Count);
+            Assert.True(pr.IsSetupMode);
+
+            FencePools(pr);
+            pres.UnitOfWork.Save();
+            Assert.True(pr.CanBeFinished);
+            Assert.False(ev.CanEventBeFinished);
+            view.Resp.Asked.Clear();
+            pres.StartRoundCommand();
+            Assert.Equal(new[] { "Promotion", "Next None of 7", "ConfirmFinish", "AwardRatings" }, view.Resp.Asked);
+            Assert.True(EventPresenter.IsEventFinished(ev));
+            Assert.Equal(2, view.SavesAfterRound);
+
+            using (IUnitOfWork uow = UnitOfWork.Create())
+            {
+                FencingEvent kept = new Repository<FencingEvent>().GetByID(uow, evID);
+                Assert.Equal(new[] { RoundType.Regular, RoundType.Pool, RoundType.Results }, kept.Rounds.Select(r => r.RoundType).ToArray());
+                Assert.True(kept.Rounds[1].Finished && kept.Rounds[1].StartTime.HasValue);
+                List<FinalResult> res = ((ResultsRound)kept.CurrentRound).Results;
+                Assert.Equal(new[] { 1, 2, 3, 4, 5, 6, 7, 8 }, res.Select(r => r.FinalPlace));
+                Assert.Equal(pr.GetPoolResults().Select(r => r.Competitor.ID), res.Take(7).Select(r => r.Competitor.ID));
+                Assert.True(res[7].ScratchedNoShow);
+                Assert.Equal("L7", ((IndividualResult)res[7]).Individual.Fencer.LastName);
+                Assert.Equal(new[] { "Check-in closed", "Started 1", "Finished" }, kept.TimeMarks.Select(m => m.Text));
+            }
+        }
+    }
+}
