@@ -307,6 +307,151 @@ CREATE TABLE PersonChange (
 CREATE INDEX IX_PersonChange_Tournament ON PersonChange (TournamentID);
 -- ---- end of registration ----
 
+-- ---- Referees (issue 12): a tournament's referees and the referees of each round ----
+-- A referee is a person of the people database refereeing at the tournament, with the clubs,
+-- division, country and ratings the tournament took; a rating is its rank in the authority's
+-- list (0: unrated) and its text.
+CREATE TABLE Referee (
+    ID BIGINT NOT NULL PRIMARY KEY,
+    RowVersion BIGINT NOT NULL,
+    TournamentID BIGINT NOT NULL REFERENCES Tournament (ID) ON DELETE CASCADE,
+    PersonID BIGINT NOT NULL REFERENCES Person (ID),
+    Club1ID BIGINT NULL REFERENCES FencingClub (ID),
+    Club2ID BIGINT NULL REFERENCES FencingClub (ID),
+    DivisionID BIGINT NULL REFERENCES Division (ID),
+    CountryID BIGINT NULL REFERENCES Country (ID),
+    FoilRank INTEGER NOT NULL,
+    FoilRating VARCHAR(50) NOT NULL,
+    EpeeRank INTEGER NOT NULL,
+    EpeeRating VARCHAR(50) NOT NULL,
+    SaberRank INTEGER NOT NULL,
+    SaberRating VARCHAR(50) NOT NULL
+);
+
+CREATE INDEX IX_Referee_Tournament ON Referee (TournamentID);
+
+CREATE TABLE RoundReferee (
+    EventRoundID BIGINT NOT NULL REFERENCES EventRound (ID) ON DELETE CASCADE,
+    ItemIndex INTEGER NOT NULL,
+    RefereeID BIGINT NOT NULL REFERENCES Referee (ID) ON DELETE CASCADE
+);
+
+CREATE INDEX IX_RoundReferee_Round ON RoundReferee (EventRoundID);
+-- ---- end of referees ----
+-- ---- Dual meets (issue 13): the teams of a dual-meet round, its matches (one a weapon) and
+-- their nine bouts. Weapon holds the value of the model's Weapon enum; a score not entered is -1;
+-- HomePosition and AwayPosition are the fencers' places (0-2) in their teams.
+ALTER TABLE EventRound ADD COLUMN DualTeam1ID BIGINT NULL REFERENCES Competitor (ID) ON DELETE SET NULL;
+ALTER TABLE EventRound ADD COLUMN DualTeam2ID BIGINT NULL REFERENCES Competitor (ID) ON DELETE SET NULL;
+ALTER TABLE EventRound ADD COLUMN DualTeam1IsHome BOOLEAN NOT NULL DEFAULT 1;
+ALTER TABLE EventRound ADD COLUMN DualHomeTimeouts INTEGER NOT NULL DEFAULT 0;
+ALTER TABLE EventRound ADD COLUMN DualAwayTimeouts INTEGER NOT NULL DEFAULT 0;
+
+CREATE TABLE DualMeetMatch (
+    ID BIGINT NOT NULL PRIMARY KEY,
+    RowVersion BIGINT NOT NULL,
+    RoundID BIGINT NOT NULL REFERENCES EventRound (ID) ON DELETE CASCADE,
+    Weapon INTEGER NOT NULL,
+    StripNum VARCHAR(20) NOT NULL,
+    RefereeID BIGINT NULL,
+    UseLetters BOOLEAN NOT NULL
+);
+
+CREATE INDEX IX_DualMeetMatch_Round ON DualMeetMatch (RoundID);
+
+CREATE TABLE DualMeetEncounter (
+    ID BIGINT NOT NULL PRIMARY KEY,
+    RowVersion BIGINT NOT NULL,
+    MatchID BIGINT NOT NULL REFERENCES DualMeetMatch (ID) ON DELETE CASCADE,
+    EncounterNum INTEGER NOT NULL,
+    HomePosition INTEGER NOT NULL,
+    AwayPosition INTEGER NOT NULL,
+    HomeFencerID BIGINT NULL REFERENCES EventFencer (ID) ON DELETE SET NULL,
+    AwayFencerID BIGINT NULL REFERENCES EventFencer (ID) ON DELETE SET NULL,
+    HomeScore INTEGER NOT NULL,
+    AwayScore INTEGER NOT NULL
+);
+
+CREATE INDEX IX_DualMeetEncounter_Match ON DualMeetEncounter (MatchID);
+-- ---- end of dual meets ----
+
+-- ---- Pools (issue 10): a pool round's settings, its seeding, pools, their competitors and bouts ----
+-- Options and sizes of a pool round (NULL/0 in the other rounds' rows). TeammateType holds the
+-- model's AffiliationType.
+ALTER TABLE EventRound ADD COLUMN PoolMaxScore INTEGER NULL;
+ALTER TABLE EventRound ADD COLUMN PoolPromotePercent INTEGER NULL;
+ALTER TABLE EventRound ADD COLUMN PoolNumToPromote INTEGER NULL;
+ALTER TABLE EventRound ADD COLUMN PoolSetupComplete BOOLEAN NULL;
+ALTER TABLE EventRound ADD COLUMN PoolLayoutLog TEXT NULL;
+ALTER TABLE EventRound ADD COLUMN PoolMinSize INTEGER NULL;
+ALTER TABLE EventRound ADD COLUMN PoolMaxSize INTEGER NULL;
+ALTER TABLE EventRound ADD COLUMN PoolMinClub BOOLEAN NULL;
+ALTER TABLE EventRound ADD COLUMN PoolMinClub2 BOOLEAN NULL;
+ALTER TABLE EventRound ADD COLUMN PoolMinDivision BOOLEAN NULL;
+ALTER TABLE EventRound ADD COLUMN PoolMinCountry BOOLEAN NULL;
+ALTER TABLE EventRound ADD COLUMN PoolNumShark INTEGER NULL;
+ALTER TABLE EventRound ADD COLUMN PoolGrouped BOOLEAN NULL;
+ALTER TABLE EventRound ADD COLUMN PoolRandomize BOOLEAN NULL;
+ALTER TABLE EventRound ADD COLUMN PoolTeammateType INTEGER NULL;
+
+-- A pool round's competitors in seed order (rounds are written before competitors, so no
+-- foreign key on the competitor).
+CREATE TABLE PoolRoundSeeding (
+    EventRoundID BIGINT NOT NULL REFERENCES EventRound (ID) ON DELETE CASCADE,
+    ItemIndex INTEGER NOT NULL,
+    CompetitorID BIGINT NOT NULL
+);
+
+CREATE INDEX IX_PoolRoundSeeding_Round ON PoolRoundSeeding (EventRoundID);
+
+CREATE TABLE Pool (
+    ID BIGINT NOT NULL PRIMARY KEY,
+    RowVersion BIGINT NOT NULL,
+    EventRoundID BIGINT NOT NULL REFERENCES EventRound (ID) ON DELETE CASCADE,
+    PoolNum INTEGER NOT NULL,
+    QuickID INTEGER NOT NULL,
+    StripNum VARCHAR(20) NOT NULL,
+    ScheduledTime TIMESTAMP NULL,
+    TeammateOrder BOOLEAN NOT NULL,
+    WheelchairOrder BOOLEAN NOT NULL
+);
+
+CREATE INDEX IX_Pool_Round ON Pool (EventRoundID);
+
+-- A pool's competitors in pool order; WDXReason holds the model's enum (NULL: fencing).
+CREATE TABLE PoolCompetitor (
+    PoolID BIGINT NOT NULL REFERENCES Pool (ID) ON DELETE CASCADE,
+    ItemIndex INTEGER NOT NULL,
+    CompetitorID BIGINT NOT NULL REFERENCES Competitor (ID),
+    WDXReason INTEGER NULL
+);
+
+CREATE INDEX IX_PoolCompetitor_Pool ON PoolCompetitor (PoolID);
+
+CREATE TABLE PoolBout (
+    ID BIGINT NOT NULL PRIMARY KEY,
+    RowVersion BIGINT NOT NULL,
+    PoolID BIGINT NOT NULL REFERENCES Pool (ID) ON DELETE CASCADE,
+    Competitor1ID BIGINT NOT NULL REFERENCES Competitor (ID),
+    Competitor2ID BIGINT NOT NULL REFERENCES Competitor (ID),
+    Scored BOOLEAN NOT NULL,
+    Score1 INTEGER NOT NULL,
+    Score2 INTEGER NOT NULL,
+    Victory1 BOOLEAN NOT NULL,
+    StripNum VARCHAR(20) NOT NULL,
+    -- An ABC team pool bout's three bouts (ABCMatch true): each score NULL until entered, and
+    -- ABCVictory* true when side A (Competitor1) won that letter's bout.
+    ABCMatch BOOLEAN NOT NULL,
+    ABCQuickID INTEGER NOT NULL,
+    ABCScoreAA INTEGER NULL, ABCScoreBA INTEGER NULL, ABCVictoryA BOOLEAN NOT NULL,
+    ABCScoreAB INTEGER NULL, ABCScoreBB INTEGER NULL, ABCVictoryB BOOLEAN NOT NULL,
+    ABCScoreAC INTEGER NULL, ABCScoreBC INTEGER NULL, ABCVictoryC BOOLEAN NOT NULL
+);
+
+CREATE INDEX IX_PoolBout_Pool ON PoolBout (PoolID);
+
+-- ---- end of pools ----
+
 -- [ShippedData]
 -- Countries by their IOC three-letter codes.
 INSERT INTO Country (ID, RowVersion, Abbreviation, Name) VALUES
@@ -603,83 +748,6 @@ INSERT INTO AgeLimit (ID, RowVersion, Abbreviation, Name, ShortName) VALUES
     (12, 1, 'V70', 'Veteran 70', 'Vet70'),
     (13, 1, 'VCMB', 'Veteran Combined', 'VetCmb');
 
--- ---- Pools (issue 10): a pool round's settings, its seeding, pools, their competitors and bouts ----
--- Options and sizes of a pool round (NULL/0 in the other rounds' rows). TeammateType holds the
--- model's AffiliationType.
-ALTER TABLE EventRound ADD COLUMN PoolMaxScore INTEGER NULL;
-ALTER TABLE EventRound ADD COLUMN PoolPromotePercent INTEGER NULL;
-ALTER TABLE EventRound ADD COLUMN PoolNumToPromote INTEGER NULL;
-ALTER TABLE EventRound ADD COLUMN PoolSetupComplete BOOLEAN NULL;
-ALTER TABLE EventRound ADD COLUMN PoolLayoutLog TEXT NULL;
-ALTER TABLE EventRound ADD COLUMN PoolMinSize INTEGER NULL;
-ALTER TABLE EventRound ADD COLUMN PoolMaxSize INTEGER NULL;
-ALTER TABLE EventRound ADD COLUMN PoolMinClub BOOLEAN NULL;
-ALTER TABLE EventRound ADD COLUMN PoolMinClub2 BOOLEAN NULL;
-ALTER TABLE EventRound ADD COLUMN PoolMinDivision BOOLEAN NULL;
-ALTER TABLE EventRound ADD COLUMN PoolMinCountry BOOLEAN NULL;
-ALTER TABLE EventRound ADD COLUMN PoolNumShark INTEGER NULL;
-ALTER TABLE EventRound ADD COLUMN PoolGrouped BOOLEAN NULL;
-ALTER TABLE EventRound ADD COLUMN PoolRandomize BOOLEAN NULL;
-ALTER TABLE EventRound ADD COLUMN PoolTeammateType INTEGER NULL;
-
--- A pool round's competitors in seed order (rounds are written before competitors, so no
--- foreign key on the competitor).
-CREATE TABLE PoolRoundSeeding (
-    EventRoundID BIGINT NOT NULL REFERENCES EventRound (ID) ON DELETE CASCADE,
-    ItemIndex INTEGER NOT NULL,
-    CompetitorID BIGINT NOT NULL
-);
-
-CREATE INDEX IX_PoolRoundSeeding_Round ON PoolRoundSeeding (EventRoundID);
-
-CREATE TABLE Pool (
-    ID BIGINT NOT NULL PRIMARY KEY,
-    RowVersion BIGINT NOT NULL,
-    EventRoundID BIGINT NOT NULL REFERENCES EventRound (ID) ON DELETE CASCADE,
-    PoolNum INTEGER NOT NULL,
-    QuickID INTEGER NOT NULL,
-    StripNum VARCHAR(20) NOT NULL,
-    ScheduledTime TIMESTAMP NULL,
-    TeammateOrder BOOLEAN NOT NULL,
-    WheelchairOrder BOOLEAN NOT NULL
-);
-
-CREATE INDEX IX_Pool_Round ON Pool (EventRoundID);
-
--- A pool's competitors in pool order; WDXReason holds the model's enum (NULL: fencing).
-CREATE TABLE PoolCompetitor (
-    PoolID BIGINT NOT NULL REFERENCES Pool (ID) ON DELETE CASCADE,
-    ItemIndex INTEGER NOT NULL,
-    CompetitorID BIGINT NOT NULL REFERENCES Competitor (ID),
-    WDXReason INTEGER NULL
-);
-
-CREATE INDEX IX_PoolCompetitor_Pool ON PoolCompetitor (PoolID);
-
-CREATE TABLE PoolBout (
-    ID BIGINT NOT NULL PRIMARY KEY,
-    RowVersion BIGINT NOT NULL,
-    PoolID BIGINT NOT NULL REFERENCES Pool (ID) ON DELETE CASCADE,
-    Competitor1ID BIGINT NOT NULL REFERENCES Competitor (ID),
-    Competitor2ID BIGINT NOT NULL REFERENCES Competitor (ID),
-    Scored BOOLEAN NOT NULL,
-    Score1 INTEGER NOT NULL,
-    Score2 INTEGER NOT NULL,
-    Victory1 BOOLEAN NOT NULL,
-    StripNum VARCHAR(20) NOT NULL,
-    -- An ABC team pool bout's three bouts (ABCMatch true): each score NULL until entered, and
-    -- ABCVictory* true when side A (Competitor1) won that letter's bout.
-    ABCMatch BOOLEAN NOT NULL,
-    ABCQuickID INTEGER NOT NULL,
-    ABCScoreAA INTEGER NULL, ABCScoreBA INTEGER NULL, ABCVictoryA BOOLEAN NOT NULL,
-    ABCScoreAB INTEGER NULL, ABCScoreBB INTEGER NULL, ABCVictoryB BOOLEAN NOT NULL,
-    ABCScoreAC INTEGER NULL, ABCScoreBC INTEGER NULL, ABCVictoryC BOOLEAN NOT NULL
-);
-
-CREATE INDEX IX_PoolBout_Pool ON PoolBout (PoolID);
-
--- ---- end of pools ----
-
 -- The next id of each table: ids below it are taken. A table missing here starts after its
 -- highest id the first time a row is added to it.
 INSERT INTO IdSequence (TableName, NextID) SELECT 'Country', COALESCE(MAX(ID), 0) + 1 FROM Country;
@@ -689,3 +757,30 @@ INSERT INTO IdSequence (TableName, NextID) SELECT 'AgeLimit', COALESCE(MAX(ID), 
 INSERT INTO IdSequence (TableName, NextID) SELECT 'FencingClub', COALESCE(MAX(ID), 0) + 1 FROM FencingClub;
 INSERT INTO IdSequence (TableName, NextID) SELECT 'Person', COALESCE(MAX(ID), 0) + 1 FROM Person;
 INSERT INTO IdSequence (TableName, NextID) SELECT 'Tournament', COALESCE(MAX(ID), 0) + 1 FROM Tournament;
+
+-- ---- Running an event (issue 9): the final places a results round keeps ----
+-- A fencer's rating before the event's award (Old*) and the one awarded (New*), when Has* is set.
+CREATE TABLE EventFinalResult (
+    RoundID BIGINT NOT NULL REFERENCES EventRound (ID) ON DELETE CASCADE,
+    ItemIndex INTEGER NOT NULL,
+    IsTeam BOOLEAN NOT NULL,
+    CompetitorID BIGINT NOT NULL REFERENCES Competitor (ID) ON DELETE CASCADE,
+    FinalPlace INTEGER NOT NULL,
+    BlackCarded BOOLEAN NOT NULL,
+    ScratchedNoShow BOOLEAN NOT NULL,
+    EarnedQualification BOOLEAN NOT NULL,
+    QualificationString VARCHAR(100) NOT NULL,
+    HasOldRating BOOLEAN NOT NULL,
+    OldRatingWeapon INTEGER NOT NULL,
+    OldRatingLetter VARCHAR(2) NOT NULL,
+    OldRatingYear INTEGER NOT NULL,
+    OldRatingRank INTEGER NOT NULL,
+    OldRatingAuthorityID BIGINT NULL REFERENCES Authority (ID),
+    HasNewRating BOOLEAN NOT NULL,
+    NewRatingWeapon INTEGER NOT NULL,
+    NewRatingLetter VARCHAR(2) NOT NULL,
+    NewRatingYear INTEGER NOT NULL,
+    NewRatingRank INTEGER NOT NULL,
+    NewRatingAuthorityID BIGINT NULL REFERENCES Authority (ID)
+);
+-- ---- end of running an event ----
