@@ -428,9 +428,17 @@ namespace ValneTix.Presenters
             return prf != null && prf.PercentToPromote > 0 ? prf.PercentToPromote : 100;
         }
 
+        /// <summary>
+        /// Starts a dual meet between the event's two teams, the first seed at home, once the
+        /// operator has set up its matches.
+        /// </summary>
         private void StartDualMeet(FencingEvent ev, List<Competitor> teams, IChangeRoundResponder resp)
         {
-            Save();
+            DualMeetRound dmr = new DualMeetRound(ev, (Team)teams[0], (Team)teams[1]);
+            if (resp.OnSetupDualMeetRound(dmr))
+                StartRound(ev, dmr);
+            else
+                Save();
         }
 
         /// <summary>

@@ -176,5 +176,63 @@ namespace ValneTix.Tests
                 Assert.Equal(new[] { "Check-in closed", "Started 1", "Finished" }, kept.TimeMarks.Select(m => m.Text));
             }
         }
+
+        [Fact]
+        public void StartNeedsEveryAbsentCompetitorResolvedAndOneLeft()
+        {
+            long evID = NewEvent(1);
+            View view = new View();
+            EventPresenter pres = NewPresenter(evID, view);
+            view.Resp.Absent = ev => true;
+            pres.StartEventCommand();
+            Assert.Equal(new[] { "RegNotClosed", "Absent" }, view.Resp.Asked);
+            Assert.False(EventPresenter.IsEventStarted(pres.Event));
+
+            view.Resp = new Responder();
+            pres.StartEventCommand();
+            Assert.Equal(new[] { "Absent", "NoCompetitors" }, view.Resp.Asked);
+            Assert.False(EventPresenter.IsEventStarted(pres.Event));
+            Assert.Equal(CheckInState.Scratched, pres.Event.AllCompetitors.Single().CheckInState);
+        }
+
+        [Fact]
+        public void AbortOfRoundOneAndUnfinishUndoWhatTheyStarted()
+        {
+            long evID = NewEvent(6);
+            View view = new View();
+            EventPresenter pres = NewPresenter(evID, view);
+            view.Resp.Next.Enqueue(NewRoundType.Pools);
+            pres.StartEventCommand();
+            pres.AbortRoundCommand();
+            FencingEvent ev = pres.Event;
+            Assert.False(EventPresenter.IsEventStarted(ev));
+            Assert.False(ev.Rounds[0].Finished);
+
+            view.Resp.Next.Enqueue(NewRoundType.Pools);
+            view.Resp.Next.Enqueue(NewRoundType.None);
+            pres.StartEventCommand();
+            FencePools((PoolRound)ev.CurrentRound);
+            pres.StartRoundCommand();
+            Assert.True(ev.IsFinished);
+            // As if the finish had raised the winner from D to C.
+            IndividualResult first = (IndividualResult)((ResultsRound)ev.CurrentRound).Results[0];
+            Person winner = first.Individual.Fencer;
+            first.OldRating = new WeaponRating { Authority = ev.Authority, Weapon = Weapon.Foil, Letter = "D", Year = 2020, Rank = 2 };
+            first.NewRating = new WeaponRating { Authority = ev.Authority, Weapon = Weapon.Foil, Letter = "C", Year = 2025, Rank = 3 };
+            winner.SetWeaponRating(first.NewRating);
+            pres.UnitOfWork.Save();
+
+            pres.UnfinishEventCommand();
+            Assert.False(ev.IsFinished);
+            Assert.False(ev.CurrentRound.Finished);
+            Assert.Equal("D", winner.GetWeaponRating(Weapon.Foil, ev.Authority).Letter);
+            using (IUnitOfWork uow = UnitOfWork.Create())
+            {
+                FencingEvent kept = new Repository<FencingEvent>().GetByID(uow, evID);
+                Assert.Equal(new[] { RoundType.Regular, RoundType.Pool }, kept.Rounds.Select(r => r.RoundType).ToArray());
+                Assert.Equal(new[] { "Check-in closed", "Started 1", "Aborted 1", "Started 1", "Finished", "Unfinished" },
+                             kept.TimeMarks.Select(m => m.Text));
+            }
+        }
     }
 }
