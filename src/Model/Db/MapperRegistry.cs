@@ -38,6 +38,9 @@ namespace ValneTix.Model.Db
             // Dual meets (issue 13).
             Register(new DualMeetMatchMapper());
             Register(new DualMeetEncounterMapper());
+            // Pools (issue 10): after rounds and competitors.
+            Register(new PoolDataMapper());
+            Register(new PoolBoutMapper());
         }
 
         /// <summary>

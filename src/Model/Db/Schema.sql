@@ -307,6 +307,33 @@ CREATE TABLE PersonChange (
 CREATE INDEX IX_PersonChange_Tournament ON PersonChange (TournamentID);
 -- ---- end of registration ----
 
+-- ---- Running an event (issue 9): the final places a results round keeps ----
+-- A fencer's rating before the event's award (Old*) and the one awarded (New*), when Has* is set.
+CREATE TABLE EventFinalResult (
+    RoundID BIGINT NOT NULL REFERENCES EventRound (ID) ON DELETE CASCADE,
+    ItemIndex INTEGER NOT NULL,
+    IsTeam BOOLEAN NOT NULL,
+    CompetitorID BIGINT NOT NULL REFERENCES Competitor (ID) ON DELETE CASCADE,
+    FinalPlace INTEGER NOT NULL,
+    BlackCarded BOOLEAN NOT NULL,
+    ScratchedNoShow BOOLEAN NOT NULL,
+    EarnedQualification BOOLEAN NOT NULL,
+    QualificationString VARCHAR(100) NOT NULL,
+    HasOldRating BOOLEAN NOT NULL,
+    OldRatingWeapon INTEGER NOT NULL,
+    OldRatingLetter VARCHAR(2) NOT NULL,
+    OldRatingYear INTEGER NOT NULL,
+    OldRatingRank INTEGER NOT NULL,
+    OldRatingAuthorityID BIGINT NULL REFERENCES Authority (ID),
+    HasNewRating BOOLEAN NOT NULL,
+    NewRatingWeapon INTEGER NOT NULL,
+    NewRatingLetter VARCHAR(2) NOT NULL,
+    NewRatingYear INTEGER NOT NULL,
+    NewRatingRank INTEGER NOT NULL,
+    NewRatingAuthorityID BIGINT NULL REFERENCES Authority (ID)
+);
+-- ---- end of running an event ----
+
 -- ---- Referees (issue 12): a tournament's referees and the referees of each round ----
 -- A referee is a person of the people database refereeing at the tournament, with the clubs,
 -- division, country and ratings the tournament took; a rating is its rank in the authority's
@@ -375,32 +402,82 @@ CREATE TABLE DualMeetEncounter (
 CREATE INDEX IX_DualMeetEncounter_Match ON DualMeetEncounter (MatchID);
 -- ---- end of dual meets ----
 
--- ---- Running an event (issue 9): the final places a results round keeps ----
--- A fencer's rating before the event's award (Old*) and the one awarded (New*), when Has* is set.
-CREATE TABLE EventFinalResult (
-    RoundID BIGINT NOT NULL REFERENCES EventRound (ID) ON DELETE CASCADE,
+-- ---- Pools (issue 10): a pool round's settings, its seeding, pools, their competitors and bouts ----
+-- Options and sizes of a pool round (NULL/0 in the other rounds' rows). TeammateType holds the
+-- model's AffiliationType.
+ALTER TABLE EventRound ADD COLUMN PoolMaxScore INTEGER NULL;
+ALTER TABLE EventRound ADD COLUMN PoolPromotePercent INTEGER NULL;
+ALTER TABLE EventRound ADD COLUMN PoolNumToPromote INTEGER NULL;
+ALTER TABLE EventRound ADD COLUMN PoolSetupComplete BOOLEAN NULL;
+ALTER TABLE EventRound ADD COLUMN PoolLayoutLog TEXT NULL;
+ALTER TABLE EventRound ADD COLUMN PoolMinSize INTEGER NULL;
+ALTER TABLE EventRound ADD COLUMN PoolMaxSize INTEGER NULL;
+ALTER TABLE EventRound ADD COLUMN PoolMinClub BOOLEAN NULL;
+ALTER TABLE EventRound ADD COLUMN PoolMinClub2 BOOLEAN NULL;
+ALTER TABLE EventRound ADD COLUMN PoolMinDivision BOOLEAN NULL;
+ALTER TABLE EventRound ADD COLUMN PoolMinCountry BOOLEAN NULL;
+ALTER TABLE EventRound ADD COLUMN PoolNumShark INTEGER NULL;
+ALTER TABLE EventRound ADD COLUMN PoolGrouped BOOLEAN NULL;
+ALTER TABLE EventRound ADD COLUMN PoolRandomize BOOLEAN NULL;
+ALTER TABLE EventRound ADD COLUMN PoolTeammateType INTEGER NULL;
+
+-- A pool round's competitors in seed order (rounds are written before competitors, so no
+-- foreign key on the competitor).
+CREATE TABLE PoolRoundSeeding (
+    EventRoundID BIGINT NOT NULL REFERENCES EventRound (ID) ON DELETE CASCADE,
     ItemIndex INTEGER NOT NULL,
-    IsTeam BOOLEAN NOT NULL,
-    CompetitorID BIGINT NOT NULL REFERENCES Competitor (ID) ON DELETE CASCADE,
-    FinalPlace INTEGER NOT NULL,
-    BlackCarded BOOLEAN NOT NULL,
-    ScratchedNoShow BOOLEAN NOT NULL,
-    EarnedQualification BOOLEAN NOT NULL,
-    QualificationString VARCHAR(100) NOT NULL,
-    HasOldRating BOOLEAN NOT NULL,
-    OldRatingWeapon INTEGER NOT NULL,
-    OldRatingLetter VARCHAR(2) NOT NULL,
-    OldRatingYear INTEGER NOT NULL,
-    OldRatingRank INTEGER NOT NULL,
-    OldRatingAuthorityID BIGINT NULL REFERENCES Authority (ID),
-    HasNewRating BOOLEAN NOT NULL,
-    NewRatingWeapon INTEGER NOT NULL,
-    NewRatingLetter VARCHAR(2) NOT NULL,
-    NewRatingYear INTEGER NOT NULL,
-    NewRatingRank INTEGER NOT NULL,
-    NewRatingAuthorityID BIGINT NULL REFERENCES Authority (ID)
+    CompetitorID BIGINT NOT NULL
 );
--- ---- end of running an event ----
+
+CREATE INDEX IX_PoolRoundSeeding_Round ON PoolRoundSeeding (EventRoundID);
+
+CREATE TABLE Pool (
+    ID BIGINT NOT NULL PRIMARY KEY,
+    RowVersion BIGINT NOT NULL,
+    EventRoundID BIGINT NOT NULL REFERENCES EventRound (ID) ON DELETE CASCADE,
+    PoolNum INTEGER NOT NULL,
+    QuickID INTEGER NOT NULL,
+    StripNum VARCHAR(20) NOT NULL,
+    ScheduledTime TIMESTAMP NULL,
+    TeammateOrder BOOLEAN NOT NULL,
+    WheelchairOrder BOOLEAN NOT NULL
+);
+
+CREATE INDEX IX_Pool_Round ON Pool (EventRoundID);
+
+-- A pool's competitors in pool order; WDXReason holds the model's enum (NULL: fencing).
+CREATE TABLE PoolCompetitor (
+    PoolID BIGINT NOT NULL REFERENCES Pool (ID) ON DELETE CASCADE,
+    ItemIndex INTEGER NOT NULL,
+    CompetitorID BIGINT NOT NULL REFERENCES Competitor (ID),
+    WDXReason INTEGER NULL
+);
+
+CREATE INDEX IX_PoolCompetitor_Pool ON PoolCompetitor (PoolID);
+
+CREATE TABLE PoolBout (
+    ID BIGINT NOT NULL PRIMARY KEY,
+    RowVersion BIGINT NOT NULL,
+    PoolID BIGINT NOT NULL REFERENCES Pool (ID) ON DELETE CASCADE,
+    Competitor1ID BIGINT NOT NULL REFERENCES Competitor (ID),
+    Competitor2ID BIGINT NOT NULL REFERENCES Competitor (ID),
+    Scored BOOLEAN NOT NULL,
+    Score1 INTEGER NOT NULL,
+    Score2 INTEGER NOT NULL,
+    Victory1 BOOLEAN NOT NULL,
+    StripNum VARCHAR(20) NOT NULL,
+    -- An ABC team pool bout's three bouts (ABCMatch true): each score NULL until entered, and
+    -- ABCVictory* true when side A (Competitor1) won that letter's bout.
+    ABCMatch BOOLEAN NOT NULL,
+    ABCQuickID INTEGER NOT NULL,
+    ABCScoreAA INTEGER NULL, ABCScoreBA INTEGER NULL, ABCVictoryA BOOLEAN NOT NULL,
+    ABCScoreAB INTEGER NULL, ABCScoreBB INTEGER NULL, ABCVictoryB BOOLEAN NOT NULL,
+    ABCScoreAC INTEGER NULL, ABCScoreBC INTEGER NULL, ABCVictoryC BOOLEAN NOT NULL
+);
+
+CREATE INDEX IX_PoolBout_Pool ON PoolBout (PoolID);
+
+-- ---- end of pools ----
 
 -- [ShippedData]
 -- Countries by their IOC three-letter codes.
