@@ -1,3 +1,5 @@
+using System.Linq;
+
 namespace ValneTix.Model.Core
 {
     /// <summary>
@@ -13,9 +15,11 @@ namespace ValneTix.Model.Core
             get { return ParentPool == null ? null : ParentPool.ParentRound; }
         }
 
-        public bool Scored { get; set; }
-        public int Score1 { get; set; }
-        public int Score2 { get; set; }
+        /// <summary>
+        /// Each side's score as entered (null until entered); the bout is fenced when both are.
+        /// </summary>
+        public int? Score1 { get; set; }
+        public int? Score2 { get; set; }
 
         /// <summary>
         /// True when Competitor1 won (meaningful once scored).
@@ -24,16 +28,16 @@ namespace ValneTix.Model.Core
 
         public override bool Completed
         {
-            get { return Scored; }
+            get { return Score1.HasValue && Score2.HasValue; }
         }
 
         public override BoutScore GetScore(Competitor c)
         {
             if (c != Competitor1 && c != Competitor2)
                 return null;
-            if (!Scored)
+            if (!Completed)
                 return new BoutScore();
-            return c == Competitor1 ? new BoutScore(Score1, Victory1) : new BoutScore(Score2, !Victory1);
+            return c == Competitor1 ? new BoutScore(Score1.Value, Victory1) : new BoutScore(Score2.Value, !Victory1);
         }
 
         /// <summary>
@@ -45,15 +49,46 @@ namespace ValneTix.Model.Core
             Score1 = bFirst ? score : oppScore;
             Score2 = bFirst ? oppScore : score;
             Victory1 = bFirst ? bVictory : !bVictory;
-            Scored = true;
+        }
+
+        /// <summary>
+        /// c's score as entered so far (null when not entered).
+        /// </summary>
+        public int? GetEntered(Competitor c)
+        {
+            return c == Competitor1 ? Score1 : Score2;
+        }
+
+        public void SetEntered(Competitor c, int? score)
+        {
+            if (c == Competitor1)
+                Score1 = score;
+            else
+                Score2 = score;
         }
 
         public void ClearScore()
         {
-            Scored = false;
-            Score1 = 0;
-            Score2 = 0;
+            Score1 = null;
+            Score2 = null;
             Victory1 = false;
+        }
+
+        /// <summary>
+        /// Takes an ABC team bout's result from its three bouts, once all are entered: the side
+        /// that won more of them wins, each side scoring its touches over the three.
+        /// </summary>
+        public void ApplyABCMatch()
+        {
+            ABCTeamMatch m = ABCTeamMatch;
+            var a = new[] { m.ScoreAA, m.ScoreAB, m.ScoreAC };
+            var b = new[] { m.ScoreBA, m.ScoreBB, m.ScoreBC };
+            if (a.Any(s => s.Undetermined) || b.Any(s => s.Undetermined))
+            {
+                ClearScore();
+                return;
+            }
+            SetScore(Competitor1, a.Sum(s => s.Score), b.Sum(s => s.Score), a.Count(s => s.Victory) >= 2);
         }
 
         public Competitor GetOpponent(Competitor c)

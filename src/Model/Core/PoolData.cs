@@ -25,6 +25,11 @@ namespace ValneTix.Model.Core
         public bool UseTeammateOrder { get; set; }
         public bool UseWheelchairOrder { get; set; }
 
+        /// <summary>
+        /// The pool's scores were checked against its sheet.
+        /// </summary>
+        public bool ScoresVerified { get; set; }
+
         public List<PoolEntry> Entries { get; } = new List<PoolEntry>();
         public List<PoolBout> Bouts { get; } = new List<PoolBout>();
 

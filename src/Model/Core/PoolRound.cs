@@ -151,6 +151,14 @@ namespace ValneTix.Model.Core
             return PoolList.SingleOrDefault(p => p.PoolNum == poolNum);
         }
 
+        /// <summary>
+        /// A referee a pool of the round has.
+        /// </summary>
+        public override bool IsRefereeAssigned(Referee r)
+        {
+            return PoolList.Any(p => p.Referee1 == r || p.Referee2 == r);
+        }
+
         // --- Setup ---
 
         /// <summary>

@@ -15,7 +15,6 @@ namespace ValneTix.Model.Db
             Reference<PoolData>("PoolID", b => b.ParentPool, (b, v) => b.ParentPool = v);
             Reference<Competitor>("Competitor1ID", b => b.Competitor1, (b, v) => b.Competitor1 = v);
             Reference<Competitor>("Competitor2ID", b => b.Competitor2, (b, v) => b.Competitor2 = v);
-            Column("Scored", b => b.Scored, (b, v) => b.Scored = v);
             Column("Score1", b => b.Score1, (b, v) => b.Score1 = v);
             Column("Score2", b => b.Score2, (b, v) => b.Score2 = v);
             Column("Victory1", b => b.Victory1, (b, v) => b.Victory1 = v);

@@ -19,6 +19,7 @@ namespace ValneTix.Model.Db
             Column("ScheduledTime", p => p.ScheduledTime, (p, v) => p.ScheduledTime = v);
             Column("TeammateOrder", p => p.UseTeammateOrder, (p, v) => p.UseTeammateOrder = v);
             Column("WheelchairOrder", p => p.UseWheelchairOrder, (p, v) => p.UseWheelchairOrder = v);
+            Column("ScoresVerified", p => p.ScoresVerified, (p, v) => p.ScoresVerified = v);
             RowMapper<PoolEntry> entries = new RowMapper<PoolEntry>()
                 .Reference<Competitor>("CompetitorID", e => e.Competitor, (e, v) => e.Competitor = v)
                 .Column("WDXReason", e => e.WDXReason, (e, v) => e.WDXReason = v);

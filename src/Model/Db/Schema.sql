@@ -413,7 +413,8 @@ CREATE TABLE Pool (
     StripNum VARCHAR(20) NOT NULL,
     ScheduledTime TIMESTAMP NULL,
     TeammateOrder BOOLEAN NOT NULL,
-    WheelchairOrder BOOLEAN NOT NULL
+    WheelchairOrder BOOLEAN NOT NULL,
+    ScoresVerified BOOLEAN NOT NULL
 );
 
 CREATE INDEX IX_Pool_Round ON Pool (EventRoundID);
@@ -434,9 +435,8 @@ CREATE TABLE PoolBout (
     PoolID BIGINT NOT NULL REFERENCES Pool (ID) ON DELETE CASCADE,
     Competitor1ID BIGINT NOT NULL REFERENCES Competitor (ID),
     Competitor2ID BIGINT NOT NULL REFERENCES Competitor (ID),
-    Scored BOOLEAN NOT NULL,
-    Score1 INTEGER NOT NULL,
-    Score2 INTEGER NOT NULL,
+    Score1 INTEGER NULL,
+    Score2 INTEGER NULL,
     Victory1 BOOLEAN NOT NULL,
     StripNum VARCHAR(20) NOT NULL,
     -- An ABC team pool bout's three bouts (ABCMatch true): each score NULL until entered, and
