@@ -152,9 +152,9 @@ namespace ValneTix.UI.Forms
             this.cbCountry.Name = "cbCountry";
             this.cbCountry.Size = new System.Drawing.Size(140, 21);
             this.cbCountry.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cbWeapon.Location = new System.Drawing.Point(316, 72);
+            this.cbWeapon.Location = new System.Drawing.Point(328, 72);
             this.cbWeapon.Name = "cbWeapon";
-            this.cbWeapon.Size = new System.Drawing.Size(104, 21);
+            this.cbWeapon.Size = new System.Drawing.Size(92, 21);
             this.cbWeapon.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cbRatingOp.Location = new System.Drawing.Point(424, 72);
             this.cbRatingOp.Name = "cbRatingOp";
