@@ -32,11 +32,12 @@ namespace ValneTix.Presenters
         }
 
         /// <summary>
-        /// True while a round of one of the tournament's events lists the referee.
+        /// True while a round of one of the tournament's events lists the referee or assigns it
+        /// to a pool or bout.
         /// </summary>
         public static bool IsInUse(Tournament t, Referee r)
         {
-            return t.Events.Any(e => e.Rounds.Any(rd => rd.RoundRefs.Contains(r)));
+            return t.Events.Any(e => e.Rounds.Any(rd => rd.RoundRefs.Contains(r) || rd.IsRefereeAssigned(r)));
         }
     }
 }

@@ -19,6 +19,9 @@ namespace ValneTix.Model.Db
             Column("ScheduledTime", p => p.ScheduledTime, (p, v) => p.ScheduledTime = v);
             Column("TeammateOrder", p => p.UseTeammateOrder, (p, v) => p.UseTeammateOrder = v);
             Column("WheelchairOrder", p => p.UseWheelchairOrder, (p, v) => p.UseWheelchairOrder = v);
+            // Pool referees (issue 12).
+            Reference<Referee>("Referee1ID", p => p.Referee1, (p, v) => p.Referee1 = v);
+            Reference<Referee>("Referee2ID", p => p.Referee2, (p, v) => p.Referee2 = v);
             RowMapper<PoolEntry> entries = new RowMapper<PoolEntry>()
                 .Reference<Competitor>("CompetitorID", e => e.Competitor, (e, v) => e.Competitor = v)
                 .Column("WDXReason", e => e.WDXReason, (e, v) => e.WDXReason = v);

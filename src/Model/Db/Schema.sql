@@ -479,6 +479,11 @@ CREATE INDEX IX_PoolBout_Pool ON PoolBout (PoolID);
 
 -- ---- end of pools ----
 
+-- ---- Pool referees (issue 12): the two referees of a pool ----
+ALTER TABLE Pool ADD COLUMN Referee1ID BIGINT NULL REFERENCES Referee (ID);
+ALTER TABLE Pool ADD COLUMN Referee2ID BIGINT NULL REFERENCES Referee (ID);
+-- ---- end of pool referees ----
+
 -- [ShippedData]
 -- Countries by their IOC three-letter codes.
 INSERT INTO Country (ID, RowVersion, Abbreviation, Name) VALUES
