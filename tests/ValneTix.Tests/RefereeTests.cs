@@ -167,6 +167,40 @@ namespace ValneTix.Tests
         }
 
         [Fact]
+        public void PoolRefereesAreKeptAndCantBeTakenOutWhileAssigned()
+        {
+            TestEnv.NewDatabase();
+            long tid;
+            using (IUnitOfWork uow = UnitOfWork.Create())
+            {
+                IndividualEvent ev = PoolTests.NewEvent(uow, 1, 2, 1, 2, 1, 2, 1, 2);
+                PoolRound pr = PoolTests.NewRound(ev, 2);
+                tid = ev.ParentTournament.ID;
+                Referee a = ev.ParentTournament.AddReferee(new Person { LastName = "A" });
+                Referee b = ev.ParentTournament.AddReferee(new Person { LastName = "B" });
+                uow.Add(a.Person);
+                uow.Add(b.Person);
+                pr.AddReferee(a);
+                pr.AddReferee(b);
+                pr.AddReferee(a);
+                pr.GetPool(2).Referee2 = b;
+                uow.Save();
+            }
+            using (TournRefereeListPresenter list = new TournRefereeListPresenter(null, new RefsView(), tid))
+            {
+                PoolRound pr = (PoolRound)list.Tournament.Events[0].Rounds.Last();
+                Referee b = pr.GetPool(2).Referee2;
+                Assert.Equal(new[] { "A", "B" }, pr.RoundRefs.Select(r => r.Person.LastName));
+                Assert.Same(list.Tournament.Referees[1], b);
+                RoundRefereesPresenter pres = new RoundRefereesPresenter(list.UnitOfWork, new RefsView(), pr);
+                Assert.False(pres.CanRemoveRef(b));
+                Assert.True(pres.CanRemoveRef(pr.RoundRefs[0]));
+                pres.OnSaveChanges(new List<Referee>());
+                Assert.False(list.OnRemoveReferee(b));
+            }
+        }
+
+        [Fact]
         public void RatingTextsAndRatingSearchFollowTheAuthoritysRanks()
         {
             IRefRatingFactory usfa = AuthDataFactory.GetAuthData("USFA").RefRatingFactory;
