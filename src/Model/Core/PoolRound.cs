@@ -315,14 +315,5 @@ namespace ValneTix.Model.Core
 
         // --- Pool referees (issue 12) ---
 
-        /// <summary>
-        /// True when the referee is one of a pool's two referees.
-        /// </summary>
-        public override bool IsRefereeAssigned(Referee r)
-        {
-            return Pools.Any(p => p.Referee1 == r || p.Referee2 == r);
-        }
-
-        // --- end of pool referees ---
     }
 }
