@@ -99,7 +99,7 @@ namespace ValneTix.Presenters
 
         private static IEnumerable<Referee> GetReferees(EliminationRound er)
         {
-            return er.ParentEvent.ParentTournament == null ? new List<Referee>() : er.ParentEvent.ParentTournament.Referees;
+            return er.RoundRefs;
         }
 
         public IEnumerable<Competitor> GetRoundCompetitors(Round r)
@@ -348,7 +348,8 @@ namespace ValneTix.Presenters
         }
 
         /// <summary>
-        /// Adds the referees the operator picks to the tournament; the first of them, or null.
+        /// Adds the referees the operator picks to the tournament and the round; the first of
+        /// them, or null.
         /// </summary>
         public RefereeViewModel OnNewReferee(IRefereeNameBuilder nb)
         {
@@ -360,12 +361,8 @@ namespace ValneTix.Presenters
             Referee first = null;
             foreach (Person p in people)
             {
-                Referee r = t.Referees.FirstOrDefault(x => x.Person == p);
-                if (r == null)
-                {
-                    r = new Referee { Person = p, ParentTournament = t, Club1 = p.Club1, Club2 = p.Club2, Division = p.Division, Country = p.Country };
-                    t.Referees.Add(r);
-                }
+                Referee r = t.AddReferee(p);
+                er.AddReferee(r);
                 if (first == null)
                     first = r;
             }

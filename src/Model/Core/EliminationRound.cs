@@ -144,6 +144,31 @@ namespace ValneTix.Model.Core
             get { return m_seeding.Select(s => s.Competitor).ToList(); }
         }
 
+        /// <summary>
+        /// The seeding, with the reason of each competitor who left the round in a bout.
+        /// </summary>
+        public override IEnumerable<Tuple<Competitor, Seed, WDXReason?>> GetSeeding()
+        {
+            Dictionary<Competitor, WDXReason?> left = new Dictionary<Competitor, WDXReason?>();
+            foreach (EliminationBout b in AllBouts)
+            {
+                foreach (Competitor c in new[] { b.Competitor1, b.Competitor2 })
+                {
+                    if (c != null && b.GetWDX(c).HasValue)
+                        left[c] = b.GetWDX(c);
+                }
+            }
+            return SeededCompetitors.Select((c, i) => Tuple.Create(c, new Seed(i + 1), left.ContainsKey(c) ? left[c] : null)).ToList();
+        }
+
+        /// <summary>
+        /// True when the referee has a bout of the round.
+        /// </summary>
+        public override bool IsRefereeAssigned(Referee r)
+        {
+            return AllBouts.Any(b => b.AllReferees.Contains(r));
+        }
+
         public override Seed GetSeed(Competitor c)
         {
             return new Seed(m_seeding.FindIndex(s => s.Competitor == c) + 1);

@@ -22,6 +22,10 @@ namespace ValneTix.Model.Db
             Column("BottomScores", b => Format(b.BottomScoreList), (b, v) => b.BottomScoreList.AddRange(Parse(v)));
             Column("TopWDX", b => b.TopWDX, (b, v) => b.TopWDX = v);
             Column("BottomWDX", b => b.BottomWDX, (b, v) => b.BottomWDX = v);
+            Reference<Referee>("Referee1ID", b => b.Referee1, (b, v) => b.Referee1 = v);
+            Reference<Referee>("Referee2ID", b => b.Referee2, (b, v) => b.Referee2 = v);
+            Reference<Referee>("Referee3ID", b => b.Referee3, (b, v) => b.Referee3 = v);
+            Reference<Referee>("Referee4ID", b => b.Referee4, (b, v) => b.Referee4 = v);
             Column("StripNum", b => b.StripNum ?? "", (b, v) => b.StripNum = v);
             Column("StartTime", b => b.StartTime, (b, v) => b.StartTime = v);
             Column("IsPrinted", b => b.IsPrinted, (b, v) => b.IsPrinted = v);
