@@ -1,0 +1,7 @@
+namespace ValneTix.Common
+{
+    /// <summary>
+    /// Called by OneSecondTimer once a second.
+    /// </summary>
+    public delegate void OneSecondTickEventHandler();
+}
