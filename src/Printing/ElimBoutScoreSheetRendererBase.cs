@@ -4,6 +4,7 @@ using System.Drawing;
 using ValneTix.Model.Core;
 using ValneTix.Presenters;
 using ValneTix.UI.Properties;
+using Graphics = System.Drawing.Graphics;
 
 namespace ValneTix.UI.Printing {
 	/// <summary>

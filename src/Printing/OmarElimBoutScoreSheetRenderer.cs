@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using ValneTix;
 using ValneTix.UI.Properties;
+using Graphics = System.Drawing.Graphics;
 using ValneTix.Model.Core;
 
 namespace ValneTix.UI.Printing

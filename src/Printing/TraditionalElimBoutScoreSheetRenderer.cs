@@ -1,6 +1,7 @@
 using System.Drawing;
 using ValneTix.Model.Core;
 using ValneTix.UI.Properties;
+using Graphics = System.Drawing.Graphics;
 
 namespace ValneTix.UI.Printing
 {

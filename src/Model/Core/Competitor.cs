@@ -35,6 +35,31 @@ namespace ValneTix.Model.Core
         /// </summary>
         public abstract IEnumerable<EventFencer> EventFencers { get; }
 
+        // --- Affiliations, as a fencer's person or a team has them (issue 11: referee conflicts) ---
+
+        public FencingClub Club1
+        {
+            get { return IsTeam ? ((Team)this).Club1 : ((Individual)this).Club1; }
+        }
+
+        /// <summary>
+        /// A fencer's second club; a team has none.
+        /// </summary>
+        public FencingClub Club2
+        {
+            get { return IsTeam ? null : ((Individual)this).Club2; }
+        }
+
+        public Division Division
+        {
+            get { return IsTeam ? ((Team)this).Division : ((Individual)this).Division; }
+        }
+
+        public Country Country
+        {
+            get { return IsTeam ? ((Team)this).Country : ((Individual)this).Country; }
+        }
+
         public abstract object AcceptVisitor(ICompetitorVisitor visitor, params object[] args);
     }
 }

@@ -54,22 +54,22 @@ namespace ValneTix.Model.Core
             get { return Fencer == null || ParentEvent == null ? null : Fencer.GetMembership(ParentEvent.Authority); }
         }
 
-        public FencingClub Club1
+        public new FencingClub Club1
         {
             get { return Fencer == null ? null : Fencer.Club1; }
         }
 
-        public FencingClub Club2
+        public new FencingClub Club2
         {
             get { return Fencer == null ? null : Fencer.Club2; }
         }
 
-        public Division Division
+        public new Division Division
         {
             get { return Fencer == null ? null : Fencer.Division; }
         }
 
-        public Country Country
+        public new Country Country
         {
             get { return Fencer == null ? null : Fencer.Country; }
         }

@@ -44,7 +44,7 @@ namespace ValneTix.Model.Core
         }
 
         public string Captain { get; set; } = "";
-        public FencingClub Club1 { get; private set; }
+        public new FencingClub Club1 { get; private set; }
 
         /// <summary>
         /// A team stands for one club: it has no second club, so this is always null.
@@ -54,8 +54,8 @@ namespace ValneTix.Model.Core
             get { return null; }
         }
 
-        public Division Division { get; private set; }
-        public Country Country { get; private set; }
+        public new Division Division { get; private set; }
+        public new Country Country { get; private set; }
 
         /// <summary>
         /// The points the team seeds by (manual or from its members).
