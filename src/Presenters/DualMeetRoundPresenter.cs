@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using ValneTix.Common;
 using ValneTix.Model.Core;
@@ -130,6 +131,43 @@ namespace ValneTix.Presenters
                 return;
             match.StripNum = strip ?? "";
             SaveOnly();
+        }
+
+        /// <summary>
+        /// Chooses the weapon's referee among the tournament's (null: none).
+        /// </summary>
+        public void SetReferee(Weapon w, RefereeViewModel rvm)
+        {
+            DualMeetRound dmr = Round;
+            DualMeetMatch match = dmr == null ? null : dmr.GetMatch(w);
+            if (match == null || dmr.Finished)
+                return;
+            Referee r = rvm == null ? null : dmr.ParentEvent.ParentTournament.Referees.FirstOrDefault(x => x.ID == rvm.ID);
+            if (r == match.Referee)
+                return;
+            match.Referee = r;
+            dmr.AddReferee(r);
+            SaveOnly();
+        }
+
+        /// <summary>
+        /// The referees the weapon's match can have, with their ratings in the weapon: the
+        /// round's, else the event's, else the tournament's, by name.
+        /// </summary>
+        public List<RefereeViewModel> GetRefereeViewModels(Weapon w, IRefereeNameBuilder nameBuilder)
+        {
+            DualMeetRound dmr = Round;
+            if (dmr == null)
+                return new List<RefereeViewModel>();
+            FencingEvent ev = dmr.ParentEvent;
+            List<Referee> refs = dmr.RoundRefs;
+            if (refs.Count == 0)
+                refs = ev.Rounds[0].RoundRefs;
+            if (refs.Count == 0)
+                refs = ev.ParentTournament.Referees;
+            // A match's referee stays in the list even when no longer among them.
+            IEnumerable<Referee> all = refs.Concat(dmr.Matches.Where(m => m.Referee != null && !refs.Contains(m.Referee)).Select(m => m.Referee));
+            return all.Select(r => new RefereeViewModel(r, w, nameBuilder)).OrderBy(vm => vm.Name).ToList();
         }
 
         /// <summary>

@@ -567,6 +567,30 @@ namespace ValneTix.UI.Properties {
             }
         }
         
+        public static string DualMeetRoundControl_AwayTimeouts {
+            get {
+                return ResourceManager.GetString("DualMeetRoundControl_AwayTimeouts", resourceCulture);
+            }
+        }
+        
+        public static string DualMeetRoundControl_HomeTimeouts {
+            get {
+                return ResourceManager.GetString("DualMeetRoundControl_HomeTimeouts", resourceCulture);
+            }
+        }
+        
+        public static string DualMeetRoundControl_PrintScoreSheet {
+            get {
+                return ResourceManager.GetString("DualMeetRoundControl_PrintScoreSheet", resourceCulture);
+            }
+        }
+        
+        public static string DualMeetRoundControl_PrintWeaponSheets {
+            get {
+                return ResourceManager.GetString("DualMeetRoundControl_PrintWeaponSheets", resourceCulture);
+            }
+        }
+        
         public static string DualScreenConfirmCheckInForm_Birthyear {
             get {
                 return ResourceManager.GetString("DualScreenConfirmCheckInForm_Birthyear", resourceCulture);

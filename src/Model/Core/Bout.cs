@@ -43,6 +43,22 @@ namespace ValneTix.Model.Core
         /// </summary>
         public ABCTeamMatch ABCTeamMatch { get; set; }
 
+        private TeamMatch m_teamMatch;
+
+        /// <summary>
+        /// The relay match of a team bout (null otherwise); setting it makes this bout its parent.
+        /// </summary>
+        public TeamMatch TeamMatch
+        {
+            get { return m_teamMatch; }
+            set
+            {
+                m_teamMatch = value;
+                if (value != null)
+                    value.ParentBout = this;
+            }
+        }
+
         /// <summary>
         /// The referees assigned, in order, without the empty places.
         /// </summary>

@@ -170,6 +170,14 @@ namespace ValneTix.Model.Core
         }
 
         /// <summary>
+        /// True when the referee referees a weapon's match.
+        /// </summary>
+        public override bool IsRefereeAssigned(Referee r)
+        {
+            return r != null && m_matches.Any(m => m.Referee == r);
+        }
+
+        /// <summary>
         /// The two teams, home first.
         /// </summary>
         public override List<Competitor> SeededCompetitors

@@ -44,6 +44,14 @@ namespace ValneTix.Model.Core
         }
 
         public string Captain { get; set; } = "";
+
+        /// <summary>
+        /// The number of members who fence for the team.
+        /// </summary>
+        public int NumMembers
+        {
+            get { return EventFencers.Count(); }
+        }
         public FencingClub Club1 { get; private set; }
 
         /// <summary>

@@ -14,6 +14,7 @@ namespace ValneTix.Model.Db
             Reference<Round>("RoundID", m => m.ParentRound, (m, v) => m.ParentRound = v as DualMeetRound);
             Column("Weapon", m => m.Weapon, (m, v) => m.Weapon = v);
             Column("StripNum", m => m.StripNum, (m, v) => m.StripNum = v);
+            Reference<Referee>("RefereeID", m => m.Referee, (m, v) => m.Referee = v);
             Column("UseLetters", m => m.UseLetters, (m, v) => m.UseLetters = v);
             OwnedList<DualMeetEncounter>("MatchID", m => m.Encounters, (e, m) => e.ParentMatch = m);
         }

@@ -34,6 +34,8 @@ namespace ValneTix.Model.Db
             // Dual meets (issue 13).
             Register(new DualMeetMatchMapper());
             Register(new DualMeetEncounterMapper());
+            // Team matches (issue 13), before the bouts' mappers, which refer to them.
+            Register(new TeamMatchMapper());
         }
 
         /// <summary>

@@ -353,7 +353,7 @@ CREATE TABLE DualMeetMatch (
     RoundID BIGINT NOT NULL REFERENCES EventRound (ID) ON DELETE CASCADE,
     Weapon INTEGER NOT NULL,
     StripNum VARCHAR(20) NOT NULL,
-    RefereeID BIGINT NULL,
+    RefereeID BIGINT NULL REFERENCES Referee (ID) ON DELETE SET NULL,
     UseLetters BOOLEAN NOT NULL
 );
 
@@ -373,7 +373,65 @@ CREATE TABLE DualMeetEncounter (
 );
 
 CREATE INDEX IX_DualMeetEncounter_Match ON DualMeetEncounter (MatchID);
+
+-- Team matches: the relay match of a team bout (the bout's table refers to it), the fencers in
+-- places 1-6 and the alternates; its nine legs, with the running totals (-1: not fenced).
+CREATE TABLE TeamMatch (
+    ID BIGINT NOT NULL PRIMARY KEY,
+    RowVersion BIGINT NOT NULL,
+    QuickID INTEGER NOT NULL,
+    TeamAID BIGINT NULL REFERENCES Competitor (ID) ON DELETE SET NULL,
+    TeamBID BIGINT NULL REFERENCES Competitor (ID) ON DELETE SET NULL,
+    Fencer1ID BIGINT NULL REFERENCES EventFencer (ID) ON DELETE SET NULL,
+    Fencer2ID BIGINT NULL REFERENCES EventFencer (ID) ON DELETE SET NULL,
+    Fencer3ID BIGINT NULL REFERENCES EventFencer (ID) ON DELETE SET NULL,
+    Fencer4ID BIGINT NULL REFERENCES EventFencer (ID) ON DELETE SET NULL,
+    Fencer5ID BIGINT NULL REFERENCES EventFencer (ID) ON DELETE SET NULL,
+    Fencer6ID BIGINT NULL REFERENCES EventFencer (ID) ON DELETE SET NULL,
+    AlternateAID BIGINT NULL REFERENCES EventFencer (ID) ON DELETE SET NULL,
+    AlternateBID BIGINT NULL REFERENCES EventFencer (ID) ON DELETE SET NULL
+);
+
+CREATE TABLE TeamEncounter (
+    TeamMatchID BIGINT NOT NULL REFERENCES TeamMatch (ID) ON DELETE CASCADE,
+    ItemIndex INTEGER NOT NULL,
+    FencerAID BIGINT NULL REFERENCES EventFencer (ID) ON DELETE SET NULL,
+    FencerBID BIGINT NULL REFERENCES EventFencer (ID) ON DELETE SET NULL,
+    ANum INTEGER NOT NULL,
+    BNum INTEGER NOT NULL,
+    AScore INTEGER NOT NULL,
+    BScore INTEGER NOT NULL
+);
+
+CREATE INDEX IX_TeamEncounter_Match ON TeamEncounter (TeamMatchID);
 -- ---- end of dual meets ----
+
+-- ---- Running an event (issue 9): the final places a results round keeps ----
+-- A fencer's rating before the event's award (Old*) and the one awarded (New*), when Has* is set.
+CREATE TABLE EventFinalResult (
+    RoundID BIGINT NOT NULL REFERENCES EventRound (ID) ON DELETE CASCADE,
+    ItemIndex INTEGER NOT NULL,
+    IsTeam BOOLEAN NOT NULL,
+    CompetitorID BIGINT NOT NULL REFERENCES Competitor (ID) ON DELETE CASCADE,
+    FinalPlace INTEGER NOT NULL,
+    BlackCarded BOOLEAN NOT NULL,
+    ScratchedNoShow BOOLEAN NOT NULL,
+    EarnedQualification BOOLEAN NOT NULL,
+    QualificationString VARCHAR(100) NOT NULL,
+    HasOldRating BOOLEAN NOT NULL,
+    OldRatingWeapon INTEGER NOT NULL,
+    OldRatingLetter VARCHAR(2) NOT NULL,
+    OldRatingYear INTEGER NOT NULL,
+    OldRatingRank INTEGER NOT NULL,
+    OldRatingAuthorityID BIGINT NULL REFERENCES Authority (ID),
+    HasNewRating BOOLEAN NOT NULL,
+    NewRatingWeapon INTEGER NOT NULL,
+    NewRatingLetter VARCHAR(2) NOT NULL,
+    NewRatingYear INTEGER NOT NULL,
+    NewRatingRank INTEGER NOT NULL,
+    NewRatingAuthorityID BIGINT NULL REFERENCES Authority (ID)
+);
+-- ---- end of running an event ----
 
 -- [ShippedData]
 -- Countries by their IOC three-letter codes.
@@ -680,30 +738,3 @@ INSERT INTO IdSequence (TableName, NextID) SELECT 'AgeLimit', COALESCE(MAX(ID), 
 INSERT INTO IdSequence (TableName, NextID) SELECT 'FencingClub', COALESCE(MAX(ID), 0) + 1 FROM FencingClub;
 INSERT INTO IdSequence (TableName, NextID) SELECT 'Person', COALESCE(MAX(ID), 0) + 1 FROM Person;
 INSERT INTO IdSequence (TableName, NextID) SELECT 'Tournament', COALESCE(MAX(ID), 0) + 1 FROM Tournament;
-
--- ---- Running an event (issue 9): the final places a results round keeps ----
--- A fencer's rating before the event's award (Old*) and the one awarded (New*), when Has* is set.
-CREATE TABLE EventFinalResult (
-    RoundID BIGINT NOT NULL REFERENCES EventRound (ID) ON DELETE CASCADE,
-    ItemIndex INTEGER NOT NULL,
-    IsTeam BOOLEAN NOT NULL,
-    CompetitorID BIGINT NOT NULL REFERENCES Competitor (ID) ON DELETE CASCADE,
-    FinalPlace INTEGER NOT NULL,
-    BlackCarded BOOLEAN NOT NULL,
-    ScratchedNoShow BOOLEAN NOT NULL,
-    EarnedQualification BOOLEAN NOT NULL,
-    QualificationString VARCHAR(100) NOT NULL,
-    HasOldRating BOOLEAN NOT NULL,
-    OldRatingWeapon INTEGER NOT NULL,
-    OldRatingLetter VARCHAR(2) NOT NULL,
-    OldRatingYear INTEGER NOT NULL,
-    OldRatingRank INTEGER NOT NULL,
-    OldRatingAuthorityID BIGINT NULL REFERENCES Authority (ID),
-    HasNewRating BOOLEAN NOT NULL,
-    NewRatingWeapon INTEGER NOT NULL,
-    NewRatingLetter VARCHAR(2) NOT NULL,
-    NewRatingYear INTEGER NOT NULL,
-    NewRatingRank INTEGER NOT NULL,
-    NewRatingAuthorityID BIGINT NULL REFERENCES Authority (ID)
-);
--- ---- end of running an event ----
