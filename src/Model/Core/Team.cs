@@ -44,12 +44,20 @@ namespace ValneTix.Model.Core
         }
 
         public string Captain { get; set; } = "";
+
+        /// <summary>
+        /// The number of members who fence for the team.
+        /// </summary>
+        public int NumMembers
+        {
+            get { return EventFencers.Count(); }
+        }
         public new FencingClub Club1 { get; private set; }
 
         /// <summary>
         /// A team stands for one club: it has no second club, so this is always null.
         /// </summary>
-        public FencingClub Club2
+        public new FencingClub Club2
         {
             get { return null; }
         }

@@ -31,6 +31,8 @@ namespace ValneTix.Model.Db
             Register(new RoundMapper());
             Register(new CompetitorMapper());
             Register(new EventFencerMapper());
+            // Team matches (issue 13), before the bouts' mappers, which refer to them.
+            Register(new TeamMatchMapper());
             // Direct elimination (issue 11): trees, tables, bouts, after rounds and competitors.
             Register(new EliminationTreeMapper());
             Register(new TreeTableMapper());
