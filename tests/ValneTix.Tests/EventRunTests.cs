@@ -234,5 +234,69 @@ namespace ValneTix.Tests
                              kept.TimeMarks.Select(m => m.Text));
             }
         }
+
+        /// <summary>
+        /// The registration tab as the operator has set it.
+        /// </summary>
+        private class RegView : IRegRoundView
+        {
+            public DateTime Date, Time;
+            public TimeSpan RegDuration;
+            public float Fee;
+            public bool Youth;
+            public AgeLimit Age;
+            public int Ineligible;
+            public void UpdateRound(IUnitOfWork uow, Round r) { }
+            public void ShowDatabaseException(FTDatabaseException ex) { throw ex; }
+            public void ShowVSMImportError(FTException fex) { }
+            public void AnnounceRoundAborted() { }
+            public void ShowIneligibleFencers(Dictionary<Person, Eligibility> badList) { Ineligible = badList.Count; }
+            public void ShowQualGenderError() { }
+            public UsfaEventLevel GetUsfaEventLevel() { return UsfaEventLevel.Open; }
+            public AgeLimit GetEventAgeLimit() { return Age; }
+            public bool GetChampionship() { return false; }
+            public GenderMix GetEventGender() { return GenderMix.Mixed; }
+            public DateTime GetEventDate() { return Date; }
+            public DateTime GetEventTime() { return Time; }
+            public TimeSpan GetRegDuration() { return RegDuration; }
+            public float GetEventFee() { return Fee; }
+            public SeedStrategy GetSeedStrategy(IUnitOfWork uow, FencingEvent ev) { return null; }
+            public string GetEventFormat(string curFormatID, out bool bCancel) { bCancel = true; return null; }
+            public bool GetAutoFormat() { return false; }
+            public QualificationRule GetQualRule() { return null; }
+            public bool GetYouthEvent() { return Youth; }
+        }
+
+        [Fact]
+        public void RegistrationRoundSettingsAreKept()
+        {
+            long evID = NewEvent(3);
+            View view = new View();
+            EventPresenter pres = NewPresenter(evID, view);
+            RegView reg = new RegView { Date = new DateTime(2025, 5, 3, 23, 59, 0), Time = new DateTime(2003, 8, 3, 9, 30, 0),
+                                        RegDuration = TimeSpan.FromMinutes(40), Fee = 25f, Youth = true };
+            RegRoundPresenter rp = new RegRoundPresenter(reg, pres);
+            rp.SetEventDateCommand();
+            rp.SetEventTimeCommand();
+            rp.SetRegDurationCommand();
+            rp.SetEventFeeCommand();
+            reg.Age = rp.GetAgeLimits(pres.UnitOfWork, pres.Event.Authority).First(a => a.Abbreviation == "Y12");
+            rp.SetEventAgeLimitCommand();
+            rp.SetYouthEventCommand();
+            Assert.Equal(3, reg.Ineligible);
+            int updates = view.Updates;
+            rp.SetEventTimeCommand();
+            Assert.Equal(updates, view.Updates);
+
+            using (IUnitOfWork uow = UnitOfWork.Create())
+            {
+                FencingEvent ev = new Repository<FencingEvent>().GetByID(uow, evID);
+                Assert.Equal(new DateTime(2025, 5, 3, 9, 30, 0), ev.DateAndTime);
+                Assert.Equal(TimeSpan.FromMinutes(40), ev.RegDuration);
+                Assert.Equal(25f, ev.EntryFee);
+                Assert.Equal("Y12", ev.AgeLimit.Abbreviation);
+                Assert.True(ev.IsYouthCircuit);
+            }
+        }
     }
 }
