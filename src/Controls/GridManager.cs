@@ -21,7 +21,7 @@ namespace ValneTix.UI.Controls
     /// reads cells by ID, sorts by column (with optional GridColumnSorter per column), lets the
     /// user show, hide and reorder columns from the header's context menu, and saves that layout
     /// as text ("LastName/1;Suffix/0;…;sort:LastName/A"), which the forms keep as a preference and
-    /// edit by plain replacement. It also prints the grid and saves it as a text or CSV file.
+    /// edit by plain replacement. It also prints the grid and saves it (text, CSV, HTML or spreadsheet).
     /// Call InitialzeGrid first, then add the columns, then create rows.
     /// </summary>
     class GridManager
@@ -898,34 +898,24 @@ namespace ValneTix.UI.Controls
         }
 
         /// <summary>
-        /// Asks for a file and saves the header and the grid's visible rows and columns into it:
-        /// as aligned plain text (.txt) or as comma-separated values (.csv). The two writers of
-        /// final results that some callers pass (always null so far) are not used.
+        /// Asks for a file and saves the header and the grid's visible rows and columns into it,
+        /// in the format its extension names (see WriteFile); an error is shown. The two writers
+        /// of final results are given by none of the callers so far (all pass null).
         /// </summary>
-        public void Save(ReportHeader header, object htmlResultsWriter = null, object fffWriter = null)
+        public void Save(ReportHeader header, HtmlFinalResultsWriter htmlResultsWriter = null, FFFWriter fffWriter = null)
         {
             if (m_grid == null)
                 return;
             m_grid.EndEdit();
 
-            string filename;
-            using (SaveFileDialog dlg = new SaveFileDialog())
-            {
-                dlg.Title = header == null ? "" : header.Title;
-                dlg.Filter = "Text (*.txt)|*.txt|Comma Separated Value (*.csv)|*.csv";
-                dlg.DefaultExt = "txt";
-                dlg.AddExtension = true;
-                dlg.OverwritePrompt = true;
-                dlg.RestoreDirectory = true;
-                if (dlg.ShowDialog() != DialogResult.OK || dlg.FileName.Trim().Length == 0)
-                    return;
-                filename = dlg.FileName.Trim();
-            }
+            // The dialog offers the FFF format only with an FFF writer, which no caller gives yet.
+            string filename = header == null ? "" : GetReportFilename(header.Title);
+            if (!UIUtil.ShowSaveReportDialog(false, ref filename))
+                return;
 
             try
             {
-                bool bCsv = string.Equals(Path.GetExtension(filename), ".csv", StringComparison.OrdinalIgnoreCase);
-                File.WriteAllLines(filename, bCsv ? BuildCsvLines(header) : BuildTextLines(header), Encoding.UTF8);
+                WriteFile(filename, header ?? new ReportHeader("", null), m_grid);
             }
             catch (Exception ex)
             {
@@ -935,125 +925,31 @@ namespace ValneTix.UI.Controls
         }
 
         /// <summary>
-        /// The columns that print, in display order, as PrintGrid picks them: visible columns
-        /// other than buttons and the Select column.
+        /// A file name (without extension) for a report's title: the characters a file name
+        /// can't hold become '_'.
         /// </summary>
-        private List<DataGridViewColumn> GetOutputColumns()
+        public static string GetReportFilename(string title)
         {
-            return m_grid.Columns.Cast<DataGridViewColumn>()
-                .Where(c => c.Visible && !(c is DataGridViewButtonColumn) && !(c is DataGridViewCheckBoxColumn && c.Name == kSelectColumnName))
-                .OrderBy(c => c.DisplayIndex)
-                .ToList();
+            char[] invalid = Path.GetInvalidFileNameChars();
+            return new string((title ?? "").Trim().Select(c => invalid.Contains(c) || c == '\\' || c == ':' ? '_' : c).ToArray());
         }
 
         /// <summary>
-        /// The header line and the visible rows as text, with a "#" column first when the grid
-        /// numbers its rows.
+        /// Writes the header and the grid into a file by the writer its extension picks: .csv
+        /// comma-separated values, .htm or .html a web page, .xls a spreadsheet, anything else
+        /// aligned plain text. Throws on a file that can't be written.
         /// </summary>
-        private List<string[]> GetOutputTable()
+        public static void WriteFile(string filename, ReportHeader header, DataGridView grid)
         {
-            List<DataGridViewColumn> cols = GetOutputColumns();
-            List<string[]> table = new List<string[]>();
-
-            List<string> hdr = new List<string>();
-            if (m_grid.RowHeadersVisible)
-                hdr.Add("#");
-            hdr.AddRange(cols.Select(c => c.HeaderText ?? ""));
-            table.Add(hdr.ToArray());
-
-            int rowNum = 1;
-            foreach (DataGridViewRow row in m_grid.Rows)
-            {
-                if (!row.Visible)
-                    continue;
-                List<string> vals = new List<string>();
-                if (m_grid.RowHeadersVisible)
-                    vals.Add(rowNum.ToString(CultureInfo.CurrentCulture));
-                ++rowNum;
-                foreach (DataGridViewColumn col in cols)
-                    vals.Add(GetOutputText(row.Cells[col.Index]));
-                table.Add(vals.ToArray());
-            }
-            return table;
-        }
-
-        private static string GetOutputText(DataGridViewCell cell)
-        {
-            if (cell.OwningColumn is CheckInColumn)
-            {
-                CheckInState state = cell.Value is CheckInState ? (CheckInState)cell.Value : CheckInState.NotCheckedIn;
-                switch (state)
-                {
-                    case CheckInState.NotCheckedIn:
-                        return Strings.GridWriter_Absent;
-                    case CheckInState.CheckedIn:
-                        return Strings.GridWriter_CheckedIn;
-                    default:
-                        return Strings.GridWriter_Scratched;
-                }
-            }
-            if (cell.OwningColumn is DataGridViewCheckBoxColumn)
-                return cell.Value is bool && (bool)cell.Value ? "X" : "";
-            object formatted = cell.FormattedValue;
-            return formatted == null ? "" : formatted.ToString().Trim();
-        }
-
-        private List<string> BuildTextLines(ReportHeader header)
-        {
-            List<string> lines = new List<string>();
-            if (header != null)
-            {
-                lines.Add(header.Title);
-                lines.Add("");
-                int labelWidth = 0;
-                for (int i = 0; i < header.NumLines; i++)
-                    labelWidth = Math.Max(labelWidth, (header.GetLabel(i) ?? "").Length);
-                for (int i = 0; i < header.NumLines; i++)
-                    lines.Add((header.GetLabel(i) ?? "").PadRight(labelWidth) + "  " + header.GetValue(i));
-                lines.Add("");
-            }
-
-            List<string[]> table = GetOutputTable();
-            int[] widths = new int[table[0].Length];
-            foreach (string[] r in table)
-            {
-                for (int i = 0; i < widths.Length; i++)
-                    widths[i] = Math.Max(widths[i], r[i].Length);
-            }
-
-            for (int r = 0; r < table.Count; r++)
-            {
-                StringBuilder sb = new StringBuilder();
-                for (int i = 0; i < widths.Length; i++)
-                    sb.Append(table[r][i].PadRight(widths[i])).Append("  ");
-                lines.Add(sb.ToString());
-                if (r == 0)
-                    lines.Add(new string('-', sb.Length));
-            }
-            return lines;
-        }
-
-        private List<string> BuildCsvLines(ReportHeader header)
-        {
-            List<string> lines = new List<string>();
-            if (header != null)
-            {
-                lines.Add(CsvField(header.Title));
-                for (int i = 0; i < header.NumLines; i++)
-                    lines.Add(CsvField(header.GetLabel(i)) + "," + CsvField(header.GetValue(i)));
-                lines.Add("");
-            }
-            foreach (string[] r in GetOutputTable())
-                lines.Add(string.Join(",", r.Select(CsvField)));
-            return lines;
-        }
-
-        private static string CsvField(string s)
-        {
-            s = s ?? "";
-            if (s.IndexOfAny(new[] { ',', '"', '\r', '\n' }) < 0)
-                return s;
-            return "\"" + s.Replace("\"", "\"\"") + "\"";
+            string ext = (Path.GetExtension(filename) ?? "").ToLowerInvariant();
+            if (ext == ".csv")
+                new CsvGridWriter().Write(filename, header, grid);
+            else if (ext == ".htm" || ext == ".html")
+                new HtmlGridWriter().Write(filename, header, grid);
+            else if (ext == ".xls")
+                new XlsGridWriter().Write(filename, header, grid);
+            else
+                new TextFileGridWriter().Write(filename, header, grid);
         }
 
         #endregion

@@ -1,10 +1,15 @@
 using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using ValneTix.Common;
 using ValneTix.Model.Core;
 using ValneTix.Model.Db;
 using ValneTix.Presenters;
+using ValneTix.UI.Controls;
 using ValneTix.UI.Properties;
+using ValneTix.UI.Reports;
 
 namespace ValneTix.UI.Forms
 {
@@ -62,6 +67,7 @@ namespace ValneTix.UI.Forms
             mnuSaveTournFile.Enabled = open;
             mnuTournament.Enabled = open;
             mnuEvents.Enabled = open;
+            mnuReports.Enabled = open;
             mnuNewEvent.Enabled = !AppInitializer.CheckInMode;
             mnuResetDatabase.Enabled = !AppInitializer.CheckInMode;
             timerAutosave.Enabled = open && UIPreferences.AutosaveMinutes > 0;
@@ -352,6 +358,92 @@ namespace ValneTix.UI.Forms
                     dlg.ShowDialog(this);
             });
         }
+
+        #region Reports menu
+
+        private void ShowReport(TabularReport report)
+        {
+            using (ReportForm dlg = new ReportForm(report))
+                dlg.ShowDialog(this);
+        }
+
+        private void mnuFinancialReport_Click(object sender, EventArgs e)
+        {
+            RunGuarded(() => ShowReport(new TournamentFinancialReport(m_pres.Tournament)));
+        }
+
+        private void mnuCompetitorReport_Click(object sender, EventArgs e)
+        {
+            RunGuarded(() => ShowReport(new TournamentCompetitorReport(m_pres.Tournament)));
+        }
+
+        private void mnuScheduleReport_Click(object sender, EventArgs e)
+        {
+            RunGuarded(() => ShowReport(new EventScheduleReport(m_pres.Tournament)));
+        }
+
+        /// <summary>
+        /// Writes each tournament report into the chosen folder, one file each in the chosen
+        /// format; the results and qualifier reports only when they have finished events.
+        /// </summary>
+        private void mnuBulkExport_Click(object sender, EventArgs e)
+        {
+            string folder, ext;
+            if (!AskExportFolder(out folder, out ext))
+                return;
+            RunGuarded(delegate
+            {
+                try
+                {
+                    foreach (TabularReport report in GetBulkReports(m_pres.Tournament))
+                        WriteReport(report, Path.Combine(folder, GridManager.GetReportFilename(report.Title) + "." + ext));
+                }
+                catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
+                {
+                    UIUtil.ShowError(Strings.GridManager_UnableToSave + Environment.NewLine + ex.Message, "Reports");
+                }
+            });
+        }
+
+        internal static List<TabularReport> GetBulkReports(Tournament t)
+        {
+            List<TabularReport> reports = new List<TabularReport>();
+            reports.Add(new TournamentFinancialReport(t));
+            reports.Add(new TournamentCompetitorReport(t));
+            reports.Add(new EventScheduleReport(t));
+            return reports;
+        }
+
+        private bool AskExportFolder(out string folder, out string ext)
+        {
+            folder = ext = null;
+            using (BulkReportExportForm dlg = new BulkReportExportForm())
+            {
+                if (dlg.ShowDialog(this) != DialogResult.OK)
+                    return false;
+                folder = dlg.OutputPath;
+                ext = dlg.FileFormat ?? "xls";
+            }
+            Preferences.Save();
+            return true;
+        }
+
+        /// <summary>
+        /// Writes a report, as ReportForm shows it, into a file of the format its extension names.
+        /// </summary>
+        internal static void WriteReport(TabularReport report, string filename)
+        {
+            using (DataGridView grid = new DataGridView())
+            {
+                GridManager gridMgr = new GridManager();
+                gridMgr.InitialzeGrid(grid, false, report.ShowRowNumbers, GridManager.GridFontSize.Small);
+                report.CreateGridColumns(gridMgr);
+                report.CreateGridRows(gridMgr);
+                GridManager.WriteFile(filename, report.Header, grid);
+            }
+        }
+
+        #endregion
 
         private void timerAutosave_Tick(object sender, EventArgs e)
         {

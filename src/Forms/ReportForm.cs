@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using ValneTix.Common.SupportClasses;
 using ValneTix.UI.Controls;
 using ValneTix.UI.Printing;
 using ValneTix.UI.Reports;

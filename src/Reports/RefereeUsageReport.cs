@@ -4,7 +4,6 @@ using System.Linq;
 using System.Text;
 using ValneTix.Model.Core;
 using ValneTix.UI.Properties;
-using ValneTix.Model.BusObj;
 
 namespace ValneTix.UI.Reports
 {

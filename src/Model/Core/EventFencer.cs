@@ -54,5 +54,32 @@ namespace ValneTix.Model.Core
         }
 
         // --- end of registration ---
+
+        // --- Reports (issue 15) ---
+
+        /// <summary>
+        /// The fencer's first club, as entered in the event.
+        /// </summary>
+        public FencingClub Club1InEvent
+        {
+            get { return Fencer == null ? null : Fencer.Club1; }
+        }
+
+        public FencingClub Club2InEvent
+        {
+            get { return Fencer == null ? null : Fencer.Club2; }
+        }
+
+        public Division DivisionInEvent
+        {
+            get { return Fencer == null ? null : Fencer.Division; }
+        }
+
+        public Country CountryInEvent
+        {
+            get { return Fencer == null ? null : Fencer.Country; }
+        }
+
+        // --- end of reports ---
     }
 }

@@ -207,6 +207,18 @@ namespace ValneTix.Model.Core
 
         // --- end of event start checks ---
 
+        // --- Reports (issue 15) ---
+
+        /// <summary>
+        /// The competitors not scratched: those checked in and those still absent.
+        /// </summary>
+        public IEnumerable<Competitor> AbsentAndCheckedInCompetitors
+        {
+            get { return m_competitors.Where(c => c.CheckInState != CheckInState.Scratched); }
+        }
+
+        // --- end of reports ---
+
         // --- Running the event (issue 9) ---
 
         /// <summary>
