@@ -375,7 +375,7 @@ namespace ValneTix.UI.Forms {
                 dgv = gridByRef;
             }
 
-            ReportHeaderData header = Report.GetEventReportHeader("Referee Call Report", "", m_event);
+            ReportHeader header = Report.GetEventReportHeader("Referee Call Report", "", m_event);
             // Prints the selected grid with the affiliation choices already applied to its cells.
             // That grid was refreshed when its tab was selected.
             PrintUtil.PrintReportGrid(header, dgv, 1, null);

@@ -19,6 +19,9 @@ namespace ValneTix.UI.Printing
 		const float kCornerBoxWidth = 72;
 		const float kCornerBoxHeight = 48;
 		const float kBCBoxHeight = 62;
+		const float kAofBBoxHeight = kBoutNumBoxHeight;
+		const float epBCSectionWidth = kBoutIDBoxWidth;
+		const float epBCSectionHeight = kBoutIDBoxHeight + kAofBBoxHeight + kBCBoxHeight;
 
 		const float kSeedBoxWidth = 35;
 		const float kNameBoxWidth = 170;

@@ -625,6 +625,12 @@ namespace ValneTix.UI.Properties {
             }
         }
         
+        public static string EliminationControl_NoneString {
+            get {
+                return ResourceManager.GetString("EliminationControl_NoneString", resourceCulture);
+            }
+        }
+        
         public static string EliminationControl_NoCompsToSwap {
             get {
                 return ResourceManager.GetString("EliminationControl_NoCompsToSwap", resourceCulture);
