@@ -1,7 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using ValneTix.Common;
 using ValneTix.Model.Core;
+using ValneTix.Model.Repository;
+using ValneTix.Presenters;
 using Xunit;
 
 namespace ValneTix.Tests
@@ -139,6 +142,131 @@ namespace ValneTix.Tests
             int[] places = Places(rep, c);
             Assert.Equal(new[] { 1, 2, 3, 3, 5, 6, 7, 8 }, places.Take(8).ToArray());
             Assert.Equal(14, places.Distinct().Count() + 1);
+        }
+
+        /// <summary>
+        /// The event tab, the main window and the DE tab in one: counts refreshes, answers the
+        /// DE dialogs as scripted.
+        /// </summary>
+        private class View : IEventView, IMainView, IElimRoundView
+        {
+            public int RoundUpdates, EventUpdates;
+            public Competitor[] Swap;
+            public void UpdateView(IUnitOfWork uow, FencingEvent ev) { EventUpdates++; }
+            public void ShowDatabaseException(FTDatabaseException ex) { throw ex; }
+            public void ShowCompetitorList(IUnitOfWork uow, long tournID, long eventID) { }
+            public void ShowInitialSeeding(IUnitOfWork uow, FencingEvent ev) { }
+            public int GetSelectedRoundNum() { return 1; }
+            public void ShowRoundSeeding(Round round, IEnumerable<PoolResult> poolResults) { }
+            public bool ConfirmUnfinishEvent(FencingEvent ev) { return true; }
+            public bool ConfirmAbortRound(FencingEvent ev) { return true; }
+            public void ShowRoundRefs(IUnitOfWork uow, Round r) { }
+            public void ShowTimeMarks(FencingEvent ev) { }
+            public void ShowEventFormat(FencingEvent ev, IEnumerable<RoundFormat> roundFormats) { }
+            public void ShowEventNotes(FencingEvent ev) { }
+            public bool EditEventName(FencingEvent ev) { return false; }
+            public string GetFinishEventTimeMark(FencingEvent ev) { return ""; }
+            public string GetUnfinishEventTimeMark(FencingEvent ev) { return ""; }
+            public string GetStartRoundTimeMark(Round r) { return ""; }
+            public string GetAbortRoundTimeMark(Round r) { return ""; }
+            public IChangeRoundResponder GetFinishRoundResponder(IUnitOfWork uow) { return null; }
+            public void SaveAfterRoundFinished() { }
+            public void UpdateRound(IUnitOfWork uow, Round r) { RoundUpdates++; }
+            public void ShowVSMImportError(FTException fex) { }
+            public void AnnounceRoundAborted() { }
+            public long GetSelectedCompetitorID() { return 0; }
+            public void SetSelectedCompetitorID(long id) { }
+            public void EditBout(IUnitOfWork uow, long boutID, Tournament t) { }
+            public void EditBoutOptions(IUnitOfWork uow, EliminationBout bout) { }
+            public void UpdateViewSets(IEliminationBehavior eb) { }
+            public bool ConfirmFenceOffRemoval() { return true; }
+            public bool ConfirmFillWithRandomScores() { return true; }
+            public void ShowResultsSoFar(EliminationRound r) { }
+            public bool AssignStrips(EliminationRound er) { return false; }
+            public bool AssignRefereesByBout(IUnitOfWork uow, EliminationRound er, IEnumerable<TreeTable> tables) { return false; }
+            public void PrintTableau(EliminationRound er) { }
+            public void ShowCallReport(IEnumerable<EliminationBout> bouts, FencingEvent ev) { }
+            public void ShowTurnDEWizard(EliminationRound er) { }
+            public void ShowStripAssignments(EliminationRound er, IDictionary<Competitor, Tuple<string, DateTime?, int>> compStrips) { }
+            public IEnumerable<Person> GetNewReferes(IUnitOfWork uow, Tournament t) { return null; }
+            public void SetupTeamMatch(IUnitOfWork uow, EliminationBout bout) { }
+            public IEnumerable<Competitor> GetCompetitorsToSwap(IEnumerable<Competitor> canSwap) { return Swap; }
+            public IEnumerable<EliminationBout> PrintBouts(EliminationRound er) { return er.AllBouts.Where(b => b.IsActive).ToList(); }
+            public void PrintBlankBout(EliminationRound er) { }
+        }
+
+        [Fact]
+        public void RoundIsDrawnFencedThroughThePresenterAndKept()
+        {
+            TestEnv.NewDatabase();
+            long evID, roundID;
+            List<long> ids;
+            using (IUnitOfWork uow = UnitOfWork.Create())
+            {
+                Tournament t = new Tournament { Name = "T", StartDate = DateTime.Today, EndDate = DateTime.Today };
+                t.Authority = IoC.Resolve<IAuthorityRepository>().GetByAbbr(uow, "USFA");
+                IoC.Resolve<ITournamentRepository>().Add(uow, t);
+                IndividualEvent ev = new IndividualEvent { Authority = t.Authority, ParentTournament = t };
+                t.Events.Add(ev);
+                ev.AddRound(new RegRound());
+                for (int i = 0; i < 12; i++)
+                {
+                    Person p = new Person { FirstName = "F", LastName = "L" + (i + 1) };
+                    uow.Add(p);
+                    ev.AddCompetitor(new Individual { Fencer = p, CheckInState = CheckInState.CheckedIn });
+                }
+                ev.AddRound(new EliminationRound(ev, ev.AllCompetitors.ToList(), new NewRoundParams { RoundType = NewRoundType.DE, EndDETable = 1, ScoreSheet = ScoreSheetType.Ten }));
+                uow.Save();
+                evID = ev.ID;
+                roundID = ev.Rounds[1].ID;
+                ids = ev.AllCompetitors.Select(c => c.ID).ToList();
+            }
+
+            View view = new View();
+            EventPresenter evPres = new EventPresenter(evID, view, new MainWindowPresenter(view));
+            EliminationRoundPresenter pres = new EliminationRoundPresenter(roundID, view, evPres);
+            EliminationRound er = pres.Round;
+            pres.RefreshViewModels(er, new UI.NameBuilder(), new UI.NameBuilder());
+            ElimTreeViewModel tree = pres.TreeViewModels[0];
+            Assert.Equal(new[] { 16, 8, 4, 2 }, Enumerable.Range(0, tree.NumTables).Select(tree.GetTableSize).ToArray());
+            Assert.True(tree.GetTableBout(0, 0).BottomBye);
+            Assert.Equal(4, tree.GetActiveBouts().Count());
+            Assert.Equal("(9) L9, F", "(" + tree.GetTableBout(0, 1).TopSeed + ") " + tree.GetTableBout(0, 1).TopCompetitor.Name);
+
+            // 9 and 8 swap places in the draw; the strip typed in the active bout list is kept.
+            view.Swap = new[] { er.SeededCompetitors[8], er.SeededCompetitors[7] };
+            pres.SwapCompetitorsCommand();
+            Assert.Same(view.Swap[0], er.Trees[0].Tables[0].Bouts[1].Competitor2);
+            ElimBoutViewModel vm = tree.GetTableBout(0, 1);
+            vm.StripNum = "4";
+            pres.BoutPropertyChangedCommand(vm);
+
+            // Through the score form's presenter: a withdrawal moves the other on, then every bout is fenced.
+            EliminationBout first = er.Trees[0].Tables[0].Bouts[1];
+            EditElimBoutScorePresenter score = new EditElimBoutScorePresenter(evPres.UnitOfWork, first.ID);
+            Assert.Equal(10, score.MaxScore);
+            score.SetResult(new BoutScore[0], new BoutScore[0], null, WDXReason.Withdrawn, null, null);
+            Assert.Same(first.Competitor1, er.Trees[0].Tables[1].Bouts[0].Competitor2);
+            while (score.MoveToNextBout())
+                score.SetResult(new[] { new BoutScore(10, true) }, new[] { new BoutScore(4, false) }, null, null, null, null);
+            Assert.True(er.CanBeFinished);
+            pres.ToggleFenceOffCommand();
+            Assert.True(er.HasFenceOff);
+            pres.RandomScoresCommand();
+            Assert.True(view.RoundUpdates >= 3 && view.EventUpdates >= 3);
+
+            using (IUnitOfWork uow = UnitOfWork.Create())
+            {
+                EliminationRound kept = (EliminationRound)new Repository<FencingEvent>().GetByID(uow, evID).Rounds[1];
+                Assert.Equal(ScoreSheetType.Ten, kept.ScoreSheet);
+                Assert.True(kept.CanBeFinished);
+                Assert.Equal("4", kept.Trees[0].Tables[0].Bouts[1].StripNum);
+                Assert.Equal(WDXReason.Withdrawn, kept.Trees[0].Tables[0].Bouts[1].BottomWDX);
+                List<Tuple<Competitor, int>> places = kept.GetEliminatedPlaces();
+                Assert.Equal(12, places.Count);
+                Assert.Equal(new[] { 1, 2, 3, 4 }, places.Take(4).Select(p => p.Item2).ToArray());
+                Assert.Equal(ids[0], places[0].Item1.ID);
+            }
         }
     }
 }
