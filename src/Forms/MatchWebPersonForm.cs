@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using ValneTix.Model.Core;
 using ValneTix.Model.DBSync;
 using ValneTix.Model.Repository;
-using ValneTix.Flags;
 
 using ValneTix.UI.Controls;
 using ValneTix.UI.Properties;

@@ -106,7 +106,7 @@ namespace ValneTix.UI.Forms
         /// <param name="extObjStr">External data item for display. Null = none.</param>
         /// <param name="ftObjStr">FT data item for display. Null = none.</param>
         /// <param name="extObj">Object corresponding to the external value</param>
-        public void SetItemsToSync(string extObjStr, string ftObjStr, object extObj)
+        public void SetItemsToSync(string extObjStr, string ftObjStr, object extObj = null)
         {
             // The object is stored whichever side the operator later picks. The parent only reads
             // it when the external side is selected.

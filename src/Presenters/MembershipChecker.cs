@@ -1,31 +1,22 @@
-// Stand-in for the client of the authorities' membership web service of the published
-// program. Which person fields a membership check brings over from the service is kept in the
-// MembershipSync* preferences that EditPrefsForm edits. Instead of the web service, this one
-// answers from a membership file, a CSV file named by the MembershipFile preference, with a
-// header row naming its columns (any order, any case; the missing ones are empty):
-//   Authority, MemberNum, LastName, FirstName, MiddleName, Suffix, NickName, BirthDate
-//   (yyyy-mm-dd), Gender (M/F), Club1, Club1Abbr, Club2, Club2Abbr, Division (its
-//   abbreviation), Country (its abbreviation), Expires (yyyy-mm-dd, empty: never), Foil, Epee,
-//   Saber (the weapon ratings, U for unrated), Qualifications ("Y14MF=Q;CDTWE=P": a state for
-//   each event code).
-// A file that can't be read is the service being offline.
 using System;
 using System.Collections.Generic;
-using System.Globalization;
-using System.IO;
 using System.Linq;
 using ValneTix.Common;
-using ValneTix.Model.CsvImport;
+using ValneTix.Model.Core;
+using ValneTix.Model.DBSync;
 using ValneTix.Model.Repository;
 using ValneTix.UI;
+using ValneTix.UI.Properties;
 
-namespace ValneTix.Model.Core
+namespace ValneTix.Presenters
 {
     /// <summary>
     /// Checks memberships against an authority's membership service: finds the person's member
-    /// record (by member number, else by name and birth date), brings the fields the
-    /// MembershipSync* preferences name over to the person, updates the membership, and saves
-    /// through the caller's unit of work. Each check adds a line to Log.
+    /// record (by member number, else by name and birth date, the responder choosing among
+    /// several), compares it with the person and the person's clubs through PersonSynchronizer,
+    /// resolves the differences of the fields the MembershipSync* preferences name in the mode
+    /// the responder gives, updates the membership and saves through the caller's unit of work.
+    /// Each check adds a line to Log.
     /// </summary>
     public class MembershipChecker
     {
@@ -50,34 +41,17 @@ namespace ValneTix.Model.Core
         [FTPreference("MembershipSync", "Ratings")]
         public static bool MembershipSyncRatings = true;
 
-        /// <summary>
-        /// The membership file that stands in for the service; empty for none.
-        /// </summary>
-        [FTPreference("MembershipSync", "MembershipFile")]
-        public static string MembershipFile = "";
-
-        private const int kAuthority = 0, kMemberNum = 1, kLastName = 2, kFirstName = 3, kMiddleName = 4, kSuffix = 5,
-                          kNickName = 6, kBirthDate = 7, kGender = 8, kClub1 = 9, kClub1Abbr = 10, kClub2 = 11,
-                          kClub2Abbr = 12, kDivision = 13, kCountry = 14, kExpires = 15, kFoil = 16, kEpee = 17,
-                          kSaber = 18, kQualifications = 19;
-
-        private static readonly string[] s_columns =
-        {
-            "AUTHORITY", "MEMBERNUM", "LASTNAME", "FIRSTNAME", "MIDDLENAME", "SUFFIX", "NICKNAME", "BIRTHDATE", "GENDER",
-            "CLUB1", "CLUB1ABBR", "CLUB2", "CLUB2ABBR", "DIVISION", "COUNTRY", "EXPIRES", "FOIL", "EPEE", "SABER",
-            "QUALIFICATIONS"
-        };
-
         private readonly IUnitOfWork m_uow;
         private readonly Authority m_auth;
+        private readonly MembershipService m_service;
         private readonly List<string> m_log = new List<string>();
-        private List<IList<string>> m_records;
         private string m_eventCode = "";
 
         public MembershipChecker(IUnitOfWork uow, Authority auth)
         {
             m_uow = uow;
             m_auth = auth;
+            m_service = new MembershipService(auth == null ? "" : auth.Abbreviation);
         }
 
         /// <summary>
@@ -94,24 +68,28 @@ namespace ValneTix.Model.Core
         }
 
         /// <summary>
-        /// True when memberships of the authority can be checked: a membership file is named.
+        /// True when the authority has a membership service.
         /// </summary>
         public bool IsAuthSupported()
         {
-            return m_auth != null && !string.IsNullOrEmpty(MembershipFile);
+            return m_auth != null && m_service.IsAvailable;
         }
 
         /// <summary>
-        /// Reads the membership file; when it can't, tells the responder and returns false.
+        /// Asks the service whether it answers; when it doesn't, tells the responder.
         /// </summary>
         public bool IsServiceOnline(IMembershipResponder responder)
         {
-            string reason;
-            if (ReadRecords(out reason))
+            try
+            {
+                m_service.Ping();
                 return true;
-            m_log.Add(reason);
-            responder.OnServiceOffline(reason);
-            return false;
+            }
+            catch (FTException ex) when (ex.ErrorCode == FTErrorCode.MembershipWebException)
+            {
+                responder.OnServiceOffline(ex.InnerException == null ? "" : ex.InnerException.Message);
+                return false;
+            }
         }
 
         /// <summary>
@@ -126,259 +104,252 @@ namespace ValneTix.Model.Core
         /// <summary>
         /// Checks the person's membership: true when the member record was found and brought
         /// over. state is the record's qualification state for the event code (null for none).
-        /// abortingSync is true when the service was lost, and the remaining checks are useless.
+        /// abortingSync is true when the service was lost or the user cancelled, and the
+        /// remaining checks are not to be made.
         /// </summary>
         public bool CheckMembership(Person p, IMembershipResponder responder, out string state, out bool abortingSync)
         {
             state = null;
             abortingSync = false;
-            string reason;
-            if (!File.Exists(MembershipFile) || (m_records == null && !ReadRecords(out reason)))
-            {
-                abortingSync = true;
-                reason = "The membership file " + MembershipFile + " can no longer be read.";
-                m_log.Add(p + ": " + reason);
-                responder.OnServiceOffline(reason);
-                return false;
-            }
-
-            IList<string> rec = FindRecord(p);
-            if (rec == null)
-                return false;
-
-            List<string> updated = Apply(p, rec);
-            m_uow.Save();
-            state = GetQualState(rec[kQualifications]);
-
-            Membership m = p.GetMembership(m_auth);
-            string expiry = !m.ExpirationDate.HasValue ? "with no expiry"
-                : (m.IsCurrent(DateTime.Today) ? "current through " : "expired on ") + m.ExpirationDate.Value.ToShortDateString();
-            m_log.Add(string.Format("{0}: {1} member {2}, {3}; {4}", p, m_auth.Abbreviation, m.MemberNum, expiry,
-                                    updated.Count == 0 ? "no changes" : "updated " + string.Join(", ", updated)));
-            return true;
-        }
-
-        private bool ReadRecords(out string reason)
-        {
-            reason = null;
-            if (string.IsNullOrEmpty(MembershipFile))
-            {
-                reason = "No membership file is set.";
-                return false;
-            }
-            List<IList<string>> records = new List<IList<string>>();
-            Dictionary<int, string> columns = Enumerable.Range(0, s_columns.Length).ToDictionary(i => i, i => s_columns[i]);
             try
             {
-                using (CsvFile file = new CsvFile())
+                ExternalPerson ext = FindMember(p, responder, out abortingSync);
+                if (ext == null)
+                    return false;
+
+                List<FencingClub> newClubs = new List<FencingClub>();
+                Dictionary<long, FencingClub> clubMap = MapClubs(ext, newClubs);
+                PersonSynchronizer sync = new PersonSynchronizer(m_uow, p, ext, m_auth, clubMap);
+                List<PersonSyncFields> fields = sync.GetDifferences().Where(IsSynced).ToList();
+                List<string> updated = new List<string>();
+                if (fields.Count > 0)
                 {
-                    file.Load(MembershipFile, (fields, line) =>
+                    ObjectSyncMode mode = responder.GetSyncMode();
+                    if (mode == ObjectSyncMode.AcceptExternal)
+                        sync.AcceptExternal(fields);
+                    else if (mode == ObjectSyncMode.ManuallyResolve && !responder.ResolvePerson(m_uow, p, ext, fields, sync, clubMap))
                     {
-                        if (m_auth != null && string.Equals(fields[kAuthority], m_auth.Abbreviation, StringComparison.OrdinalIgnoreCase))
-                            records.Add(fields);
-                        return true;
-                    }, ',', columns);
+                        abortingSync = true;
+                        m_log.Add(string.Format(Strings.MembershipChecker_Cancelled, p));
+                        return false;
+                    }
+                    IList<PersonSyncFields> left = sync.GetDifferences();
+                    updated.AddRange(fields.Where(f => !left.Contains(f)).Select(FieldName));
+                    fields.RemoveAll(f => !left.Contains(f));
                 }
+                foreach (FencingClub club in newClubs.Where(c => c == p.Club1 || c == p.Club2))
+                    IoC.Resolve<IClubRepository>().Add(m_uow, club);
+
+                bool cancelled = MembershipSyncClubs && !SyncClubs(p, ext, clubMap, newClubs, responder, updated);
+                UpdateMembership(p, ext);
+                m_uow.Save();
+                if (cancelled)
+                {
+                    abortingSync = true;
+                    m_log.Add(string.Format(Strings.MembershipChecker_Cancelled, p));
+                    return false;
+                }
+                state = m_service.GetQualificationState(ext.MemberNum, m_eventCode);
+
+                Membership m = p.GetMembership(m_auth);
+                string line = string.Format(Strings.MembershipChecker_Member, p, m_auth.Abbreviation, m.MemberNum,
+                    m.ExpirationDate.HasValue ? m.ExpirationDate.Value.ToShortDateString() : Strings.MembershipChecker_NeverExpires);
+                if (updated.Count > 0)
+                    line += string.Format(Strings.MembershipChecker_Updated, string.Join(", ", updated));
+                if (fields.Count > 0)
+                    line += string.Format(Strings.MembershipChecker_Kept, string.Join(", ", fields.Select(FieldName)));
+                m_log.Add(line);
+                return true;
             }
-            catch (IOException ex)
+            catch (FTException ex) when (ex.ErrorCode == FTErrorCode.MembershipWebException)
             {
-                reason = "The membership file " + MembershipFile + " can't be read: " + ex.Message;
+                abortingSync = true;
+                m_log.Add(string.Format(Strings.MembershipChecker_ServiceLost, p));
+                responder.OnServiceOffline(ex.InnerException == null ? "" : ex.InnerException.Message);
                 return false;
             }
-            catch (UnauthorizedAccessException ex)
-            {
-                reason = "The membership file " + MembershipFile + " can't be read: " + ex.Message;
-                return false;
-            }
-            m_records = records;
-            return true;
         }
 
         /// <summary>
-        /// The record of the person's member number, else the only one with the person's name
-        /// (and birth date, when both are known); null, with a log line, when there is none.
+        /// The member record of the person's member number, else of the person's name and birth
+        /// date (the responder choosing among several); null, with a log line, for none.
         /// </summary>
-        private IList<string> FindRecord(Person p)
+        private ExternalPerson FindMember(Person p, IMembershipResponder responder, out bool cancelled)
         {
+            cancelled = false;
             Membership m = p.GetMembership(m_auth);
             if (m != null && m.MemberNum.Length > 0)
             {
-                IList<string> byNum = m_records.FirstOrDefault(r => Same(r[kMemberNum], m.MemberNum));
+                ExternalPerson byNum = m_service.GetMember(m.MemberNum);
                 if (byNum == null)
-                    m_log.Add(string.Format("{0}: no {1} member has the number {2}.", p, m_auth.Abbreviation, m.MemberNum));
+                    m_log.Add(string.Format(Strings.MembershipChecker_NoMemberNum, p, m_auth.Abbreviation, m.MemberNum));
                 return byNum;
             }
 
-            List<IList<string>> byName = m_records.Where(r => Same(r[kLastName], p.LastName) && Same(r[kFirstName], p.FirstName)
-                                                              && (!p.BirthDate.HasValue || !ParseDate(r[kBirthDate]).HasValue
-                                                                  || ParseDate(r[kBirthDate]) == p.BirthDate.Value.Date)).ToList();
+            IList<ExternalPerson> byName = m_service.FindMembers(p.LastName, p.FirstName, p.BirthDate);
             if (byName.Count == 1)
                 return byName[0];
-            m_log.Add(byName.Count == 0
-                ? string.Format("{0}: no {1} member has this name.", p, m_auth.Abbreviation)
-                : string.Format("{0}: {1} {2} members have this name; enter the member number.", p, byName.Count, m_auth.Abbreviation));
-            return null;
+            if (byName.Count == 0)
+            {
+                m_log.Add(string.Format(Strings.MembershipChecker_NoMemberName, p, m_auth.Abbreviation));
+                return null;
+            }
+            ExternalPerson match;
+            if (!responder.MatchPerson(p, byName, out match))
+            {
+                cancelled = true;
+                m_log.Add(string.Format(Strings.MembershipChecker_Cancelled, p));
+            }
+            else if (match == null)
+                m_log.Add(string.Format(Strings.MembershipChecker_NoneChosen, p, byName.Count));
+            return match;
         }
 
         /// <summary>
-        /// Brings the record over to the person: the membership always, the other fields as the
-        /// preferences say. The names of the fields changed.
+        /// The clubs of the database for the service's club ids of the record: the one of the
+        /// club's member number, else of its name, else a new club made from the service's
+        /// (in newClubs, added to the database only when the person takes it).
         /// </summary>
-        private List<string> Apply(Person p, IList<string> rec)
+        private Dictionary<long, FencingClub> MapClubs(ExternalPerson ext, List<FencingClub> newClubs)
         {
-            List<string> updated = new List<string>();
-            if (MembershipSyncName)
+            Dictionary<long, FencingClub> map = new Dictionary<long, FencingClub>();
+            IClubRepository clubs = IoC.Resolve<IClubRepository>();
+            foreach (long id in new[] { ext.Club1ID, ext.Club2ID }.Where(id => id != 0).Distinct())
             {
-                bool changed = SetText(rec[kFirstName], () => p.FirstName, v => p.FirstName = v);
-                changed |= SetText(rec[kLastName], () => p.LastName, v => p.LastName = v);
-                changed |= SetText(rec[kMiddleName], () => p.MiddleName, v => p.MiddleName = v);
-                changed |= SetText(rec[kSuffix], () => p.Suffix, v => p.Suffix = v);
-                changed |= SetText(rec[kNickName], () => p.NickName, v => p.NickName = v);
-                if (changed)
-                    updated.Add("name");
-            }
-            string gender = rec[kGender].ToUpperInvariant();
-            if (MembershipSyncGender && (gender.StartsWith("M") || gender.StartsWith("F")) && p.IsMale != gender.StartsWith("M"))
-            {
-                p.IsMale = gender.StartsWith("M");
-                updated.Add("gender");
-            }
-            DateTime? born = ParseDate(rec[kBirthDate]);
-            if (MembershipSyncBirthdate && born.HasValue && p.BirthDate != born)
-            {
-                p.BirthDate = born;
-                updated.Add("birth date");
-            }
-            if (MembershipSyncClubs && (rec[kClub1].Length > 0 || rec[kClub2].Length > 0))
-            {
-                FencingClub c1 = FindOrAddClub(rec[kClub1], rec[kClub1Abbr]);
-                FencingClub c2 = FindOrAddClub(rec[kClub2], rec[kClub2Abbr]);
-                if (c1 != p.Club1 || c2 != p.Club2)
+                ExternalClub extClub = m_service.GetClub(id);
+                if (extClub == null)
+                    continue;
+                FencingClub club = (extClub.MemberNum.Length == 0 ? null
+                                       : clubs.GetAll(m_uow).FirstOrDefault(c => c.MemberNum == extClub.MemberNum))
+                                   ?? clubs.GetByName(m_uow, extClub.Name).FirstOrDefault();
+                if (club == null)
                 {
-                    p.SetClubs(c1, c2);
-                    updated.Add("clubs");
+                    club = new FencingClub
+                    {
+                        Name = extClub.Name, Abbreviation = extClub.Abbreviation.Length > 0 ? extClub.Abbreviation : extClub.Name,
+                        MemberNum = extClub.MemberNum, Location = extClub.Location,
+                        Division = IoC.Resolve<IDivisionRepository>().GetByAuthDivStr(m_uow, extClub.AuthDivAbbr),
+                        Country = (extClub.CountryAbbr.Length == 0 ? null : IoC.Resolve<ICountryRepository>().GetByAbbr(m_uow, extClub.CountryAbbr))
+                                  ?? m_auth.Country
+                    };
+                    newClubs.Add(club);
                 }
+                map[id] = club;
             }
-            if (MembershipSyncDiv && rec[kDivision].Length > 0)
-            {
-                Division div = IoC.Resolve<IDivisionRepository>().GetByAuthority(m_uow, m_auth).FirstOrDefault(d => Same(d.Abbreviation, rec[kDivision]));
-                if (div == null)
-                    m_log.Add(string.Format("{0}: the division {1} is unknown.", p, rec[kDivision]));
-                else if (div != p.Division)
-                {
-                    p.Division = div;
-                    updated.Add("division");
-                }
-            }
-            if (MembershipSyncCountry && rec[kCountry].Length > 0)
-            {
-                Country country = IoC.Resolve<ICountryRepository>().GetByAbbr(m_uow, rec[kCountry]);
-                if (country != null && country != p.Country)
-                {
-                    p.Country = country;
-                    updated.Add("country");
-                }
-            }
-            if (MembershipSyncRatings && ApplyRatings(p, rec))
-                updated.Add("ratings");
+            return map;
+        }
 
+        /// <summary>
+        /// Resolves the differences between the person's clubs of the database and the service's
+        /// records of them; false when the user cancelled.
+        /// </summary>
+        private bool SyncClubs(Person p, ExternalPerson ext, Dictionary<long, FencingClub> clubMap, List<FencingClub> newClubs,
+                               IMembershipResponder responder, List<string> updated)
+        {
+            foreach (KeyValuePair<long, FencingClub> pair in clubMap)
+            {
+                FencingClub club = pair.Value;
+                if (newClubs.Contains(club) || (club != p.Club1 && club != p.Club2))
+                    continue;
+                ExternalClub extClub = m_service.GetClub(pair.Key);
+                Division div = IoC.Resolve<IDivisionRepository>().GetByAuthDivStr(m_uow, extClub.AuthDivAbbr);
+                Country country = extClub.CountryAbbr.Length == 0 ? null : IoC.Resolve<ICountryRepository>().GetByAbbr(m_uow, extClub.CountryAbbr);
+                List<ClubSyncFields> fields = new List<ClubSyncFields>();
+                if (extClub.Name.Length > 0 && extClub.Name != club.Name)
+                    fields.Add(ClubSyncFields.Name);
+                if (extClub.Abbreviation.Length > 0 && extClub.Abbreviation != club.Abbreviation)
+                    fields.Add(ClubSyncFields.Abbreviation);
+                if (extClub.MemberNum.Length > 0 && extClub.MemberNum != club.MemberNum)
+                    fields.Add(ClubSyncFields.MemberNum);
+                if (extClub.Location.Length > 0 && extClub.Location != club.Location)
+                    fields.Add(ClubSyncFields.Location);
+                if (div != null && div != club.Division)
+                    fields.Add(ClubSyncFields.Division);
+                if (country != null && country != club.Country)
+                    fields.Add(ClubSyncFields.Country);
+                if (fields.Count == 0)
+                    continue;
+
+                ObjectSyncMode mode = responder.GetSyncMode();
+                string before = ClubText(club);
+                if (mode == ObjectSyncMode.AcceptExternal)
+                {
+                    club.Name = fields.Contains(ClubSyncFields.Name) ? extClub.Name : club.Name;
+                    club.Abbreviation = fields.Contains(ClubSyncFields.Abbreviation) ? extClub.Abbreviation : club.Abbreviation;
+                    club.MemberNum = fields.Contains(ClubSyncFields.MemberNum) ? extClub.MemberNum : club.MemberNum;
+                    club.Location = fields.Contains(ClubSyncFields.Location) ? extClub.Location : club.Location;
+                    club.Division = fields.Contains(ClubSyncFields.Division) ? div : club.Division;
+                    club.Country = fields.Contains(ClubSyncFields.Country) ? country : club.Country;
+                }
+                else if (mode == ObjectSyncMode.ManuallyResolve && !responder.ResolveClub(m_uow, club, extClub, fields))
+                    return false;
+                if (ClubText(club) != before)
+                    updated.Add(Strings.ModelStrings_Club + " " + club.Name);
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// Gives the person the membership of the record: its member number and expiration date.
+        /// </summary>
+        private void UpdateMembership(Person p, ExternalPerson ext)
+        {
             Membership m = p.GetMembership(m_auth);
             if (m == null)
             {
                 m = new Membership(m_auth);
                 p.Memberships.Add(m);
             }
-            DateTime? expires = ParseDate(rec[kExpires]);
-            if (m.MemberNum != rec[kMemberNum] || m.ExpirationDate != expires)
-            {
-                m.MemberNum = rec[kMemberNum];
-                m.ExpirationDate = expires;
-                updated.Add("membership");
-            }
-            return updated;
-        }
-
-        private bool ApplyRatings(Person p, IList<string> rec)
-        {
-            IWeaponRatingFactory factory = AuthDataFactory.GetAuthData(m_auth).WeaponRatingFactory;
-            if (factory == null)
-                return false;
-            bool changed = false;
-            Weapon[] weapons = { Weapon.Foil, Weapon.Epee, Weapon.Saber };
-            int[] cols = { kFoil, kEpee, kSaber };
-            for (int i = 0; i < weapons.Length; i++)
-            {
-                if (rec[cols[i]].Length == 0)
-                    continue;
-                WeaponRating rating;
-                try
-                {
-                    rating = factory.Create(weapons[i], rec[cols[i]], m_auth);
-                }
-                catch (FTValidationException)
-                {
-                    m_log.Add(string.Format("{0}: the {1} rating {2} is not valid.", p, weapons[i], rec[cols[i]]));
-                    continue;
-                }
-                WeaponRating old = p.GetWeaponRating(weapons[i], m_auth);
-                if ((old == null ? "" : old.ToString()) == (rating == null ? "" : rating.ToString()))
-                    continue;
-                if (rating == null)
-                    p.ClearWeaponRating(weapons[i], m_auth);
-                else
-                    p.SetWeaponRating(rating);
-                changed = true;
-            }
-            return changed;
+            m.MemberNum = ext.MemberNum;
+            m.ExpirationDate = ext.ExpirationDate;
         }
 
         /// <summary>
-        /// The club of the name, added to the database when it isn't there; null for no name.
+        /// True when the preferences let the field take part; handedness, which has no
+        /// preference, takes part wherever the service knows it.
         /// </summary>
-        private FencingClub FindOrAddClub(string name, string abbr)
+        private static bool IsSynced(PersonSyncFields field)
         {
-            if (name.Length == 0)
-                return null;
-            IClubRepository clubs = IoC.Resolve<IClubRepository>();
-            FencingClub club = clubs.GetByName(m_uow, name).FirstOrDefault();
-            if (club == null)
+            switch (field)
             {
-                club = new FencingClub { Name = name, Abbreviation = abbr.Length > 0 ? abbr : name, Country = m_auth.Country };
-                clubs.Add(m_uow, club);
+                case PersonSyncFields.Gender: return MembershipSyncGender;
+                case PersonSyncFields.Handedness: return true;
+                case PersonSyncFields.BirthDate: return MembershipSyncBirthdate;
+                case PersonSyncFields.Club1:
+                case PersonSyncFields.Club2: return MembershipSyncClubs;
+                case PersonSyncFields.Division: return MembershipSyncDiv;
+                case PersonSyncFields.Country: return MembershipSyncCountry;
+                case PersonSyncFields.WeaponRating:
+                case PersonSyncFields.RefRating: return MembershipSyncRatings;
+                default: return MembershipSyncName;
             }
-            return club;
         }
 
-        private string GetQualState(string qualifications)
+        private string FieldName(PersonSyncFields field)
         {
-            foreach (string entry in qualifications.Split(';'))
+            switch (field)
             {
-                string[] parts = entry.Split('=');
-                if (parts.Length == 2 && m_eventCode.Length > 0 && Same(parts[0], m_eventCode))
-                    return parts[1].Trim();
+                case PersonSyncFields.FirstName: return Strings.ModelStrings_First_Name;
+                case PersonSyncFields.LastName: return Strings.ModelStrings_Last_Name;
+                case PersonSyncFields.MiddleName: return Strings.ModelStrings_Middle_Initial;
+                case PersonSyncFields.Suffix: return Strings.ModelStrings_Suffix;
+                case PersonSyncFields.NickName: return Strings.ModelStrings_Nickname;
+                case PersonSyncFields.Gender: return Strings.ModelStrings_Gender;
+                case PersonSyncFields.Handedness: return Strings.MembershipChecker_Handedness;
+                case PersonSyncFields.BirthDate: return Strings.ModelStrings_Birthdate;
+                case PersonSyncFields.Club1: return Strings.ModelStrings_Primary_Club_Name;
+                case PersonSyncFields.Club2: return Strings.ModelStrings_Secondary_Club_Name;
+                case PersonSyncFields.Division: return Strings.ModelStrings_Division;
+                case PersonSyncFields.Country: return Strings.ModelStrings_Country;
+                case PersonSyncFields.WeaponRating: return string.Format(Strings.SyncPersonForm_WeaponRatings, m_auth.Abbreviation);
+                default: return string.Format(Strings.SyncPersonForm_RefereeRatings, m_auth.Abbreviation);
             }
-            return null;
         }
 
-        private static bool SetText(string value, Func<string> get, Action<string> set)
+        private static string ClubText(FencingClub c)
         {
-            if (value.Length == 0 || value == get())
-                return false;
-            set(value);
-            return true;
-        }
-
-        private static bool Same(string a, string b)
-        {
-            return string.Equals((a ?? "").Trim(), (b ?? "").Trim(), StringComparison.OrdinalIgnoreCase);
-        }
-
-        private static DateTime? ParseDate(string text)
-        {
-            DateTime d;
-            if (DateTime.TryParseExact(text, "yyyy-MM-dd", CultureInfo.InvariantCulture, DateTimeStyles.None, out d))
-                return d;
-            return null;
+            return string.Join("|", c.Name, c.Abbreviation, c.MemberNum, c.Location, c.Division == null ? "" : c.Division.Name,
+                               c.Country == null ? "" : c.Country.Abbreviation);
         }
     }
 }

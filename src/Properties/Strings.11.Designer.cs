@@ -571,6 +571,12 @@ namespace ValneTix.UI.Properties {
             }
         }
 
+        public static string WebMembershipResponder_LogTitle {
+            get {
+                return ResourceManager.GetString("WebMembershipResponder_LogTitle", resourceCulture);
+            }
+        }
+        
         public static string Wheelchair_CategoryA {
             get {
                 return ResourceManager.GetString("Wheelchair_CategoryA", resourceCulture);

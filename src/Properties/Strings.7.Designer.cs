@@ -493,6 +493,66 @@ namespace ValneTix.UI.Properties {
             }
         }
         
+        public static string MembershipChecker_Cancelled {
+            get {
+                return ResourceManager.GetString("MembershipChecker_Cancelled", resourceCulture);
+            }
+        }
+        
+        public static string MembershipChecker_Handedness {
+            get {
+                return ResourceManager.GetString("MembershipChecker_Handedness", resourceCulture);
+            }
+        }
+        
+        public static string MembershipChecker_Kept {
+            get {
+                return ResourceManager.GetString("MembershipChecker_Kept", resourceCulture);
+            }
+        }
+        
+        public static string MembershipChecker_Member {
+            get {
+                return ResourceManager.GetString("MembershipChecker_Member", resourceCulture);
+            }
+        }
+        
+        public static string MembershipChecker_NeverExpires {
+            get {
+                return ResourceManager.GetString("MembershipChecker_NeverExpires", resourceCulture);
+            }
+        }
+        
+        public static string MembershipChecker_NoMemberName {
+            get {
+                return ResourceManager.GetString("MembershipChecker_NoMemberName", resourceCulture);
+            }
+        }
+        
+        public static string MembershipChecker_NoMemberNum {
+            get {
+                return ResourceManager.GetString("MembershipChecker_NoMemberNum", resourceCulture);
+            }
+        }
+        
+        public static string MembershipChecker_NoneChosen {
+            get {
+                return ResourceManager.GetString("MembershipChecker_NoneChosen", resourceCulture);
+            }
+        }
+        
+        public static string MembershipChecker_ServiceLost {
+            get {
+                return ResourceManager.GetString("MembershipChecker_ServiceLost", resourceCulture);
+            }
+        }
+        
+        public static string MembershipChecker_Updated {
+            get {
+                return ResourceManager.GetString("MembershipChecker_Updated", resourceCulture);
+            }
+        }
+        
         public static string MedalistReport_AllMedalists {
             get {
                 return ResourceManager.GetString("MedalistReport_AllMedalists", resourceCulture);

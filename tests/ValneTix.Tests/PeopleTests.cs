@@ -268,52 +268,5 @@ namespace ValneTix.Tests
                 file.Load(path, (fields, line) => { rows.Add(string.Join("|", fields)); return true; }, ',', map);
             Assert.Equal("Summit|D1||", rows.Last());
         }
-
-        [Fact]
-        public void MembershipCheckBringsOverTheFieldsThePreferencesName()
-        {
-            TestEnv.NewDatabase();
-            string file = Path.Combine(TestEnv.NewFolder(), "members.csv");
-            File.WriteAllText(file, "Authority,MemberNum,LastName,FirstName,BirthDate,Gender,Club1,Club1Abbr,Division,Expires,Foil,Qualifications\n"
-                                    + "USFA,555,Diaz,Rosa,2009-02-03,F,Summit HS,SHS,NJ,2027-07-31,B2025,Y14WF=Q\n"
-                                    + "NJSIAA,555,Other,Person,,,,,,,,\n");
-            MembershipChecker.MembershipFile = file;
-            MembershipChecker.MembershipSyncName = false;
-            try
-            {
-                using (IUnitOfWork uow = UnitOfWork.Create())
-                {
-                    Authority usfa = IoC.Resolve<IAuthorityRepository>().GetByAbbr(uow, "USFA");
-                    Person p = new Person { FirstName = "rosa", LastName = "diaz" };
-                    uow.Add(p);
-                    MembershipChecker checker = new MembershipChecker(uow, usfa);
-                    Assert.True(checker.IsAuthSupported());
-                    Assert.True(checker.IsServiceOnline(null));
-                    Assert.Equal("Y14WF", checker.GetQualForEventCode(new IndividualEvent { Authority = usfa, GenderMix = GenderMix.Womens,
-                                                                                             AgeLimit = new AgeLimit { Abbreviation = "Y14" } }));
-                    string state;
-                    bool abort;
-                    Assert.True(checker.CheckMembership(p, null, out state, out abort));
-                    Assert.Equal("Q", state);
-                    Assert.False(abort);
-                    Assert.Single(checker.Log);
-                }
-                using (IUnitOfWork uow = UnitOfWork.Create())
-                {
-                    Person p = IoC.Resolve<IPersonRepository>().SearchByName(uow, "rosa", "diaz").Single();
-                    Assert.Equal("rosa", p.FirstName);
-                    Assert.False(p.IsMale);
-                    Assert.Equal("SHS", p.Club1.Abbreviation);
-                    Assert.Equal("NJ", p.Division.Abbreviation);
-                    Assert.Equal("USFA 555", p.Memberships.Single().ToString());
-                    Assert.Equal("B2025", p.WeaponRatings.Single().ToString());
-                }
-            }
-            finally
-            {
-                MembershipChecker.MembershipFile = "";
-                MembershipChecker.MembershipSyncName = true;
-            }
-        }
     }
 }
