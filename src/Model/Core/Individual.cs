@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 namespace ValneTix.Model.Core
 {
     /// <summary>
@@ -99,5 +101,33 @@ namespace ValneTix.Model.Core
         }
 
         // --- end of registration ---
+
+        // --- Initial seeding (seed, issue 9) ---
+
+        /// <summary>
+        /// The fencer, as the one member who fences for the entry, with the values the event took.
+        /// </summary>
+        public override IEnumerable<EventFencer> EventFencers
+        {
+            get { yield return new EventFencer { Fencer = Fencer, RatingInEvent = RatingInEvent, PrimaryRankInEvent = PrimaryRankInEvent, IsStarter = true }; }
+        }
+
+        /// <summary>
+        /// True when the fencer's seed is protected: under a seeding by rank within rating that
+        /// protects the top seeds (SeedStrategy.NumToProtect), a rated fencer among the first
+        /// NumToProtect of the seeding.
+        /// </summary>
+        public bool ProtectedInSeeding
+        {
+            get
+            {
+                SeedStrategy ss = base.ParentEvent == null ? null : base.ParentEvent.SeedStrategy;
+                if (ss == null || ss.SeedStratType != SeedStrategyType.PointListWithinRating || ss.NumToProtect <= 0
+                    || RatingInEvent == null)
+                    return false;
+                int index = SeedOrder.Sort(base.ParentEvent).IndexOf(this);
+                return index >= 0 && index < ss.NumToProtect;
+            }
+        }
     }
 }
