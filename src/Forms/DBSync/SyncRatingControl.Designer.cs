@@ -34,70 +34,70 @@ namespace ValneTix.UI.Forms.DBSync
             this.lblTitle.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold);
             this.lblTitle.Location = new System.Drawing.Point(0, 0);
             this.lblTitle.Name = "lblTitle";
-            this.lblTitle.Size = new System.Drawing.Size(410, 14);
+            this.lblTitle.Size = new System.Drawing.Size(426, 14);
             // 
             // lblFoil
             // 
             this.lblFoil.Location = new System.Drawing.Point(0, 17);
             this.lblFoil.Name = "lblFoil";
-            this.lblFoil.Size = new System.Drawing.Size(42, 16);
+            this.lblFoil.Size = new System.Drawing.Size(34, 16);
             // 
             // cbFoil
             // 
             this.cbFoil.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cbFoil.Location = new System.Drawing.Point(42, 14);
+            this.cbFoil.Location = new System.Drawing.Point(34, 14);
             this.cbFoil.Name = "cbFoil";
-            this.cbFoil.Size = new System.Drawing.Size(90, 21);
+            this.cbFoil.Size = new System.Drawing.Size(108, 21);
             this.cbFoil.Visible = false;
             // 
             // txtFoil
             // 
             this.txtFoil.BackColor = System.Drawing.Color.LightGoldenrodYellow;
-            this.txtFoil.Location = new System.Drawing.Point(42, 17);
+            this.txtFoil.Location = new System.Drawing.Point(34, 17);
             this.txtFoil.Name = "txtFoil";
-            this.txtFoil.Size = new System.Drawing.Size(90, 16);
+            this.txtFoil.Size = new System.Drawing.Size(108, 16);
             // 
             // lblEpee
             // 
-            this.lblEpee.Location = new System.Drawing.Point(140, 17);
+            this.lblEpee.Location = new System.Drawing.Point(142, 17);
             this.lblEpee.Name = "lblEpee";
-            this.lblEpee.Size = new System.Drawing.Size(42, 16);
+            this.lblEpee.Size = new System.Drawing.Size(34, 16);
             // 
             // cbEpee
             // 
             this.cbEpee.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cbEpee.Location = new System.Drawing.Point(182, 14);
+            this.cbEpee.Location = new System.Drawing.Point(176, 14);
             this.cbEpee.Name = "cbEpee";
-            this.cbEpee.Size = new System.Drawing.Size(90, 21);
+            this.cbEpee.Size = new System.Drawing.Size(108, 21);
             this.cbEpee.Visible = false;
             // 
             // txtEpee
             // 
             this.txtEpee.BackColor = System.Drawing.Color.LightGoldenrodYellow;
-            this.txtEpee.Location = new System.Drawing.Point(182, 17);
+            this.txtEpee.Location = new System.Drawing.Point(176, 17);
             this.txtEpee.Name = "txtEpee";
-            this.txtEpee.Size = new System.Drawing.Size(90, 16);
+            this.txtEpee.Size = new System.Drawing.Size(108, 16);
             // 
             // lblSaber
             // 
-            this.lblSaber.Location = new System.Drawing.Point(280, 17);
+            this.lblSaber.Location = new System.Drawing.Point(284, 17);
             this.lblSaber.Name = "lblSaber";
-            this.lblSaber.Size = new System.Drawing.Size(42, 16);
+            this.lblSaber.Size = new System.Drawing.Size(34, 16);
             // 
             // cbSaber
             // 
             this.cbSaber.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cbSaber.Location = new System.Drawing.Point(322, 14);
+            this.cbSaber.Location = new System.Drawing.Point(318, 14);
             this.cbSaber.Name = "cbSaber";
-            this.cbSaber.Size = new System.Drawing.Size(88, 21);
+            this.cbSaber.Size = new System.Drawing.Size(108, 21);
             this.cbSaber.Visible = false;
             // 
             // txtSaber
             // 
             this.txtSaber.BackColor = System.Drawing.Color.LightGoldenrodYellow;
-            this.txtSaber.Location = new System.Drawing.Point(322, 17);
+            this.txtSaber.Location = new System.Drawing.Point(318, 17);
             this.txtSaber.Name = "txtSaber";
-            this.txtSaber.Size = new System.Drawing.Size(88, 16);
+            this.txtSaber.Size = new System.Drawing.Size(108, 16);
             // 
             // SyncRatingControl
             // 
@@ -113,7 +113,7 @@ namespace ValneTix.UI.Forms.DBSync
             this.Controls.Add(this.txtSaber);
             this.Margin = new System.Windows.Forms.Padding(1);
             this.Name = "SyncRatingControl";
-            this.Size = new System.Drawing.Size(410, 36);
+            this.Size = new System.Drawing.Size(426, 36);
             this.ResumeLayout(false);
         }
 
