@@ -93,7 +93,7 @@ namespace ValneTix.Model.DBSync
             return ReadRecords().Where(r => Same(r["RECORD"], "Club") && r["ID"] == id.ToString(CultureInfo.InvariantCulture))
                                 .Select(r => new ExternalClub
                                 {
-                                    ID = id, Name = r["NAME"], Abbreviation = r["ABBREVIATION"], MemberNum = r["MEMBERNUM"],
+                                    Name = r["NAME"], Abbreviation = r["ABBREVIATION"], MemberNum = r["MEMBERNUM"],
                                     Location = r["LOCATION"], AuthDivAbbr = AuthDiv(r["DIVISION"]), CountryAbbr = r["COUNTRY"]
                                 }).FirstOrDefault();
         }

@@ -5,7 +5,6 @@ namespace ValneTix.Model.DBSync
     /// </summary>
     public class ExternalClub
     {
-        public long ID { get; set; }
         public string Name { get; set; } = "";
         public string Abbreviation { get; set; } = "";
         public string MemberNum { get; set; } = "";
