@@ -21,5 +21,19 @@ namespace ValneTix.UI
                 return name1;
             return name1 + " / " + name2;
         }
+
+        /// <summary>
+        /// The clubs of a layout row by their abbreviations.
+        /// </summary>
+        public static string Build(Presenters.AffiliationViewModel club1, Presenters.AffiliationViewModel club2)
+        {
+            string name1 = club1 == null ? "" : club1.Abbreviation;
+            string name2 = club2 == null ? "" : club2.Abbreviation;
+            if (name1.Length == 0)
+                return name2;
+            if (name2.Length == 0)
+                return name1;
+            return name1 + " / " + name2;
+        }
     }
 }

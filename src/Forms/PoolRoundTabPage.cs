@@ -1,6 +1,5 @@
 using ValneTix.Presenters;
 using ValneTix.Model.Core;
-using ValneTix.UI.Events;
 using ValneTix.Common;
 using ValneTix.UI.Properties;
 

@@ -17,6 +17,8 @@ namespace ValneTix.Model.Db
             Column("QuickID", p => p.QuickID, (p, v) => p.QuickID = v);
             Column("StripNum", p => p.StripNum, (p, v) => p.StripNum = v ?? "");
             Column("ScheduledTime", p => p.ScheduledTime, (p, v) => p.ScheduledTime = v);
+            Reference<Referee>("Referee1ID", p => p.Referee1, (p, v) => p.Referee1 = v);
+            Reference<Referee>("Referee2ID", p => p.Referee2, (p, v) => p.Referee2 = v);
             Column("TeammateOrder", p => p.UseTeammateOrder, (p, v) => p.UseTeammateOrder = v);
             Column("WheelchairOrder", p => p.UseWheelchairOrder, (p, v) => p.UseWheelchairOrder = v);
             Column("ScoresVerified", p => p.ScoresVerified, (p, v) => p.ScoresVerified = v);

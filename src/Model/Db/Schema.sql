@@ -412,6 +412,8 @@ CREATE TABLE Pool (
     QuickID INTEGER NOT NULL,
     StripNum VARCHAR(20) NOT NULL,
     ScheduledTime TIMESTAMP NULL,
+    Referee1ID BIGINT NULL REFERENCES Referee (ID),
+    Referee2ID BIGINT NULL REFERENCES Referee (ID),
     TeammateOrder BOOLEAN NOT NULL,
     WheelchairOrder BOOLEAN NOT NULL,
     ScoresVerified BOOLEAN NOT NULL
