@@ -255,7 +255,7 @@ namespace ValneTix.Model.Core
         /// round's seed), then the withdrawn in seed order, then the excluded and no-shows
         /// ("DNF"). SeedOut counts the byes ahead.
         /// </summary>
-        public virtual IList<PoolResult> GetPoolResults()
+        public override IList<PoolResult> GetPoolResults()
         {
             var valid = new List<PoolResult>();
             var wdx = new List<PoolResult>();
