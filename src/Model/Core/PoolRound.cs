@@ -151,6 +151,14 @@ namespace ValneTix.Model.Core
             return PoolList.SingleOrDefault(p => p.PoolNum == poolNum);
         }
 
+        /// <summary>
+        /// A referee a pool of the round has.
+        /// </summary>
+        public override bool IsRefereeAssigned(Referee r)
+        {
+            return PoolList.Any(p => p.Referee1 == r || p.Referee2 == r);
+        }
+
         // --- Setup ---
 
         /// <summary>
@@ -247,7 +255,7 @@ namespace ValneTix.Model.Core
         /// round's seed), then the withdrawn in seed order, then the excluded and no-shows
         /// ("DNF"). SeedOut counts the byes ahead.
         /// </summary>
-        public virtual IList<PoolResult> GetPoolResults()
+        public override IList<PoolResult> GetPoolResults()
         {
             var valid = new List<PoolResult>();
             var wdx = new List<PoolResult>();
@@ -304,17 +312,5 @@ namespace ValneTix.Model.Core
             int numPromoted = NumPromoted;
             return GetPoolResults().Skip(numPromoted).Select(r => Tuple.Create(r.Competitor, r.Place + NumByes)).ToList();
         }
-
-        // --- Pool referees (issue 12) ---
-
-        /// <summary>
-        /// True when the referee is one of a pool's two referees.
-        /// </summary>
-        public override bool IsRefereeAssigned(Referee r)
-        {
-            return Pools.Any(p => p.Referee1 == r || p.Referee2 == r);
-        }
-
-        // --- end of pool referees ---
     }
 }

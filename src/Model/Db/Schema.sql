@@ -307,6 +307,33 @@ CREATE TABLE PersonChange (
 CREATE INDEX IX_PersonChange_Tournament ON PersonChange (TournamentID);
 -- ---- end of registration ----
 
+-- ---- Running an event (issue 9): the final places a results round keeps ----
+-- A fencer's rating before the event's award (Old*) and the one awarded (New*), when Has* is set.
+CREATE TABLE EventFinalResult (
+    RoundID BIGINT NOT NULL REFERENCES EventRound (ID) ON DELETE CASCADE,
+    ItemIndex INTEGER NOT NULL,
+    IsTeam BOOLEAN NOT NULL,
+    CompetitorID BIGINT NOT NULL REFERENCES Competitor (ID) ON DELETE CASCADE,
+    FinalPlace INTEGER NOT NULL,
+    BlackCarded BOOLEAN NOT NULL,
+    ScratchedNoShow BOOLEAN NOT NULL,
+    EarnedQualification BOOLEAN NOT NULL,
+    QualificationString VARCHAR(100) NOT NULL,
+    HasOldRating BOOLEAN NOT NULL,
+    OldRatingWeapon INTEGER NOT NULL,
+    OldRatingLetter VARCHAR(2) NOT NULL,
+    OldRatingYear INTEGER NOT NULL,
+    OldRatingRank INTEGER NOT NULL,
+    OldRatingAuthorityID BIGINT NULL REFERENCES Authority (ID),
+    HasNewRating BOOLEAN NOT NULL,
+    NewRatingWeapon INTEGER NOT NULL,
+    NewRatingLetter VARCHAR(2) NOT NULL,
+    NewRatingYear INTEGER NOT NULL,
+    NewRatingRank INTEGER NOT NULL,
+    NewRatingAuthorityID BIGINT NULL REFERENCES Authority (ID)
+);
+-- ---- end of running an event ----
+
 -- ---- Referees (issue 12): a tournament's referees and the referees of each round ----
 -- A referee is a person of the people database refereeing at the tournament, with the clubs,
 -- division, country and ratings the tournament took; a rating is its rank in the authority's
@@ -375,33 +402,6 @@ CREATE TABLE DualMeetEncounter (
 CREATE INDEX IX_DualMeetEncounter_Match ON DualMeetEncounter (MatchID);
 -- ---- end of dual meets ----
 
--- ---- Running an event (issue 9): the final places a results round keeps ----
--- A fencer's rating before the event's award (Old*) and the one awarded (New*), when Has* is set.
-CREATE TABLE EventFinalResult (
-    RoundID BIGINT NOT NULL REFERENCES EventRound (ID) ON DELETE CASCADE,
-    ItemIndex INTEGER NOT NULL,
-    IsTeam BOOLEAN NOT NULL,
-    CompetitorID BIGINT NOT NULL REFERENCES Competitor (ID) ON DELETE CASCADE,
-    FinalPlace INTEGER NOT NULL,
-    BlackCarded BOOLEAN NOT NULL,
-    ScratchedNoShow BOOLEAN NOT NULL,
-    EarnedQualification BOOLEAN NOT NULL,
-    QualificationString VARCHAR(100) NOT NULL,
-    HasOldRating BOOLEAN NOT NULL,
-    OldRatingWeapon INTEGER NOT NULL,
-    OldRatingLetter VARCHAR(2) NOT NULL,
-    OldRatingYear INTEGER NOT NULL,
-    OldRatingRank INTEGER NOT NULL,
-    OldRatingAuthorityID BIGINT NULL REFERENCES Authority (ID),
-    HasNewRating BOOLEAN NOT NULL,
-    NewRatingWeapon INTEGER NOT NULL,
-    NewRatingLetter VARCHAR(2) NOT NULL,
-    NewRatingYear INTEGER NOT NULL,
-    NewRatingRank INTEGER NOT NULL,
-    NewRatingAuthorityID BIGINT NULL REFERENCES Authority (ID)
-);
--- ---- end of running an event ----
-
 -- ---- Pools (issue 10): a pool round's settings, its seeding, pools, their competitors and bouts ----
 -- Options and sizes of a pool round (NULL/0 in the other rounds' rows). TeammateType holds the
 -- model's AffiliationType.
@@ -439,8 +439,11 @@ CREATE TABLE Pool (
     QuickID INTEGER NOT NULL,
     StripNum VARCHAR(20) NOT NULL,
     ScheduledTime TIMESTAMP NULL,
+    Referee1ID BIGINT NULL REFERENCES Referee (ID),
+    Referee2ID BIGINT NULL REFERENCES Referee (ID),
     TeammateOrder BOOLEAN NOT NULL,
-    WheelchairOrder BOOLEAN NOT NULL
+    WheelchairOrder BOOLEAN NOT NULL,
+    ScoresVerified BOOLEAN NOT NULL
 );
 
 CREATE INDEX IX_Pool_Round ON Pool (EventRoundID);
@@ -461,9 +464,8 @@ CREATE TABLE PoolBout (
     PoolID BIGINT NOT NULL REFERENCES Pool (ID) ON DELETE CASCADE,
     Competitor1ID BIGINT NOT NULL REFERENCES Competitor (ID),
     Competitor2ID BIGINT NOT NULL REFERENCES Competitor (ID),
-    Scored BOOLEAN NOT NULL,
-    Score1 INTEGER NOT NULL,
-    Score2 INTEGER NOT NULL,
+    Score1 INTEGER NULL,
+    Score2 INTEGER NULL,
     Victory1 BOOLEAN NOT NULL,
     StripNum VARCHAR(20) NOT NULL,
     -- An ABC team pool bout's three bouts (ABCMatch true): each score NULL until entered, and
@@ -478,11 +480,6 @@ CREATE TABLE PoolBout (
 CREATE INDEX IX_PoolBout_Pool ON PoolBout (PoolID);
 
 -- ---- end of pools ----
-
--- ---- Pool referees (issue 12): the two referees of a pool ----
-ALTER TABLE Pool ADD COLUMN Referee1ID BIGINT NULL REFERENCES Referee (ID);
-ALTER TABLE Pool ADD COLUMN Referee2ID BIGINT NULL REFERENCES Referee (ID);
--- ---- end of pool referees ----
 
 -- [ShippedData]
 -- Countries by their IOC three-letter codes.
