@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 
 using ValneTix.Model.Core;
-using ValneTix.Model.Notification;
 using ValneTix.Presenters;
 using ValneTix.Common;
 using ValneTix.UI.Properties;
