@@ -20,6 +20,23 @@ namespace ValneTix.UI.Reports
             m_header = Report.GetEventReportHeader(Properties.Strings.FIEChangeReportForm_ChangesMade, kDocumentNumber, ev);
         }
 
+        /// <summary>
+        /// The kind of the changes logged.
+        /// </summary>
+        public FIEChangeType ChangeType { get; private set; }
+
+        public void LogAbortRound(Round r)
+        {
+            ChangeType = FIEChangeType.AbortedRound;
+            m_changes.Add(Properties.Strings.FIEChangeReport_AbortedRound + ": " + RoundNameBuilder.Build(r));
+        }
+
+        public void LogUnfinishEvent(FencingEvent ev)
+        {
+            ChangeType = FIEChangeType.UnfinishedEvent;
+            m_changes.Add(Properties.Strings.FIEChangeReport_UnfinishedEvent + ": " + EventNameBuilder.Build(ev));
+        }
+
         public ReportHeader Header
         {
             get { return m_header; }

@@ -249,6 +249,30 @@ namespace ValneTix.Model.Core
             return -1;
         }
 
+        private readonly List<FIEChange> m_fieChanges = new List<FIEChange>();
+
+        /// <summary>
+        /// The changes put on record under FIE rules, in order.
+        /// </summary>
+        public List<FIEChange> FIEChanges
+        {
+            get { return m_fieChanges; }
+        }
+
+        /// <summary>
+        /// Puts a change on record, now, with the reason given.
+        /// </summary>
+        public void AddFIEChange(FIEChangeType type, string[] changes, string[] reason)
+        {
+            m_fieChanges.Add(new FIEChange
+            {
+                ChangeType = type,
+                Time = DateTime.Now,
+                Changes = string.Join(Environment.NewLine, changes ?? new string[0]),
+                Reason = string.Join(Environment.NewLine, reason ?? new string[0])
+            });
+        }
+
         // --- end of running the event ---
     }
 }

@@ -60,6 +60,14 @@ namespace ValneTix.Model.Db
                 .Column("MarkText", m => m.Text, (m, v) => m.Text = v);
             ValueList("EventTimeMark", "FencingEventID", e => e.TimeMarks, timeMarks);
             OwnedList<Competitor>("FencingEventID", e => e.CompetitorList, (c, e) => c.ParentEvent = e);
+
+            // Running the event (issue 9): the changes put on record under FIE rules.
+            RowMapper<FIEChange> fieChanges = new RowMapper<FIEChange>()
+                .Column("ChangeType", c => c.ChangeType, (c, v) => c.ChangeType = v)
+                .Column("ChangeTime", c => c.Time, (c, v) => c.Time = v)
+                .Column("Changes", c => c.Changes, (c, v) => c.Changes = v)
+                .Column("Reason", c => c.Reason, (c, v) => c.Reason = v);
+            ValueList("EventFIEChange", "FencingEventID", e => e.FIEChanges, fieChanges);
         }
 
         public override string DefaultOrder

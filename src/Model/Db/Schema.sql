@@ -332,6 +332,17 @@ CREATE TABLE EventFinalResult (
     NewRatingRank INTEGER NOT NULL,
     NewRatingAuthorityID BIGINT NULL REFERENCES Authority (ID)
 );
+
+-- The changes to an event put on record under FIE rules; ChangeType holds the model's
+-- FIEChangeType, Changes and Reason their lines.
+CREATE TABLE EventFIEChange (
+    FencingEventID BIGINT NOT NULL REFERENCES FencingEvent (ID) ON DELETE CASCADE,
+    ItemIndex INTEGER NOT NULL,
+    ChangeType INTEGER NOT NULL,
+    ChangeTime TIMESTAMP NOT NULL,
+    Changes TEXT NOT NULL,
+    Reason TEXT NOT NULL
+);
 -- ---- end of running an event ----
 
 -- ---- Referees (issue 12): a tournament's referees and the referees of each round ----
