@@ -73,6 +73,23 @@ namespace ValneTix.Model.Core
         }
 
         /// <summary>
+        /// A pool round's results in place order; null for the other rounds.
+        /// </summary>
+        public virtual IList<PoolResult> GetPoolResults()
+        {
+            return null;
+        }
+
+        /// <summary>
+        /// The round's competitors in seed order, each with its seed and, for one withdrawn,
+        /// excluded or not shown up, the reason: here the event's initial seeding.
+        /// </summary>
+        public virtual IEnumerable<Tuple<Competitor, Seed, WDXReason?>> GetSeeding()
+        {
+            return SeededCompetitors.Select((c, i) => Tuple.Create(c, new Seed(i + 1), (WDXReason?)null)).ToList();
+        }
+
+        /// <summary>
         /// The competitors who go on to the next round, in their result order (the next round's
         /// seeding): here everyone seeded who is checked in.
         /// </summary>
