@@ -6,6 +6,7 @@ using ValneTix.Model.Core;
 using ValneTix.Model.Repository;
 using ValneTix.Presenters;
 using ValneTix.UI.Forms;
+using ValneTix.UI.Reports;
 using Xunit;
 
 namespace ValneTix.Tests
@@ -159,6 +160,38 @@ namespace ValneTix.Tests
             Assert.Equal("DIV1", awarder.Rule.Code);
             awarder.NumToQualify = 4;
             Assert.Equal(new[] { "F3", "F4", "F5", "F6" }, awarder.GetQualifiers().Select(Name));
+        }
+
+        [Fact]
+        public void SeedingReportNotesWhoAdvancedWasEliminatedOrWithdrew()
+        {
+            // One pool of six; the sixth seed withdraws, the better seed wins each bout, half go on.
+            IndividualEvent ev = PoolTests.NewEvent(null, 1, 2, 1, 2, 1, 2);
+            ev.ParentTournament = new Tournament { Name = "Open" };
+            ev.SeedStrategy = new SeedStrategy(SeedStrategyType.Rating);
+            ev.AddRound(new RegRound());
+            PoolRound pr = PoolTests.NewRound(ev, 1, 50);
+            pr.CompleteSetup();
+            List<Competitor> seeded = pr.Seeding;
+            pr.Withdraw(seeded[5], WDXReason.Withdrawn);
+            foreach (PoolBout b in pr.GetPool(1).Bouts)
+            {
+                bool first = pr.GetSeed(b.Competitor1).Value < pr.GetSeed(b.Competitor2).Value;
+                b.SetScore(b.Competitor1, first ? 5 : 2, first ? 2 : 5, first);
+            }
+
+            SeedOrderReport first1 = new SeedOrderReport(pr, pr.GetPoolResults(), false);
+            // Seed, name, division, country, rating, V, V/M, TS, TR, Ind, notes (none in round 1).
+            Assert.Equal(new[] { "1", "L0, F0", "4", "20", "" }, new[] { 0, 1, 5, 7, 10 }.Select(c => first1.GetRowData(0, c)));
+
+            // A second round seeded with everyone, to show each note.
+            PoolRound next = new PoolRound(ev, seeded, new PoolOptions(), PoolSizeSet.ForNumPools(6, 1), 0);
+            ev.AddRound(next);
+            SeedOrderReport report = new SeedOrderReport(next, null, false);
+            string advanced = ValneTix.UI.Properties.Strings.SeedOrderReport_Advanced;
+            string eliminated = ValneTix.UI.Properties.Strings.SeedOrderReport_Eliminated;
+            Assert.Equal(new[] { advanced, advanced, advanced, eliminated, eliminated, ValneTix.UI.Properties.Strings.SeedOrderReport_Withdrew },
+                         Enumerable.Range(0, 6).Select(r => report.GetRowData(r, report.NumColumns - 1)));
         }
     }
 }

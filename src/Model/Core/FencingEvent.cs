@@ -189,7 +189,7 @@ namespace ValneTix.Model.Core
 
         // --- end of registration ---
 
-        // --- Event start checks (seed, issue 9) ---
+        // --- Event start checks and seeding report (seed, issue 9) ---
 
         /// <summary>
         /// The competitors not yet checked in; each must be checked in or scratched before the
@@ -203,6 +203,21 @@ namespace ValneTix.Model.Core
         public IEnumerable<Competitor> ScratchedCompetitors
         {
             get { return m_competitors.Where(c => c.CheckInState == CheckInState.Scratched); }
+        }
+
+        /// <summary>
+        /// The number of the round in which the competitor left the event for the reason
+        /// (withdrawn, excluded, failed to appear), or -1; as the seeding report notes it.
+        /// </summary>
+        public int GetRoundOfWDX(Competitor c, WDXReason reason)
+        {
+            foreach (Round r in m_rounds)
+            {
+                PoolRound pr = r as PoolRound;
+                if (pr != null && pr.GetWDXReason(c) == reason)
+                    return r.RoundNum;
+            }
+            return -1;
         }
 
         // --- end of event start checks ---
