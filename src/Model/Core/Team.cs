@@ -125,6 +125,14 @@ namespace ValneTix.Model.Core
         }
 
         /// <summary>
+        /// The team's name, as lists sort teams by it (the seeding report in name order).
+        /// </summary>
+        public override string ToString()
+        {
+            return Name;
+        }
+
+        /// <summary>
         /// The most members a team of the event may have (a relay team's when ev is null).
         /// </summary>
         public static int GetMaxMembers(FencingEvent ev)
