@@ -176,5 +176,127 @@ namespace ValneTix.Tests
                 Assert.Equal(new[] { "Check-in closed", "Started 1", "Finished" }, kept.TimeMarks.Select(m => m.Text));
             }
         }
+
+        [Fact]
+        public void StartNeedsEveryAbsentCompetitorResolvedAndOneLeft()
+        {
+            long evID = NewEvent(1);
+            View view = new View();
+            EventPresenter pres = NewPresenter(evID, view);
+            view.Resp.Absent = ev => true;
+            pres.StartEventCommand();
+            Assert.Equal(new[] { "RegNotClosed", "Absent" }, view.Resp.Asked);
+            Assert.False(EventPresenter.IsEventStarted(pres.Event));
+
+            view.Resp = new Responder();
+            pres.StartEventCommand();
+            Assert.Equal(new[] { "Absent", "NoCompetitors" }, view.Resp.Asked);
+            Assert.False(EventPresenter.IsEventStarted(pres.Event));
+            Assert.Equal(CheckInState.Scratched, pres.Event.AllCompetitors.Single().CheckInState);
+        }
+
+        [Fact]
+        public void AbortOfRoundOneAndUnfinishUndoWhatTheyStarted()
+        {
+            long evID = NewEvent(6);
+            View view = new View();
+            EventPresenter pres = NewPresenter(evID, view);
+            view.Resp.Next.Enqueue(NewRoundType.Pools);
+            pres.StartEventCommand();
+            pres.AbortRoundCommand();
+            FencingEvent ev = pres.Event;
+            Assert.False(EventPresenter.IsEventStarted(ev));
+            Assert.False(ev.Rounds[0].Finished);
+
+            view.Resp.Next.Enqueue(NewRoundType.Pools);
+            view.Resp.Next.Enqueue(NewRoundType.None);
+            pres.StartEventCommand();
+            FencePools((PoolRound)ev.CurrentRound);
+            pres.StartRoundCommand();
+            Assert.True(ev.IsFinished);
+            // As if the finish had raised the winner from D to C.
+            IndividualResult first = (IndividualResult)((ResultsRound)ev.CurrentRound).Results[0];
+            Person winner = first.Individual.Fencer;
+            first.OldRating = new WeaponRating { Authority = ev.Authority, Weapon = Weapon.Foil, Letter = "D", Year = 2020, Rank = 2 };
+            first.NewRating = new WeaponRating { Authority = ev.Authority, Weapon = Weapon.Foil, Letter = "C", Year = 2025, Rank = 3 };
+            winner.SetWeaponRating(first.NewRating);
+            pres.UnitOfWork.Save();
+
+            pres.UnfinishEventCommand();
+            Assert.False(ev.IsFinished);
+            Assert.False(ev.CurrentRound.Finished);
+            Assert.Equal("D", winner.GetWeaponRating(Weapon.Foil, ev.Authority).Letter);
+            using (IUnitOfWork uow = UnitOfWork.Create())
+            {
+                FencingEvent kept = new Repository<FencingEvent>().GetByID(uow, evID);
+                Assert.Equal(new[] { RoundType.Regular, RoundType.Pool }, kept.Rounds.Select(r => r.RoundType).ToArray());
+                Assert.Equal(new[] { "Check-in closed", "Started 1", "Aborted 1", "Started 1", "Finished", "Unfinished" },
+                             kept.TimeMarks.Select(m => m.Text));
+            }
+        }
+
+        /// <summary>
+        /// The registration tab as the operator has set it.
+        /// </summary>
+        private class RegView : IRegRoundView
+        {
+            public DateTime Date, Time;
+            public TimeSpan RegDuration;
+            public float Fee;
+            public bool Youth;
+            public AgeLimit Age;
+            public int Ineligible;
+            public void UpdateRound(IUnitOfWork uow, Round r) { }
+            public void ShowDatabaseException(FTDatabaseException ex) { throw ex; }
+            public void ShowVSMImportError(FTException fex) { }
+            public void AnnounceRoundAborted() { }
+            public void ShowIneligibleFencers(Dictionary<Person, Eligibility> badList) { Ineligible = badList.Count; }
+            public void ShowQualGenderError() { }
+            public UsfaEventLevel GetUsfaEventLevel() { return UsfaEventLevel.Open; }
+            public AgeLimit GetEventAgeLimit() { return Age; }
+            public bool GetChampionship() { return false; }
+            public GenderMix GetEventGender() { return GenderMix.Mixed; }
+            public DateTime GetEventDate() { return Date; }
+            public DateTime GetEventTime() { return Time; }
+            public TimeSpan GetRegDuration() { return RegDuration; }
+            public float GetEventFee() { return Fee; }
+            public SeedStrategy GetSeedStrategy(IUnitOfWork uow, FencingEvent ev) { return null; }
+            public string GetEventFormat(string curFormatID, out bool bCancel) { bCancel = true; return null; }
+            public bool GetAutoFormat() { return false; }
+            public QualificationRule GetQualRule() { return null; }
+            public bool GetYouthEvent() { return Youth; }
+        }
+
+        [Fact]
+        public void RegistrationRoundSettingsAreKept()
+        {
+            long evID = NewEvent(3);
+            View view = new View();
+            EventPresenter pres = NewPresenter(evID, view);
+            RegView reg = new RegView { Date = new DateTime(2025, 5, 3, 23, 59, 0), Time = new DateTime(2003, 8, 3, 9, 30, 0),
+                                        RegDuration = TimeSpan.FromMinutes(40), Fee = 25f, Youth = true };
+            RegRoundPresenter rp = new RegRoundPresenter(reg, pres);
+            rp.SetEventDateCommand();
+            rp.SetEventTimeCommand();
+            rp.SetRegDurationCommand();
+            rp.SetEventFeeCommand();
+            reg.Age = rp.GetAgeLimits(pres.UnitOfWork, pres.Event.Authority).First(a => a.Abbreviation == "Y12");
+            rp.SetEventAgeLimitCommand();
+            rp.SetYouthEventCommand();
+            Assert.Equal(3, reg.Ineligible);
+            int updates = view.Updates;
+            rp.SetEventTimeCommand();
+            Assert.Equal(updates, view.Updates);
+
+            using (IUnitOfWork uow = UnitOfWork.Create())
+            {
+                FencingEvent ev = new Repository<FencingEvent>().GetByID(uow, evID);
+                Assert.Equal(new DateTime(2025, 5, 3, 9, 30, 0), ev.DateAndTime);
+                Assert.Equal(TimeSpan.FromMinutes(40), ev.RegDuration);
+                Assert.Equal(25f, ev.EntryFee);
+                Assert.Equal("Y12", ev.AgeLimit.Abbreviation);
+                Assert.True(ev.IsYouthCircuit);
+            }
+        }
     }
 }

@@ -22,6 +22,7 @@ namespace ValneTix.Model.Db
             Register(new FencingClubMapper());
             Register(new PersonMapper());
             Register(new TournamentMapper());
+            Register(new RefereeMapper());
             // The event model's mappers follow here, each after the ones it refers to
             // (FencingEvent, Referee, then what they own).
             Register(new PointListMapper());
@@ -30,6 +31,9 @@ namespace ValneTix.Model.Db
             Register(new RoundMapper());
             Register(new CompetitorMapper());
             Register(new EventFencerMapper());
+            // Dual meets (issue 13).
+            Register(new DualMeetMatchMapper());
+            Register(new DualMeetEncounterMapper());
             // Pools (issue 10): after rounds and competitors.
             Register(new PoolDataMapper());
             Register(new PoolBoutMapper());

@@ -25,6 +25,16 @@ namespace ValneTix.Model.Db
             // A results round's final places; other rounds have none.
             ValueList("EventFinalResult", "RoundID", r => r is ResultsRound ? ((ResultsRound)r).Results : new List<FinalResult>(),
                       new FinalResultRowMapper());
+            // Round referees (issue 12): the round's referees, by their ids, in order.
+            ValueLists.Add(new ValueListMap("RoundReferee", "EventRoundID", r => new ReferenceItemList<Referee>(((Round)r).RoundRefs),
+                                            ReferenceItemList<Referee>.Mapper("RefereeID")));
+            // Dual meets (issue 13): the two teams, which is home, the timeouts and the matches.
+            Reference<Competitor>("DualTeam1ID", r => Dual(r) == null ? null : Dual(r).Team1, (r, v) => { if (Dual(r) != null) Dual(r).Team1 = v as Team; });
+            Reference<Competitor>("DualTeam2ID", r => Dual(r) == null ? null : Dual(r).Team2, (r, v) => { if (Dual(r) != null) Dual(r).Team2 = v as Team; });
+            Column("DualTeam1IsHome", r => Dual(r) == null || Dual(r).Team1IsHome, (r, v) => { if (Dual(r) != null) Dual(r).Team1IsHome = v; });
+            Column("DualHomeTimeouts", r => Dual(r) == null ? 0 : Dual(r).HomeTimeouts, (r, v) => { if (Dual(r) != null) Dual(r).HomeTimeouts = v; });
+            Column("DualAwayTimeouts", r => Dual(r) == null ? 0 : Dual(r).AwayTimeouts, (r, v) => { if (Dual(r) != null) Dual(r).AwayTimeouts = v; });
+            OwnedList<DualMeetMatch>("RoundID", r => Dual(r) == null ? new List<DualMeetMatch>() : Dual(r).Matches, (m, r) => m.ParentRound = Dual(r));
 
             // Pools (issue 10): a pool round's options, sizes, seeding and pools.
             Column("PoolMaxScore", r => Pool(r, p => p.MaxPoolScore), (r, v) => Set(r, p => p.MaxPoolScore = v.GetValueOrDefault()));
@@ -62,6 +72,11 @@ namespace ValneTix.Model.Db
         public override string DefaultOrder
         {
             get { return "FencingEventID, RoundNum"; }
+        }
+
+        private static DualMeetRound Dual(Round r)
+        {
+            return r as DualMeetRound;
         }
 
         protected override Round Create(IDictionary<string, object> row)
