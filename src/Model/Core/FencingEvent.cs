@@ -213,8 +213,12 @@ namespace ValneTix.Model.Core
         {
             foreach (Round r in m_rounds)
             {
+                // A pool round keeps the reason with the pool; other rounds give it with their
+                // seeding (an elimination round: the reason the competitor left a bout).
                 PoolRound pr = r as PoolRound;
-                if (pr != null && pr.GetWDXReason(c) == reason)
+                WDXReason? wdx = pr != null ? pr.GetWDXReason(c)
+                                            : r.GetSeeding().Where(t => t.Item1 == c).Select(t => t.Item3).FirstOrDefault();
+                if (wdx == reason)
                     return r.RoundNum;
             }
             return -1;
