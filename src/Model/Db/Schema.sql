@@ -391,7 +391,7 @@ CREATE TABLE DualMeetMatch (
     RoundID BIGINT NOT NULL REFERENCES EventRound (ID) ON DELETE CASCADE,
     Weapon INTEGER NOT NULL,
     StripNum VARCHAR(20) NOT NULL,
-    RefereeID BIGINT NULL,
+    RefereeID BIGINT NULL REFERENCES Referee (ID) ON DELETE SET NULL,
     UseLetters BOOLEAN NOT NULL
 );
 
@@ -411,6 +411,37 @@ CREATE TABLE DualMeetEncounter (
 );
 
 CREATE INDEX IX_DualMeetEncounter_Match ON DualMeetEncounter (MatchID);
+
+-- Team matches: the relay match of a team bout (the bout's table refers to it), the fencers in
+-- places 1-6 and the alternates; its nine legs, with the running totals (-1: not fenced).
+CREATE TABLE TeamMatch (
+    ID BIGINT NOT NULL PRIMARY KEY,
+    RowVersion BIGINT NOT NULL,
+    QuickID INTEGER NOT NULL,
+    TeamAID BIGINT NULL REFERENCES Competitor (ID) ON DELETE SET NULL,
+    TeamBID BIGINT NULL REFERENCES Competitor (ID) ON DELETE SET NULL,
+    Fencer1ID BIGINT NULL REFERENCES EventFencer (ID) ON DELETE SET NULL,
+    Fencer2ID BIGINT NULL REFERENCES EventFencer (ID) ON DELETE SET NULL,
+    Fencer3ID BIGINT NULL REFERENCES EventFencer (ID) ON DELETE SET NULL,
+    Fencer4ID BIGINT NULL REFERENCES EventFencer (ID) ON DELETE SET NULL,
+    Fencer5ID BIGINT NULL REFERENCES EventFencer (ID) ON DELETE SET NULL,
+    Fencer6ID BIGINT NULL REFERENCES EventFencer (ID) ON DELETE SET NULL,
+    AlternateAID BIGINT NULL REFERENCES EventFencer (ID) ON DELETE SET NULL,
+    AlternateBID BIGINT NULL REFERENCES EventFencer (ID) ON DELETE SET NULL
+);
+
+CREATE TABLE TeamEncounter (
+    TeamMatchID BIGINT NOT NULL REFERENCES TeamMatch (ID) ON DELETE CASCADE,
+    ItemIndex INTEGER NOT NULL,
+    FencerAID BIGINT NULL REFERENCES EventFencer (ID) ON DELETE SET NULL,
+    FencerBID BIGINT NULL REFERENCES EventFencer (ID) ON DELETE SET NULL,
+    ANum INTEGER NOT NULL,
+    BNum INTEGER NOT NULL,
+    AScore INTEGER NOT NULL,
+    BScore INTEGER NOT NULL
+);
+
+CREATE INDEX IX_TeamEncounter_Match ON TeamEncounter (TeamMatchID);
 -- ---- end of dual meets ----
 
 -- ---- Pools (issue 10): a pool round's settings, its seeding, pools, their competitors and bouts ----
@@ -491,6 +522,83 @@ CREATE TABLE PoolBout (
 CREATE INDEX IX_PoolBout_Pool ON PoolBout (PoolID);
 
 -- ---- end of pools ----
+
+-- ---- Direct elimination (issue 11, J16/J17): trees, tables and bouts of elimination rounds ----
+-- ElimNumByes: the top seeds who skip the round; ScoreSheet holds the model's ScoreSheetType.
+ALTER TABLE EventRound ADD COLUMN ElimNumByes INTEGER NOT NULL DEFAULT 0;
+ALTER TABLE EventRound ADD COLUMN ScoreSheet INTEGER NOT NULL DEFAULT 0;
+
+-- The round's seeding, best first. CompetitorID has no foreign key: rounds are written before
+-- the competitors of their event.
+CREATE TABLE ElimRoundSeed (
+    RoundID BIGINT NOT NULL REFERENCES EventRound (ID) ON DELETE CASCADE,
+    ItemIndex INTEGER NOT NULL,
+    CompetitorID BIGINT NOT NULL
+);
+
+CREATE INDEX IX_ElimRoundSeed_Round ON ElimRoundSeed (RoundID);
+
+CREATE TABLE ElimTree (
+    ID BIGINT NOT NULL PRIMARY KEY,
+    RowVersion BIGINT NOT NULL,
+    RoundID BIGINT NOT NULL REFERENCES EventRound (ID) ON DELETE CASCADE,
+    TreeNum INTEGER NOT NULL,
+    TreeSize INTEGER NOT NULL,
+    EndSize INTEGER NOT NULL
+);
+
+CREATE INDEX IX_ElimTree_Round ON ElimTree (RoundID);
+
+-- The strip settings of a table as AssignElimStripsForm last applied them (PartStrips: 8
+-- strips joined with '|').
+CREATE TABLE ElimTable (
+    ID BIGINT NOT NULL PRIMARY KEY,
+    RowVersion BIGINT NOT NULL,
+    TreeID BIGINT NOT NULL REFERENCES ElimTree (ID) ON DELETE CASCADE,
+    TableNum INTEGER NOT NULL,
+    TableSize INTEGER NOT NULL,
+    NumParts INTEGER NOT NULL,
+    NumPartsByBout INTEGER NOT NULL,
+    NumPartsByPart INTEGER NOT NULL,
+    StartTime TIMESTAMP NULL,
+    BoutDelayMins INTEGER NOT NULL,
+    BoutStrips VARCHAR(200) NOT NULL,
+    CycleByStrip BOOLEAN NOT NULL,
+    CascadeTo8 BOOLEAN NOT NULL,
+    PartStrips VARCHAR(200) NOT NULL
+);
+
+CREATE INDEX IX_ElimTable_Tree ON ElimTable (TreeID);
+
+-- TopScores/BottomScores: one score a part, "15V" or "12D", joined with ','; empty until
+-- fenced. TopWDX/BottomWDX hold the model's WDXReason, NULL when the side did not leave.
+CREATE TABLE ElimBout (
+    ID BIGINT NOT NULL PRIMARY KEY,
+    RowVersion BIGINT NOT NULL,
+    TableID BIGINT NOT NULL REFERENCES ElimTable (ID) ON DELETE CASCADE,
+    BoutIndex INTEGER NOT NULL,
+    Competitor1ID BIGINT NULL REFERENCES Competitor (ID),
+    Competitor2ID BIGINT NULL REFERENCES Competitor (ID),
+    TopScores VARCHAR(40) NOT NULL,
+    BottomScores VARCHAR(40) NOT NULL,
+    TopWDX INTEGER NULL,
+    BottomWDX INTEGER NULL,
+    Referee1ID BIGINT NULL REFERENCES Referee (ID),
+    Referee2ID BIGINT NULL REFERENCES Referee (ID),
+    Referee3ID BIGINT NULL REFERENCES Referee (ID),
+    Referee4ID BIGINT NULL REFERENCES Referee (ID),
+    StripNum VARCHAR(20) NOT NULL,
+    StartTime TIMESTAMP NULL,
+    IsPrinted BOOLEAN NOT NULL,
+    OnStrip BOOLEAN NOT NULL,
+    NoSignature1 BOOLEAN NOT NULL,
+    NoSignature2 BOOLEAN NOT NULL,
+    NoSignature3 BOOLEAN NOT NULL,
+    NoSignature4 BOOLEAN NOT NULL
+);
+
+CREATE INDEX IX_ElimBout_Table ON ElimBout (TableID);
+-- ---- end of direct elimination ----
 
 -- [ShippedData]
 -- Countries by their IOC three-letter codes.
