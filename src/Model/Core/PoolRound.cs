@@ -312,8 +312,5 @@ namespace ValneTix.Model.Core
             int numPromoted = NumPromoted;
             return GetPoolResults().Skip(numPromoted).Select(r => Tuple.Create(r.Competitor, r.Place + NumByes)).ToList();
         }
-
-        // --- Pool referees (issue 12) ---
-
     }
 }

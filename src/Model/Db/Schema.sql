@@ -332,6 +332,17 @@ CREATE TABLE EventFinalResult (
     NewRatingRank INTEGER NOT NULL,
     NewRatingAuthorityID BIGINT NULL REFERENCES Authority (ID)
 );
+
+-- The changes to an event put on record under FIE rules; ChangeType holds the model's
+-- FIEChangeType, Changes and Reason their lines.
+CREATE TABLE EventFIEChange (
+    FencingEventID BIGINT NOT NULL REFERENCES FencingEvent (ID) ON DELETE CASCADE,
+    ItemIndex INTEGER NOT NULL,
+    ChangeType INTEGER NOT NULL,
+    ChangeTime TIMESTAMP NOT NULL,
+    Changes TEXT NOT NULL,
+    Reason TEXT NOT NULL
+);
 -- ---- end of running an event ----
 
 -- ---- Referees (issue 12): a tournament's referees and the referees of each round ----
@@ -470,6 +481,8 @@ CREATE TABLE Pool (
     QuickID INTEGER NOT NULL,
     StripNum VARCHAR(20) NOT NULL,
     ScheduledTime TIMESTAMP NULL,
+    Referee1ID BIGINT NULL REFERENCES Referee (ID),
+    Referee2ID BIGINT NULL REFERENCES Referee (ID),
     TeammateOrder BOOLEAN NOT NULL,
     WheelchairOrder BOOLEAN NOT NULL,
     ScoresVerified BOOLEAN NOT NULL
@@ -509,11 +522,6 @@ CREATE TABLE PoolBout (
 CREATE INDEX IX_PoolBout_Pool ON PoolBout (PoolID);
 
 -- ---- end of pools ----
-
--- ---- Pool referees (issue 12): the two referees of a pool ----
-ALTER TABLE Pool ADD COLUMN Referee1ID BIGINT NULL REFERENCES Referee (ID);
-ALTER TABLE Pool ADD COLUMN Referee2ID BIGINT NULL REFERENCES Referee (ID);
--- ---- end of pool referees ----
 
 -- ---- Direct elimination (issue 11, J16/J17): trees, tables and bouts of elimination rounds ----
 -- ElimNumByes: the top seeds who skip the round; ScoreSheet holds the model's ScoreSheetType.
