@@ -24,6 +24,7 @@ namespace ValneTix.Presenters
             m_eventID = eventID;
             m_view = view;
             m_mwPres = mwPres;
+            mwPres.AddEventPresenter(this);
         }
 
         public long EventID

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using ValneTix.Common;
 using ValneTix.Model.Core;
@@ -132,6 +133,38 @@ namespace ValneTix.Presenters
         public void RefreshTournament()
         {
             IoC.Resolve<ITournamentRepository>().Refresh(UnitOfWork, m_tourn);
+        }
+
+        /// <summary>
+        /// The presenters of the events shown in their tabs, by event ID.
+        /// </summary>
+        private readonly Dictionary<long, EventPresenter> m_eventPresenters = new Dictionary<long, EventPresenter>();
+
+        /// <summary>
+        /// Keeps the presenter of an event tab (EventPresenter's constructor calls it), in place of
+        /// one the event had before.
+        /// </summary>
+        public void AddEventPresenter(EventPresenter pres)
+        {
+            m_eventPresenters[pres.EventID] = pres;
+        }
+
+        /// <summary>
+        /// Forgets the presenter of an event whose tab was closed.
+        /// </summary>
+        public void RemoveEventPresenter(long eventID)
+        {
+            m_eventPresenters.Remove(eventID);
+        }
+
+        /// <summary>
+        /// Shows the event in its tab as the unit of work holds it.
+        /// </summary>
+        public void UpdateEventView(long eventID)
+        {
+            EventPresenter pres;
+            if (m_eventPresenters.TryGetValue(eventID, out pres))
+                pres.UpdateEventViewCommand();
         }
 
         /// <summary>
