@@ -18,6 +18,8 @@ namespace ValneTix.Presenters
             Club = AffiliationViewModel.Of(r.Club1 ?? (p == null ? null : p.Club1));
             Division = AffiliationViewModel.Of(r.Division ?? (p == null ? null : p.Division));
             Country = AffiliationViewModel.Of(r.Country ?? (p == null ? null : p.Country));
+            RefRating rating = weapon == Weapon.Epee ? r.EpeeRating : weapon == Weapon.Saber ? r.SaberRating : r.FoilRating;
+            Rating = rating == null ? "" : rating.ToString();
         }
 
         public Referee Referee { get; private set; }
@@ -28,6 +30,7 @@ namespace ValneTix.Presenters
         public AffiliationViewModel Club { get; private set; }
         public AffiliationViewModel Division { get; private set; }
         public AffiliationViewModel Country { get; private set; }
+        public string Rating { get; private set; }
 
         public override string ToString()
         {
