@@ -413,6 +413,37 @@ namespace ValneTix.Presenters
                         return null;
                     return new PoolRound(ev, seeded, po, sizeSets[0], promotePercent);
                 }
+                case NewRoundType.DE:
+                case NewRoundType.Repechage:
+                case NewRoundType.APF:
+                {
+                    int numFencing = numActive - nrp.NumByesToNextRound;
+                    if (nrp.RoundType == NewRoundType.DE && numFencing < 2)
+                    {
+                        resp.OnTooFewSingleElimCompetitors();
+                        return null;
+                    }
+                    int size = nrp.RepApfSize;
+                    if (nrp.RoundType == NewRoundType.Repechage && (numFencing <= size / 2 || numFencing > size))
+                    {
+                        if (numFencing > size)
+                            resp.OnTooManyRepCompetitors(size);
+                        else
+                            resp.OnTooFewRepCompetitors();
+                        return null;
+                    }
+                    if (nrp.RoundType == NewRoundType.APF && (numFencing <= size / 2 || numFencing > size))
+                    {
+                        if (numFencing > size)
+                            resp.OnTooManyApfCompetitors(size);
+                        else
+                            resp.OnTooFewApfCompetitors(size, size / 2 + 1);
+                        return null;
+                    }
+                    if (!resp.OnSelectElimOptions(numActive, ev, nrp))
+                        return null;
+                    return new EliminationRound(ev, seeded, nrp);
+                }
                 default:
                     return null;
             }

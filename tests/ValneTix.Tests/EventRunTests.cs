@@ -136,13 +136,13 @@ namespace ValneTix.Tests
         }
 
         [Fact]
-        public void EventRunsFromStartThroughPoolsToItsResultsAndIsKept()
+        public void EventRunsFromStartThroughPoolsAndDEToItsResultsAndIsKept()
         {
             long evID = NewEvent(8);
             View view = new View();
             EventPresenter pres = NewPresenter(evID, view);
             view.Resp.Next.Enqueue(NewRoundType.Pools);
-            view.Resp.Next.Enqueue(NewRoundType.None);
+            view.Resp.Next.Enqueue(NewRoundType.DE);
 
             pres.StartEventCommand();
             FencingEvent ev = pres.Event;
@@ -159,21 +159,30 @@ namespace ValneTix.Tests
             Assert.False(ev.CanEventBeFinished);
             view.Resp.Asked.Clear();
             pres.StartRoundCommand();
-            Assert.Equal(new[] { "Promotion", "Next None of 7", "ConfirmFinish", "AwardRatings" }, view.Resp.Asked);
+            Assert.Equal(new[] { "Promotion", "Next DirectElim of 7", "ElimOptions" }, view.Resp.Asked);
+            EliminationRound er = Assert.IsType<EliminationRound>(ev.CurrentRound);
+            Assert.True(pr.Finished);
+            Assert.Equal(pr.GetAdvancing(), er.SeededCompetitors);
+            EliminationTests.FenceAll(er);
+            Assert.True(ev.CanEventBeFinished);
+            view.Resp.Asked.Clear();
+            pres.FinishEventCommand();
+            Assert.Equal(new[] { "ConfirmFinish", "AwardRatings" }, view.Resp.Asked);
             Assert.True(EventPresenter.IsEventFinished(ev));
-            Assert.Equal(2, view.SavesAfterRound);
+            Assert.Equal(3, view.SavesAfterRound);
+            List<long> dePlaces = er.GetEliminatedPlaces().OrderBy(t => t.Item2).Select(t => t.Item1.ID).ToList();
 
             using (IUnitOfWork uow = UnitOfWork.Create())
             {
                 FencingEvent kept = new Repository<FencingEvent>().GetByID(uow, evID);
-                Assert.Equal(new[] { RoundType.Regular, RoundType.Pool, RoundType.Results }, kept.Rounds.Select(r => r.RoundType).ToArray());
+                Assert.Equal(new[] { RoundType.Regular, RoundType.Pool, RoundType.Elimination, RoundType.Results }, kept.Rounds.Select(r => r.RoundType).ToArray());
                 Assert.True(kept.Rounds[1].Finished && kept.Rounds[1].StartTime.HasValue);
                 List<FinalResult> res = ((ResultsRound)kept.CurrentRound).Results;
-                Assert.Equal(new[] { 1, 2, 3, 4, 5, 6, 7, 8 }, res.Select(r => r.FinalPlace));
-                Assert.Equal(pr.GetPoolResults().Select(r => r.Competitor.ID), res.Take(7).Select(r => r.Competitor.ID));
+                Assert.Equal(new[] { 1, 2, 3, 3, 5, 6, 7, 8 }, res.Select(r => r.FinalPlace));
+                Assert.Equal(dePlaces, res.Take(7).Select(r => r.Competitor.ID));
                 Assert.True(res[7].ScratchedNoShow);
                 Assert.Equal("L7", ((IndividualResult)res[7]).Individual.Fencer.LastName);
-                Assert.Equal(new[] { "Check-in closed", "Started 1", "Finished" }, kept.TimeMarks.Select(m => m.Text));
+                Assert.Equal(new[] { "Check-in closed", "Started 1", "Started 2", "Finished" }, kept.TimeMarks.Select(m => m.Text));
             }
         }
 

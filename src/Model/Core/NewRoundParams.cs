@@ -19,9 +19,9 @@ namespace ValneTix.Model.Core
         public int RepApfSize { get; set; }
 
         /// <summary>
-        /// The table at which the elimination stops (2 fences to the final).
+        /// The table at which the elimination stops: 1 fences the final, to a winner.
         /// </summary>
-        public int EndDETable { get; set; } = 2;
+        public int EndDETable { get; set; } = 1;
 
         public bool FenceOffForThird { get; set; }
 
