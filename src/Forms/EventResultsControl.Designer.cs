@@ -57,6 +57,7 @@ namespace ValneTix.UI.Forms
             this.colEarned.Width = 60;
             this.colQualified.Text = Strings.FinalResultsReport_Qualified;
             this.colQualified.Width = 70;
+            this.colNote.Text = "";
             this.colNote.Width = 120;
             // 
             // EventResultsControl

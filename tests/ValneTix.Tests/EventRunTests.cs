@@ -93,14 +93,23 @@ namespace ValneTix.Tests
         private static long NewEvent(int n)
         {
             TestEnv.NewDatabase();
+            long tid;
             using (IUnitOfWork uow = UnitOfWork.Create())
             {
                 Tournament t = new Tournament { Name = "T", StartDate = DateTime.Today, EndDate = DateTime.Today };
                 t.Authority = IoC.Resolve<IAuthorityRepository>().GetByAbbr(uow, "USFA");
                 IoC.Resolve<ITournamentRepository>().Add(uow, t);
-                IndividualEvent ev = new IndividualEvent { Authority = t.Authority, ParentTournament = t, Weapon = Weapon.Foil };
-                t.Events.Add(ev);
-                ev.AddRound(new RegRound());
+                uow.Save();
+                tid = t.ID;
+            }
+            using (NewEventPresenter np = new NewEventPresenter(tid))
+            {
+                np.EventParams.Weapon = Weapon.Foil;
+                np.AddNewEvent();
+            }
+            using (IUnitOfWork uow = UnitOfWork.Create())
+            {
+                FencingEvent ev = IoC.Resolve<ITournamentRepository>().GetByID(uow, tid).Events.Single();
                 for (int i = 0; i < n; i++)
                 {
                     Person p = new Person { FirstName = "F" + i, LastName = "L" + i };
