@@ -268,6 +268,22 @@ namespace ValneTix.Model.Core
             return -1;
         }
 
+        /// <summary>
+        /// The final standings of a finished event (null before): those of a mixed individual
+        /// event filtered to one gender when Mens or Womens is given.
+        /// </summary>
+        public IEnumerable<FinalResult> GetFinalResults(GenderMix filter)
+        {
+            ResultsRound rr = CurrentRound as ResultsRound;
+            if (rr == null)
+                return null;
+            if (filter == GenderMix.Mixed || GenderMix != GenderMix.Mixed || Type != EventType.Individual)
+                return rr.Results;
+            bool male = filter == GenderMix.Mens;
+            return rr.Results.Where(r => !(r is IndividualResult) || ((IndividualResult)r).Individual.Fencer == null
+                                         || ((IndividualResult)r).Individual.Fencer.IsMale == male).ToList();
+        }
+
         private readonly List<FIEChange> m_fieChanges = new List<FIEChange>();
 
         /// <summary>
