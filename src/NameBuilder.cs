@@ -21,6 +21,11 @@ namespace ValneTix.UI {
             return builder.DoBuild( c, bLong );
             }
 
+        // The long name, as lists of competitors show it.
+        public static string BuildName( Competitor c ) {
+            return BuildName( c, true );
+            }
+
         public string BuildLong(Competitor c) {
             return DoBuild(c, true);
             }

@@ -8,6 +8,7 @@ using ValneTix;
 using ValneTix.Model.Core;
 using ValneTix.UI.Reports;
 using ValneTix.UI.Properties;
+using Graphics = System.Drawing.Graphics;
 
 namespace ValneTix.UI.Printing
 {

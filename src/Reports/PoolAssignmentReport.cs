@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 using ValneTix.Model.Core;
 using ValneTix.UI.Properties;
-using ValneTix.Model.BusObj;
 
 namespace ValneTix.UI.Reports
 {

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using ValneTix.Model.Core;
 using ValneTix.UI.Properties;
-using ValneTix.Model.BusObj;
 
 namespace ValneTix.UI.Reports
 {

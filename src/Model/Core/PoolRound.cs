@@ -151,6 +151,14 @@ namespace ValneTix.Model.Core
             return PoolList.SingleOrDefault(p => p.PoolNum == poolNum);
         }
 
+        /// <summary>
+        /// True when the referee is one of a pool's two referees.
+        /// </summary>
+        public override bool IsRefereeAssigned(Referee r)
+        {
+            return PoolList.Any(p => p.Referee1 == r || p.Referee2 == r);
+        }
+
         // --- Setup ---
 
         /// <summary>
