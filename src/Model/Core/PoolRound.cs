@@ -124,6 +124,14 @@ namespace ValneTix.Model.Core
             get { return new List<Competitor>(Seeding); }
         }
 
+        /// <summary>
+        /// The round's competitors in seed order, with why one left its pool.
+        /// </summary>
+        public override IEnumerable<Tuple<Competitor, Seed, WDXReason?>> GetSeeding()
+        {
+            return Seeding.Select((c, i) => Tuple.Create(c, new Seed(i + 1), GetWDXReason(c))).ToList();
+        }
+
         public override Seed GetSeed(Competitor c)
         {
             return new Seed(SeedEntries.FindIndex(e => e.Competitor == c) + 1);
