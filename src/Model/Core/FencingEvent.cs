@@ -189,7 +189,7 @@ namespace ValneTix.Model.Core
 
         // --- end of registration ---
 
-        // --- Event start checks (seed, issue 9) ---
+        // --- Event start checks and seeding report (seed, issue 9) ---
 
         /// <summary>
         /// The competitors not yet checked in; each must be checked in or scratched before the
@@ -203,6 +203,25 @@ namespace ValneTix.Model.Core
         public IEnumerable<Competitor> ScratchedCompetitors
         {
             get { return m_competitors.Where(c => c.CheckInState == CheckInState.Scratched); }
+        }
+
+        /// <summary>
+        /// The number of the round in which the competitor left the event for the reason
+        /// (withdrawn, excluded, failed to appear), or -1; as the seeding report notes it.
+        /// </summary>
+        public int GetRoundOfWDX(Competitor c, WDXReason reason)
+        {
+            foreach (Round r in m_rounds)
+            {
+                // A pool round keeps the reason with the pool; other rounds give it with their
+                // seeding (an elimination round: the reason the competitor left a bout).
+                PoolRound pr = r as PoolRound;
+                WDXReason? wdx = pr != null ? pr.GetWDXReason(c)
+                                            : r.GetSeeding().Where(t => t.Item1 == c).Select(t => t.Item3).FirstOrDefault();
+                if (wdx == reason)
+                    return r.RoundNum;
+            }
+            return -1;
         }
 
         // --- end of event start checks ---
@@ -247,6 +266,30 @@ namespace ValneTix.Model.Core
                     return r.RoundNum;
             }
             return -1;
+        }
+
+        private readonly List<FIEChange> m_fieChanges = new List<FIEChange>();
+
+        /// <summary>
+        /// The changes put on record under FIE rules, in order.
+        /// </summary>
+        public List<FIEChange> FIEChanges
+        {
+            get { return m_fieChanges; }
+        }
+
+        /// <summary>
+        /// Puts a change on record, now, with the reason given.
+        /// </summary>
+        public void AddFIEChange(FIEChangeType type, string[] changes, string[] reason)
+        {
+            m_fieChanges.Add(new FIEChange
+            {
+                ChangeType = type,
+                Time = DateTime.Now,
+                Changes = string.Join(Environment.NewLine, changes ?? new string[0]),
+                Reason = string.Join(Environment.NewLine, reason ?? new string[0])
+            });
         }
 
         // --- end of running the event ---

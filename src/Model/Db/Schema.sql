@@ -332,6 +332,17 @@ CREATE TABLE EventFinalResult (
     NewRatingRank INTEGER NOT NULL,
     NewRatingAuthorityID BIGINT NULL REFERENCES Authority (ID)
 );
+
+-- The changes to an event put on record under FIE rules; ChangeType holds the model's
+-- FIEChangeType, Changes and Reason their lines.
+CREATE TABLE EventFIEChange (
+    FencingEventID BIGINT NOT NULL REFERENCES FencingEvent (ID) ON DELETE CASCADE,
+    ItemIndex INTEGER NOT NULL,
+    ChangeType INTEGER NOT NULL,
+    ChangeTime TIMESTAMP NOT NULL,
+    Changes TEXT NOT NULL,
+    Reason TEXT NOT NULL
+);
 -- ---- end of running an event ----
 
 -- ---- Referees (issue 12): a tournament's referees and the referees of each round ----
@@ -511,8 +522,6 @@ CREATE TABLE PoolBout (
 CREATE INDEX IX_PoolBout_Pool ON PoolBout (PoolID);
 
 -- ---- end of pools ----
-
--- (Pool referees (issue 12): Referee1ID and Referee2ID of the Pool table.)
 
 -- ---- Direct elimination (issue 11, J16/J17): trees, tables and bouts of elimination rounds ----
 -- ElimNumByes: the top seeds who skip the round; ScoreSheet holds the model's ScoreSheetType.
