@@ -57,5 +57,31 @@ namespace ValneTix.UI.Reports
         /// True when the report shows changes already made, with their stored reason.
         /// </summary>
         public bool ReadOnly { get; set; }
+
+        // --- Pool referees (issue 12) ---
+
+        /// <summary>
+        /// Logs the pool's referees that change (poolDesc names the pool): a referee taken off is
+        /// deleted, any other change a referee changed.
+        /// </summary>
+        public void LogPoolRefereeChange(Referee oldRef1, Referee oldRef2, Referee newRef1, Referee newRef2, string poolDesc)
+        {
+            LogRefereeSlot(oldRef1, newRef1, poolDesc);
+            LogRefereeSlot(oldRef2, newRef2, poolDesc);
+        }
+
+        private void LogRefereeSlot(Referee oldRef, Referee newRef, string where)
+        {
+            if (oldRef == newRef)
+                return;
+            ChangeType = FIEChangeType.RefereeChanged;
+            string oldName = oldRef == null ? Properties.Strings.General_NoneParens : NameBuilder.BuildName(oldRef, true);
+            if (newRef == null)
+                m_changes.Add(Properties.Strings.FIEChangeReport_RefereeDeleted + ": " + where + ": " + oldName);
+            else
+                m_changes.Add(Properties.Strings.FIEChangeReport_RefereeChanged + ": " + where + ": " + oldName + " -> " + NameBuilder.BuildName(newRef, true));
+        }
+
+        // --- end of pool referees ---
     }
 }

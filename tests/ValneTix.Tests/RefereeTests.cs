@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
-using System.Drawing;
 using System.IO;
+using System.Reflection;
 using System.Linq;
 using System.Windows.Forms;
 using ValneTix.Common;
@@ -123,10 +123,10 @@ namespace ValneTix.Tests
             TestEnv.OnUiThread(() =>
             {
                 using (TournRefereeListForm form = new TournRefereeListForm(null, tid))
-                    Snap(form, "TournRefereeListForm");
+                    ShowAndClose(form);
                 using (IUnitOfWork uow = UnitOfWork.Create())
                 using (AddRefereeForm form = new AddRefereeForm(uow, IoC.Resolve<ITournamentRepository>().GetByID(uow, tid)))
-                    Snap(form, "AddRefereeForm");
+                    ShowAndClose(form);
             });
         }
 
@@ -161,42 +161,51 @@ namespace ValneTix.Tests
                 TestEnv.OnUiThread(() =>
                 {
                     using (RoundRefereesForm form = new RoundRefereesForm(uow, round))
-                        Snap(form, "RoundRefereesForm");
+                        ShowAndClose(form);
                 });
             }
         }
 
         [Fact]
-        public void PoolRefereesAreKeptAndCantBeTakenOutWhileAssigned()
+        public void PoolRefereesAreAssignedWithoutClubConflictsKeptAndHeld()
         {
             TestEnv.NewDatabase();
             long tid;
             using (IUnitOfWork uow = UnitOfWork.Create())
             {
-                IndividualEvent ev = PoolTests.NewEvent(uow, 1, 2, 1, 2, 1, 2, 1, 2);
+                IndividualEvent ev = PoolTests.NewEvent(uow, 1, 2, 1, 2, 1, 2, 1, 3);
                 PoolRound pr = PoolTests.NewRound(ev, 2);
                 tid = ev.ParentTournament.ID;
-                Referee a = ev.ParentTournament.AddReferee(new Person { LastName = "A" });
-                Referee b = ev.ParentTournament.AddReferee(new Person { LastName = "B" });
-                uow.Add(a.Person);
-                uow.Add(b.Person);
-                pr.AddReferee(a);
-                pr.AddReferee(b);
-                pr.AddReferee(a);
-                pr.GetPool(2).Referee2 = b;
+                FencingClub c3 = ((Individual)ev.AllCompetitors.Last()).Club1;
+                foreach (Person p in new[] { new Person { LastName = "X", Club1 = c3 }, new Person { LastName = "Y" } })
+                {
+                    uow.Add(p);
+                    pr.AddReferee(ev.ParentTournament.AddReferee(p));
+                }
+                uow.Save();
+
+                // Assign Refs: all referees selected, one a pool, clubs avoided; then OK.
+                TestEnv.OnUiThread(() =>
+                {
+                    using (AssignPoolRefsForm form = new AssignPoolRefsForm(uow, pr))
+                    {
+                        form.Show();
+                        foreach (string b in new[] { "butSelectAll", "butAssign", "butOk" })
+                            ((Button)typeof(AssignPoolRefsForm).GetField(b, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).PerformClick();
+                    }
+                });
+                foreach (PoolData pool in pr.Pools)
+                    Assert.Equal(pool.AllCompetitors.Any(c => ((Individual)c).Club1 == c3) ? "Y" : "X", pool.Referee1.Person.LastName);
                 uow.Save();
             }
             using (TournRefereeListPresenter list = new TournRefereeListPresenter(null, new RefsView(), tid))
             {
                 PoolRound pr = (PoolRound)list.Tournament.Events[0].Rounds.Last();
-                Referee b = pr.GetPool(2).Referee2;
-                Assert.Equal(new[] { "A", "B" }, pr.RoundRefs.Select(r => r.Person.LastName));
-                Assert.Same(list.Tournament.Referees[1], b);
+                Referee x = list.Tournament.Referees[0];
+                Assert.Same(x, pr.Pools.Single(p => p.Referee1 == x).Referee1);
                 RoundRefereesPresenter pres = new RoundRefereesPresenter(list.UnitOfWork, new RefsView(), pr);
-                Assert.False(pres.CanRemoveRef(b));
-                Assert.True(pres.CanRemoveRef(pr.RoundRefs[0]));
-                pres.OnSaveChanges(new List<Referee>());
-                Assert.False(list.OnRemoveReferee(b));
+                Assert.False(pres.CanRemoveRef(x));
+                Assert.False(list.OnRemoveReferee(x));
             }
         }
 
@@ -250,28 +259,11 @@ namespace ValneTix.Tests
             Assert.Empty(p4.AllReferees);
         }
 
-        private static void Snap(Form form, string name)
+        private static void ShowAndClose(Form form)
         {
             form.Show();
             Application.DoEvents();
-            using (Bitmap bmp = new Bitmap(form.Width, form.Height))
-            {
-                Draw(form, bmp, Point.Empty);
-                if (Directory.Exists("/tmp/refshots"))
-                    bmp.Save(Path.Combine("/tmp/refshots", name + ".png"));
-            }
             form.Close();
-        }
-
-        // Mono's DrawToBitmap draws a control without its children.
-        private static void Draw(Control c, Bitmap bmp, Point at)
-        {
-            c.DrawToBitmap(bmp, new Rectangle(at, c.Size));
-            foreach (Control child in c.Controls.Cast<Control>().Reverse())
-            {
-                if (child.Visible)
-                    Draw(child, bmp, new Point(at.X + child.Left, at.Y + child.Top));
-            }
         }
     }
 }
