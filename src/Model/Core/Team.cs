@@ -44,18 +44,26 @@ namespace ValneTix.Model.Core
         }
 
         public string Captain { get; set; } = "";
-        public FencingClub Club1 { get; private set; }
+
+        /// <summary>
+        /// The number of members who fence for the team.
+        /// </summary>
+        public int NumMembers
+        {
+            get { return EventFencers.Count(); }
+        }
+        public new FencingClub Club1 { get; private set; }
 
         /// <summary>
         /// A team stands for one club: it has no second club, so this is always null.
         /// </summary>
-        public FencingClub Club2
+        public new FencingClub Club2
         {
             get { return null; }
         }
 
-        public Division Division { get; private set; }
-        public Country Country { get; private set; }
+        public new Division Division { get; private set; }
+        public new Country Country { get; private set; }
 
         /// <summary>
         /// The points the team seeds by (manual or from its members).
@@ -122,6 +130,14 @@ namespace ValneTix.Model.Core
         public void SetCountry(Country country)
         {
             Country = country;
+        }
+
+        /// <summary>
+        /// The team's name, as lists sort teams by it (the seeding report in name order).
+        /// </summary>
+        public override string ToString()
+        {
+            return Name;
         }
 
         /// <summary>
