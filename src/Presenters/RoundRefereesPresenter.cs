@@ -54,11 +54,11 @@ namespace ValneTix.Presenters
         }
 
         /// <summary>
-        /// True once the event is finished or a later round has begun.
+        /// True once the round (or the event) is finished.
         /// </summary>
         public bool ReadOnly
         {
-            get { return ParentEvent.IsFinished || ParentEvent.Rounds.Any(r => r.RoundNum > m_round.RoundNum); }
+            get { return m_round.Finished || ParentEvent.IsFinished; }
         }
 
         /// <summary>

@@ -151,6 +151,11 @@ namespace ValneTix.Tests
                 // A referee a round lists can't be removed from the tournament.
                 Assert.False(list.OnRemoveReferee(chosen[0]));
                 Assert.True(list.OnRemoveReferee(list.Tournament.Referees[0]));
+
+                // A finished round's referees can't change.
+                round.Finished = true;
+                pres.OnSaveChanges(new List<Referee>());
+                Assert.Equal(2, pres.RoundRefs.Count());
             }
             using (IUnitOfWork uow = UnitOfWork.Create())
             {
