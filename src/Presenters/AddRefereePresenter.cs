@@ -54,13 +54,13 @@ namespace ValneTix.Presenters
 
         /// <summary>
         /// The people the criteria ask for, by name; limited is true when there were more than
-        /// maxResults.
+        /// maxResults (all of them for 0 or less).
         /// </summary>
         public IList<Person> Search(PersonSearchCriteria psc, int maxResults, out bool limited)
         {
-            IList<Person> found = IoC.Resolve<IPersonRepository>().Search(UnitOfWork, psc, maxResults + 1);
-            limited = found.Count > maxResults;
-            return found.Take(maxResults).ToList();
+            IList<Person> found = IoC.Resolve<IPersonRepository>().Search(UnitOfWork, psc, maxResults <= 0 ? 0 : maxResults + 1);
+            limited = maxResults > 0 && found.Count > maxResults;
+            return limited ? found.Take(maxResults).ToList() : found;
         }
 
         public Person GetPerson(long id)
