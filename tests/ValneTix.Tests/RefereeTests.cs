@@ -239,7 +239,7 @@ namespace ValneTix.Tests
             Referee b = new Referee { Person = new Person { LastName = "B" }, Club1 = bergen };
             Referee c = new Referee { Person = new Person { LastName = "C" } };
             RefAssignmentGroup Pool(FencingClub club, int hour) =>
-                new RefAssignmentGroup(null, new[] { new Individual { Fencer = new Person { Club1 = club } } }) { ScheduledTime = DateTime.Today.AddHours(hour) };
+                new RefAssignmentGroup(new PoolData(), new[] { new Individual { Fencer = new Person { Club1 = club } } }) { ScheduledTime = DateTime.Today.AddHours(hour) };
 
             // Two pools at 9: the Summit pool gets Bergen's referee and the Bergen pool Summit's.
             RefAssignmentGroup p1 = Pool(summit, 9), p2 = Pool(bergen, 9);

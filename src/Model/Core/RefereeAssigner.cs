@@ -11,8 +11,9 @@ namespace ValneTix.Model.Core
         /// <summary>
         /// Fills the empty slots of the groups (each group listed once per slot to fill, up to
         /// refsPerGroup slots a group); slots already filled stay. A referee gets at most
-        /// maxPerReferee groups in all (counting those already held), never two groups of the same
-        /// scheduled time nor two slots of one group. Among the referees who may take a slot, the
+        /// maxPerReferee groups in all (counting those already held), never two slots of one group,
+        /// and never two pools of the same scheduled time (the bouts of a DE table at one time
+        /// are fenced one after another, so maxPerReferee alone limits them). Among the referees who may take a slot, the
         /// one with the fewest conflicts with the group's competitors wins (a conflict: the
         /// referee's club, division or country, where the flag asks for it, is a competitor's),
         /// then the one with the fewest groups, then the first given. A slot no referee may take
@@ -32,7 +33,8 @@ namespace ValneTix.Model.Core
                     continue;
                 Referee best = roster
                     .Where(r => usage[r] < maxPerReferee && !g.AllReferees.Contains(r)
-                                && (g.ScheduledTime == null || !all.Any(o => o != g && o.ScheduledTime == g.ScheduledTime && o.AllReferees.Contains(r))))
+                                && (!(g.Parent is IPool) || g.ScheduledTime == null
+                                    || !all.Any(o => o != g && o.ScheduledTime == g.ScheduledTime && o.AllReferees.Contains(r))))
                     .OrderBy(r => NumConflicts(r, g, bClub, bDivision, bCountry))
                     .ThenBy(r => usage[r])
                     .FirstOrDefault();
