@@ -4,8 +4,6 @@ using System.Drawing;
 using System.Drawing.Printing; // PrintDocument
 using System.Linq;
 using ValneTix.Model.Core;
-using ValneTix.Presenters.ViewPresenters;
-using ValneTix.Presenters.ViewPresenters.Roster;
 
 namespace ValneTix.UI.Printing
 {
