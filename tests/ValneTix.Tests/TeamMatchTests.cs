@@ -1,9 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Windows.Forms;
 using ValneTix.Model.Core;
 using ValneTix.Model.Repository;
 using ValneTix.Presenters;
+using ValneTix.UI.Forms;
 using Xunit;
 
 namespace ValneTix.Tests
@@ -105,6 +107,39 @@ namespace ValneTix.Tests
                 Assert.True(tm.SetLegScores(1, 10, 5));
                 tm.ClearScores();
                 Assert.Null(tm.LastFencedLeg);
+            }
+        }
+    
+        [Fact]
+        public void ScoreFormSubstitutesAndCancelPutsTheLegsBack()
+        {
+            TestEnv.NewDatabase();
+            using (IUnitOfWork uow = UnitOfWork.Create())
+            {
+                TeamMatch tm = NewRelayFinal(uow);
+                new TeamMatchSetupPresenter(null, uow, tm, "Final", false).OnAcceptChanges(new[] { 1, 2, 3, 0 }, new[] { 4, 5, 6, -1 }, "");
+                Team a = tm.TeamA;
+                EventFencer before = tm.GetEncounter(1).FencerA;
+                TestEnv.OnUiThread(() =>
+                {
+                    foreach (DialogResult result in new[] { DialogResult.Cancel, DialogResult.OK })
+                    {
+                        using (TeamMatchScoreForm form = new TeamMatchScoreForm(uow, tm, "Final", false))
+                        {
+                            form.Show();
+                            // Leg 2 (1-5): the last member of side A comes in for place 1.
+                            ComboBox cb = form.Controls.Find("tableLegs", true)[0].Controls.OfType<ComboBox>().ElementAt(2);
+                            cb.SelectedIndex = cb.Items.Count - 1;
+                            form.DialogResult = result;
+                            form.Close();
+                        }
+                        if (result == DialogResult.Cancel)
+                            Assert.Same(before, tm.GetEncounter(1).FencerA);
+                    }
+                });
+                EventFencer last = a.EventFencers.Last();
+                Assert.Equal(new[] { last, last, last }, new[] { 1, 3, 6 }.Select(i => tm.GetEncounter(i).FencerA));
+                Assert.NotEqual(before, last);
             }
         }
     }
