@@ -12,12 +12,12 @@ namespace ValneTix.UI
         public static string Format(RefereeViewModel r, bool bClub = true, bool bDivision = false, bool bCountry = false, bool bRating = true)
         {
             List<string> affils = new List<string>();
-            if (bClub && r.Club.Length > 0)
-                affils.Add(r.Club);
-            if (bDivision && r.Division.Length > 0)
-                affils.Add(r.Division);
-            if (bCountry && r.Country.Length > 0)
-                affils.Add(r.Country);
+            if (bClub && r.Club.Abbreviation.Length > 0)
+                affils.Add(r.Club.Abbreviation);
+            if (bDivision && r.Division.Abbreviation.Length > 0)
+                affils.Add(r.Division.Abbreviation);
+            if (bCountry && r.Country.Abbreviation.Length > 0)
+                affils.Add(r.Country.Abbreviation);
             string s = r.Name;
             if (affils.Count > 0)
                 s += " (" + string.Join(" / ", affils) + ")";

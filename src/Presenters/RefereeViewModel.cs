@@ -3,29 +3,33 @@ using ValneTix.Model.Core;
 namespace ValneTix.Presenters
 {
     /// <summary>
-    /// A referee as the lists of a round show it: name, affiliations and the rating in the
-    /// event's weapon.
+    /// A referee as the round views list it: its name, affiliations and rating in the weapon.
     /// </summary>
     public class RefereeViewModel
     {
-        public RefereeViewModel(Referee r, Weapon w, IRefereeNameBuilder nb)
+        public RefereeViewModel(Referee r, Weapon weapon, IRefereeNameBuilder nb)
         {
             Referee = r;
+            Weapon = weapon;
             ID = r.ID;
-            Name = nb.BuildShort(r);
-            Club = r.Club1 == null ? "" : r.Club1.Abbreviation;
-            Division = r.Division == null ? "" : r.Division.Abbreviation;
-            Country = r.Country == null ? "" : r.Country.Abbreviation;
-            RefRating rating = w == Weapon.Epee ? r.EpeeRating : w == Weapon.Saber ? r.SaberRating : r.FoilRating;
+            Name = nb.BuildLong(r);
+            ShortName = nb.BuildShort(r);
+            Person p = r.Person;
+            Club = AffiliationViewModel.Of(r.Club1 ?? (p == null ? null : p.Club1));
+            Division = AffiliationViewModel.Of(r.Division ?? (p == null ? null : p.Division));
+            Country = AffiliationViewModel.Of(r.Country ?? (p == null ? null : p.Country));
+            RefRating rating = weapon == Weapon.Epee ? r.EpeeRating : weapon == Weapon.Saber ? r.SaberRating : r.FoilRating;
             Rating = rating == null ? "" : rating.ToString();
         }
 
         public Referee Referee { get; private set; }
+        public Weapon Weapon { get; private set; }
         public long ID { get; private set; }
         public string Name { get; private set; }
-        public string Club { get; private set; }
-        public string Division { get; private set; }
-        public string Country { get; private set; }
+        public string ShortName { get; private set; }
+        public AffiliationViewModel Club { get; private set; }
+        public AffiliationViewModel Division { get; private set; }
+        public AffiliationViewModel Country { get; private set; }
         public string Rating { get; private set; }
 
         public override string ToString()
