@@ -159,5 +159,30 @@ namespace ValneTix.Tests
                 Assert.Equal(new[] { 3, 3 }, new[] { home, away });
             }
         }
+    
+        [Fact]
+        public void NcaaOrderNumbersTheFencersAndTheMeetGoesToTheMostBoutsWon()
+        {
+            Team home = new Team { Name = "H" }, away = new Team { Name = "A" };
+            EventFencer[] h = Enumerable.Range(1, 3).Select(i => home.AddMember(new Person { FirstName = "H" + i })).ToArray();
+            EventFencer[] a = Enumerable.Range(1, 3).Select(i => away.AddMember(new Person { FirstName = "A" + i })).ToArray();
+            DualMeetRound dmr = new DualMeetRound(new TeamEvent(), away, home) { Team1IsHome = false };
+            DualMeetMatch epee = new DualMeetMatch(dmr, Weapon.Epee);
+            epee.CreateEncounters(false, false, a, h);
+            dmr.SetMatches(null, epee, null);
+            Assert.Equal(new[] { "3-6", "1-5", "2-4", "1-6", "3-4", "2-5", "1-4", "2-6", "3-5" },
+                         epee.Encounters.Select(e => e.HomeLetter + "-" + e.AwayLetter));
+            Assert.Equal("H3", epee.Encounters[0].HomeFencer.Fencer.FirstName);
+
+            Assert.False(epee.GetEncounter(1).SetScores(5, 6));
+            Assert.True(epee.GetEncounter(1).SetScores(4, 4));
+            Assert.False(epee.GetEncounter(1).Completed);
+            for (int i = 1; i <= 9; i++)
+                epee.GetEncounter(i).SetScores(i <= 5 ? 5 : 2, i <= 5 ? 1 : 5);
+            Assert.Same(home, epee.WinningTeam);
+            Assert.True(dmr.HomeIsWinner && dmr.CanBeFinished);
+            Assert.Equal(new Competitor[] { home }, dmr.GetAdvancing());
+            Assert.Equal(Tuple.Create((Competitor)away, 2), dmr.GetEliminatedPlaces().Single());
+        }
     }
 }
