@@ -9,6 +9,8 @@ namespace ValneTix.Model.Core
         MovedPoolCompetitor = 1,
         RefereeChanged = 2,
         UndoWithdrawalExclusion = 3,
-        UnfinishedEvent = 4
+        UnfinishedEvent = 4,
+
+        RefereesChanged = RefereeChanged
     }
 }
