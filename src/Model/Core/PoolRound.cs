@@ -124,6 +124,14 @@ namespace ValneTix.Model.Core
             get { return new List<Competitor>(Seeding); }
         }
 
+        /// <summary>
+        /// The round's competitors in seed order, with why one left its pool.
+        /// </summary>
+        public override IEnumerable<Tuple<Competitor, Seed, WDXReason?>> GetSeeding()
+        {
+            return Seeding.Select((c, i) => Tuple.Create(c, new Seed(i + 1), GetWDXReason(c))).ToList();
+        }
+
         public override Seed GetSeed(Competitor c)
         {
             return new Seed(SeedEntries.FindIndex(e => e.Competitor == c) + 1);
@@ -152,7 +160,7 @@ namespace ValneTix.Model.Core
         }
 
         /// <summary>
-        /// A referee a pool of the round has.
+        /// True when the referee is one of a pool's two referees.
         /// </summary>
         public override bool IsRefereeAssigned(Referee r)
         {
