@@ -12,7 +12,8 @@ namespace ValneTix.UI.Forms
     /// The legs of a relay team match: who fenced each leg (a fencer chosen for a leg also
     /// fences the later legs of that place not yet fenced: a substitution) and the running
     /// totals after it, with each leg's touches. Changes go to the match as they are made; Cancel
-    /// puts the legs back as they were. The caller saves.
+    /// puts the legs back as they were; OK gives a finished match's result to its bout. The caller
+    /// saves.
     /// </summary>
     public partial class TeamMatchScoreForm : Form
     {
@@ -179,8 +180,13 @@ namespace ValneTix.UI.Forms
             UpdateLegs();
         }
 
+        /// <summary>
+        /// A match fenced to its end gives its result to the bout.
+        /// </summary>
         private void butOK_Click(object sender, EventArgs e)
         {
+            if (!m_bReadOnly)
+                m_match.ApplyResult();
             DialogResult = DialogResult.OK;
         }
 

@@ -87,6 +87,10 @@ namespace ValneTix.Tests
                         tm.Substitute(4, true, tm.AlternateA);
                 }
                 Assert.True(tm.IsOver);
+                Assert.True(tm.ApplyResult());
+                bool bye;
+                Assert.Same(tm.TeamA, ((EliminationBout)tm.ParentBout).GetWinner(out bye));
+                Assert.Equal("V45", tm.ParentBout.GetScore(tm.TeamA).VDScore);
                 // The alternate took over place 3 from leg 5 on (legs 5 and 9).
                 Assert.Equal(new[] { "A2", "A1", "A1" }, new[] { 0, 4, 8 }.Select(i => tm.GetEncounter(i).FencerA.Fencer.FirstName));
             }

@@ -194,6 +194,32 @@ namespace ValneTix.Model.Core
         }
 
         /// <summary>
+        /// Gives the parent bout the match's result once it is over: the last leg's totals, the
+        /// higher winning; a DE bout's winner moves on. Returns false while the match is not over.
+        /// </summary>
+        public bool ApplyResult()
+        {
+            if (!IsOver)
+                return false;
+            TeamEncounter last = LastFencedLeg;
+            bool aWon = last.AScore > last.BScore;
+            EliminationBout eb = ParentBout as EliminationBout;
+            PoolBout pb = ParentBout as PoolBout;
+            if (eb != null)
+            {
+                BoutScore a = new BoutScore(last.AScore, aWon);
+                BoutScore b = new BoutScore(last.BScore, !aWon);
+                bool aTop = eb.Competitor1 == TeamA;
+                ((EliminationRound)eb.ParentRound).SetScores(eb, new[] { aTop ? a : b }, new[] { aTop ? b : a });
+            }
+            else if (pb != null)
+            {
+                pb.SetScore(TeamA, last.AScore, last.BScore, aWon);
+            }
+            return true;
+        }
+
+        /// <summary>
         /// True when the match is over: a team has 45, or the ninth leg is fenced, with the
         /// totals apart.
         /// </summary>
