@@ -31,8 +31,6 @@ namespace ValneTix.Model.Db
             Register(new RoundMapper());
             Register(new CompetitorMapper());
             Register(new EventFencerMapper());
-            // Team matches (issue 13), before the bouts' mappers, which refer to them.
-            Register(new TeamMatchMapper());
             // Direct elimination (issue 11): trees, tables, bouts, after rounds and competitors.
             Register(new EliminationTreeMapper());
             Register(new TreeTableMapper());
@@ -43,6 +41,8 @@ namespace ValneTix.Model.Db
             // Pools (issue 10): after rounds and competitors.
             Register(new PoolDataMapper());
             Register(new PoolBoutMapper());
+            // Team matches (issue 13), owned by the DE and pool bouts.
+            Register(new TeamMatchMapper());
         }
 
         /// <summary>

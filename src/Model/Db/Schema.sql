@@ -412,38 +412,7 @@ CREATE TABLE DualMeetEncounter (
 
 CREATE INDEX IX_DualMeetEncounter_Match ON DualMeetEncounter (MatchID);
 
--- Team matches: the relay match of a team bout (the bout's table refers to it), the fencers in
--- places 1-6 and the alternates; its nine legs, with the running totals (-1: not fenced).
-CREATE TABLE TeamMatch (
-    ID BIGINT NOT NULL PRIMARY KEY,
-    RowVersion BIGINT NOT NULL,
-    QuickID INTEGER NOT NULL,
-    TeamAID BIGINT NULL REFERENCES Competitor (ID) ON DELETE SET NULL,
-    TeamBID BIGINT NULL REFERENCES Competitor (ID) ON DELETE SET NULL,
-    Fencer1ID BIGINT NULL REFERENCES EventFencer (ID) ON DELETE SET NULL,
-    Fencer2ID BIGINT NULL REFERENCES EventFencer (ID) ON DELETE SET NULL,
-    Fencer3ID BIGINT NULL REFERENCES EventFencer (ID) ON DELETE SET NULL,
-    Fencer4ID BIGINT NULL REFERENCES EventFencer (ID) ON DELETE SET NULL,
-    Fencer5ID BIGINT NULL REFERENCES EventFencer (ID) ON DELETE SET NULL,
-    Fencer6ID BIGINT NULL REFERENCES EventFencer (ID) ON DELETE SET NULL,
-    AlternateAID BIGINT NULL REFERENCES EventFencer (ID) ON DELETE SET NULL,
-    AlternateBID BIGINT NULL REFERENCES EventFencer (ID) ON DELETE SET NULL
-);
-
-CREATE TABLE TeamEncounter (
-    TeamMatchID BIGINT NOT NULL REFERENCES TeamMatch (ID) ON DELETE CASCADE,
-    ItemIndex INTEGER NOT NULL,
-    FencerAID BIGINT NULL REFERENCES EventFencer (ID) ON DELETE SET NULL,
-    FencerBID BIGINT NULL REFERENCES EventFencer (ID) ON DELETE SET NULL,
-    ANum INTEGER NOT NULL,
-    BNum INTEGER NOT NULL,
-    AScore INTEGER NOT NULL,
-    BScore INTEGER NOT NULL
-);
-
-CREATE INDEX IX_TeamEncounter_Match ON TeamEncounter (TeamMatchID);
 -- ---- end of dual meets ----
-
 -- ---- Pools (issue 10): a pool round's settings, its seeding, pools, their competitors and bouts ----
 -- Options and sizes of a pool round (NULL/0 in the other rounds' rows). TeammateType holds the
 -- model's AffiliationType.
@@ -599,6 +568,44 @@ CREATE TABLE ElimBout (
 
 CREATE INDEX IX_ElimBout_Table ON ElimBout (TableID);
 -- ---- end of direct elimination ----
+
+-- ---- Team matches (issue 13): the relay match of a DE or pool team bout (it owns it), the
+-- fencers in places 1-6 and the alternates; its nine legs, with the running totals (-1: not
+-- fenced).
+CREATE TABLE TeamMatch (
+    ID BIGINT NOT NULL PRIMARY KEY,
+    RowVersion BIGINT NOT NULL,
+    ElimBoutID BIGINT NULL REFERENCES ElimBout (ID) ON DELETE CASCADE,
+    PoolBoutID BIGINT NULL REFERENCES PoolBout (ID) ON DELETE CASCADE,
+    QuickID INTEGER NOT NULL,
+    TeamAID BIGINT NULL REFERENCES Competitor (ID) ON DELETE SET NULL,
+    TeamBID BIGINT NULL REFERENCES Competitor (ID) ON DELETE SET NULL,
+    Fencer1ID BIGINT NULL REFERENCES EventFencer (ID) ON DELETE SET NULL,
+    Fencer2ID BIGINT NULL REFERENCES EventFencer (ID) ON DELETE SET NULL,
+    Fencer3ID BIGINT NULL REFERENCES EventFencer (ID) ON DELETE SET NULL,
+    Fencer4ID BIGINT NULL REFERENCES EventFencer (ID) ON DELETE SET NULL,
+    Fencer5ID BIGINT NULL REFERENCES EventFencer (ID) ON DELETE SET NULL,
+    Fencer6ID BIGINT NULL REFERENCES EventFencer (ID) ON DELETE SET NULL,
+    AlternateAID BIGINT NULL REFERENCES EventFencer (ID) ON DELETE SET NULL,
+    AlternateBID BIGINT NULL REFERENCES EventFencer (ID) ON DELETE SET NULL
+);
+
+CREATE TABLE TeamEncounter (
+    TeamMatchID BIGINT NOT NULL REFERENCES TeamMatch (ID) ON DELETE CASCADE,
+    ItemIndex INTEGER NOT NULL,
+    FencerAID BIGINT NULL REFERENCES EventFencer (ID) ON DELETE SET NULL,
+    FencerBID BIGINT NULL REFERENCES EventFencer (ID) ON DELETE SET NULL,
+    ANum INTEGER NOT NULL,
+    BNum INTEGER NOT NULL,
+    AScore INTEGER NOT NULL,
+    BScore INTEGER NOT NULL
+);
+
+CREATE INDEX IX_TeamEncounter_Match ON TeamEncounter (TeamMatchID);
+
+CREATE INDEX IX_TeamMatch_ElimBout ON TeamMatch (ElimBoutID);
+CREATE INDEX IX_TeamMatch_PoolBout ON TeamMatch (PoolBoutID);
+-- ---- end of team matches ----
 
 -- [ShippedData]
 -- Countries by their IOC three-letter codes.

@@ -3,16 +3,17 @@ using ValneTix.Model.Core;
 namespace ValneTix.Model.Db
 {
     /// <summary>
-    /// Maps TeamMatch, the relay match of a team bout, to the TeamMatch table: its teams, the
-    /// fencers in places 1-6 and the alternates; its nine legs are a value list in the
-    /// TeamEncounter table. The bout refers to its match (a TeamMatchID column of the bout's
-    /// table), so this mapper is registered before the bouts'.
+    /// Maps TeamMatch, the relay match of a team bout, to the TeamMatch table, owned by its DE or
+    /// pool bout (ElimBoutID or PoolBoutID): its teams, the fencers in places 1-6 and the
+    /// alternates; its nine legs are a value list in the TeamEncounter table.
     /// </summary>
     internal class TeamMatchMapper : EntityMapper<TeamMatch>
     {
         public TeamMatchMapper()
             : base("TeamMatch", m => m.ID, (m, id) => m.ID = id)
         {
+            Reference<EliminationBout>("ElimBoutID", m => m.ParentBout as EliminationBout, (m, v) => { if (v != null) m.ParentBout = v; });
+            Reference<PoolBout>("PoolBoutID", m => m.ParentBout as PoolBout, (m, v) => { if (v != null) m.ParentBout = v; });
             Column("QuickID", m => m.QuickID, (m, v) => m.QuickID = v);
             Reference<Competitor>("TeamAID", m => m.TeamA, (m, v) => m.TeamA = v as Team);
             Reference<Competitor>("TeamBID", m => m.TeamB, (m, v) => m.TeamB = v as Team);
