@@ -146,7 +146,6 @@ namespace ValneTix.Presenters
             if (r == match.Referee)
                 return;
             match.Referee = r;
-            dmr.AddReferee(r);
             SaveOnly();
         }
 

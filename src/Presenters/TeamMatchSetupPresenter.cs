@@ -212,8 +212,6 @@ namespace ValneTix.Presenters
             b.Referee2 = m_refs[1];
             b.Referee3 = m_refs[2];
             b.Referee4 = m_refs[3];
-            foreach (Referee r in m_refs.Where(r => r != null))
-                Round.AddReferee(r);
             if (m_bReadOnly)
                 return m_match;
 

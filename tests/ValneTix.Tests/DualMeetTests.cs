@@ -126,6 +126,12 @@ namespace ValneTix.Tests
                 Assert.Equal(new[] { "A-A", "B-B", "C-C", "B-A", "C-B", "A-C", "C-A", "A-B", "B-C" },
                              dmr.FoilMatch.Encounters.Select(e => e.HomeLetter + "-" + e.AwayLetter));
 
+                dmr.ParentEvent.ParentTournament.AddReferee(new Person { FirstName = "Ref", LastName = "Ree" });
+                uow.Save();
+                pres.SetReferee(Weapon.Foil, pres.GetRefereeViewModels(Weapon.Foil, new ValneTix.UI.NameBuilder()).Single());
+                pres.SetStripNum(Weapon.Foil, "4");
+                pres.SetTimeouts(true, 2);
+
                 // Bexley's fourth fencer comes in for B in foil bout 5: he fences bouts 5 and 8.
                 EventFencer current;
                 EventFencer[] bexley = pres.GetTeamFencers(false, Weapon.Foil, 5, out current);
@@ -148,6 +154,7 @@ namespace ValneTix.Tests
                 Assert.Equal("B2", dmr.FoilMatch.GetEncounter(2).AwayFencer.Fencer.FirstName);
                 Assert.Equal("B4", dmr.FoilMatch.GetEncounter(5).AwayFencer.Fencer.FirstName);
                 Assert.Equal("B4", dmr.FoilMatch.GetEncounter(8).AwayFencer.Fencer.FirstName);
+                Assert.Equal(new[] { "Ree", "4", "2" }, new[] { dmr.FoilMatch.Referee.Person.LastName, dmr.FoilMatch.StripNum, dmr.HomeTimeouts.ToString() });
                 Assert.Equal("Ardmore", dmr.FoilMatch.WinningTeam.Name);
                 Assert.Equal("Bexley", dmr.SaberMatch.WinningTeam.Name);
                 Assert.Equal(new[] { 9, 9 }, new[] { dmr.NumHomeVictories, dmr.NumAwayVictories });
