@@ -44,9 +44,9 @@ namespace ValneTix.Model.Core
                     return new AuthorityData(abbr, false, new LetterWeaponRatingFactory(abbr), new RefRatingFactory(s_usfaRefRatings));
                 case "CFF":
                     return new AuthorityData(abbr, true, new NumericWeaponRatingFactory(abbr),
-                                             new RefRatingFactory("Regional", "Provincial", "National", "International"));
+                                             new RefRatingFactory("Regional", "Provincial", "National", "International")) { UseFIERules = true };
                 case "FIE":
-                    return new AuthorityData(abbr, false, null, new RefRatingFactory("B", "A"));
+                    return new AuthorityData(abbr, false, null, new RefRatingFactory("B", "A")) { UseFIERules = true };
                 default:
                     return new AuthorityData(abbr, false, null, new RefRatingFactory(s_usfaRefRatings));
             }

@@ -15,6 +15,7 @@ namespace ValneTix.Model.Core
 
         public string AuthAbbr { get; private set; }
         public bool HasDivisions { get; private set; }
+        public bool UseFIERules { get; set; }
         public IWeaponRatingFactory WeaponRatingFactory { get; private set; }
         public IRefRatingFactory RefRatingFactory { get; private set; }
     }

@@ -10,6 +10,14 @@ namespace ValneTix.Model.Core
         public string Abbreviation { get; set; } = "";
         public string Name { get; set; } = "";
 
+        /// <summary>
+        /// The abbreviation, or the name where there is none.
+        /// </summary>
+        public string ShortName
+        {
+            get { return string.IsNullOrEmpty(Abbreviation) ? Name : Abbreviation; }
+        }
+
         public override string ToString()
         {
             return Name;

@@ -14,6 +14,11 @@ namespace ValneTix.Model.Core
         bool HasDivisions { get; }
 
         /// <summary>
+        /// True when the authority fences under FIE rules (as its shipped Authority row says).
+        /// </summary>
+        bool UseFIERules { get; }
+
+        /// <summary>
         /// The authority's weapon ratings, or null when it has none.
         /// </summary>
         IWeaponRatingFactory WeaponRatingFactory { get; }

@@ -42,6 +42,20 @@ namespace ValneTix.Model.Core
             return Rank != other.Rank ? Rank.CompareTo(other.Rank) : Year.CompareTo(other.Year);
         }
 
+        /// <summary>
+        /// True when a is the stronger rating, as CompareTo orders them; no rating (null) is
+        /// weaker than any.
+        /// </summary>
+        public static bool operator >(WeaponRating a, WeaponRating b)
+        {
+            return a != null && a.CompareTo(b) > 0;
+        }
+
+        public static bool operator <(WeaponRating a, WeaponRating b)
+        {
+            return b > a;
+        }
+
         public override string ToString()
         {
             if (IsLetter)
