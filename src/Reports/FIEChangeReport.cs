@@ -23,6 +23,23 @@ namespace ValneTix.UI.Reports
             m_header = Report.GetEventReportHeader(Properties.Strings.FIEChangeReportForm_ChangesMade, kDocumentNumber, ev);
         }
 
+        /// <summary>
+        /// The kind of the changes logged.
+        /// </summary>
+        public FIEChangeType ChangeType { get; private set; }
+
+        public void LogAbortRound(Round r)
+        {
+            ChangeType = FIEChangeType.AbortedRound;
+            m_changes.Add(Properties.Strings.FIEChangeReport_AbortedRound + ": " + RoundNameBuilder.Build(r));
+        }
+
+        public void LogUnfinishEvent(FencingEvent ev)
+        {
+            ChangeType = FIEChangeType.UnfinishedEvent;
+            m_changes.Add(Properties.Strings.FIEChangeReport_UnfinishedEvent + ": " + EventNameBuilder.Build(ev));
+        }
+
         public ReportHeader Header
         {
             get { return m_header; }
@@ -45,23 +62,6 @@ namespace ValneTix.UI.Reports
         public bool ReadOnly { get; set; }
 
         // --- Change logging (reports, issue 15) ---
-
-        /// <summary>
-        /// The kind of the last change logged.
-        /// </summary>
-        public FIEChangeType ChangeType { get; private set; }
-
-        public void LogAbortRound(Round round)
-        {
-            ChangeType = FIEChangeType.AbortedRound;
-            m_changes.Add(Strings.FIEChangeReport_AbortedRound + ": " + RoundNameBuilder.Build(round));
-        }
-
-        public void LogUnfinishEvent(FencingEvent ev)
-        {
-            ChangeType = FIEChangeType.UnfinishedEvent;
-            m_changes.Add(Strings.FIEChangeReport_UnfinishedEvent + ": " + EventNameBuilder.Build(ev));
-        }
 
         /// <summary>
         /// A competitor taken back into the round: unexcluded, unscratched (a no-show) or
@@ -116,7 +116,7 @@ namespace ValneTix.UI.Reports
         {
             if (oldRef == newRef)
                 return;
-            ChangeType = FIEChangeType.RefereesChanged;
+            ChangeType = FIEChangeType.RefereeChanged;
             if (newRef == null)
                 m_changes.Add(string.Format("{0}: {1}: {2}", Strings.FIEChangeReport_RefereeDeleted, where, RefName(oldRef)));
             else

@@ -161,7 +161,7 @@ namespace ValneTix.Tests
             rep.LogMovePoolCompetitor(p1, c[0], p2, c[3]);
             rep.LogPoolRefereeChange(r1, r2, r1, null, "Pool #1");
             rep.LogElimRefereeChange(r1, r2, "T16", 3);
-            Assert.Equal(FIEChangeType.RefereesChanged, rep.ChangeType);
+            Assert.Equal(FIEChangeType.RefereeChanged, rep.ChangeType);
             Assert.Equal(new[]
             {
                 "Fencer moved: L0, F0: Pool #1 -> Pool #2",

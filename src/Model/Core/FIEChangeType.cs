@@ -1,15 +1,14 @@
 namespace ValneTix.Model.Core
 {
     /// <summary>
-    /// The kind of change to an event that FIE rules want a reason for, as stored with the
-    /// change on the event.
+    /// The kinds of change to an event that FIE rules put on record with a reason.
     /// </summary>
     public enum FIEChangeType
     {
-        AbortedRound,
-        MovedPoolCompetitor,
-        RefereesChanged,
-        UndoWithdrawalExclusion,
-        UnfinishedEvent
+        AbortedRound = 0,
+        MovedPoolCompetitor = 1,
+        RefereeChanged = 2,
+        UndoWithdrawalExclusion = 3,
+        UnfinishedEvent = 4
     }
 }

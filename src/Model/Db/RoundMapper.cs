@@ -22,6 +22,13 @@ namespace ValneTix.Model.Db
             // Running an event (issue 9): the round's state.
             Column("Finished", r => r.Finished, (r, v) => r.Finished = v);
             Column("StartTime", r => r.StartTime, (r, v) => r.StartTime = v);
+            // Direct elimination (issue 11): byes, score sheet, seeding and trees.
+            Column("ElimNumByes", r => Elim(r) == null ? 0 : Elim(r).ElimNumByes, (r, v) => { if (Elim(r) != null) Elim(r).ElimNumByes = v; });
+            Column("ScoreSheet", r => Elim(r) == null ? ScoreSheetType.Fifteen : Elim(r).ScoreSheet, (r, v) => { if (Elim(r) != null) Elim(r).ScoreSheet = v; });
+            RowMapper<ElimSeedEntry> seeds = new RowMapper<ElimSeedEntry>()
+                .Reference<Competitor>("CompetitorID", s => s.Competitor, (s, v) => s.Competitor = v);
+            ValueList("ElimRoundSeed", "RoundID", r => Elim(r) == null ? new List<ElimSeedEntry>() : Elim(r).Seeding, seeds);
+            OwnedList<EliminationTree>("RoundID", r => Elim(r) == null ? new List<EliminationTree>() : Elim(r).Trees, (t, r) => t.ParentRound = Elim(r));
             // A results round's final places; other rounds have none.
             ValueList("EventFinalResult", "RoundID", r => r is ResultsRound ? ((ResultsRound)r).Results : new List<FinalResult>(),
                       new FinalResultRowMapper());
@@ -72,6 +79,11 @@ namespace ValneTix.Model.Db
         public override string DefaultOrder
         {
             get { return "FencingEventID, RoundNum"; }
+        }
+
+        private static EliminationRound Elim(Round r)
+        {
+            return r as EliminationRound;
         }
 
         private static DualMeetRound Dual(Round r)
