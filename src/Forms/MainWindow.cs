@@ -367,6 +367,30 @@ namespace ValneTix.UI.Forms
                 dlg.ShowDialog(this);
         }
 
+        private void mnuResultsReport_Click(object sender, EventArgs e)
+        {
+            Tournament t = m_pres.Tournament;
+            if (!t.Events.Any(ev => ev.IsFinished))
+            {
+                UIUtil.ShowInfo(Strings.MainWindow_NoFinishedEvents, mnuResultsReport.Text.Replace("&", ""));
+                return;
+            }
+            RunGuarded(() => ShowReport(new TournamentResultsReport(t)));
+        }
+
+        private void mnuQualifierReport_Click(object sender, EventArgs e)
+        {
+            Tournament t = m_pres.Tournament;
+            string caption = mnuQualifierReport.Text.Replace("&", "");
+            List<FencingEvent> quals = t.Events.Where(ev => ev.IsQualifier || ev.IsYouthCircuit).ToList();
+            if (quals.Count == 0)
+                UIUtil.ShowInfo(Strings.MainWindow_NoQuals, caption);
+            else if (!quals.Any(ev => ev.IsFinished))
+                UIUtil.ShowInfo(Strings.MainWindow_NoFinishedQualifiers, caption);
+            else
+                RunGuarded(() => ShowReport(new TournamentQualifierReport(t)));
+        }
+
         private void mnuFinancialReport_Click(object sender, EventArgs e)
         {
             RunGuarded(() => ShowReport(new TournamentFinancialReport(m_pres.Tournament)));
@@ -380,6 +404,52 @@ namespace ValneTix.UI.Forms
         private void mnuScheduleReport_Click(object sender, EventArgs e)
         {
             RunGuarded(() => ShowReport(new EventScheduleReport(m_pres.Tournament)));
+        }
+
+        /// <summary>
+        /// Saves the referee usage of each finished event: one file per event into a folder, or
+        /// all events in one file, whose round columns run to the most rounds of any event.
+        /// </summary>
+        private void mnuExportRefReports_Click(object sender, EventArgs e)
+        {
+            Tournament t = m_pres.Tournament;
+            List<FencingEvent> events = t.Events.Where(ev => ev.IsFinished).ToList();
+            if (events.Count == 0)
+            {
+                UIUtil.ShowInfo(Strings.MainWindow_NoFinishedEvents, Strings.MainWindow_RefReportsCaption);
+                return;
+            }
+
+            List<RefereeUsageReport> reports = events.Select(ev => new RefereeUsageReport(ev, true)).ToList();
+            bool bSingleFile = UIUtil.ShowYesNoPrompt(Strings.MainWindow_RefReportsSingleFile, Strings.MainWindow_RefReportsCaption, false);
+            try
+            {
+                if (bSingleFile)
+                {
+                    string filename = GridManager.GetReportFilename(Strings.RefereeUsageReport_RefereeUsageReport);
+                    if (!UIUtil.ShowSaveReportDialog(false, ref filename))
+                        return;
+                    int leadCols = AuthDataFactory.GetAuthData(t.Authority).HasDivisions ? 6 : 5;
+                    int maxRounds = reports.Max(r => r.NumColumns - leadCols);
+                    RefereeUsageReport all = new RefereeUsageReport(reports[0], t, maxRounds);
+                    foreach (RefereeUsageReport r in reports)
+                        all.CopyRows(r, maxRounds);
+                    WriteReport(all, filename);
+                }
+                else
+                {
+                    string folder, ext;
+                    if (!AskExportFolder(out folder, out ext))
+                        return;
+                    for (int i = 0; i < events.Count; i++)
+                        WriteReport(reports[i], Path.Combine(folder, SaveUtil.BuildEventFilename(events[i]) + "_" + GridManager.GetReportFilename(reports[i].Title) + "." + ext));
+                }
+                UIUtil.ShowInfo(Strings.MainWindow_RefReportsCreated, Strings.MainWindow_RefReportsCaption);
+            }
+            catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
+            {
+                UIUtil.ShowError(Strings.GridManager_UnableToSave + Environment.NewLine + ex.Message, "Reports");
+            }
         }
 
         /// <summary>
@@ -408,6 +478,10 @@ namespace ValneTix.UI.Forms
         internal static List<TabularReport> GetBulkReports(Tournament t)
         {
             List<TabularReport> reports = new List<TabularReport>();
+            if (t.Events.Any(ev => ev.IsFinished))
+                reports.Add(new TournamentResultsReport(t));
+            if (t.Events.Any(ev => ev.IsFinished && (ev.IsQualifier || ev.IsYouthCircuit)))
+                reports.Add(new TournamentQualifierReport(t));
             reports.Add(new TournamentFinancialReport(t));
             reports.Add(new TournamentCompetitorReport(t));
             reports.Add(new EventScheduleReport(t));

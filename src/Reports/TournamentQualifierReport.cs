@@ -15,7 +15,7 @@ namespace ValneTix.UI.Reports
         /// </summary>
         public object VisitIndividualEvent(IndividualEvent ev, params object[] args)
         {
-            var finalResults = from IndividualResult ir in ev.GetFinalResults(GenderMix.Male)
+            var finalResults = from IndividualResult ir in ev.GetFinalResults(GenderMix.AllTogether)
                                where ir.EarnedQualification || ev.IsYouthCircuit
                                select ir;
 

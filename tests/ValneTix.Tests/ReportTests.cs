@@ -77,6 +77,69 @@ namespace ValneTix.Tests
         }
 
         /// <summary>
+        /// Finishes the foil event with its fencers in order as places 1..n; the last one
+        /// excluded, the first raised from D to C and qualified for "Y14 JR", the second for "JR".
+        /// </summary>
+        private static void Finish(FencingEvent ev)
+        {
+            ResultsRound rr = new ResultsRound();
+            int place = 0;
+            foreach (Individual c in ev.AllCompetitors)
+                rr.Results.Add(new IndividualResult { Individual = c, FinalPlace = ++place, EarnedQualification = place < 3,
+                                                      QualificationString = place == 1 ? "Y14 JR" : place == 2 ? "JR JR" : "" });
+            rr.Results[place - 1].BlackCarded = true;
+            IndividualResult first = (IndividualResult)rr.Results[0];
+            first.OldRating = new WeaponRating { Letter = "D", Year = 2020, Rank = 2 };
+            first.NewRating = new WeaponRating { Letter = "C", Year = 2025, Rank = 3 };
+            ev.AddRound(rr);
+        }
+
+        [Fact]
+        public void ResultsAndQualifierReportsTakeTheEventsFinalPlaces()
+        {
+            Tournament t = NewTournament(8);
+            FencingEvent foil = t.Events[0];
+            foil.QualRuleID = 1;
+            Finish(foil);
+
+            TournamentResultsReport res = new TournamentResultsReport(t);
+            Assert.Equal(8, res.NumRows);
+            Assert.Equal(new[] { "Event", "Place", "Name", "Born", "Member #", "Clubs", "Division", "Country", "Classification", "Earned" },
+                         Enumerable.Range(0, res.NumColumns).Select(res.GetColumnName));
+            Assert.Equal(new[] { "1", "L0, F0", "D2020", "C2025" }, new[] { 1, 2, 8, 9 }.Select(c => res.GetRowData(0, c)));
+            Assert.Equal(new[] { "8/EXC", "U", "" }, new[] { 1, 8, 9 }.Select(c => res.GetRowData(7, c)));
+
+            TournamentQualifierReport qual = new TournamentQualifierReport(t);
+            Assert.Equal(new[] { "L0, F0|Y14 JR ", "L1, F1|JR " }, Enumerable.Range(0, qual.NumRows).Select(i => qual.GetRowData(i, 0) + "|" + qual.GetRowData(i, 3)));
+        }
+
+        [Fact]
+        public void RefereeUsageNamesEachRefereesPools()
+        {
+            Tournament t = NewTournament(6);
+            FencingEvent foil = t.Events[0];
+            Referee r1 = new Referee { Person = new Person { FirstName = "R", LastName = "One" } };
+            Referee r2 = new Referee { Person = new Person { FirstName = "R", LastName = "Two" } };
+            t.Referees.AddRange(new[] { r2, r1, new Referee { Person = new Person { FirstName = "R", LastName = "Idle" } } });
+            PoolRound pr = new PoolRound();
+            Competitor[] c = foil.AllCompetitors.ToArray();
+            for (int i = 0; i < 2; i++)
+            {
+                PoolData pd = new PoolData { PoolNum = i + 1, Referee1 = r1, Referee2 = i == 0 ? r2 : null };
+                pd.Entries.AddRange(c.Skip(3 * i).Take(3).Select(x => new PoolEntry { Competitor = x }));
+                pr.PoolList.Add(pd);
+            }
+            foil.AddRound(pr);
+            Finish(foil);
+
+            RefereeUsageReport rep = new RefereeUsageReport(foil, true);
+            Assert.Equal(7, rep.NumColumns);
+            Assert.Equal(new[] { "One, R|Pool #1 (3), Pool #2 (3)", "Two, R|Pool #1 (3)" },
+                         Enumerable.Range(0, rep.NumRows).Select(i => rep.GetRowData(i, 2) + "|" + rep.GetRowData(i, 6)));
+            Assert.Equal("XF", rep.GetRowData(0, 0));
+        }
+
+        /// <summary>
         /// A grid of a numbered text column, a check-in column and a button column; the second
         /// of three rows hidden.
         /// </summary>

@@ -236,6 +236,47 @@ namespace ValneTix.Model.Core
             get { return m_competitors.Where(c => c.CheckInState != CheckInState.Scratched); }
         }
 
+        /// <summary>
+        /// The final places of the finished event, best first, as its results round holds them
+        /// (none before it finishes). Male or Female keeps only the individuals of that gender;
+        /// Any (AllTogether) keeps everyone, teams always stay.
+        /// </summary>
+        public IEnumerable<FinalResult> GetFinalResults(GenderMix gender)
+        {
+            ResultsRound rr = CurrentRound as ResultsRound;
+            if (rr == null)
+                return new List<FinalResult>();
+            return rr.Results.Where(r =>
+            {
+                IndividualResult ir = r as IndividualResult;
+                if (gender == GenderMix.Any || ir == null || ir.Individual == null || ir.Individual.Fencer == null)
+                    return true;
+                return ir.Individual.Fencer.IsMale == (gender == GenderMix.Male);
+            }).ToList();
+        }
+
+        /// <summary>
+        /// The tournament's referees assigned to a pool, bout or match of any of the event's
+        /// rounds.
+        /// </summary>
+        public IEnumerable<Referee> GetUsedReferees()
+        {
+            if (ParentTournament == null)
+                return new List<Referee>();
+            return ParentTournament.Referees.Where(r => m_rounds.Any(rd => rd.IsRefereeAssigned(r))).ToList();
+        }
+
+        /// <summary>
+        /// The event's code in the USA Fencing manner: the age category, T for a team event, the
+        /// gender (M, W or X for mixed) and the weapon's letter, e.g. "Y14MF" or "JRTWE".
+        /// </summary>
+        public string GetUsfaEventCode()
+        {
+            string gender = GenderMix == GenderMix.Mens ? "M" : GenderMix == GenderMix.Womens ? "W" : "X";
+            return (AgeLimit == null ? "" : AgeLimit.Abbreviation) + (Type == EventType.Team ? "T" : "") + gender +
+                   (Weapon == Weapon.Unknown ? "" : Weapon.ToString().Substring(0, 1));
+        }
+
         // --- end of reports ---
 
         // --- Running the event (issue 9) ---

@@ -312,5 +312,25 @@ namespace ValneTix.Model.Core
             int numPromoted = NumPromoted;
             return GetPoolResults().Skip(numPromoted).Select(r => Tuple.Create(r.Competitor, r.Place + NumByes)).ToList();
         }
+
+        // --- Reports (issue 15) ---
+
+        /// <summary>
+        /// The pools the referee was assigned to, as first or second referee, in pool order.
+        /// </summary>
+        public IEnumerable<PoolData> GetRefereedPools(Referee r)
+        {
+            return PoolList.Where(p => r != null && (p.Referee1 == r || p.Referee2 == r)).OrderBy(p => p.PoolNum).ToList();
+        }
+
+        /// <summary>
+        /// In a team event, the matches fenced in the pools the referee was assigned to.
+        /// </summary>
+        public int GetNumTeamMatchesReffed(Referee r)
+        {
+            return GetRefereedPools(r).Sum(p => p.Bouts.Count(b => b.Completed));
+        }
+
+        // --- end of reports ---
     }
 }
