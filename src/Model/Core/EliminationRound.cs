@@ -321,6 +321,7 @@ namespace ValneTix.Model.Core
                     if (cur != c)
                     {
                         b.ClearResult();
+                        b.TeamMatch = null;
                         if (slot == 0)
                             b.Competitor1 = c;
                         else
@@ -331,6 +332,9 @@ namespace ValneTix.Model.Core
                     else
                         b.BottomByeFlag = bye && c == null;
                 }
+                // A bout of two teams is fenced as a relay match.
+                if (b.TeamMatch == null && b.Competitor1 is Team && b.Competitor2 is Team)
+                    new TeamMatch(b) { QuickID = b.QuickID };
             }
         }
 
