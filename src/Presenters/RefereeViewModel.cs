@@ -3,22 +3,23 @@ using ValneTix.Model.Core;
 namespace ValneTix.Presenters
 {
     /// <summary>
-    /// A referee as the round views list it: its name, affiliations and rating in the weapon.
+    /// A referee as the lists of a round show it: name, affiliations (with their IDs, for the
+    /// conflict checks of the pool layout) and the rating in the event's weapon.
     /// </summary>
     public class RefereeViewModel
     {
-        public RefereeViewModel(Referee r, Weapon weapon, IRefereeNameBuilder nb)
+        public RefereeViewModel(Referee r, Weapon w, IRefereeNameBuilder nb)
         {
             Referee = r;
-            Weapon = weapon;
+            Weapon = w;
             ID = r.ID;
-            Name = nb.BuildLong(r);
-            ShortName = nb.BuildShort(r);
+            Name = nb.BuildShort(r);
+            ShortName = Name;
             Person p = r.Person;
             Club = AffiliationViewModel.Of(r.Club1 ?? (p == null ? null : p.Club1));
             Division = AffiliationViewModel.Of(r.Division ?? (p == null ? null : p.Division));
             Country = AffiliationViewModel.Of(r.Country ?? (p == null ? null : p.Country));
-            RefRating rating = weapon == Weapon.Epee ? r.EpeeRating : weapon == Weapon.Saber ? r.SaberRating : r.FoilRating;
+            RefRating rating = w == Weapon.Epee ? r.EpeeRating : w == Weapon.Saber ? r.SaberRating : r.FoilRating;
             Rating = rating == null ? "" : rating.ToString();
         }
 
