@@ -321,6 +321,11 @@ namespace ValneTix.Presenters
                 return;
             }
             List<Competitor> seeded = ev.CurrentRound.GetAdvancing();
+            if (pr != null && !CombinePoolResults(ev, pr, seeded, resp))
+            {
+                Save();
+                return;
+            }
             NewRoundParams nrp = new NewRoundParams { RoundType = GetDefaultRoundType(ev) };
             if (!resp.OnSelectNextRound(nrp, seeded.Count))
             {
@@ -363,6 +368,43 @@ namespace ValneTix.Presenters
                 StartRound(ev, next);
             else
                 Save();
+        }
+
+        /// <summary>
+        /// When the current round ends a run of pool rounds, asks how many of them to combine;
+        /// those promoted are then seeded by their results summed over these rounds. False when
+        /// the operator cancels.
+        /// </summary>
+        private static bool CombinePoolResults(FencingEvent ev, PoolRound pr, List<Competitor> seeded, IChangeRoundResponder resp)
+        {
+            int numPoolRounds = 0;
+            for (int n = ev.Rounds.Count - 1; n >= 1 && ev.Rounds[n] is PoolRound; n--)
+                numPoolRounds++;
+            if (numPoolRounds < 2)
+                return true;
+            bool bCancel;
+            int numCombine = Math.Min(resp.OnCombinePoolResults(numPoolRounds, numPoolRounds, out bCancel), numPoolRounds);
+            if (bCancel)
+                return false;
+            if (numCombine < 2)
+                return true;
+            List<PoolRound> rounds = ev.Rounds.Skip(ev.Rounds.Count - numCombine).Cast<PoolRound>().ToList();
+            int numByes = Math.Min(pr.NumByes, seeded.Count);
+            List<PoolResult> sums = seeded.Skip(numByes).Select(c => new PoolResult { Competitor = c, Valid = true }).ToList();
+            foreach (PoolResult sum in sums)
+            {
+                foreach (PoolResult x in rounds.SelectMany(r => r.GetPoolResults()).Where(x => x.Valid && x.Competitor == sum.Competitor))
+                {
+                    sum.Victories += x.Victories;
+                    sum.BoutsFenced += x.BoutsFenced;
+                    sum.TouchesScored += x.TouchesScored;
+                    sum.TouchesReceived += x.TouchesReceived;
+                }
+            }
+            List<PoolResult> ranked = PoolResult.Rank(sums);
+            for (int i = 0; i < ranked.Count; i++)
+                seeded[numByes + i] = ranked[i].Competitor;
+            return true;
         }
 
         /// <summary>
