@@ -41,7 +41,7 @@ namespace ValneTix.UI.Forms
         private System.Windows.Forms.Label lblTournName;
         private System.Windows.Forms.Label lblTournInfo;
         private System.Windows.Forms.Label lblEvents;
-        private System.Windows.Forms.ListBox lbEvents;
+        private System.Windows.Forms.TabControl tabEvents;
         private System.Windows.Forms.Timer timerAutosave;
 
         private void InitializeComponent()
@@ -85,7 +85,7 @@ namespace ValneTix.UI.Forms
             this.lblTournName = new System.Windows.Forms.Label();
             this.lblTournInfo = new System.Windows.Forms.Label();
             this.lblEvents = new System.Windows.Forms.Label();
-            this.lbEvents = new System.Windows.Forms.ListBox();
+            this.tabEvents = new System.Windows.Forms.TabControl();
             this.timerAutosave = new System.Windows.Forms.Timer(this.components);
             this.menuStrip.SuspendLayout();
             this.statusStrip.SuspendLayout();
@@ -185,17 +185,16 @@ namespace ValneTix.UI.Forms
             this.lblEvents.Location = new System.Drawing.Point(12, 80);
             this.lblEvents.Size = new System.Drawing.Size(300, 20);
             this.lblEvents.Text = ValneTix.UI.Properties.Strings.TournamentPanel_Events;
-            this.lbEvents.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left));
-            this.lbEvents.IntegralHeight = false;
-            this.lbEvents.Location = new System.Drawing.Point(12, 102);
-            this.lbEvents.Name = "lbEvents";
-            this.lbEvents.Size = new System.Drawing.Size(360, 520);
-            this.lbEvents.SelectedIndexChanged += new System.EventHandler(this.lbEvents_SelectedIndexChanged);
+            this.tabEvents.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
+            this.tabEvents.Location = new System.Drawing.Point(12, 102);
+            this.tabEvents.Name = "tabEvents";
+            this.tabEvents.Size = new System.Drawing.Size(976, 540);
+            this.tabEvents.SelectedIndexChanged += new System.EventHandler(this.tabEvents_SelectedIndexChanged);
             this.pnlTournament.Size = new System.Drawing.Size(1000, 654);
             this.pnlTournament.Controls.Add(this.lblTournName);
             this.pnlTournament.Controls.Add(this.lblTournInfo);
             this.pnlTournament.Controls.Add(this.lblEvents);
-            this.pnlTournament.Controls.Add(this.lbEvents);
+            this.pnlTournament.Controls.Add(this.tabEvents);
             this.pnlTournament.Dock = System.Windows.Forms.DockStyle.Fill;
             this.pnlTournament.Name = "pnlTournament";
             this.timerAutosave.Tick += new System.EventHandler(this.timerAutosave_Tick);

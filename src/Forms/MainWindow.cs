@@ -23,6 +23,11 @@ namespace ValneTix.UI.Forms
         private readonly bool m_newFile;
 
         /// <summary>
+        /// The root of the event tabs' command maps; it has no commands of its own.
+        /// </summary>
+        private readonly CommandMap m_commandMap = new CommandMap(null);
+
+        /// <summary>
         /// filename is a tournament file to load at start (or empty); newFile tells that the
         /// database file was just made, so the window starts with a new tournament.
         /// </summary>
@@ -33,6 +38,7 @@ namespace ValneTix.UI.Forms
             InitializeComponent();
             FontFixer.FixFonts(this);
             m_pres = new MainWindowPresenter(this);
+            m_pres.EventNameChanged += ev => UpdateView();
             SetPresenter(m_pres);
             lblDatabase.Text = Database.Current != null ? Database.Current.FileName : "";
             UpdateView();
@@ -74,16 +80,94 @@ namespace ValneTix.UI.Forms
             if (timerAutosave.Enabled)
                 timerAutosave.Interval = UIPreferences.AutosaveMinutes * 60000;
             if (!open)
+            {
+                UpdateEventTabs(null);
                 return;
+            }
 
             lblTournName.Text = t.Name;
             lblTournInfo.Text = string.Format("{0}   {1} - {2}   {3}", t.Location, t.StartDate.ToShortDateString(),
                 t.EndDate.ToShortDateString(), t.Authority != null ? t.Authority.Abbreviation : "");
-            lbEvents.Items.Clear();
-            foreach (FencingEvent ev in t.Events)
-                lbEvents.Items.Add(EventNameBuilder.Build(ev));
-            mnuEventNotes.Enabled = lbEvents.SelectedIndex >= 0;
+            UpdateEventTabs(t);
+            mnuEventNotes.Enabled = tabEvents.SelectedIndex >= 0;
             mnuCompetitors.Enabled = m_pres.Tournament.Events.Count > 0;
+        }
+
+        /// <summary>
+        /// Keeps one tab per event of the open tournament, in its order, each holding the event's
+        /// EventControl (found by EventID); a new tab shows its event at once, and the others are
+        /// shown again as the unit of work now holds them.
+        /// </summary>
+        private void UpdateEventTabs(Tournament t)
+        {
+            for (int i = tabEvents.TabPages.Count - 1; i >= 0; i--)
+            {
+                long evID = GetEventControl(tabEvents.TabPages[i]).EventID;
+                if (t == null || !t.Events.Any(e => e.ID == evID))
+                {
+                    TabPage gone = tabEvents.TabPages[i];
+                    tabEvents.TabPages.RemoveAt(i);
+                    m_pres.RemoveEventPresenter(evID);
+                    gone.Dispose();
+                }
+            }
+            if (t == null)
+                return;
+            for (int i = 0; i < t.Events.Count; i++)
+            {
+                FencingEvent ev = t.Events[i];
+                TabPage page = FindEventTab(ev.ID);
+                if (page == null)
+                {
+                    page = new TabPage();
+                    page.Controls.Add(new EventControl(ev.ID, this, m_pres, m_commandMap) { Dock = DockStyle.Fill });
+                    tabEvents.TabPages.Insert(Math.Min(i, tabEvents.TabPages.Count), page);
+                }
+                else if (tabEvents.TabPages.IndexOf(page) != i)
+                {
+                    tabEvents.TabPages.Remove(page);
+                    tabEvents.TabPages.Insert(i, page);
+                }
+                page.Text = EventNameBuilder.Build(ev);
+                m_pres.UpdateEventView(ev.ID);
+            }
+        }
+
+        private static EventControl GetEventControl(TabPage page)
+        {
+            return (EventControl)page.Controls[0];
+        }
+
+        private TabPage FindEventTab(long eventID)
+        {
+            return tabEvents.TabPages.Cast<TabPage>().FirstOrDefault(p => GetEventControl(p).EventID == eventID);
+        }
+
+        /// <summary>
+        /// The event of the selected tab, or null.
+        /// </summary>
+        private FencingEvent SelectedEvent
+        {
+            get
+            {
+                if (tabEvents.SelectedTab == null || m_pres.Tournament == null)
+                    return null;
+                long evID = GetEventControl(tabEvents.SelectedTab).EventID;
+                return m_pres.Tournament.Events.FirstOrDefault(e => e.ID == evID);
+            }
+        }
+
+        /// <summary>
+        /// Shows the round's tab in its event's tab, at the pool (0 for none).
+        /// </summary>
+        public void ShowPoolRoundTab(long roundID, int poolNum)
+        {
+            FencingEvent ev = m_pres.Tournament == null ? null : m_pres.Tournament.Events.FirstOrDefault(e => e.Rounds.Any(r => r.ID == roundID));
+            TabPage page = ev == null ? null : FindEventTab(ev.ID);
+            if (page == null)
+                return;
+            tabEvents.SelectedTab = page;
+            GetEventControl(page).ShowPoolRoundTab(roundID, poolNum);
         }
 
         private void MainWindow_Shown(object sender, EventArgs e)
@@ -313,7 +397,7 @@ namespace ValneTix.UI.Forms
 
         private void mnuCompetitors_Click(object sender, EventArgs e)
         {
-            long evID = lbEvents.SelectedIndex >= 0 ? m_pres.Tournament.Events[lbEvents.SelectedIndex].ID : 0;
+            long evID = SelectedEvent != null ? SelectedEvent.ID : 0;
             RunGuarded(delegate
             {
                 using (CompetitorListForm dlg = new CompetitorListForm(null, m_pres.Tournament.ID, evID))
@@ -325,7 +409,9 @@ namespace ValneTix.UI.Forms
 
         private void mnuEventNotes_Click(object sender, EventArgs e)
         {
-            FencingEvent ev = m_pres.Tournament.Events[lbEvents.SelectedIndex];
+            FencingEvent ev = SelectedEvent;
+            if (ev == null)
+                return;
             using (EventNotesForm dlg = new EventNotesForm(ev))
             {
                 if (dlg.ShowDialog(this) != DialogResult.OK)
@@ -334,9 +420,9 @@ namespace ValneTix.UI.Forms
             RunGuarded(m_pres.SaveTournament);
         }
 
-        private void lbEvents_SelectedIndexChanged(object sender, EventArgs e)
+        private void tabEvents_SelectedIndexChanged(object sender, EventArgs e)
         {
-            mnuEventNotes.Enabled = lbEvents.SelectedIndex >= 0;
+            mnuEventNotes.Enabled = tabEvents.SelectedIndex >= 0;
         }
 
         private void mnuPointRanks_Click(object sender, EventArgs e)

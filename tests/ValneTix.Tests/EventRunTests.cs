@@ -1,10 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Windows.Forms;
 using ValneTix.Common;
 using ValneTix.Model.Core;
 using ValneTix.Model.Repository;
 using ValneTix.Presenters;
+using ValneTix.UI.Forms;
 using Xunit;
 
 namespace ValneTix.Tests
@@ -315,6 +317,65 @@ namespace ValneTix.Tests
                 Assert.Equal("Y12", ev.AgeLimit.Abbreviation);
                 Assert.True(ev.IsYouthCircuit);
             }
+        }
+
+        private static T Find<T>(Control c, Func<T, bool> ok) where T : Control
+        {
+            if (c is T && ok((T)c))
+                return (T)c;
+            return c.Controls.Cast<Control>().Select(ch => Find(ch, ok)).FirstOrDefault(x => x != null);
+        }
+
+        [Fact]
+        public void EventStartsFromItsTabInTheMainWindow()
+        {
+            long evID = NewEvent(4);
+            List<string> dialogs = new List<string>();
+            TestEnv.OnUiThread(() =>
+            {
+                using (MainWindow w = new MainWindow("", false))
+                {
+                    w.Show();
+                    w.Presenter.OpenTournament(TournamentOf(evID));
+                    w.UpdateView();
+                    TabControl events = Find<TabControl>(w, t => t.Name == "tabEvents");
+                    Assert.Equal(new[] { "Mixed Foil" }, events.TabPages.Cast<TabPage>().Select(p => p.Text));
+                    // Every dialog is accepted as it shows (check-in closed, the absent one scratched...).
+                    Timer accept = new Timer { Interval = 200 };
+                    accept.Tick += (s, e) =>
+                    {
+                        Form f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x != w && x.Visible);
+                        if (f == null)
+                            return;
+                        dialogs.Add(f.GetType().Name);
+                        if (f is AbsentCompetitorsForm)
+                        {
+                            foreach (Competitor c in w.Presenter.Tournament.Events[0].AbsentCompetitors.ToList())
+                                c.CheckInState = CheckInState.Scratched;
+                        }
+                        if (f.AcceptButton != null)
+                            ((Button)f.AcceptButton).PerformClick();
+                        if (f.Visible)
+                            f.DialogResult = DialogResult.OK;
+                    };
+                    using (accept)
+                    {
+                        accept.Start();
+                        Find<Button>(w, b => (b.Tag as string) == "StartEvent").PerformClick();
+                    }
+                    TabControl rounds = Find<TabControl>(events.TabPages[0], t => t.TabPages.Count > 0);
+                    Assert.Equal(new[] { "Summary", "Round 1: Pools" }, rounds.TabPages.Cast<TabPage>().Select(p => p.Text));
+                    Assert.Equal(1, rounds.SelectedIndex);
+                    w.Close();
+                }
+            });
+            Assert.Equal(new[] { "MessageBoxForm", "AbsentCompetitorsForm", "ExpiredMembershipsForm", "InitialSeedingForm", "SelectNextRoundForm", "PoolRoundSetupForm" }, dialogs);
+        }
+
+        private static long TournamentOf(long evID)
+        {
+            using (IUnitOfWork uow = UnitOfWork.Create())
+                return new Repository<FencingEvent>().GetByID(uow, evID).ParentTournament.ID;
         }
     }
 }
