@@ -88,7 +88,7 @@ namespace ValneTix.UI.Forms
             List<BoutScore> bot = new List<BoutScore>();
             if (!topWDX.HasValue && !botWDX.HasValue)
             {
-                if (!m_scoreControl.ValidateScores())
+                if (!m_scoreControl.CheckScoresOverMax() || !m_scoreControl.ValidateScores())
                     return false;
                 List<BoutScore> scores = m_scoreControl.GetScores().ToList();
                 for (int i = 0; i + 1 < scores.Count; i += 2)

@@ -184,6 +184,20 @@ namespace ValneTix.UI.Forms
         }
 
         /// <summary>
+        /// Checks every score box against the round's maximum (CheckScoreOverMax); false when one
+        /// was refused.
+        /// </summary>
+        public bool CheckScoresOverMax()
+        {
+            foreach (TextBox box in Controls.OfType<TextBox>())
+            {
+                if (!CheckScoreOverMax(box))
+                    return false;
+            }
+            return true;
+        }
+
+        /// <summary>
         /// Refuses a score over the round's maximum: says so and empties the box.
         /// </summary>
         protected bool CheckScoreOverMax(TextBox box)

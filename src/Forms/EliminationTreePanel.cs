@@ -42,6 +42,7 @@ namespace ValneTix.UI.Forms {
 		EliminationTreeRenderer m_renderer;
 		bool m_bReassignButtons = true;
 		bool m_bScrollToSelBout;
+		bool m_bInPaint;
 
 		int m_numEditButsUsed;
 		int m_numOptionsButsUsed;
@@ -201,7 +202,10 @@ namespace ValneTix.UI.Forms {
 		/// the first paint after Repaint reassigns; paints from scrolling reuse the placed buttons.
 		/// </summary>
 		void treePanel_Paint(object sender, PaintEventArgs e) {
-			if(m_curViewSet == null) return;
+			// Hiding or placing a button can paint the panel again at once (Mono); that paint is
+			// left to the one running.
+			if(m_curViewSet == null || m_bInPaint) return;
+			m_bInPaint = true;
 
 			Point p = outerPanel.AutoScrollPosition;
 
@@ -265,6 +269,7 @@ namespace ValneTix.UI.Forms {
 				m_bScrollToSelBout = false;
 				outerPanel.AutoScrollPosition = new Point(m_selectedBoutPos.X, m_selectedBoutPos.Y);
 			}
+			m_bInPaint = false;
 		}
 
 		void treePanel_MouseClick(object sender, MouseEventArgs e) {
