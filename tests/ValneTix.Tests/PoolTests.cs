@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using ValneTix.Model.Core;
 using ValneTix.Model.Repository;
+using ValneTix.Presenters;
 using Xunit;
 
 namespace ValneTix.Tests
@@ -123,6 +124,79 @@ namespace ValneTix.Tests
                 // Places never go down the list, and every competitor of pool 1 (6 after the move) fenced 5 bouts.
                 Assert.True(res.Zip(res.Skip(1), (a, b) => a.Place <= b.Place).All(x => x));
                 Assert.All(res.Where(r => pr.GetPool(1).AllCompetitors.Contains(r.Competitor)), r => Assert.Equal(5, r.BoutsFenced));
+            }
+        }
+        [Fact]
+        public void PoolRoundIsFencedThroughItsPresenter()
+        {
+            TestEnv.NewDatabase();
+            long evID, roundID;
+            using (IUnitOfWork uow = UnitOfWork.Create())
+            {
+                IndividualEvent ev = NewEvent(uow, 1, 2, 3, 1, 1, 2, 3, 1, 1, 2, 3, 2, 3);
+                PoolRound round = NewRound(ev, 2, 60);
+                uow.Save();
+                evID = ev.ID;
+                roundID = round.ID;
+            }
+            var evPres = new EventPresenter(evID, new Fake<IEventView>().View, new MainWindowPresenter(new Fake<IMainView>().View));
+            var view = new Fake<IPoolRoundView>();
+            var pres = new PoolRoundPresenter(roundID, view.View, evPres);
+            PoolRound pr = pres.Round;
+
+            // Setup: a move kept, then Complete Setup once confirmed.
+            Competitor moved = pr.GetPool(1).AllCompetitors.Last();
+            Assert.True(pres.MoveLayoutCompetitorBetweenPools(moved.ID, 1, 2, 0));
+            Assert.Equal(moved, pr.GetPool(2).AllCompetitors.First());
+            pres.CompleteSetupCommand();
+            Assert.True(pr.IsSetupMode);
+            view.Answers["ConfirmEndSetupMode"] = a => true;
+            pres.CompleteSetupCommand();
+            Assert.False(pr.IsSetupMode);
+
+            // Scores: a side alone is kept, the pair decides, a tie asks who won.
+            PoolData p1 = pr.GetPool(1);
+            view.Answers["GetSelectedPoolID"] = a => p1.ID;
+            var tie = new Fake<IBreakTieResponder>();
+            tie.Answers["OnTieScore"] = a => { a[3] = false; return false; };
+            PoolBout b = p1.Bouts[0];
+            Assert.True(pres.OnChangeScore(b.Competitor1.ID, b.Competitor2.ID, new BoutScore(3, false), tie.View));
+            Assert.False(b.Completed);
+            Assert.False(pres.OnChangeScore(b.Competitor2.ID, b.Competitor1.ID, new BoutScore(9, false), tie.View));
+            Assert.True(pres.OnChangeScore(b.Competitor2.ID, b.Competitor1.ID, new BoutScore(3, false), tie.View));
+            Assert.Equal("OnTieScore", tie.Calls.Single());
+            Assert.True(b.GetScore(b.Competitor1).Victory);
+
+            // A withdrawal takes the fencer's bouts away; an entered fencer can't come late.
+            Competitor w = p1.ActiveCompetitors.Last();
+            view.Answers["SelectWDX"] = a => new WithdrawParams { Competitor = w, Reason = WDXReason.Withdrawn };
+            pres.WithdrawCompetitorCommand();
+            Assert.Equal(WDXReason.Withdrawn, pr.GetWDXReason(w));
+            Assert.DoesNotContain(p1.Bouts, x => x.Competitor1 == w || x.Competitor2 == w);
+            Person entered = ((Individual)moved).Fencer;
+            view.Answers["GetLateFencer"] = a => entered;
+            pres.AddLatecomerCommand();
+            Assert.Contains("ShowLateFencerAlreadyInEventError", view.Calls);
+            view.Answers["GetLateFencer"] = a => new Person { FirstName = "Late", LastName = "Comer", Club1 = new FencingClub { Name = "New" } };
+            view.Answers["ConfirmAddIneligibleLatecomer"] = a => true;
+            pres.AddLatecomerCommand();
+            Assert.Equal(14, pr.Seeding.Count);
+            Assert.Equal(6, p1.ActiveCompetitors.Count());
+
+            view.Answers["ConfirmBulkRandomScores"] = a => true;
+            pres.FillBulkWithRandomScoresCommand();
+            Assert.True(pr.CanBeFinished);
+
+            // 60% of the 13 fencing is 8 (rounded up), and more when tied at the cut.
+            using (IUnitOfWork uow = UnitOfWork.Create())
+            {
+                var kept = (PoolRound)((UnitOfWork)uow).GetByID<Round>(roundID);
+                Assert.True(kept.CanBeFinished);
+                var promoter = new PoolPromoter(kept);
+                Assert.Equal(13, promoter.NumCompetitors);
+                Assert.True(promoter.Promoted.Count() >= 8);
+                Assert.Equal(w.ID, ((PoolResult)promoter.WDXCompetitors.Single()).Competitor.ID);
+                Assert.Equal(kept.GetAdvancing(), promoter.Promoted.Select(r => ((PoolResult)r).Competitor));
             }
         }
     }
