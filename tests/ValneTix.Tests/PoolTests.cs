@@ -19,7 +19,7 @@ namespace ValneTix.Tests
         /// </summary>
         internal static IndividualEvent NewEvent(IUnitOfWork uow, params int[] clubOf)
         {
-            var ev = new IndividualEvent { Authority = new Authority { Abbreviation = "USFA" }, Weapon = Weapon.Foil };
+            var ev = new IndividualEvent { Authority = new Authority { Abbreviation = "USFA" }, Weapon = Weapon.Foil, SeedStrategy = new SeedStrategy(SeedStrategyType.Rating) };
             var clubs = Enumerable.Range(1, clubOf.Max()).Select(i => new FencingClub { Name = "Club " + i, Abbreviation = "C" + i }).ToList();
             if (uow != null)
             {
