@@ -176,7 +176,7 @@ namespace ValneTix.UI.Forms
                 return;
             }
 
-            m_title.Text = string.Format(Strings.PoolGrid_PoolNum, m_vm.PoolNum);
+            m_title.Text = Strings.PoolGrid_PoolNum + m_vm.PoolNum;
             AddColumn("#", true, 30);
             AddColumn(Strings.GridColumnHeader_Name, true, 0).AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCells;
             AddColumn(Strings.GridColumnHeader_Club, ShowClubs, 0).AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCells;

@@ -199,5 +199,85 @@ namespace ValneTix.Tests
                 Assert.Equal(kept.GetAdvancing(), promoter.Promoted.Select(r => ((PoolResult)r).Competitor));
             }
         }
+        private static PoolResult Res(int v, int m, int ts, int tr)
+        {
+            return new PoolResult { Victories = v, BoutsFenced = m, TouchesScored = ts, TouchesReceived = tr, Valid = true };
+        }
+
+        [Fact]
+        public void ResultsRankByWinRateIndicatorTouchesThenShareThePlace()
+        {
+            PoolResult r1 = Res(2, 3, 10, 8), r2 = Res(2, 3, 12, 10), r3 = Res(2, 3, 10, 8), r4 = Res(3, 3, 15, 5);
+            PoolResult r5 = Res(1, 2, 8, 9), r6 = Res(2, 4, 15, 15);
+            List<PoolResult> ranked = PoolResult.Rank(new[] { r1, r2, r3, r4, r5, r6 });
+            Assert.Equal(new[] { r4, r2, r1, r3, r6, r5 }, ranked);
+            Assert.Equal(new[] { 1, 2, 3, 3, 5, 6 }, ranked.Select(r => r.Place));
+            Assert.Equal(new[] { false, false, true, true, false, false }, ranked.Select(r => r.Tie));
+
+            // Promotion: a percent rounded up, else the count, never more than the field.
+            Assert.Equal(new[] { 8, 5, 13, 13 }, new[] { PoolPromoter.CountToPromote(13, 60, 0), PoolPromoter.CountToPromote(13, 0, 5),
+                                                         PoolPromoter.CountToPromote(13, 0, 20), PoolPromoter.CountToPromote(13, 100, 3) });
+        }
+
+        [Fact]
+        public void TiedAtTheCutAllGoOnAndWithdrawnComeLastWithoutPlace()
+        {
+            IndividualEvent ev = NewEvent(null, 1, 1, 1, 1, 1);
+            PoolRound pr = NewRound(ev, 1);
+            pr.NumToPromote = 2;
+            pr.PromotePercent = 0;
+            pr.CompleteSetup();
+            List<Competitor> c = pr.Seeding;
+            PoolData pd = pr.GetPool(1);
+            pd.Withdraw(c[4], WDXReason.Excluded);
+            Assert.Equal(6, pd.Bouts.Count);
+            // The first seed beats all 5-2; the others beat each other in a ring, 5-3.
+            foreach (PoolBout b in pd.Bouts)
+            {
+                int i = c.IndexOf(b.Competitor1), j = c.IndexOf(b.Competitor2);
+                bool firstWins = i == 0 || (i == 1 && j == 2) || (i == 2 && j == 3);
+                int loser = i == 0 ? 2 : 3;
+                b.SetScore(b.Competitor1, firstWins ? 5 : loser, firstWins ? loser : 5, firstWins);
+            }
+            IList<PoolResult> res = pr.GetPoolResults();
+            Assert.Equal(new[] { "1", "2T", "2T", "2T", "DNF" }, res.Select(r => r.SeedOut.ToString()));
+            Assert.Equal(4, pr.NumPromoted);
+            Assert.Equal(c.Take(4), pr.GetAdvancing());
+            Assert.Equal(c[4], pr.GetEliminatedPlaces().Single().Item1);
+        }
+
+        [Fact]
+        public void AbcTeamBoutTakesItsThreeBoutsAndKeepsThem()
+        {
+            TestEnv.NewDatabase();
+            long roundID;
+            using (IUnitOfWork uow = UnitOfWork.Create())
+            {
+                PoolRound pr = NewRound(NewEvent(uow, 1, 2, 3), 1);
+                pr.CompleteSetup();
+                PoolBout b = pr.GetPool(1).Bouts[0];
+                b.ABCTeamMatch = new ABCTeamMatch { ParentBout = b, QuickID = 7 };
+                b.ABCTeamMatch.ScoreAA = new BoutScore(5, true);
+                b.ABCTeamMatch.ScoreBA = new BoutScore(4, false);
+                b.ApplyABCMatch();
+                Assert.False(b.Completed);
+                b.ABCTeamMatch.ScoreAB = new BoutScore(1, false);
+                b.ABCTeamMatch.ScoreBB = new BoutScore(5, true);
+                b.ABCTeamMatch.ScoreAC = new BoutScore(3, false);
+                b.ABCTeamMatch.ScoreBC = new BoutScore(5, true);
+                b.ApplyABCMatch();
+                uow.Save();
+                roundID = pr.ID;
+            }
+            using (IUnitOfWork uow = UnitOfWork.Create())
+            {
+                PoolBout b = ((PoolRound)((UnitOfWork)uow).GetByID<Round>(roundID)).GetPool(1).Bouts[0];
+                ABCTeamMatch m = b.ABCTeamMatch;
+                Assert.Equal(new[] { "V5", "D1", "D3", "D4", "V5", "V5" }, new[] { m.ScoreAA, m.ScoreAB, m.ScoreAC, m.ScoreBA, m.ScoreBB, m.ScoreBC }.Select(x => x.VDScore));
+                Assert.Equal(7, m.QuickID);
+                Assert.Equal("D9", b.GetScore(b.Competitor1).VDScore);
+                Assert.Equal("V14", b.GetScore(b.Competitor2).VDScore);
+            }
+        }
     }
 }
