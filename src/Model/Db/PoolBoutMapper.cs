@@ -19,6 +19,7 @@ namespace ValneTix.Model.Db
             Column("Score2", b => b.Score2, (b, v) => b.Score2 = v);
             Column("Victory1", b => b.Victory1, (b, v) => b.Victory1 = v);
             Column("StripNum", b => b.StripNum, (b, v) => b.StripNum = v ?? "");
+            Reference<TeamMatch>("TeamMatchID", b => b.TeamMatch, (b, v) => b.TeamMatch = v);
 
             Column("ABCMatch", b => b.ABCTeamMatch != null, (b, v) => b.ABCTeamMatch = v ? new ABCTeamMatch { ParentBout = b } : null);
             Column("ABCQuickID", b => b.ABCTeamMatch == null ? 0 : b.ABCTeamMatch.QuickID, (b, v) => { if (b.ABCTeamMatch != null) b.ABCTeamMatch.QuickID = v; });

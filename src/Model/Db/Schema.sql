@@ -510,6 +510,7 @@ CREATE TABLE PoolBout (
     Score2 INTEGER NULL,
     Victory1 BOOLEAN NOT NULL,
     StripNum VARCHAR(20) NOT NULL,
+    TeamMatchID BIGINT NULL REFERENCES TeamMatch (ID),
     -- An ABC team pool bout's three bouts (ABCMatch true): each score NULL until entered, and
     -- ABCVictory* true when side A (Competitor1) won that letter's bout.
     ABCMatch BOOLEAN NOT NULL,
