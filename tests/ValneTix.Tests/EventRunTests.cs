@@ -89,10 +89,10 @@ namespace ValneTix.Tests
         }
 
         /// <summary>
-        /// An individual foil event of n fencers (rated E down the list), the last one absent;
-        /// check-in still open.
+        /// A foil event made as New Event makes it (a dual meet of teams, or individual with n
+        /// unrated fencers, the last one absent); check-in still open.
         /// </summary>
-        private static long NewEvent(int n)
+        private static long NewEvent(int n, bool dualMeet = false)
         {
             TestEnv.NewDatabase();
             long tid;
@@ -107,6 +107,8 @@ namespace ValneTix.Tests
             using (NewEventPresenter np = new NewEventPresenter(tid))
             {
                 np.EventParams.Weapon = Weapon.Foil;
+                np.EventParams.IsTeamEvent = dualMeet;
+                np.EventParams.TeamType = TeamType.DualMeet;
                 np.AddNewEvent();
             }
             using (IUnitOfWork uow = UnitOfWork.Create())
@@ -317,6 +319,28 @@ namespace ValneTix.Tests
                 Assert.Equal("Y12", ev.AgeLimit.Abbreviation);
                 Assert.True(ev.IsYouthCircuit);
             }
+        }
+
+        [Fact]
+        public void DualMeetStartsWithExactlyTwoTeams()
+        {
+            long evID = NewEvent(0, true);
+            View view = new View();
+            EventPresenter pres = NewPresenter(evID, view);
+            FencingEvent ev = pres.Event;
+            foreach (string name in new[] { "Home", "Away", "Third" })
+                ev.AddCompetitor(new Team { Name = name, CheckInState = CheckInState.CheckedIn });
+            pres.UnitOfWork.Save();
+            pres.StartEventCommand();
+            Assert.Equal(new[] { "RegNotClosed", "BadDualMeet" }, view.Resp.Asked);
+
+            ev.AllCompetitors.Last().CheckInState = CheckInState.Scratched;
+            view.Resp.Asked.Clear();
+            pres.StartEventCommand();
+            Assert.Equal(new[] { "DualMeetSetup" }, view.Resp.Asked);
+            DualMeetRound dmr = Assert.IsType<DualMeetRound>(ev.CurrentRound);
+            Assert.Equal(new[] { "Home", "Away" }, new[] { dmr.HomeTeam.Name, dmr.AwayTeam.Name });
+            Assert.True(ev.CanEventBeFinished);
         }
 
         private static T Find<T>(Control c, Func<T, bool> ok) where T : Control
