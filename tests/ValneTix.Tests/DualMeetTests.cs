@@ -18,17 +18,17 @@ namespace ValneTix.Tests
     public class DualMeetTests
     {
         /// <summary>
-        /// A started dual meet (NCAA when ncaa) between Ardmore (home) and Bexley, four fencers
-        /// each; returns the event's id and, in roundID, the round's.
+        /// A dual meet set up between Ardmore (home) and Bexley, four fencers each: foil and saber;
+        /// returns the event's id and, in roundID, the round's.
         /// </summary>
-        internal static long NewDualMeet(bool ncaa, out long roundID)
+        internal static long NewDualMeet(out long roundID)
         {
             TestEnv.NewDatabase();
             long tid;
             using (IUnitOfWork uow = UnitOfWork.Create())
             {
                 Tournament t = new Tournament { Name = "League Night", StartDate = DateTime.Today, EndDate = DateTime.Today };
-                t.Authority = IoC.Resolve<IAuthorityRepository>().GetByAbbr(uow, ncaa ? "NCAA" : "USFA");
+                t.Authority = IoC.Resolve<IAuthorityRepository>().GetByAbbr(uow, "USFA");
                 IoC.Resolve<ITournamentRepository>().Add(uow, t);
                 uow.Save();
                 tid = t.ID;
@@ -47,11 +47,7 @@ namespace ValneTix.Tests
                     Team team = new Team { Name = school, CheckInState = CheckInState.CheckedIn };
                     ev.AddCompetitor(team);
                     for (int i = 1; i <= 4; i++)
-                    {
-                        Person p = new Person { FirstName = school.Substring(0, 1) + i, LastName = school };
-                        uow.Add(p);
-                        team.AddMember(p);
-                    }
+                        team.AddMember(new Person { FirstName = school.Substring(0, 1) + i, LastName = school });
                 }
                 uow.Save();
                 Team[] teams = ev.AllCompetitors.Cast<Team>().ToArray();
@@ -88,15 +84,13 @@ namespace ValneTix.Tests
         }
 
         /// <summary>
-        /// The view: its score boxes and what it was told.
+        /// The view: its score boxes.
         /// </summary>
         private class View : IDualMeetRoundView
         {
             public Dictionary<string, int[]> Scores = new Dictionary<string, int[]>();
-            public int Updates;
-
             public int[] GetScores(Weapon w, int encNum) => Scores[w + "" + encNum];
-            public void UpdateRound(IUnitOfWork uow, Round r) => Updates++;
+            public void UpdateRound(IUnitOfWork uow, Round r) { }
             public void ShowDatabaseException(FTDatabaseException ex) => throw ex;
             public void ShowVSMImportError(FTException fex) => throw fex;
             public void AnnounceRoundAborted() { }
@@ -112,7 +106,7 @@ namespace ValneTix.Tests
         public void DualMeetIsSetUpScoredAndWonWithASubstitution()
         {
             long roundID;
-            long eventID = NewDualMeet(false, out roundID);
+            long eventID = NewDualMeet(out roundID);
 
             using (IUnitOfWork uow = UnitOfWork.Create())
             {
@@ -151,12 +145,9 @@ namespace ValneTix.Tests
             using (IUnitOfWork uow = UnitOfWork.Create())
             {
                 DualMeetRound dmr = new DualMeetRoundPresenter(uow, eventID, roundID, new View()).Round;
-                Assert.Equal("B2", dmr.FoilMatch.GetEncounter(2).AwayFencer.Fencer.FirstName);
-                Assert.Equal("B4", dmr.FoilMatch.GetEncounter(5).AwayFencer.Fencer.FirstName);
-                Assert.Equal("B4", dmr.FoilMatch.GetEncounter(8).AwayFencer.Fencer.FirstName);
+                Assert.Equal(new[] { "B2", "B4", "B4" }, new[] { 2, 5, 8 }.Select(n => dmr.FoilMatch.GetEncounter(n).AwayFencer.Fencer.FirstName));
                 Assert.Equal(new[] { "Ree", "4", "2" }, new[] { dmr.FoilMatch.Referee.Person.LastName, dmr.FoilMatch.StripNum, dmr.HomeTimeouts.ToString() });
-                Assert.Equal("Ardmore", dmr.FoilMatch.WinningTeam.Name);
-                Assert.Equal("Bexley", dmr.SaberMatch.WinningTeam.Name);
+                Assert.Equal(new[] { "Ardmore", "Bexley" }, new[] { dmr.FoilMatch.WinningTeam.Name, dmr.SaberMatch.WinningTeam.Name });
                 Assert.Equal(new[] { 9, 9 }, new[] { dmr.NumHomeVictories, dmr.NumAwayVictories });
                 Assert.True(dmr.CanBeFinished);
                 Assert.False(dmr.HomeIsWinner || dmr.AwayIsWinner);

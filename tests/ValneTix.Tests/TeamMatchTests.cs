@@ -97,13 +97,12 @@ namespace ValneTix.Tests
                 {
                     FencingEvent ev = IoC.Resolve<ITournamentRepository>().GetByID(other, tid).Events.Single();
                     TeamMatch kept = ((EliminationRound)ev.Rounds[1]).AllBouts.Single(x => x.TeamMatch != null).TeamMatch;
+                    // The alternate took over place 3 from leg 5 on (legs 5 and 9).
                     Assert.Equal(new[] { "A2", "A1", "A1" }, new[] { 0, 4, 8 }.Select(i => kept.GetEncounter(i).FencerA.Fencer.FirstName));
                     Assert.Equal(new[] { 45, 40 }, new[] { kept.LastFencedLeg.AScore, kept.LastFencedLeg.BScore });
                     Assert.Equal("A1", kept.AlternateA.Fencer.FirstName);
                     Assert.Equal("Ree", kept.ParentBout.Referee1.Person.LastName);
                 }
-                // The alternate took over place 3 from leg 5 on (legs 5 and 9).
-                Assert.Equal(new[] { "A2", "A1", "A1" }, new[] { 0, 4, 8 }.Select(i => tm.GetEncounter(i).FencerA.Fencer.FirstName));
             }
         }
 
