@@ -25,9 +25,12 @@ namespace ValneTix.UI.Forms
         private System.Windows.Forms.ToolStripMenuItem mnuEventNotes;
         private System.Windows.Forms.ToolStripMenuItem mnuCompetitors;
         private System.Windows.Forms.ToolStripMenuItem mnuReports;
+        private System.Windows.Forms.ToolStripMenuItem mnuResultsReport;
+        private System.Windows.Forms.ToolStripMenuItem mnuQualifierReport;
         private System.Windows.Forms.ToolStripMenuItem mnuFinancialReport;
         private System.Windows.Forms.ToolStripMenuItem mnuCompetitorReport;
         private System.Windows.Forms.ToolStripMenuItem mnuScheduleReport;
+        private System.Windows.Forms.ToolStripMenuItem mnuExportRefReports;
         private System.Windows.Forms.ToolStripMenuItem mnuBulkExport;
         private System.Windows.Forms.ToolStripSeparator sepReports;
         private System.Windows.Forms.ToolStripMenuItem mnuTools;
@@ -38,7 +41,7 @@ namespace ValneTix.UI.Forms
         private System.Windows.Forms.Label lblTournName;
         private System.Windows.Forms.Label lblTournInfo;
         private System.Windows.Forms.Label lblEvents;
-        private System.Windows.Forms.ListBox lbEvents;
+        private System.Windows.Forms.TabControl tabEvents;
         private System.Windows.Forms.Timer timerAutosave;
 
         private void InitializeComponent()
@@ -66,9 +69,12 @@ namespace ValneTix.UI.Forms
             this.mnuEventNotes = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuCompetitors = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuReports = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuResultsReport = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuQualifierReport = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuFinancialReport = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuCompetitorReport = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuScheduleReport = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuExportRefReports = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuBulkExport = new System.Windows.Forms.ToolStripMenuItem();
             this.sepReports = new System.Windows.Forms.ToolStripSeparator();
             this.mnuTools = new System.Windows.Forms.ToolStripMenuItem();
@@ -79,7 +85,7 @@ namespace ValneTix.UI.Forms
             this.lblTournName = new System.Windows.Forms.Label();
             this.lblTournInfo = new System.Windows.Forms.Label();
             this.lblEvents = new System.Windows.Forms.Label();
-            this.lbEvents = new System.Windows.Forms.ListBox();
+            this.tabEvents = new System.Windows.Forms.TabControl();
             this.timerAutosave = new System.Windows.Forms.Timer(this.components);
             this.menuStrip.SuspendLayout();
             this.statusStrip.SuspendLayout();
@@ -141,6 +147,12 @@ namespace ValneTix.UI.Forms
             this.mnuEvents.Name = "mnuEvents";
             this.mnuEvents.Text = "&Events";
             this.mnuEvents.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { this.mnuNewEvent, this.mnuCompetitors, this.mnuEventNotes });
+            this.mnuResultsReport.Name = "mnuResultsReport";
+            this.mnuResultsReport.Text = "&Results...";
+            this.mnuResultsReport.Click += new System.EventHandler(this.mnuResultsReport_Click);
+            this.mnuQualifierReport.Name = "mnuQualifierReport";
+            this.mnuQualifierReport.Text = "&Qualifiers...";
+            this.mnuQualifierReport.Click += new System.EventHandler(this.mnuQualifierReport_Click);
             this.mnuFinancialReport.Name = "mnuFinancialReport";
             this.mnuFinancialReport.Text = "&Financial Summary...";
             this.mnuFinancialReport.Click += new System.EventHandler(this.mnuFinancialReport_Click);
@@ -150,12 +162,15 @@ namespace ValneTix.UI.Forms
             this.mnuScheduleReport.Name = "mnuScheduleReport";
             this.mnuScheduleReport.Text = "Event &Schedule...";
             this.mnuScheduleReport.Click += new System.EventHandler(this.mnuScheduleReport_Click);
+            this.mnuExportRefReports.Name = "mnuExportRefReports";
+            this.mnuExportRefReports.Text = "Export &Referee Reports...";
+            this.mnuExportRefReports.Click += new System.EventHandler(this.mnuExportRefReports_Click);
             this.mnuBulkExport.Name = "mnuBulkExport";
             this.mnuBulkExport.Text = "&Bulk Export...";
             this.mnuBulkExport.Click += new System.EventHandler(this.mnuBulkExport_Click);
             this.mnuReports.Name = "mnuReports";
             this.mnuReports.Text = "&Reports";
-            this.mnuReports.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { this.mnuFinancialReport, this.mnuCompetitorReport, this.mnuScheduleReport, this.sepReports, this.mnuBulkExport });
+            this.mnuReports.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { this.mnuResultsReport, this.mnuQualifierReport, this.mnuFinancialReport, this.mnuCompetitorReport, this.mnuScheduleReport, this.sepReports, this.mnuExportRefReports, this.mnuBulkExport });
             this.mnuTools.Name = "mnuTools";
             this.mnuTools.Text = "T&ools";
             this.mnuTools.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { this.mnuPreferences });
@@ -170,17 +185,16 @@ namespace ValneTix.UI.Forms
             this.lblEvents.Location = new System.Drawing.Point(12, 80);
             this.lblEvents.Size = new System.Drawing.Size(300, 20);
             this.lblEvents.Text = ValneTix.UI.Properties.Strings.TournamentPanel_Events;
-            this.lbEvents.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left));
-            this.lbEvents.IntegralHeight = false;
-            this.lbEvents.Location = new System.Drawing.Point(12, 102);
-            this.lbEvents.Name = "lbEvents";
-            this.lbEvents.Size = new System.Drawing.Size(360, 520);
-            this.lbEvents.SelectedIndexChanged += new System.EventHandler(this.lbEvents_SelectedIndexChanged);
+            this.tabEvents.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
+            this.tabEvents.Location = new System.Drawing.Point(12, 102);
+            this.tabEvents.Name = "tabEvents";
+            this.tabEvents.Size = new System.Drawing.Size(976, 540);
+            this.tabEvents.SelectedIndexChanged += new System.EventHandler(this.tabEvents_SelectedIndexChanged);
             this.pnlTournament.Size = new System.Drawing.Size(1000, 654);
             this.pnlTournament.Controls.Add(this.lblTournName);
             this.pnlTournament.Controls.Add(this.lblTournInfo);
             this.pnlTournament.Controls.Add(this.lblEvents);
-            this.pnlTournament.Controls.Add(this.lbEvents);
+            this.pnlTournament.Controls.Add(this.tabEvents);
             this.pnlTournament.Dock = System.Windows.Forms.DockStyle.Fill;
             this.pnlTournament.Name = "pnlTournament";
             this.timerAutosave.Tick += new System.EventHandler(this.timerAutosave_Tick);

@@ -61,31 +61,6 @@ namespace ValneTix.UI.Reports
         /// </summary>
         public bool ReadOnly { get; set; }
 
-        // --- Pool referees (issue 12) ---
-
-        /// <summary>
-        /// Logs the pool's referees that change (poolDesc names the pool): a referee taken off is
-        /// deleted, any other change a referee changed.
-        /// </summary>
-        public void LogPoolRefereeChange(Referee oldRef1, Referee oldRef2, Referee newRef1, Referee newRef2, string poolDesc)
-        {
-            LogRefereeSlot(oldRef1, newRef1, poolDesc);
-            LogRefereeSlot(oldRef2, newRef2, poolDesc);
-        }
-
-        private void LogRefereeSlot(Referee oldRef, Referee newRef, string where)
-        {
-            if (oldRef == newRef)
-                return;
-            ChangeType = FIEChangeType.RefereeChanged;
-            string oldName = oldRef == null ? Properties.Strings.General_NoneParens : NameBuilder.BuildName(oldRef, true);
-            if (newRef == null)
-                m_changes.Add(Properties.Strings.FIEChangeReport_RefereeDeleted + ": " + where + ": " + oldName);
-            else
-                m_changes.Add(Properties.Strings.FIEChangeReport_RefereeChanged + ": " + where + ": " + oldName + " -> " + NameBuilder.BuildName(newRef, true));
-        }
-
-        // --- end of pool referees ---
         // --- Change logging (reports, issue 15) ---
 
         /// <summary>
@@ -120,6 +95,16 @@ namespace ValneTix.UI.Reports
             else
                 m_changes.Add(string.Format("{0}: {1} ({2}) <-> {3} ({4})", Strings.FIEChangeReport_SwapFencer,
                     NameBuilder.BuildName(comp, true), from, NameBuilder.BuildName(swapWith, true), to));
+        }
+
+        /// <summary>
+        /// A referee of a pool replaced or removed; each of the pool's two places is logged only
+        /// when it changed.
+        /// </summary>
+        public void LogPoolRefereeChange(Referee old1, Referee old2, Referee new1, Referee new2, string poolDesc)
+        {
+            LogRefereeChange(old1, new1, poolDesc);
+            LogRefereeChange(old2, new2, poolDesc);
         }
 
         public void LogElimRefereeChange(Referee oldRef, Referee newRef, string table, int boutNum)

@@ -1,10 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Windows.Forms;
 using ValneTix.Common;
 using ValneTix.Model.Core;
 using ValneTix.Model.Repository;
 using ValneTix.Presenters;
+using ValneTix.UI.Forms;
 using Xunit;
 
 namespace ValneTix.Tests
@@ -87,20 +89,31 @@ namespace ValneTix.Tests
         }
 
         /// <summary>
-        /// An individual foil event of n fencers (rated E down the list), the last one absent;
-        /// check-in still open.
+        /// A foil event made as New Event makes it (a dual meet of teams, or individual with n
+        /// unrated fencers, the last one absent); check-in still open.
         /// </summary>
-        private static long NewEvent(int n)
+        private static long NewEvent(int n, bool dualMeet = false)
         {
             TestEnv.NewDatabase();
+            long tid;
             using (IUnitOfWork uow = UnitOfWork.Create())
             {
                 Tournament t = new Tournament { Name = "T", StartDate = DateTime.Today, EndDate = DateTime.Today };
                 t.Authority = IoC.Resolve<IAuthorityRepository>().GetByAbbr(uow, "USFA");
                 IoC.Resolve<ITournamentRepository>().Add(uow, t);
-                IndividualEvent ev = new IndividualEvent { Authority = t.Authority, ParentTournament = t, Weapon = Weapon.Foil };
-                t.Events.Add(ev);
-                ev.AddRound(new RegRound());
+                uow.Save();
+                tid = t.ID;
+            }
+            using (NewEventPresenter np = new NewEventPresenter(tid))
+            {
+                np.EventParams.Weapon = Weapon.Foil;
+                np.EventParams.IsTeamEvent = dualMeet;
+                np.EventParams.TeamType = TeamType.DualMeet;
+                np.AddNewEvent();
+            }
+            using (IUnitOfWork uow = UnitOfWork.Create())
+            {
+                FencingEvent ev = IoC.Resolve<ITournamentRepository>().GetByID(uow, tid).Events.Single();
                 for (int i = 0; i < n; i++)
                 {
                     Person p = new Person { FirstName = "F" + i, LastName = "L" + i };
@@ -306,6 +319,87 @@ namespace ValneTix.Tests
                 Assert.Equal("Y12", ev.AgeLimit.Abbreviation);
                 Assert.True(ev.IsYouthCircuit);
             }
+        }
+
+        [Fact]
+        public void DualMeetStartsWithExactlyTwoTeams()
+        {
+            long evID = NewEvent(0, true);
+            View view = new View();
+            EventPresenter pres = NewPresenter(evID, view);
+            FencingEvent ev = pres.Event;
+            foreach (string name in new[] { "Home", "Away", "Third" })
+                ev.AddCompetitor(new Team { Name = name, CheckInState = CheckInState.CheckedIn });
+            pres.UnitOfWork.Save();
+            pres.StartEventCommand();
+            Assert.Equal(new[] { "RegNotClosed", "BadDualMeet" }, view.Resp.Asked);
+
+            ev.AllCompetitors.Last().CheckInState = CheckInState.Scratched;
+            view.Resp.Asked.Clear();
+            pres.StartEventCommand();
+            Assert.Equal(new[] { "DualMeetSetup" }, view.Resp.Asked);
+            DualMeetRound dmr = Assert.IsType<DualMeetRound>(ev.CurrentRound);
+            Assert.Equal(new[] { "Home", "Away" }, new[] { dmr.HomeTeam.Name, dmr.AwayTeam.Name });
+            Assert.True(ev.CanEventBeFinished);
+        }
+
+        private static T Find<T>(Control c, Func<T, bool> ok) where T : Control
+        {
+            if (c is T && ok((T)c))
+                return (T)c;
+            return c.Controls.Cast<Control>().Select(ch => Find(ch, ok)).FirstOrDefault(x => x != null);
+        }
+
+        [Fact]
+        public void EventStartsFromItsTabInTheMainWindow()
+        {
+            long evID = NewEvent(4);
+            List<string> dialogs = new List<string>();
+            TestEnv.OnUiThread(() =>
+            {
+                using (MainWindow w = new MainWindow("", false))
+                {
+                    w.Show();
+                    w.Presenter.OpenTournament(TournamentOf(evID));
+                    w.UpdateView();
+                    TabControl events = Find<TabControl>(w, t => t.Name == "tabEvents");
+                    Assert.Equal(new[] { "Mixed Foil" }, events.TabPages.Cast<TabPage>().Select(p => p.Text));
+                    // Every dialog is accepted as it shows (check-in closed, the absent one scratched...).
+                    Timer accept = new Timer { Interval = 200 };
+                    accept.Tick += (s, e) =>
+                    {
+                        Form f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x != w && x.Visible);
+                        if (f == null)
+                            return;
+                        dialogs.Add(f.GetType().Name);
+                        if (f is AbsentCompetitorsForm)
+                        {
+                            foreach (Competitor c in w.Presenter.Tournament.Events[0].AbsentCompetitors.ToList())
+                                c.CheckInState = CheckInState.Scratched;
+                        }
+                        if (f.AcceptButton != null)
+                            ((Button)f.AcceptButton).PerformClick();
+                        if (f.Visible)
+                            f.DialogResult = DialogResult.OK;
+                    };
+                    using (accept)
+                    {
+                        accept.Start();
+                        Find<Button>(w, b => (b.Tag as string) == "StartEvent").PerformClick();
+                    }
+                    TabControl rounds = Find<TabControl>(events.TabPages[0], t => t.TabPages.Count > 0);
+                    Assert.Equal(new[] { "Summary", "Round 1: Pools" }, rounds.TabPages.Cast<TabPage>().Select(p => p.Text));
+                    Assert.Equal(1, rounds.SelectedIndex);
+                    w.Close();
+                }
+            });
+            Assert.Equal(new[] { "MessageBoxForm", "AbsentCompetitorsForm", "ExpiredMembershipsForm", "InitialSeedingForm", "SelectNextRoundForm", "PoolRoundSetupForm" }, dialogs);
+        }
+
+        private static long TournamentOf(long evID)
+        {
+            using (IUnitOfWork uow = UnitOfWork.Create())
+                return new Repository<FencingEvent>().GetByID(uow, evID).ParentTournament.ID;
         }
     }
 }
