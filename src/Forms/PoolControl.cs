@@ -521,6 +521,9 @@ namespace ValneTix.UI.Forms
       // scoring begins.
       if (!tabControl.TabPages.Contains(tabPageScores)) {
         tabControl.TabPages.Insert(0, tabPageScores);
+        // Mono keeps the selected index across the insert, so the setup tab is selected again
+        // first; otherwise the switch to the scores tab would not show it.
+        tabControl.SelectedTab = tabPageSetupSummary;
         tabControl.SelectedTab = tabPageScores;
       }
 

@@ -202,10 +202,14 @@ namespace ValneTix.Model.Core
             LayoutLog += Common.StringRepository.GetString(Common.StringCode.Seed_Pool_Setup_Completed) + Environment.NewLine;
         }
 
+        /// <summary>
+        /// The next pool number for sheets and bar codes, unique in the tournament.
+        /// </summary>
         private int NextQuickID()
         {
-            int max = ParentEvent == null ? 0 : ParentEvent.Rounds.OfType<PoolRound>().SelectMany(r => r.PoolList).Select(p => p.QuickID).DefaultIfEmpty(0).Max();
-            return Math.Max(max, (int)(ID % 1000) * 100) + 1;
+            IEnumerable<FencingEvent> events = ParentEvent == null ? new FencingEvent[0] :
+                ParentEvent.ParentTournament != null ? ParentEvent.ParentTournament.Events : new List<FencingEvent> { ParentEvent };
+            return events.SelectMany(e => e.Rounds.OfType<PoolRound>()).SelectMany(r => r.PoolList).Select(p => p.QuickID).DefaultIfEmpty(0).Max() + 1;
         }
 
         // --- Running ---
