@@ -279,5 +279,28 @@ namespace ValneTix.Tests
                 Assert.Equal("V14", b.GetScore(b.Competitor2).VDScore);
             }
         }
+        [Fact]
+        public void RunningPoolsSwapAndUnwithdrawKeepTheirBoutsRight()
+        {
+            PoolRound pr = NewRound(NewEvent(null, 1, 2, 3, 4, 5, 6, 7, 8), 2);
+            pr.CompleteSetup();
+            PoolData p1 = pr.GetPool(1), p2 = pr.GetPool(2);
+            Competitor a = p1.ActiveCompetitors.First(), b = p2.ActiveCompetitors.First();
+            PoolBout scored = p1.Bouts.First(x => x.Competitor1 != a && x.Competitor2 != a);
+            Score(scored, 5, 1);
+            Assert.DoesNotContain(scored.Competitor1, p1.MovableCompetitors);
+            pr.MoveCompetitor(a, p2, b);
+            Assert.Contains(b, p1.ActiveCompetitors);
+            Assert.Contains(a, p2.ActiveCompetitors);
+            Assert.Equal(new[] { 6, 6 }, new[] { p1.Bouts.Count, p2.Bouts.Count });
+            Assert.True(p1.Bouts.Contains(scored) && scored.Completed);
+            Assert.NotNull(p2.GetBout(a, p2.ActiveCompetitors.First()));
+
+            p2.Withdraw(a, WDXReason.Withdrawn);
+            Assert.Equal(3, p2.Bouts.Count);
+            p2.Unwithdraw(a);
+            Assert.Equal(6, p2.Bouts.Count);
+            Assert.Null(pr.GetWDXReason(a));
+        }
     }
 }
