@@ -6,8 +6,6 @@ namespace ValneTix.UI.Forms
         private System.Windows.Forms.Label lblNumComps;
         private System.Windows.Forms.Label lblSizes;
         private System.Windows.Forms.ListBox lbSizeSets;
-        private System.Windows.Forms.Label lblMaxScore;
-        private System.Windows.Forms.NumericUpDown udMaxScore;
         private System.Windows.Forms.Button butOptions;
         private ValneTix.UI.Forms.PoolPromotionControl promotionControl;
         private System.Windows.Forms.Button butOk;
@@ -27,8 +25,6 @@ namespace ValneTix.UI.Forms
             this.lblNumComps = new System.Windows.Forms.Label();
             this.lblSizes = new System.Windows.Forms.Label();
             this.lbSizeSets = new System.Windows.Forms.ListBox();
-            this.lblMaxScore = new System.Windows.Forms.Label();
-            this.udMaxScore = new System.Windows.Forms.NumericUpDown();
             this.butOptions = new System.Windows.Forms.Button();
             this.promotionControl = new ValneTix.UI.Forms.PoolPromotionControl();
             this.butOk = new System.Windows.Forms.Button();
@@ -39,7 +35,7 @@ namespace ValneTix.UI.Forms
             // 
             this.lblNumComps.Location = new System.Drawing.Point(12, 12);
             this.lblNumComps.Name = "lblNumComps";
-            this.lblNumComps.Size = new System.Drawing.Size(396, 13);
+            this.lblNumComps.Size = new System.Drawing.Size(420, 13);
             this.lblNumComps.TabIndex = 0;
             this.lblNumComps.Text = "";
             // 
@@ -47,7 +43,7 @@ namespace ValneTix.UI.Forms
             // 
             this.lblSizes.Location = new System.Drawing.Point(12, 36);
             this.lblSizes.Name = "lblSizes";
-            this.lblSizes.Size = new System.Drawing.Size(396, 13);
+            this.lblSizes.Size = new System.Drawing.Size(420, 13);
             this.lblSizes.TabIndex = 1;
             this.lblSizes.Text = "Pools:";
             // 
@@ -55,59 +51,42 @@ namespace ValneTix.UI.Forms
             // 
             this.lbSizeSets.Location = new System.Drawing.Point(12, 54);
             this.lbSizeSets.Name = "lbSizeSets";
-            this.lbSizeSets.Size = new System.Drawing.Size(396, 95);
+            this.lbSizeSets.Size = new System.Drawing.Size(420, 95);
             this.lbSizeSets.TabIndex = 2;
             this.lbSizeSets.IntegralHeight = false;
             // 
-            // lblMaxScore
-            // 
-            this.lblMaxScore.Location = new System.Drawing.Point(12, 162);
-            this.lblMaxScore.Name = "lblMaxScore";
-            this.lblMaxScore.Size = new System.Drawing.Size(100, 13);
-            this.lblMaxScore.TabIndex = 3;
-            this.lblMaxScore.Text = "Maximum score:";
-            // 
-            // udMaxScore
-            // 
-            this.udMaxScore.Location = new System.Drawing.Point(120, 160);
-            this.udMaxScore.Name = "udMaxScore";
-            this.udMaxScore.Size = new System.Drawing.Size(60, 20);
-            this.udMaxScore.TabIndex = 4;
-            this.udMaxScore.Minimum = 1;
-            this.udMaxScore.Maximum = 99;
-            // 
             // butOptions
             // 
-            this.butOptions.Location = new System.Drawing.Point(280, 158);
+            this.butOptions.Location = new System.Drawing.Point(304, 158);
             this.butOptions.Name = "butOptions";
             this.butOptions.Size = new System.Drawing.Size(128, 23);
-            this.butOptions.TabIndex = 5;
+            this.butOptions.TabIndex = 3;
             this.butOptions.Text = "Layout Options...";
             this.butOptions.UseVisualStyleBackColor = true;
             // 
             // promotionControl
             // 
-            this.promotionControl.Location = new System.Drawing.Point(12, 190);
+            this.promotionControl.Location = new System.Drawing.Point(12, 186);
             this.promotionControl.Name = "promotionControl";
             this.promotionControl.Size = new System.Drawing.Size(420, 106);
-            this.promotionControl.TabIndex = 6;
+            this.promotionControl.TabIndex = 4;
             // 
             // butOk
             // 
-            this.butOk.Location = new System.Drawing.Point(276, 308);
+            this.butOk.Location = new System.Drawing.Point(276, 290);
             this.butOk.Name = "butOk";
             this.butOk.Size = new System.Drawing.Size(75, 23);
-            this.butOk.TabIndex = 7;
+            this.butOk.TabIndex = 5;
             this.butOk.Text = "OK";
             this.butOk.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.butOk.UseVisualStyleBackColor = true;
             // 
             // butCancel
             // 
-            this.butCancel.Location = new System.Drawing.Point(357, 308);
+            this.butCancel.Location = new System.Drawing.Point(357, 290);
             this.butCancel.Name = "butCancel";
             this.butCancel.Size = new System.Drawing.Size(75, 23);
-            this.butCancel.TabIndex = 8;
+            this.butCancel.TabIndex = 6;
             this.butCancel.Text = "Cancel";
             this.butCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.butCancel.UseVisualStyleBackColor = true;
@@ -118,13 +97,11 @@ namespace ValneTix.UI.Forms
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.CancelButton = this.butCancel;
-            this.ClientSize = new System.Drawing.Size(444, 340);
+            this.ClientSize = new System.Drawing.Size(444, 322);
             this.Controls.Add(this.butCancel);
             this.Controls.Add(this.butOk);
             this.Controls.Add(this.promotionControl);
             this.Controls.Add(this.butOptions);
-            this.Controls.Add(this.udMaxScore);
-            this.Controls.Add(this.lblMaxScore);
             this.Controls.Add(this.lbSizeSets);
             this.Controls.Add(this.lblSizes);
             this.Controls.Add(this.lblNumComps);

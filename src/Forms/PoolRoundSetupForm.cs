@@ -9,7 +9,7 @@ namespace ValneTix.UI.Forms
 {
     /// <summary>
     /// Sets up a new pool round: the pool sizes (the chosen set goes first in the list the caller
-    /// gave), the bout length, how many are promoted, and the layout options.
+    /// gave), how many are promoted, and the layout options (the bout length among them).
     /// </summary>
     public partial class PoolRoundSetupForm : Form
     {
@@ -32,16 +32,13 @@ namespace ValneTix.UI.Forms
             if (lbSizeSets.Items.Count > 0)
                 lbSizeSets.SelectedIndex = 0;
 
-            bool bTeam = ev.Type == EventType.Team;
-            udMaxScore.Value = Math.Max(udMaxScore.Minimum, Math.Min(udMaxScore.Maximum, po.MaxScore));
-            udMaxScore.Enabled = !bTeam;
             promotionControl.Initialize(numComps, PoolPromoter.CountToPromote(numComps, promotePercent, numComps), promotePercent);
             butOptions.Click += butOptions_Click;
             butOk.Click += butOk_Click;
         }
 
         /// <summary>
-        /// "2 pools of size 7 and 1 pool of size 6", "One pool".
+        /// "One pool of size 7 and one pool of size 6", "2 pools of size 4".
         /// </summary>
         internal static string Describe(PoolSizeSet s)
         {
@@ -50,7 +47,7 @@ namespace ValneTix.UI.Forms
             string text = Part(s.NumPoolSize1, s.PoolSize1);
             if (s.NumPoolSize2 > 0)
                 text += " " + Strings.PoolSizeForm_And + " " + Part(s.NumPoolSize2, s.PoolSize2);
-            return text;
+            return char.ToUpper(text[0]) + text.Substring(1);
         }
 
         private static string Part(int num, int size)
@@ -74,7 +71,6 @@ namespace ValneTix.UI.Forms
             PoolSizeSet chosen = m_sizeSets[lbSizeSets.SelectedIndex];
             m_sizeSets.Remove(chosen);
             m_sizeSets.Insert(0, chosen);
-            m_po.MaxScore = (int)udMaxScore.Value;
             m_po.NumToPromote = promotionControl.NumToPromote;
             m_po.PromotePercent = 0;
         }
