@@ -33,6 +33,8 @@ namespace ValneTix.Model.Core
         {
             PoolOptions po = m_round.Options;
             numPools = Math.Max(1, Math.Min(numPools, comps.Count));
+            if (po.RandomizeInPool)
+                comps = ShuffleEquals(comps);
             m_pools = new List<Competitor>[numPools];
             for (int i = 0; i < numPools; i++)
                 m_pools[i] = new List<Competitor>();
@@ -73,17 +75,6 @@ namespace ValneTix.Model.Core
             if (numShark == 0)
                 ResolveConflicts();
 
-            if (po.RandomizeInPool)
-            {
-                var rnd = new Random();
-                foreach (List<Competitor> pool in m_pools)
-                {
-                    List<Competitor> shuffled = pool.OrderBy(c => rnd.Next()).ToList();
-                    pool.Clear();
-                    pool.AddRange(shuffled);
-                }
-            }
-
             m_round.PoolList.Clear();
             for (int p = 0; p < numPools; p++)
             {
@@ -93,6 +84,30 @@ namespace ValneTix.Model.Core
                 m_round.PoolList.Add(pd);
             }
             return m_log.ToString();
+        }
+
+        /// <summary>
+        /// The seeding with the runs of competitors the event's seeding can't tell apart (same
+        /// rating and ranks) each put in a random order.
+        /// </summary>
+        private List<Competitor> ShuffleEquals(List<Competitor> comps)
+        {
+            FencingEvent ev = m_round.ParentEvent;
+            SeedStrategyType type = ev.SeedStrategy == null ? SeedStrategyType.Rating : ev.SeedStrategy.SeedStratType;
+            var rnd = new Random();
+            var result = new List<Competitor>();
+            var run = new List<Competitor>();
+            foreach (Competitor c in comps)
+            {
+                if (run.Count > 0 && SeedOrder.Compare(type, run[0], c) != 0)
+                {
+                    result.AddRange(run.OrderBy(x => rnd.Next()));
+                    run.Clear();
+                }
+                run.Add(c);
+            }
+            result.AddRange(run.OrderBy(x => rnd.Next()));
+            return result;
         }
 
         private int CountShark(int numShark)

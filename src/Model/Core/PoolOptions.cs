@@ -26,7 +26,7 @@ namespace ValneTix.Model.Core
         public bool UseGroupedPools { get; set; }
 
         /// <summary>
-        /// Shuffles the competitors' order inside each pool after the layout.
+        /// Competitors the seeding can't tell apart are placed in a random order among themselves.
         /// </summary>
         public bool RandomizeInPool { get; set; }
 

@@ -26,7 +26,7 @@ namespace ValneTix.Model.Core
                 .ToList();
         }
 
-        private static int Compare(SeedStrategyType type, Competitor a, Competitor b)
+        internal static int Compare(SeedStrategyType type, Competitor a, Competitor b)
         {
             Team ta = a as Team;
             Team tb = b as Team;
