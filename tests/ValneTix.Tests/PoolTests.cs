@@ -196,6 +196,7 @@ namespace ValneTix.Tests
                 Assert.Equal(13, promoter.NumCompetitors);
                 Assert.True(promoter.Promoted.Count() >= 8);
                 Assert.Equal(w.ID, ((PoolResult)promoter.WDXCompetitors.Single()).Competitor.ID);
+                Assert.DoesNotContain(kept.Pools.SelectMany(p => p.Bouts), x => x.Competitor1.ID == w.ID || x.Competitor2.ID == w.ID);
                 Assert.Equal(kept.GetAdvancing(), promoter.Promoted.Select(r => ((PoolResult)r).Competitor));
             }
         }
