@@ -8,36 +8,28 @@ namespace ValneTix.Presenters
     /// </summary>
     public class AffiliationViewModel
     {
-        public static readonly AffiliationViewModel None = new AffiliationViewModel(0, "", "", null);
+        public static readonly AffiliationViewModel None = new AffiliationViewModel(0, "");
 
-        private AffiliationViewModel(long id, string abbr, string name, object affiliation)
+        private AffiliationViewModel(long id, string abbr)
         {
             ID = id;
             Abbreviation = abbr;
-            Name = name;
-            Affiliation = affiliation;
         }
 
         public long ID { get; private set; }
         public string Abbreviation { get; private set; }
-        public string Name { get; private set; }
-
-        /// <summary>
-        /// The model's club, division or country (null for none).
-        /// </summary>
-        public object Affiliation { get; private set; }
 
         public static AffiliationViewModel Of(object affiliation)
         {
             var club = affiliation as FencingClub;
             if (club != null)
-                return new AffiliationViewModel(club.ID, club.ShortName, club.Name, club);
+                return new AffiliationViewModel(club.ID, club.ShortName);
             var div = affiliation as Division;
             if (div != null)
-                return new AffiliationViewModel(div.ID, div.Abbreviation, div.Name, div);
+                return new AffiliationViewModel(div.ID, div.Abbreviation);
             var ctry = affiliation as Country;
             if (ctry != null)
-                return new AffiliationViewModel(ctry.ID, ctry.Abbreviation, ctry.Name, ctry);
+                return new AffiliationViewModel(ctry.ID, ctry.Abbreviation);
             return None;
         }
 

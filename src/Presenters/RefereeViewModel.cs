@@ -14,7 +14,6 @@ namespace ValneTix.Presenters
             Weapon = w;
             ID = r.ID;
             Name = nb.BuildShort(r);
-            ShortName = Name;
             Person p = r.Person;
             Club = AffiliationViewModel.Of(r.Club1 ?? (p == null ? null : p.Club1));
             Division = AffiliationViewModel.Of(r.Division ?? (p == null ? null : p.Division));
@@ -27,7 +26,6 @@ namespace ValneTix.Presenters
         public Weapon Weapon { get; private set; }
         public long ID { get; private set; }
         public string Name { get; private set; }
-        public string ShortName { get; private set; }
         public AffiliationViewModel Club { get; private set; }
         public AffiliationViewModel Division { get; private set; }
         public AffiliationViewModel Country { get; private set; }
