@@ -11,7 +11,6 @@ namespace ValneTix.Presenters
     {
         public LayoutPoolCompetitorViewModel(Competitor c, PoolRound pr, ICompetitorNameBuilder nb)
         {
-            Competitor = c;
             ID = c.ID;
             Seed = pr.GetSeed(c).ToString();
             SeedValue = pr.GetSeed(c).Value;
@@ -32,7 +31,6 @@ namespace ValneTix.Presenters
             TeamRank = team != null && team.TeamRank > 0 ? team.TeamRank.ToString(CultureInfo.CurrentCulture) : "";
         }
 
-        public Competitor Competitor { get; private set; }
         public long ID { get; private set; }
         public string Seed { get; private set; }
         public int SeedValue { get; private set; }

@@ -30,16 +30,6 @@ namespace ValneTix.Presenters
             get { return m_pool.PoolNum; }
         }
 
-        public string StripNum
-        {
-            get { return m_pool.StripNum ?? ""; }
-        }
-
-        public int MaxScore
-        {
-            get { return m_pool.ParentRound.MaxPoolScore; }
-        }
-
         /// <summary>
         /// Bouts are three-bout ABC team matches, edited in their own dialog.
         /// </summary>

@@ -61,12 +61,5 @@ namespace ValneTix.Model.Core
             }
             return sets;
         }
-
-        public override string ToString()
-        {
-            if (NumPoolSize2 == 0)
-                return string.Format("{0} x {1}", NumPoolSize1, PoolSize1);
-            return string.Format("{0} x {1}, {2} x {3}", NumPoolSize1, PoolSize1, NumPoolSize2, PoolSize2);
-        }
     }
 }
