@@ -7,7 +7,6 @@ namespace ValneTix.Model.Core
     /// </summary>
     public class ABCTeamMatch
     {
-        public long ID { get; set; }
         public Bout ParentBout { get; set; }
         public int QuickID { get; set; }
 
