@@ -15,7 +15,8 @@ namespace ValneTix.UI.Forms
         {
             InitializeComponent();
             FontFixer.FixFonts(this);
-            Text = EventNameBuilder.Build(ev) + " - " + EventTemplateDescription.BuildSummary(ev.FormatID);
+            EventTemplate et = EventTemplates.GetEventTemplate(ev.FormatID);
+            Text = EventNameBuilder.Build(ev) + (et == null ? "" : " - " + et.Name);
             List<string> lines = new List<string>();
             foreach (RoundFormat rf in roundFormats)
             {

@@ -211,6 +211,7 @@ namespace ValneTix.Presenters
                 if (ir.OldRating != null)
                     p.SetWeaponRating(ir.OldRating);
             }
+            ev.EventClassification = "";
             ev.AddTimeMark(m_view.GetUnfinishEventTimeMark(ev));
             UnitOfWork.Delete(rr);
             ev.CurrentRound.Finished = false;
@@ -569,6 +570,7 @@ namespace ValneTix.Presenters
 
             if (ra != null)
             {
+                ev.EventClassification = ra.Unsanctioned ? "" : ra.EventClass;
                 Dictionary<Individual, WeaponRating> old = rr.Results.OfType<IndividualResult>()
                     .Where(ir => ir.Individual.Fencer != null)
                     .ToDictionary(ir => ir.Individual, ir => ir.Individual.Fencer.GetWeaponRating(ev.Weapon, ev.Authority));
