@@ -12,15 +12,13 @@ namespace ValneTix.UI.Reports
     /// </summary>
     class FIEChangeReport
     {
-        private const string kDocumentNumber = "FE_FIE_0004";
-
         private readonly ReportHeader m_header;
         private readonly List<string> m_changes = new List<string>();
         private string[] m_reason = new string[0];
 
         public FIEChangeReport(FencingEvent ev)
         {
-            m_header = Report.GetEventReportHeader(Properties.Strings.FIEChangeReportForm_ChangesMade, kDocumentNumber, ev);
+            m_header = Report.GetEventReportHeader(Properties.Strings.FIEChangeReport_EventModificationReport, FIEDocumentNumber.EventChangeReport, ev);
         }
 
         /// <summary>
