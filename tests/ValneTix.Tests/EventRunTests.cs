@@ -322,6 +322,40 @@ namespace ValneTix.Tests
         }
 
         [Fact]
+        public void TieForFirstInTheLastPoolsIsFencedOffInABarrage()
+        {
+            long evID = NewEvent(4);
+            View view = new View();
+            EventPresenter pres = NewPresenter(evID, view);
+            view.Resp.Barrage = true;
+            foreach (NewRoundType t in new[] { NewRoundType.Pools, NewRoundType.None, NewRoundType.None })
+                view.Resp.Next.Enqueue(t);
+            pres.StartEventCommand();
+            FencingEvent ev = pres.Event;
+            PoolRound pr = (PoolRound)ev.CurrentRound;
+            pr.CompleteSetup();
+            // Each beats the next one round the pool 5-0: all three tie for first.
+            List<Competitor> order = pr.Pools.Single().AllCompetitors.ToList();
+            foreach (PoolBout b in pr.Pools.Single().Bouts)
+            {
+                bool firstWins = (order.IndexOf(b.Competitor2) - order.IndexOf(b.Competitor1) + 3) % 3 == 1;
+                b.SetScore(b.Competitor1, firstWins ? 5 : 0, firstWins ? 0 : 5, firstWins);
+            }
+            view.Resp.Asked.Clear();
+            pres.StartRoundCommand();
+            Assert.Equal(new[] { "Promotion", "Next None of 3", "Barrage 3" }, view.Resp.Asked);
+            PoolRound barrage = Assert.IsType<PoolRound>(ev.CurrentRound);
+            Assert.Equal(2, barrage.RoundNum);
+            Assert.Equal(3, barrage.SeededCompetitors.Count);
+
+            FencePools(barrage);
+            pres.StartRoundCommand();
+            Assert.True(ev.IsFinished);
+            Assert.Equal(barrage.GetPoolResults().Select(r => r.Competitor).Concat(ev.ScratchedCompetitors),
+                         ((ResultsRound)ev.CurrentRound).Results.Select(r => r.Competitor));
+        }
+
+        [Fact]
         public void DualMeetStartsWithExactlyTwoTeams()
         {
             long evID = NewEvent(0, true);
