@@ -184,10 +184,13 @@ namespace ValneTix.Presenters
             SelectNextRound(ev, resp);
         }
 
+        /// <summary>
+        /// Finishes the event once its current round has brought it to a winner.
+        /// </summary>
         public void FinishEventCommand()
         {
             FencingEvent ev = Event;
-            if (!ev.IsStarted || ev.IsFinished)
+            if (!ev.CanEventBeFinished || !(ev.CurrentRound.Finished || ev.CurrentRound.CanBeFinished))
                 return;
             FinishEvent(ev, m_view.GetFinishRoundResponder(UnitOfWork));
         }
