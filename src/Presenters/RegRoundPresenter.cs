@@ -24,7 +24,8 @@ namespace ValneTix.Presenters
         }
 
         /// <summary>
-        /// The age limits the event may take.
+        /// The age limits the event may take, youngest first (the same list under every
+        /// authority, as New Event offers).
         /// </summary>
         public IList<AgeLimit> GetAgeLimits(IUnitOfWork uow, Authority auth)
         {
