@@ -355,6 +355,42 @@ namespace ValneTix.Tests
                          ((ResultsRound)ev.CurrentRound).Results.Select(r => r.Competitor));
         }
 
+        /// <summary>
+        /// Scores the one pool of the round: the earlier in the pool wins 5-0, or the later 5-4.
+        /// </summary>
+        private static void FenceOnePool(PoolRound pr, bool earlierWins)
+        {
+            pr.CompleteSetup();
+            List<Competitor> order = pr.Pools.Single().AllCompetitors.ToList();
+            foreach (PoolBout b in pr.Pools.Single().Bouts)
+            {
+                bool firstWins = (order.IndexOf(b.Competitor1) < order.IndexOf(b.Competitor2)) == earlierWins;
+                int loser = earlierWins ? 0 : 4;
+                b.SetScore(b.Competitor1, firstWins ? 5 : loser, firstWins ? loser : 5, firstWins);
+            }
+        }
+
+        [Fact]
+        public void TwoPoolRoundsCombinedSeedTheNextRound()
+        {
+            long evID = NewEvent(5);
+            View view = new View();
+            EventPresenter pres = NewPresenter(evID, view);
+            foreach (NewRoundType t in new[] { NewRoundType.Pools, NewRoundType.Pools, NewRoundType.DE })
+                view.Resp.Next.Enqueue(t);
+            pres.StartEventCommand();
+            FencingEvent ev = pres.Event;
+            FenceOnePool((PoolRound)ev.CurrentRound, true);
+            List<Competitor> first = ev.CurrentRound.GetAdvancing();
+            pres.StartRoundCommand();
+            // The second round reverses the first on victories, but not on touches.
+            FenceOnePool((PoolRound)ev.CurrentRound, false);
+            view.Resp.Asked.Clear();
+            pres.StartRoundCommand();
+            Assert.Equal(new[] { "Promotion", "Combine", "Next DirectElim of 4", "ElimOptions" }, view.Resp.Asked);
+            Assert.Equal(first, ev.CurrentRound.SeededCompetitors);
+        }
+
         [Fact]
         public void DualMeetStartsWithExactlyTwoTeams()
         {
