@@ -184,10 +184,13 @@ namespace ValneTix.Presenters
             SelectNextRound(ev, resp);
         }
 
+        /// <summary>
+        /// Finishes the event once its current round has brought it to a winner.
+        /// </summary>
         public void FinishEventCommand()
         {
             FencingEvent ev = Event;
-            if (!ev.IsStarted || ev.IsFinished)
+            if (!ev.CanEventBeFinished || !(ev.CurrentRound.Finished || ev.CurrentRound.CanBeFinished))
                 return;
             FinishEvent(ev, m_view.GetFinishRoundResponder(UnitOfWork));
         }
@@ -211,6 +214,7 @@ namespace ValneTix.Presenters
                 if (ir.OldRating != null)
                     p.SetWeaponRating(ir.OldRating);
             }
+            ev.EventClassification = "";
             ev.AddTimeMark(m_view.GetUnfinishEventTimeMark(ev));
             UnitOfWork.Delete(rr);
             ev.CurrentRound.Finished = false;
@@ -569,6 +573,7 @@ namespace ValneTix.Presenters
 
             if (ra != null)
             {
+                ev.EventClassification = ra.Unsanctioned ? "" : ra.EventClass;
                 Dictionary<Individual, WeaponRating> old = rr.Results.OfType<IndividualResult>()
                     .Where(ir => ir.Individual.Fencer != null)
                     .ToDictionary(ir => ir.Individual, ir => ir.Individual.Fencer.GetWeaponRating(ev.Weapon, ev.Authority));
