@@ -178,15 +178,15 @@ namespace ValneTix.Model.Core
         }
 
         /// <summary>
-        /// The two teams, home first.
+        /// The two teams in the order the event seeded them (Team1 first).
         /// </summary>
         public override List<Competitor> SeededCompetitors
         {
-            get { return new List<Competitor> { HomeTeam, AwayTeam }; }
+            get { return new List<Competitor> { Team1, Team2 }; }
         }
 
         /// <summary>
-        /// The winner; both teams (home first) after a tie.
+        /// The winner; both teams after a tie.
         /// </summary>
         public override List<Competitor> GetAdvancing()
         {
