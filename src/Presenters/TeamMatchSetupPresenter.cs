@@ -134,14 +134,12 @@ namespace ValneTix.Presenters
             }
             if (hasAlt && alt == ef)
                 return 0;
-            if (!placed)
-            {
-                int i = team.EventFencers.ToList().IndexOf(ef);
-                if (i < 3)
-                    return i + 1 + offset;
-                return hasAlt && i == 3 ? 0 : -1;
-            }
-            return hasAlt ? -1 : 1 + offset;
+            if (placed && hasAlt)
+                return -1;
+            int i = team.EventFencers.ToList().IndexOf(ef);
+            if (i < 3)
+                return i + 1 + offset;
+            return hasAlt ? 0 : -1;
         }
 
         public void SwapTeams()
