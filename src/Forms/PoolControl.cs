@@ -247,6 +247,8 @@ namespace ValneTix.UI.Forms
       if (!m_bDidInitSetupSummmaryView || !m_bLastUpdateWasSetupMode) {
         m_bDidInitSetupSummmaryView = true;
 
+        // Mono shows no page when the selected page is removed: the setup page is selected first.
+        tabControl.SelectedTab = tabPageSetupSummary;
         tabControl.TabPages.Remove(tabPageScores);
         FirstUpdateSetupAndSummaryModes(true, ev, pr, bIsTeamEvent, numPools);
       }
