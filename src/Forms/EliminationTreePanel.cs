@@ -206,12 +206,12 @@ namespace ValneTix.UI.Forms {
 			Point p = outerPanel.AutoScrollPosition;
 
 			// Hide the whole pool and restart the counters; buttons are never removed, only reused
-			// or left hidden.
+			// or left hidden. The lists are copied: under Mono hiding a button repaints the panel at once.
 			if(m_bReassignButtons) {
-				foreach(Button butt in m_editButtons) {
+				foreach(Button butt in m_editButtons.ToArray()) {
 					butt.Visible = false;
 				}
-				foreach(Button butt in m_optionButtons) {
+				foreach(Button butt in m_optionButtons.ToArray()) {
 					butt.Visible = false;
 				}
 				m_numEditButsUsed = 0;
