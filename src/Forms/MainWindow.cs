@@ -441,8 +441,8 @@ namespace ValneTix.UI.Forms
                     string folder, ext;
                     if (!AskExportFolder(out folder, out ext))
                         return;
-                    for (int i = 0; i < events.Count; i++)
-                        WriteReport(reports[i], Path.Combine(folder, SaveUtil.BuildEventFilename(events[i]) + "_" + GridManager.GetReportFilename(reports[i].Title) + "." + ext));
+                    foreach (RefereeUsageReport r in reports)
+                        WriteReport(r, Path.Combine(folder, GridManager.GetReportFilename(r.Title) + "." + ext));
                 }
                 UIUtil.ShowInfo(Strings.MainWindow_RefReportsCreated, Strings.MainWindow_RefReportsCaption);
             }
