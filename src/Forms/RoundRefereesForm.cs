@@ -307,12 +307,10 @@ namespace ValneTix.UI.Forms
 
         private void butReportRefUsage_Click(object sender, EventArgs e)
         {
-#if REFEREE_USAGE_REPORT // the button is hidden; the report needs the reports (J23) in the build
             using (ReportForm rf = new ReportForm(new ValneTix.UI.Reports.RefereeUsageReport(m_pres.ParentEvent, false)))
             {
                 rf.ShowDialog();
             }
-#endif
         }
         #endregion
 
