@@ -247,6 +247,8 @@ namespace ValneTix.UI.Forms
       if (!m_bDidInitSetupSummmaryView || !m_bLastUpdateWasSetupMode) {
         m_bDidInitSetupSummmaryView = true;
 
+        // Mono shows no page when the selected page is removed: the setup page is selected first.
+        tabControl.SelectedTab = tabPageSetupSummary;
         tabControl.TabPages.Remove(tabPageScores);
         FirstUpdateSetupAndSummaryModes(true, ev, pr, bIsTeamEvent, numPools);
       }
@@ -521,6 +523,9 @@ namespace ValneTix.UI.Forms
       // scoring begins.
       if (!tabControl.TabPages.Contains(tabPageScores)) {
         tabControl.TabPages.Insert(0, tabPageScores);
+        // Mono keeps the selected index across the insert, so the setup tab is selected again
+        // first; otherwise the switch to the scores tab would not show it.
+        tabControl.SelectedTab = tabPageSetupSummary;
         tabControl.SelectedTab = tabPageScores;
       }
 

@@ -24,6 +24,7 @@ namespace ValneTix.Presenters
             m_eventID = eventID;
             m_view = view;
             m_mwPres = mwPres;
+            mwPres.AddEventPresenter(this);
         }
 
         public long EventID
@@ -183,10 +184,13 @@ namespace ValneTix.Presenters
             SelectNextRound(ev, resp);
         }
 
+        /// <summary>
+        /// Finishes the event once its current round has brought it to a winner.
+        /// </summary>
         public void FinishEventCommand()
         {
             FencingEvent ev = Event;
-            if (!ev.IsStarted || ev.IsFinished)
+            if (!ev.CanEventBeFinished || !(ev.CurrentRound.Finished || ev.CurrentRound.CanBeFinished))
                 return;
             FinishEvent(ev, m_view.GetFinishRoundResponder(UnitOfWork));
         }
@@ -210,6 +214,7 @@ namespace ValneTix.Presenters
                 if (ir.OldRating != null)
                     p.SetWeaponRating(ir.OldRating);
             }
+            ev.EventClassification = "";
             ev.AddTimeMark(m_view.GetUnfinishEventTimeMark(ev));
             UnitOfWork.Delete(rr);
             ev.CurrentRound.Finished = false;
@@ -320,6 +325,11 @@ namespace ValneTix.Presenters
                 return;
             }
             List<Competitor> seeded = ev.CurrentRound.GetAdvancing();
+            if (pr != null && !CombinePoolResults(ev, pr, seeded, resp))
+            {
+                Save();
+                return;
+            }
             NewRoundParams nrp = new NewRoundParams { RoundType = GetDefaultRoundType(ev) };
             if (!resp.OnSelectNextRound(nrp, seeded.Count))
             {
@@ -362,6 +372,43 @@ namespace ValneTix.Presenters
                 StartRound(ev, next);
             else
                 Save();
+        }
+
+        /// <summary>
+        /// When the current round ends a run of pool rounds, asks how many of them to combine;
+        /// those promoted are then seeded by their results summed over these rounds. False when
+        /// the operator cancels.
+        /// </summary>
+        private static bool CombinePoolResults(FencingEvent ev, PoolRound pr, List<Competitor> seeded, IChangeRoundResponder resp)
+        {
+            int numPoolRounds = 0;
+            for (int n = ev.Rounds.Count - 1; n >= 1 && ev.Rounds[n] is PoolRound; n--)
+                numPoolRounds++;
+            if (numPoolRounds < 2)
+                return true;
+            bool bCancel;
+            int numCombine = Math.Min(resp.OnCombinePoolResults(numPoolRounds, numPoolRounds, out bCancel), numPoolRounds);
+            if (bCancel)
+                return false;
+            if (numCombine < 2)
+                return true;
+            List<PoolRound> rounds = ev.Rounds.Skip(ev.Rounds.Count - numCombine).Cast<PoolRound>().ToList();
+            int numByes = Math.Min(pr.NumByes, seeded.Count);
+            List<PoolResult> sums = seeded.Skip(numByes).Select(c => new PoolResult { Competitor = c, Valid = true }).ToList();
+            foreach (PoolResult sum in sums)
+            {
+                foreach (PoolResult x in rounds.SelectMany(r => r.GetPoolResults()).Where(x => x.Valid && x.Competitor == sum.Competitor))
+                {
+                    sum.Victories += x.Victories;
+                    sum.BoutsFenced += x.BoutsFenced;
+                    sum.TouchesScored += x.TouchesScored;
+                    sum.TouchesReceived += x.TouchesReceived;
+                }
+            }
+            List<PoolResult> ranked = PoolResult.Rank(sums);
+            for (int i = 0; i < ranked.Count; i++)
+                seeded[numByes + i] = ranked[i].Competitor;
+            return true;
         }
 
         /// <summary>
@@ -411,6 +458,37 @@ namespace ValneTix.Presenters
                     if (!resp.OnSelectPoolOptions(po, sizeSets, numActive, promotePercent, ev) || sizeSets.Count == 0)
                         return null;
                     return new PoolRound(ev, seeded, po, sizeSets[0], promotePercent);
+                }
+                case NewRoundType.DE:
+                case NewRoundType.Repechage:
+                case NewRoundType.APF:
+                {
+                    int numFencing = numActive - nrp.NumByesToNextRound;
+                    if (nrp.RoundType == NewRoundType.DE && numFencing < 2)
+                    {
+                        resp.OnTooFewSingleElimCompetitors();
+                        return null;
+                    }
+                    int size = nrp.RepApfSize;
+                    if (nrp.RoundType == NewRoundType.Repechage && (numFencing <= size / 2 || numFencing > size))
+                    {
+                        if (numFencing > size)
+                            resp.OnTooManyRepCompetitors(size);
+                        else
+                            resp.OnTooFewRepCompetitors();
+                        return null;
+                    }
+                    if (nrp.RoundType == NewRoundType.APF && (numFencing <= size / 2 || numFencing > size))
+                    {
+                        if (numFencing > size)
+                            resp.OnTooManyApfCompetitors(size);
+                        else
+                            resp.OnTooFewApfCompetitors(size, size / 2 + 1);
+                        return null;
+                    }
+                    if (!resp.OnSelectElimOptions(numActive, ev, nrp))
+                        return null;
+                    return new EliminationRound(ev, seeded, nrp);
                 }
                 default:
                     return null;
@@ -495,6 +573,7 @@ namespace ValneTix.Presenters
 
             if (ra != null)
             {
+                ev.EventClassification = ra.Unsanctioned ? "" : ra.EventClass;
                 Dictionary<Individual, WeaponRating> old = rr.Results.OfType<IndividualResult>()
                     .Where(ir => ir.Individual.Fencer != null)
                     .ToDictionary(ir => ir.Individual, ir => ir.Individual.Fencer.GetWeaponRating(ev.Weapon, ev.Authority));

@@ -1,10 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Windows.Forms;
 using ValneTix.Common;
 using ValneTix.Model.Core;
 using ValneTix.Model.Repository;
 using ValneTix.Presenters;
+using ValneTix.UI.Forms;
 using Xunit;
 
 namespace ValneTix.Tests
@@ -87,20 +89,31 @@ namespace ValneTix.Tests
         }
 
         /// <summary>
-        /// An individual foil event of n fencers (rated E down the list), the last one absent;
-        /// check-in still open.
+        /// A foil event made as New Event makes it (a dual meet of teams, or individual with n
+        /// unrated fencers, the last one absent); check-in still open.
         /// </summary>
-        private static long NewEvent(int n)
+        private static long NewEvent(int n, bool dualMeet = false)
         {
             TestEnv.NewDatabase();
+            long tid;
             using (IUnitOfWork uow = UnitOfWork.Create())
             {
                 Tournament t = new Tournament { Name = "T", StartDate = DateTime.Today, EndDate = DateTime.Today };
                 t.Authority = IoC.Resolve<IAuthorityRepository>().GetByAbbr(uow, "USFA");
                 IoC.Resolve<ITournamentRepository>().Add(uow, t);
-                IndividualEvent ev = new IndividualEvent { Authority = t.Authority, ParentTournament = t, Weapon = Weapon.Foil };
-                t.Events.Add(ev);
-                ev.AddRound(new RegRound());
+                uow.Save();
+                tid = t.ID;
+            }
+            using (NewEventPresenter np = new NewEventPresenter(tid))
+            {
+                np.EventParams.Weapon = Weapon.Foil;
+                np.EventParams.IsTeamEvent = dualMeet;
+                np.EventParams.TeamType = TeamType.DualMeet;
+                np.AddNewEvent();
+            }
+            using (IUnitOfWork uow = UnitOfWork.Create())
+            {
+                FencingEvent ev = IoC.Resolve<ITournamentRepository>().GetByID(uow, tid).Events.Single();
                 for (int i = 0; i < n; i++)
                 {
                     Person p = new Person { FirstName = "F" + i, LastName = "L" + i };
@@ -136,13 +149,13 @@ namespace ValneTix.Tests
         }
 
         [Fact]
-        public void EventRunsFromStartThroughPoolsToItsResultsAndIsKept()
+        public void EventRunsFromStartThroughPoolsAndDEToItsResultsAndIsKept()
         {
             long evID = NewEvent(8);
             View view = new View();
             EventPresenter pres = NewPresenter(evID, view);
             view.Resp.Next.Enqueue(NewRoundType.Pools);
-            view.Resp.Next.Enqueue(NewRoundType.None);
+            view.Resp.Next.Enqueue(NewRoundType.DE);
 
             pres.StartEventCommand();
             FencingEvent ev = pres.Event;
@@ -159,21 +172,30 @@ namespace ValneTix.Tests
             Assert.False(ev.CanEventBeFinished);
             view.Resp.Asked.Clear();
             pres.StartRoundCommand();
-            Assert.Equal(new[] { "Promotion", "Next None of 7", "ConfirmFinish", "AwardRatings" }, view.Resp.Asked);
+            Assert.Equal(new[] { "Promotion", "Next DirectElim of 7", "ElimOptions" }, view.Resp.Asked);
+            EliminationRound er = Assert.IsType<EliminationRound>(ev.CurrentRound);
+            Assert.True(pr.Finished);
+            Assert.Equal(pr.GetAdvancing(), er.SeededCompetitors);
+            EliminationTests.FenceAll(er);
+            Assert.True(ev.CanEventBeFinished);
+            view.Resp.Asked.Clear();
+            pres.FinishEventCommand();
+            Assert.Equal(new[] { "ConfirmFinish", "AwardRatings" }, view.Resp.Asked);
             Assert.True(EventPresenter.IsEventFinished(ev));
-            Assert.Equal(2, view.SavesAfterRound);
+            Assert.Equal(3, view.SavesAfterRound);
+            List<long> dePlaces = er.GetEliminatedPlaces().OrderBy(t => t.Item2).Select(t => t.Item1.ID).ToList();
 
             using (IUnitOfWork uow = UnitOfWork.Create())
             {
                 FencingEvent kept = new Repository<FencingEvent>().GetByID(uow, evID);
-                Assert.Equal(new[] { RoundType.Regular, RoundType.Pool, RoundType.Results }, kept.Rounds.Select(r => r.RoundType).ToArray());
+                Assert.Equal(new[] { RoundType.Regular, RoundType.Pool, RoundType.Elimination, RoundType.Results }, kept.Rounds.Select(r => r.RoundType).ToArray());
                 Assert.True(kept.Rounds[1].Finished && kept.Rounds[1].StartTime.HasValue);
                 List<FinalResult> res = ((ResultsRound)kept.CurrentRound).Results;
-                Assert.Equal(new[] { 1, 2, 3, 4, 5, 6, 7, 8 }, res.Select(r => r.FinalPlace));
-                Assert.Equal(pr.GetPoolResults().Select(r => r.Competitor.ID), res.Take(7).Select(r => r.Competitor.ID));
+                Assert.Equal(new[] { 1, 2, 3, 3, 5, 6, 7, 8 }, res.Select(r => r.FinalPlace));
+                Assert.Equal(dePlaces, res.Take(7).Select(r => r.Competitor.ID));
                 Assert.True(res[7].ScratchedNoShow);
                 Assert.Equal("L7", ((IndividualResult)res[7]).Individual.Fencer.LastName);
-                Assert.Equal(new[] { "Check-in closed", "Started 1", "Finished" }, kept.TimeMarks.Select(m => m.Text));
+                Assert.Equal(new[] { "Check-in closed", "Started 1", "Started 2", "Finished" }, kept.TimeMarks.Select(m => m.Text));
             }
         }
 
@@ -297,6 +319,157 @@ namespace ValneTix.Tests
                 Assert.Equal("Y12", ev.AgeLimit.Abbreviation);
                 Assert.True(ev.IsYouthCircuit);
             }
+        }
+
+        [Fact]
+        public void TieForFirstInTheLastPoolsIsFencedOffInABarrage()
+        {
+            long evID = NewEvent(4);
+            View view = new View();
+            EventPresenter pres = NewPresenter(evID, view);
+            view.Resp.Barrage = true;
+            foreach (NewRoundType t in new[] { NewRoundType.Pools, NewRoundType.None, NewRoundType.None })
+                view.Resp.Next.Enqueue(t);
+            pres.StartEventCommand();
+            FencingEvent ev = pres.Event;
+            PoolRound pr = (PoolRound)ev.CurrentRound;
+            pr.CompleteSetup();
+            // Each beats the next one round the pool 5-0: all three tie for first.
+            List<Competitor> order = pr.Pools.Single().AllCompetitors.ToList();
+            foreach (PoolBout b in pr.Pools.Single().Bouts)
+            {
+                bool firstWins = (order.IndexOf(b.Competitor2) - order.IndexOf(b.Competitor1) + 3) % 3 == 1;
+                b.SetScore(b.Competitor1, firstWins ? 5 : 0, firstWins ? 0 : 5, firstWins);
+            }
+            view.Resp.Asked.Clear();
+            pres.StartRoundCommand();
+            Assert.Equal(new[] { "Promotion", "Next None of 3", "Barrage 3" }, view.Resp.Asked);
+            PoolRound barrage = Assert.IsType<PoolRound>(ev.CurrentRound);
+            Assert.Equal(2, barrage.RoundNum);
+            Assert.Equal(3, barrage.SeededCompetitors.Count);
+
+            FencePools(barrage);
+            pres.StartRoundCommand();
+            Assert.True(ev.IsFinished);
+            Assert.Equal(barrage.GetPoolResults().Select(r => r.Competitor).Concat(ev.ScratchedCompetitors),
+                         ((ResultsRound)ev.CurrentRound).Results.Select(r => r.Competitor));
+        }
+
+        /// <summary>
+        /// Scores the one pool of the round: the earlier in the pool wins 5-0, or the later 5-4.
+        /// </summary>
+        private static void FenceOnePool(PoolRound pr, bool earlierWins)
+        {
+            pr.CompleteSetup();
+            List<Competitor> order = pr.Pools.Single().AllCompetitors.ToList();
+            foreach (PoolBout b in pr.Pools.Single().Bouts)
+            {
+                bool firstWins = (order.IndexOf(b.Competitor1) < order.IndexOf(b.Competitor2)) == earlierWins;
+                int loser = earlierWins ? 0 : 4;
+                b.SetScore(b.Competitor1, firstWins ? 5 : loser, firstWins ? loser : 5, firstWins);
+            }
+        }
+
+        [Fact]
+        public void TwoPoolRoundsCombinedSeedTheNextRound()
+        {
+            long evID = NewEvent(5);
+            View view = new View();
+            EventPresenter pres = NewPresenter(evID, view);
+            foreach (NewRoundType t in new[] { NewRoundType.Pools, NewRoundType.Pools, NewRoundType.DE })
+                view.Resp.Next.Enqueue(t);
+            pres.StartEventCommand();
+            FencingEvent ev = pres.Event;
+            FenceOnePool((PoolRound)ev.CurrentRound, true);
+            List<Competitor> first = ev.CurrentRound.GetAdvancing();
+            pres.StartRoundCommand();
+            // The second round reverses the first on victories, but not on touches.
+            FenceOnePool((PoolRound)ev.CurrentRound, false);
+            view.Resp.Asked.Clear();
+            pres.StartRoundCommand();
+            Assert.Equal(new[] { "Promotion", "Combine", "Next DirectElim of 4", "ElimOptions" }, view.Resp.Asked);
+            Assert.Equal(first, ev.CurrentRound.SeededCompetitors);
+        }
+
+        [Fact]
+        public void DualMeetStartsWithExactlyTwoTeams()
+        {
+            long evID = NewEvent(0, true);
+            View view = new View();
+            EventPresenter pres = NewPresenter(evID, view);
+            FencingEvent ev = pres.Event;
+            foreach (string name in new[] { "Home", "Away", "Third" })
+                ev.AddCompetitor(new Team { Name = name, CheckInState = CheckInState.CheckedIn });
+            pres.UnitOfWork.Save();
+            pres.StartEventCommand();
+            Assert.Equal(new[] { "RegNotClosed", "BadDualMeet" }, view.Resp.Asked);
+
+            ev.AllCompetitors.Last().CheckInState = CheckInState.Scratched;
+            view.Resp.Asked.Clear();
+            pres.StartEventCommand();
+            Assert.Equal(new[] { "DualMeetSetup" }, view.Resp.Asked);
+            DualMeetRound dmr = Assert.IsType<DualMeetRound>(ev.CurrentRound);
+            Assert.Equal(new[] { "Home", "Away" }, new[] { dmr.HomeTeam.Name, dmr.AwayTeam.Name });
+            Assert.True(ev.CanEventBeFinished);
+        }
+
+        private static T Find<T>(Control c, Func<T, bool> ok) where T : Control
+        {
+            if (c is T && ok((T)c))
+                return (T)c;
+            return c.Controls.Cast<Control>().Select(ch => Find(ch, ok)).FirstOrDefault(x => x != null);
+        }
+
+        [Fact]
+        public void EventStartsFromItsTabInTheMainWindow()
+        {
+            long evID = NewEvent(4);
+            List<string> dialogs = new List<string>();
+            TestEnv.OnUiThread(() =>
+            {
+                using (MainWindow w = new MainWindow("", false))
+                {
+                    w.Show();
+                    w.Presenter.OpenTournament(TournamentOf(evID));
+                    w.UpdateView();
+                    TabControl events = Find<TabControl>(w, t => t.Name == "tabEvents");
+                    Assert.Equal(new[] { "Mixed Foil" }, events.TabPages.Cast<TabPage>().Select(p => p.Text));
+                    // Every dialog is accepted as it shows (check-in closed, the absent one scratched...).
+                    Timer accept = new Timer { Interval = 200 };
+                    accept.Tick += (s, e) =>
+                    {
+                        Form f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x != w && x.Visible);
+                        if (f == null)
+                            return;
+                        dialogs.Add(f.GetType().Name);
+                        if (f is AbsentCompetitorsForm)
+                        {
+                            foreach (Competitor c in w.Presenter.Tournament.Events[0].AbsentCompetitors.ToList())
+                                c.CheckInState = CheckInState.Scratched;
+                        }
+                        if (f.AcceptButton != null)
+                            ((Button)f.AcceptButton).PerformClick();
+                        if (f.Visible)
+                            f.DialogResult = DialogResult.OK;
+                    };
+                    using (accept)
+                    {
+                        accept.Start();
+                        Find<Button>(w, b => (b.Tag as string) == "StartEvent").PerformClick();
+                    }
+                    TabControl rounds = Find<TabControl>(events.TabPages[0], t => t.TabPages.Count > 0);
+                    Assert.Equal(new[] { "Summary", "Round 1: Pools" }, rounds.TabPages.Cast<TabPage>().Select(p => p.Text));
+                    Assert.Equal(1, rounds.SelectedIndex);
+                    w.Close();
+                }
+            });
+            Assert.Equal(new[] { "MessageBoxForm", "AbsentCompetitorsForm", "ExpiredMembershipsForm", "InitialSeedingForm", "SelectNextRoundForm", "PoolRoundSetupForm" }, dialogs);
+        }
+
+        private static long TournamentOf(long evID)
+        {
+            using (IUnitOfWork uow = UnitOfWork.Create())
+                return new Repository<FencingEvent>().GetByID(uow, evID).ParentTournament.ID;
         }
     }
 }

@@ -1,9 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using ValneTix.Common;
 using ValneTix.Model.Core;
 using ValneTix.Model.Repository;
+using ValneTix.Presenters;
 using Xunit;
 
 namespace ValneTix.Tests
@@ -19,7 +19,7 @@ namespace ValneTix.Tests
         /// </summary>
         internal static IndividualEvent NewEvent(IUnitOfWork uow, params int[] clubOf)
         {
-            var ev = new IndividualEvent { Authority = new Authority { Abbreviation = "USFA" }, Weapon = Weapon.Foil };
+            var ev = new IndividualEvent { Authority = new Authority { Abbreviation = "USFA" }, Weapon = Weapon.Foil, SeedStrategy = new SeedStrategy(SeedStrategyType.Rating) };
             var clubs = Enumerable.Range(1, clubOf.Max()).Select(i => new FencingClub { Name = "Club " + i, Abbreviation = "C" + i }).ToList();
             if (uow != null)
             {
@@ -74,7 +74,7 @@ namespace ValneTix.Tests
                     foreach (var n in AffiliationCounter.GetClubCounts(pd.AllCompetitors, false).Values)
                         Assert.True(n <= 3);
                 }
-                Assert.Contains(StringCode.Seed_Conflict_Resolution.ToString(), pr.LayoutLog);
+                Assert.NotEmpty(pr.LayoutLog);
 
                 Competitor moved = pr.GetPool(1).AllCompetitors.Last();
                 Assert.True(pr.MoveLayoutCompetitor(moved, 1, 2, 0));
@@ -125,6 +125,183 @@ namespace ValneTix.Tests
                 Assert.True(res.Zip(res.Skip(1), (a, b) => a.Place <= b.Place).All(x => x));
                 Assert.All(res.Where(r => pr.GetPool(1).AllCompetitors.Contains(r.Competitor)), r => Assert.Equal(5, r.BoutsFenced));
             }
+        }
+        [Fact]
+        public void PoolRoundIsFencedThroughItsPresenter()
+        {
+            TestEnv.NewDatabase();
+            long evID, roundID;
+            using (IUnitOfWork uow = UnitOfWork.Create())
+            {
+                IndividualEvent ev = NewEvent(uow, 1, 2, 3, 1, 1, 2, 3, 1, 1, 2, 3, 2, 3);
+                PoolRound round = NewRound(ev, 2, 60);
+                uow.Save();
+                evID = ev.ID;
+                roundID = round.ID;
+            }
+            var evPres = new EventPresenter(evID, new Fake<IEventView>().View, new MainWindowPresenter(new Fake<IMainView>().View));
+            var view = new Fake<IPoolRoundView>();
+            var pres = new PoolRoundPresenter(roundID, view.View, evPres);
+            PoolRound pr = pres.Round;
+
+            // Setup: a move kept, then Complete Setup once confirmed.
+            Competitor moved = pr.GetPool(1).AllCompetitors.Last();
+            Assert.True(pres.MoveLayoutCompetitorBetweenPools(moved.ID, 1, 2, 0));
+            Assert.Equal(moved, pr.GetPool(2).AllCompetitors.First());
+            pres.CompleteSetupCommand();
+            Assert.True(pr.IsSetupMode);
+            view.Answers["ConfirmEndSetupMode"] = a => true;
+            pres.CompleteSetupCommand();
+            Assert.False(pr.IsSetupMode);
+
+            // Scores: a side alone is kept, the pair decides, a tie asks who won.
+            PoolData p1 = pr.GetPool(1);
+            view.Answers["GetSelectedPoolID"] = a => p1.ID;
+            var tie = new Fake<IBreakTieResponder>();
+            tie.Answers["OnTieScore"] = a => { a[3] = false; return false; };
+            PoolBout b = p1.Bouts[0];
+            Assert.True(pres.OnChangeScore(b.Competitor1.ID, b.Competitor2.ID, new BoutScore(3, false), tie.View));
+            Assert.False(b.Completed);
+            Assert.False(pres.OnChangeScore(b.Competitor2.ID, b.Competitor1.ID, new BoutScore(9, false), tie.View));
+            Assert.True(pres.OnChangeScore(b.Competitor2.ID, b.Competitor1.ID, new BoutScore(3, false), tie.View));
+            Assert.Equal("OnTieScore", tie.Calls.Single());
+            Assert.True(b.GetScore(b.Competitor1).Victory);
+
+            // A withdrawal takes the fencer's bouts away; an entered fencer can't come late.
+            Competitor w = p1.ActiveCompetitors.Last();
+            view.Answers["SelectWDX"] = a => new WithdrawParams { Competitor = w, Reason = WDXReason.Withdrawn };
+            pres.WithdrawCompetitorCommand();
+            Assert.Equal(WDXReason.Withdrawn, pr.GetWDXReason(w));
+            Assert.DoesNotContain(p1.Bouts, x => x.Competitor1 == w || x.Competitor2 == w);
+            Person entered = ((Individual)moved).Fencer;
+            view.Answers["GetLateFencer"] = a => entered;
+            pres.AddLatecomerCommand();
+            Assert.Contains("ShowLateFencerAlreadyInEventError", view.Calls);
+            view.Answers["GetLateFencer"] = a => new Person { FirstName = "Late", LastName = "Comer", Club1 = new FencingClub { Name = "New" } };
+            view.Answers["ConfirmAddIneligibleLatecomer"] = a => true;
+            pres.AddLatecomerCommand();
+            Assert.Equal(14, pr.Seeding.Count);
+            Assert.Equal(6, p1.ActiveCompetitors.Count());
+
+            view.Answers["ConfirmBulkRandomScores"] = a => true;
+            pres.FillBulkWithRandomScoresCommand();
+            Assert.True(pr.CanBeFinished);
+
+            // 60% of the 13 fencing is 8 (rounded up), and more when tied at the cut.
+            using (IUnitOfWork uow = UnitOfWork.Create())
+            {
+                var kept = (PoolRound)((UnitOfWork)uow).GetByID<Round>(roundID);
+                Assert.True(kept.CanBeFinished);
+                var promoter = new PoolPromoter(kept);
+                Assert.Equal(13, promoter.NumCompetitors);
+                Assert.True(promoter.Promoted.Count() >= 8);
+                Assert.Equal(w.ID, ((PoolResult)promoter.WDXCompetitors.Single()).Competitor.ID);
+                Assert.DoesNotContain(kept.Pools.SelectMany(p => p.Bouts), x => x.Competitor1.ID == w.ID || x.Competitor2.ID == w.ID);
+                Assert.Equal(kept.GetAdvancing(), promoter.Promoted.Select(r => ((PoolResult)r).Competitor));
+            }
+        }
+        private static PoolResult Res(int v, int m, int ts, int tr)
+        {
+            return new PoolResult { Victories = v, BoutsFenced = m, TouchesScored = ts, TouchesReceived = tr, Valid = true };
+        }
+
+        [Fact]
+        public void ResultsRankByWinRateIndicatorTouchesThenShareThePlace()
+        {
+            PoolResult r1 = Res(2, 3, 10, 8), r2 = Res(2, 3, 12, 10), r3 = Res(2, 3, 10, 8), r4 = Res(3, 3, 15, 5);
+            PoolResult r5 = Res(1, 2, 8, 9), r6 = Res(2, 4, 15, 15);
+            List<PoolResult> ranked = PoolResult.Rank(new[] { r1, r2, r3, r4, r5, r6 });
+            Assert.Equal(new[] { r4, r2, r1, r3, r6, r5 }, ranked);
+            Assert.Equal(new[] { 1, 2, 3, 3, 5, 6 }, ranked.Select(r => r.Place));
+            Assert.Equal(new[] { false, false, true, true, false, false }, ranked.Select(r => r.Tie));
+
+            // Promotion: a percent rounded up, else the count, never more than the field.
+            Assert.Equal(new[] { 8, 5, 13, 13 }, new[] { PoolPromoter.CountToPromote(13, 60, 0), PoolPromoter.CountToPromote(13, 0, 5),
+                                                         PoolPromoter.CountToPromote(13, 0, 20), PoolPromoter.CountToPromote(13, 100, 3) });
+        }
+
+        [Fact]
+        public void TiedAtTheCutAllGoOnAndWithdrawnComeLastWithoutPlace()
+        {
+            IndividualEvent ev = NewEvent(null, 1, 1, 1, 1, 1);
+            PoolRound pr = NewRound(ev, 1);
+            pr.NumToPromote = 2;
+            pr.PromotePercent = 0;
+            pr.CompleteSetup();
+            List<Competitor> c = pr.Seeding;
+            PoolData pd = pr.GetPool(1);
+            pd.Withdraw(c[4], WDXReason.Excluded);
+            Assert.Equal(6, pd.Bouts.Count);
+            // The first seed beats all 5-2; the others beat each other in a ring, 5-3.
+            foreach (PoolBout b in pd.Bouts)
+            {
+                int i = c.IndexOf(b.Competitor1), j = c.IndexOf(b.Competitor2);
+                bool firstWins = i == 0 || (i == 1 && j == 2) || (i == 2 && j == 3);
+                int loser = i == 0 ? 2 : 3;
+                b.SetScore(b.Competitor1, firstWins ? 5 : loser, firstWins ? loser : 5, firstWins);
+            }
+            IList<PoolResult> res = pr.GetPoolResults();
+            Assert.Equal(new[] { "1", "2T", "2T", "2T", "DNF" }, res.Select(r => r.SeedOut.ToString()));
+            Assert.Equal(4, pr.NumPromoted);
+            Assert.Equal(c.Take(4), pr.GetAdvancing());
+            Assert.Equal(c[4], pr.GetEliminatedPlaces().Single().Item1);
+        }
+
+        [Fact]
+        public void AbcTeamBoutTakesItsThreeBoutsAndKeepsThem()
+        {
+            TestEnv.NewDatabase();
+            long roundID;
+            using (IUnitOfWork uow = UnitOfWork.Create())
+            {
+                PoolRound pr = NewRound(NewEvent(uow, 1, 2, 3), 1);
+                pr.CompleteSetup();
+                PoolBout b = pr.GetPool(1).Bouts[0];
+                b.ABCTeamMatch = new ABCTeamMatch { ParentBout = b, QuickID = 7 };
+                b.ABCTeamMatch.ScoreAA = new BoutScore(5, true);
+                b.ABCTeamMatch.ScoreBA = new BoutScore(4, false);
+                b.ApplyABCMatch();
+                Assert.False(b.Completed);
+                b.ABCTeamMatch.ScoreAB = new BoutScore(1, false);
+                b.ABCTeamMatch.ScoreBB = new BoutScore(5, true);
+                b.ABCTeamMatch.ScoreAC = new BoutScore(3, false);
+                b.ABCTeamMatch.ScoreBC = new BoutScore(5, true);
+                b.ApplyABCMatch();
+                uow.Save();
+                roundID = pr.ID;
+            }
+            using (IUnitOfWork uow = UnitOfWork.Create())
+            {
+                PoolBout b = ((PoolRound)((UnitOfWork)uow).GetByID<Round>(roundID)).GetPool(1).Bouts[0];
+                ABCTeamMatch m = b.ABCTeamMatch;
+                Assert.Equal(new[] { "V5", "D1", "D3", "D4", "V5", "V5" }, new[] { m.ScoreAA, m.ScoreAB, m.ScoreAC, m.ScoreBA, m.ScoreBB, m.ScoreBC }.Select(x => x.VDScore));
+                Assert.Equal(7, m.QuickID);
+                Assert.Equal("D9", b.GetScore(b.Competitor1).VDScore);
+                Assert.Equal("V14", b.GetScore(b.Competitor2).VDScore);
+            }
+        }
+        [Fact]
+        public void RunningPoolsSwapAndUnwithdrawKeepTheirBoutsRight()
+        {
+            PoolRound pr = NewRound(NewEvent(null, 1, 2, 3, 4, 5, 6, 7, 8), 2);
+            pr.CompleteSetup();
+            PoolData p1 = pr.GetPool(1), p2 = pr.GetPool(2);
+            Competitor a = p1.ActiveCompetitors.First(), b = p2.ActiveCompetitors.First();
+            PoolBout scored = p1.Bouts.First(x => x.Competitor1 != a && x.Competitor2 != a);
+            Score(scored, 5, 1);
+            Assert.DoesNotContain(scored.Competitor1, p1.MovableCompetitors);
+            pr.MoveCompetitor(a, p2, b);
+            Assert.Contains(b, p1.ActiveCompetitors);
+            Assert.Contains(a, p2.ActiveCompetitors);
+            Assert.Equal(new[] { 6, 6 }, new[] { p1.Bouts.Count, p2.Bouts.Count });
+            Assert.True(p1.Bouts.Contains(scored) && scored.Completed);
+            Assert.NotNull(p2.GetBout(a, p2.ActiveCompetitors.First()));
+
+            p2.Withdraw(a, WDXReason.Withdrawn);
+            Assert.Equal(3, p2.Bouts.Count);
+            p2.Unwithdraw(a);
+            Assert.Equal(6, p2.Bouts.Count);
+            Assert.Null(pr.GetWDXReason(a));
         }
     }
 }

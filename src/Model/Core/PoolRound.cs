@@ -124,6 +124,14 @@ namespace ValneTix.Model.Core
             get { return new List<Competitor>(Seeding); }
         }
 
+        /// <summary>
+        /// The round's competitors in seed order, with why one left its pool.
+        /// </summary>
+        public override IEnumerable<Tuple<Competitor, Seed, WDXReason?>> GetSeeding()
+        {
+            return Seeding.Select((c, i) => Tuple.Create(c, new Seed(i + 1), GetWDXReason(c))).ToList();
+        }
+
         public override Seed GetSeed(Competitor c)
         {
             return new Seed(SeedEntries.FindIndex(e => e.Competitor == c) + 1);
@@ -152,7 +160,7 @@ namespace ValneTix.Model.Core
         }
 
         /// <summary>
-        /// A referee a pool of the round has.
+        /// True when the referee is one of a pool's two referees.
         /// </summary>
         public override bool IsRefereeAssigned(Referee r)
         {
@@ -194,10 +202,14 @@ namespace ValneTix.Model.Core
             LayoutLog += Common.StringRepository.GetString(Common.StringCode.Seed_Pool_Setup_Completed) + Environment.NewLine;
         }
 
+        /// <summary>
+        /// The next pool number for sheets and bar codes, unique in the tournament.
+        /// </summary>
         private int NextQuickID()
         {
-            int max = ParentEvent == null ? 0 : ParentEvent.Rounds.OfType<PoolRound>().SelectMany(r => r.PoolList).Select(p => p.QuickID).DefaultIfEmpty(0).Max();
-            return Math.Max(max, (int)(ID % 1000) * 100) + 1;
+            IEnumerable<FencingEvent> events = ParentEvent == null ? new FencingEvent[0] :
+                ParentEvent.ParentTournament != null ? ParentEvent.ParentTournament.Events : new List<FencingEvent> { ParentEvent };
+            return events.SelectMany(e => e.Rounds.OfType<PoolRound>()).SelectMany(r => r.PoolList).Select(p => p.QuickID).DefaultIfEmpty(0).Max() + 1;
         }
 
         // --- Running ---

@@ -19,12 +19,15 @@ namespace ValneTix.Model.Db
             Column("Score2", b => b.Score2, (b, v) => b.Score2 = v);
             Column("Victory1", b => b.Victory1, (b, v) => b.Victory1 = v);
             Column("StripNum", b => b.StripNum, (b, v) => b.StripNum = v ?? "");
+            Reference<TeamMatch>("TeamMatchID", b => b.TeamMatch, (b, v) => b.TeamMatch = v);
 
             Column("ABCMatch", b => b.ABCTeamMatch != null, (b, v) => b.ABCTeamMatch = v ? new ABCTeamMatch { ParentBout = b } : null);
             Column("ABCQuickID", b => b.ABCTeamMatch == null ? 0 : b.ABCTeamMatch.QuickID, (b, v) => { if (b.ABCTeamMatch != null) b.ABCTeamMatch.QuickID = v; });
             Letter("A", m => m.ScoreAA, m => m.ScoreBA, (m, a, bs) => { m.ScoreAA = a; m.ScoreBA = bs; });
             Letter("B", m => m.ScoreAB, m => m.ScoreBB, (m, a, bs) => { m.ScoreAB = a; m.ScoreBB = bs; });
             Letter("C", m => m.ScoreAC, m => m.ScoreBC, (m, a, bs) => { m.ScoreAC = a; m.ScoreBC = bs; });
+            // Team events (issue 13): the bout's relay match.
+            OwnedList<TeamMatch>("PoolBoutID", b => b.TeamMatch == null ? new List<TeamMatch>() : new List<TeamMatch> { b.TeamMatch }, (m, b) => b.TeamMatch = m);
         }
 
         /// <summary>
