@@ -506,36 +506,48 @@ namespace ValneTix.UI.Forms
                 return;
             }
 
-            List<RefereeUsageReport> reports = events.Select(ev => new RefereeUsageReport(ev, true)).ToList();
-            bool bSingleFile = UIUtil.ShowYesNoPrompt(Strings.MainWindow_RefReportsSingleFile, Strings.MainWindow_RefReportsCaption, false);
-            try
+            RunGuarded(delegate
             {
-                if (bSingleFile)
+                List<RefereeUsageReport> reports = events.Select(ev => new RefereeUsageReport(ev, true)).ToList();
+                bool bSingleFile = UIUtil.ShowYesNoPrompt(Strings.MainWindow_RefReportsSingleFile, Strings.MainWindow_RefReportsCaption, false);
+                try
                 {
-                    string filename = GridManager.GetReportFilename(Strings.RefereeUsageReport_RefereeUsageReport);
-                    if (!UIUtil.ShowSaveReportDialog(false, ref filename))
-                        return;
-                    int leadCols = AuthDataFactory.GetAuthData(t.Authority).HasDivisions ? 6 : 5;
-                    int maxRounds = reports.Max(r => r.NumColumns - leadCols);
-                    RefereeUsageReport all = new RefereeUsageReport(reports[0], t, maxRounds);
-                    foreach (RefereeUsageReport r in reports)
-                        all.CopyRows(r, maxRounds);
-                    WriteReport(all, filename);
+                    if (bSingleFile)
+                    {
+                        string filename = GridManager.GetReportFilename(Strings.RefereeUsageReport_RefereeUsageReport);
+                        if (!UIUtil.ShowSaveReportDialog(false, ref filename))
+                            return;
+                        WriteReport(CombineRefereeReports(t, reports), filename);
+                    }
+                    else
+                    {
+                        string folder, ext;
+                        if (!AskExportFolder(out folder, out ext))
+                            return;
+                        foreach (RefereeUsageReport r in reports)
+                            WriteReport(r, Path.Combine(folder, GridManager.GetReportFilename(r.Title) + "." + ext));
+                    }
+                    UIUtil.ShowInfo(Strings.MainWindow_RefReportsCreated, Strings.MainWindow_RefReportsCaption);
                 }
-                else
+                catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
                 {
-                    string folder, ext;
-                    if (!AskExportFolder(out folder, out ext))
-                        return;
-                    foreach (RefereeUsageReport r in reports)
-                        WriteReport(r, Path.Combine(folder, GridManager.GetReportFilename(r.Title) + "." + ext));
+                    UIUtil.ShowError(Strings.GridManager_UnableToSave + Environment.NewLine + ex.Message, "Reports");
                 }
-                UIUtil.ShowInfo(Strings.MainWindow_RefReportsCreated, Strings.MainWindow_RefReportsCaption);
-            }
-            catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
-            {
-                UIUtil.ShowError(Strings.GridManager_UnableToSave + Environment.NewLine + ex.Message, "Reports");
-            }
+            });
+        }
+
+        /// <summary>
+        /// The events' referee usage reports (made with their event columns) in one, whose round
+        /// columns run to the most rounds of any of them.
+        /// </summary>
+        internal static RefereeUsageReport CombineRefereeReports(Tournament t, List<RefereeUsageReport> reports)
+        {
+            int leadCols = AuthDataFactory.GetAuthData(t.Authority).HasDivisions ? 6 : 5;
+            int maxRounds = reports.Max(r => r.NumColumns - leadCols);
+            RefereeUsageReport all = new RefereeUsageReport(reports[0], t, maxRounds);
+            foreach (RefereeUsageReport r in reports)
+                all.CopyRows(r, maxRounds);
+            return all;
         }
 
         /// <summary>

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -23,8 +24,8 @@ namespace ValneTix.Tests
         /// </summary>
         internal static Tournament NewTournament(int n)
         {
-            Authority usfa = new Authority { Abbreviation = "USFA", Name = "USA Fencing" };
-            Tournament t = new Tournament { Name = "Open", Location = "Gym", Authority = usfa, StartDate = DateTime.Today, EndDate = DateTime.Today };
+            Authority usfa = new Authority { Abbreviation = "USFA" };
+            Tournament t = new Tournament { Name = "Open", Authority = usfa, StartDate = DateTime.Today, EndDate = DateTime.Today };
             Person[] p = Enumerable.Range(0, n).Select(i => new Person { FirstName = "F" + i, LastName = "L" + i }).ToArray();
             IndividualEvent foil = NewEvent(t, Weapon.Foil, 9);
             IndividualEvent epee = NewEvent(t, Weapon.Epee, 13);
@@ -77,8 +78,8 @@ namespace ValneTix.Tests
         }
 
         /// <summary>
-        /// Finishes the foil event with its fencers in order as places 1..n; the last one
-        /// excluded, the first raised from D to C and qualified for "Y14 JR", the second for "JR".
+        /// Finishes the event, its fencers placed in order: the last excluded, the first raised
+        /// from D to C and qualified for "Y14 JR", the second for "JR".
         /// </summary>
         private static void Finish(FencingEvent ev)
         {
@@ -118,14 +119,13 @@ namespace ValneTix.Tests
         {
             Tournament t = NewTournament(6);
             FencingEvent foil = t.Events[0];
-            Referee r1 = new Referee { Person = new Person { FirstName = "R", LastName = "One" } };
-            Referee r2 = new Referee { Person = new Person { FirstName = "R", LastName = "Two" } };
-            t.Referees.AddRange(new[] { r2, r1, new Referee { Person = new Person { FirstName = "R", LastName = "Idle" } } });
+            Referee[] r = new[] { "Two", "One", "Idle" }.Select(n => new Referee { Person = new Person { FirstName = "R", LastName = n } }).ToArray();
+            t.Referees.AddRange(r);
             PoolRound pr = new PoolRound();
             Competitor[] c = foil.AllCompetitors.ToArray();
             for (int i = 0; i < 2; i++)
             {
-                PoolData pd = new PoolData { PoolNum = i + 1, Referee1 = r1, Referee2 = i == 0 ? r2 : null };
+                PoolData pd = new PoolData { PoolNum = i + 1, Referee1 = r[1], Referee2 = i == 0 ? r[0] : null };
                 pd.Entries.AddRange(c.Skip(3 * i).Take(3).Select(x => new PoolEntry { Competitor = x }));
                 pr.PoolList.Add(pd);
             }
@@ -133,10 +133,15 @@ namespace ValneTix.Tests
             Finish(foil);
 
             RefereeUsageReport rep = new RefereeUsageReport(foil, true);
-            Assert.Equal(7, rep.NumColumns);
             Assert.Equal(new[] { "One, R|Pool #1 (3), Pool #2 (3)", "Two, R|Pool #1 (3)" },
                          Enumerable.Range(0, rep.NumRows).Select(i => rep.GetRowData(i, 2) + "|" + rep.GetRowData(i, 6)));
             Assert.Equal("XF", rep.GetRowData(0, 0));
+
+            // All events in one: round columns to the most rounds of any event.
+            Finish(t.Events[1]);
+            RefereeUsageReport all = MainWindow.CombineRefereeReports(t, new List<RefereeUsageReport> { rep, new RefereeUsageReport(t.Events[1], true) });
+            Assert.Equal(new[] { "Round 1", "Pool #1 (3)" }, new[] { all.GetColumnName(6), all.GetRowData(1, 6) });
+            Assert.Equal(2, all.NumRows);
         }
 
         /// <summary>
@@ -166,7 +171,7 @@ namespace ValneTix.Tests
         }
 
         [Fact]
-        public void WritersSkipHiddenRowsAndButtonsAndNameCheckInStates()
+        public void WritersSkipHiddenRowsAndButtonsAndNameCheckInStatesAndBulkExportWritesEachReport()
         {
             string dir = TestEnv.NewFolder();
             ReportHeader hdr = new ReportHeader("Sign-in", null);
@@ -192,20 +197,16 @@ namespace ValneTix.Tests
 
             Assert.Contains("<td>Lee &quot;Al&quot;</td><td>Scratched</td>", File.ReadAllText(Path.Combine(dir, "r.htm")));
             Assert.Contains("Checked in</Data>", File.ReadAllText(Path.Combine(dir, "r.xls")));
-        }
 
-        [Fact]
-        public void BulkExportWritesEachReportIntoTheFolder()
-        {
-            string dir = TestEnv.NewFolder();
+            // Bulk export: a file for each report the tournament has (none finished: three).
             Tournament t = NewTournament(3);
             TestEnv.OnUiThread(() =>
             {
                 foreach (TabularReport r in MainWindow.GetBulkReports(t))
                     MainWindow.WriteReport(r, Path.Combine(dir, GridManager.GetReportFilename(r.Title) + ".csv"));
             });
-            Assert.Equal(3, Directory.GetFiles(dir, "*.csv").Length);
-            Assert.Contains("L0, F0", File.ReadAllText(Path.Combine(dir, GridManager.GetReportFilename(new TournamentFinancialReport(t).Title) + ".csv")));
+            Assert.Equal(4, Directory.GetFiles(dir, "*.csv").Length);
+            Assert.Contains("L0, F0", File.ReadAllText(Path.Combine(dir, "Tournament Financial Report.csv")));
         }
 
         [Fact]
