@@ -534,10 +534,14 @@ namespace ValneTix.Model.Core
         // ---- referees and strips ----
 
         /// <summary>
-        /// The bouts the referee had, as referee or (video) as video referee.
+        /// The bouts the referee had, as referee or (video) as video referee. For no referee
+        /// (null): the bouts fenced with none, byes left out; a bout without a video referee
+        /// lacks nothing, so none for video.
         /// </summary>
         public IEnumerable<EliminationBout> GetRefereedBouts(Referee r, bool video)
         {
+            if (r == null)
+                return AllBouts.Where(b => !video && b.Referee1 == null && b.Completed && !b.TopBye && !b.BottomBye).ToList();
             return AllBouts.Where(b => video ? b.Referee2 == r : b.Referee1 == r).ToList();
         }
 
