@@ -33,6 +33,7 @@ namespace ValneTix.UI.Forms
         private System.Windows.Forms.ToolStripMenuItem mnuExportRefReports;
         private System.Windows.Forms.ToolStripMenuItem mnuBulkExport;
         private System.Windows.Forms.ToolStripSeparator sepReports;
+        private System.Windows.Forms.ToolStripMenuItem mnuPrintBlankForms;
         private System.Windows.Forms.ToolStripMenuItem mnuTools;
         private System.Windows.Forms.ToolStripMenuItem mnuPreferences;
         private System.Windows.Forms.StatusStrip statusStrip;
@@ -171,6 +172,11 @@ namespace ValneTix.UI.Forms
             this.mnuReports.Name = "mnuReports";
             this.mnuReports.Text = "&Reports";
             this.mnuReports.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { this.mnuResultsReport, this.mnuQualifierReport, this.mnuFinancialReport, this.mnuCompetitorReport, this.mnuScheduleReport, this.sepReports, this.mnuExportRefReports, this.mnuBulkExport });
+            this.mnuPrintBlankForms = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuPrintBlankForms.Name = "mnuPrintBlankForms";
+            this.mnuPrintBlankForms.Text = "&Print Blank Forms...";
+            this.mnuPrintBlankForms.Click += new System.EventHandler(this.mnuPrintBlankForms_Click);
+            this.mnuReports.DropDownItems.Add(this.mnuPrintBlankForms);
             this.mnuTools.Name = "mnuTools";
             this.mnuTools.Text = "T&ools";
             this.mnuTools.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { this.mnuPreferences });

@@ -492,6 +492,12 @@ namespace ValneTix.UI.Forms
             RunGuarded(() => ShowReport(new EventScheduleReport(m_pres.Tournament)));
         }
 
+        private void mnuPrintBlankForms_Click(object sender, EventArgs e)
+        {
+            using (PrintBlankFormsForm dlg = new PrintBlankFormsForm())
+                dlg.ShowDialog(this);
+        }
+
         /// <summary>
         /// Saves the referee usage of each finished event: one file per event into a folder, or
         /// all events in one file, whose round columns run to the most rounds of any event.
