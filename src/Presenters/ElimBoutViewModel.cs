@@ -72,15 +72,16 @@ namespace ValneTix.Presenters
         }
 
         /// <summary>
-        /// An empty bout of a blank tableau.
+        /// An empty bout of a blank tableau; the first table's slots carry their bracket seeds.
         /// </summary>
         public ElimBoutViewModel(TreeTableViewModel table, int boutNum)
         {
             Table = table;
             BoutNum = boutNum;
             TableNum = table.TableNum;
-            TopSeed = "";
-            BottomSeed = "";
+            int[] order = table.TableNum == 0 ? EliminationRound.GetBracketOrder(table.TableSize) : null;
+            TopSeed = order == null ? "" : order[2 * boutNum].ToString();
+            BottomSeed = order == null ? "" : order[(2 * boutNum) + 1].ToString();
             WinnerSeed = "";
             Score = "";
             StripNum = "";
