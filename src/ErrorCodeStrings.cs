@@ -35,6 +35,9 @@ namespace ValneTix.UI
         case FTErrorCode.DbServerConnection: return Strings.ErrorCodeStrings_Unable_to_connect_to_the_database_server;
         case FTErrorCode.DbNotInitialized: return Strings.ErrorCodeStrings_Database_is_missing_DatabaseInfo_;
         case FTErrorCode.DbConnectionLost: return Strings.ErrorCodeStrings_Connection_to_the_database_was_lost_;
+        case FTErrorCode.DatabaseConnection: return Strings.ErrorCodeStrings_Connection_to_the_database_was_lost_;
+        case FTErrorCode.CONNECTION_FAILED: return Strings.ErrorCodeStrings_Connection_to_the_database_was_lost_;
+        case FTErrorCode.ConcurrencyError: return Strings.ErrorCodeStrings_Another_user_has_made_a_change_that_conflicts_with_your_change___Your_changes_must_be_redone___operation_cancelled_;
         // Optimistic concurrency conflicts tell the operator the change was cancelled and must be
         // redone. Callers that show this message are expected to have already discarded the
         // pending edit.

@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using ValneTix.Common;
 using ValneTix.Presenters;
 using ValneTix.UI.Properties;
 
@@ -40,12 +41,26 @@ namespace ValneTix.UI.Forms
 
         private void butOk_Click(object sender, EventArgs e)
         {
+            // The test raises FTDatabaseException with DbLogonFailure for a wrong login and
+            // DbServerConnection when the server does not answer; the form stays open.
+            FTErrorCode error = FTErrorCode.DbServerConnection;
+            bool connected = false;
             Cursor = Cursors.WaitCursor;
-            bool connected = m_testConnection(ServerName, UserName, Password);
-            Cursor = Cursors.Default;
+            try
+            {
+                connected = m_testConnection(ServerName, UserName, Password);
+            }
+            catch (FTDatabaseException ex)
+            {
+                error = ex.ErrorCode;
+            }
+            finally
+            {
+                Cursor = Cursors.Default;
+            }
             if (!connected)
             {
-                UIUtil.ShowError(ErrorCodeStrings.Get(ValneTix.Common.FTErrorCode.DbServerConnection), "Login");
+                UIUtil.ShowError(error, "Login");
                 return;
             }
             DialogResult = DialogResult.OK;

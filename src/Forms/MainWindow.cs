@@ -57,7 +57,11 @@ namespace ValneTix.UI.Forms
 
         public void ShowDatabaseException(FTDatabaseException ex)
         {
-            UIUtil.ShowError(ex, "Database");
+            // A lost server ends the program once the error is acknowledged.
+            if (ex.ErrorCode == FTErrorCode.DbConnectionLost && AppInitializer.UseServer)
+                UIUtil.ShowError(FTErrorCode.CONNECTION_FAILED, "Database");
+            else
+                UIUtil.ShowError(ex, "Database");
         }
 
         /// <summary>
@@ -74,6 +78,9 @@ namespace ValneTix.UI.Forms
             mnuTournament.Enabled = open;
             mnuEvents.Enabled = open;
             mnuReports.Enabled = open;
+            // A check-in station keeps loading, the competitor list and printing; it makes no
+            // tournament or event and does not reset the shared database.
+            mnuNewTourn.Enabled = !AppInitializer.CheckInMode;
             mnuNewEvent.Enabled = !AppInitializer.CheckInMode;
             mnuResetDatabase.Enabled = !AppInitializer.CheckInMode;
             timerAutosave.Enabled = open && UIPreferences.AutosaveMinutes > 0;
@@ -176,7 +183,7 @@ namespace ValneTix.UI.Forms
             {
                 if (!string.IsNullOrEmpty(m_startFile))
                     m_pres.LoadTournamentFile(m_startFile);
-                else if (m_newFile)
+                else if (m_newFile && !AppInitializer.CheckInMode)
                     NewTournament();
                 else
                     m_pres.OpenLastTournament();

@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Net.Sockets;
 using ValneTix.Common;
 using ValneTix.Model.Db;
 using ValneTix.Service;
@@ -13,8 +12,6 @@ namespace ValneTix.Presenters
     /// </summary>
     public class AppInitializer
     {
-        private const int kDefaultServerPort = 5432;
-
         [FTPreference("Database", "FileName")]
         private static string s_dbFileName = Path.Combine(
             Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "ValneTix"), "ValneTix.db");
@@ -25,15 +22,25 @@ namespace ValneTix.Presenters
         [FTPreference("Database", "CheckInStation")]
         private static bool s_checkInMode = false;
 
+        /// <summary>
+        /// The database on the server that the programs share (its administrator makes it).
+        /// </summary>
+        [FTPreference("Database", "ServerDatabase")]
+        private static string s_serverDatabase = "valnetix";
+
+        [FTPreference("Database", "ServerName")]
         private static string s_serverName = "";
+
+        [FTPreference("Database", "UserName")]
         private static string s_userName = "";
 
         /// <summary>
-        /// True when the database is on a server rather than in a local file.
+        /// True when the database is on a server rather than in a local file; a check-in station
+        /// always works on the server.
         /// </summary>
         public static bool UseServer
         {
-            get { return s_useServer; }
+            get { return s_useServer || s_checkInMode; }
         }
 
         /// <summary>
@@ -73,9 +80,9 @@ namespace ValneTix.Presenters
             {
                 app.ShowLicense();
 
-                if ((s_useServer || s_checkInMode) && !UIPreferences.SkipLoginScreen)
+                string password = "";
+                if (UseServer && !UIPreferences.SkipLoginScreen)
                 {
-                    string password;
                     if (!app.ShowLoginSplash(s_checkInMode, out s_serverName, out s_userName, out password, TestServerConnection))
                         return false;
                 }
@@ -85,9 +92,10 @@ namespace ValneTix.Presenters
                 if (numFiles > 0 && app.ShowUpdateNeeded(numFiles))
                     app.InstallUpdates(updater);
 
-                if (s_useServer)
-                    throw new FTDatabaseException(FTErrorCode.DbServerConnection);
-                OpenDatabase(s_dbFileName, out newFile);
+                if (UseServer)
+                    OpenServerDatabase(s_serverName, s_userName, password, out newFile);
+                else
+                    OpenDatabase(s_dbFileName, out newFile);
             }
             finally
             {
@@ -107,33 +115,23 @@ namespace ValneTix.Presenters
         }
 
         /// <summary>
-        /// Whether the database server answers at serverName ("host" or "host:port").
+        /// Opens the shared database on the server ("host" or "host:port"), making its tables when
+        /// it has none yet; newFile tells that they were made.
         /// </summary>
-        private static bool TestServerConnection(string serverName, string userName, string password)
+        public static Database OpenServerDatabase(string serverName, string userName, string password, out bool newFile)
         {
-            string host = serverName;
-            int port = kDefaultServerPort;
-            int colon = serverName.LastIndexOf(':');
-            if (colon > 0 && int.TryParse(serverName.Substring(colon + 1), out port))
-                host = serverName.Substring(0, colon);
-            else
-                port = kDefaultServerPort;
+            return Database.OpenServer(serverName, userName, password, s_serverDatabase, out newFile);
+        }
 
-            try
-            {
-                using (TcpClient client = new TcpClient())
-                {
-                    IAsyncResult result = client.BeginConnect(host, port, null, null);
-                    bool connected = result.AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds(5)) && client.Connected;
-                    if (connected)
-                        client.EndConnect(result);
-                    return connected;
-                }
-            }
-            catch (Exception ex) when (ex is SocketException || ex is ArgumentOutOfRangeException)
-            {
-                return false;
-            }
+        /// <summary>
+        /// The login form's test: true when the server answers at serverName ("host" or
+        /// "host:port") and takes the login; else FTDatabaseException with DbLogonFailure (a
+        /// wrong user name or password) or DbServerConnection (no answer).
+        /// </summary>
+        public static bool TestServerConnection(string serverName, string userName, string password)
+        {
+            Database.TestServerConnection(serverName, userName, password, s_serverDatabase);
+            return true;
         }
     }
 }

@@ -54,10 +54,13 @@ namespace ValneTix.Presenters
 
         /// <summary>
         /// Shows the event with the id; with 0 (or an id not in the tournament), the event whose
-        /// check-in comes first among those not started, else the first event.
+        /// check-in comes first among those not started, else the first event. On a server the
+        /// tournament is read again first (the list's Refresh), for other stations' changes.
         /// </summary>
         public FencingEvent OnSelectEvent(long eventID)
         {
+            if (AppInitializer.UseServer)
+                RefreshEvent();
             FencingEvent ev = m_tourn.Events.Find(e => e.ID == eventID);
             if (ev == null)
             {
@@ -695,9 +698,15 @@ namespace ValneTix.Presenters
         private void HandleDatabaseError(FTDatabaseException ex)
         {
             if (ex.ErrorCode == FTErrorCode.DbConnectionLost)
+            {
                 m_view.AnnounceLostConnection();
-            else
-                m_view.ShowError(ex.ErrorCode);
+                return;
+            }
+            m_view.ShowError(ex.ErrorCode);
+            // Another station changed the rows: the changes made here are dropped, to be redone
+            // on what it saved.
+            if (ex.ErrorCode == FTErrorCode.DbOptimisticConcurrency)
+                RefreshEvent();
         }
 
         private static bool SameText(string a, string b)

@@ -4,6 +4,7 @@ using System.Data;
 using System.IO;
 using System.Text.RegularExpressions;
 using Mono.Data.Sqlite;
+using Npgsql;
 using ValneTix.Common;
 
 namespace ValneTix.Model.Db
@@ -12,7 +13,8 @@ namespace ValneTix.Model.Db
     /// The database file: one SQLite file that holds every tournament and the shared people,
     /// clubs, divisions, countries, authorities and referees. A new file is made from the
     /// embedded schema script; an existing one must carry this program's schema version in its
-    /// DatabaseInfo table.
+    /// DatabaseInfo table. In server mode the same tables are in a database on a PostgreSQL
+    /// server, shared by several programs (OpenServer).
     /// </summary>
     public class Database
     {
@@ -28,9 +30,16 @@ namespace ValneTix.Model.Db
         /// </summary>
         private const string kShippedDataMarker = "-- [ShippedData]";
 
+        private const int kDefaultServerPort = 5432;
+
         private static Database s_current;
 
         private readonly string m_fileName;
+
+        /// <summary>
+        /// The connection string of the database server; null for a file.
+        /// </summary>
+        private readonly string m_serverConnStr;
 
         /// <summary>
         /// Set once the file has been opened and checked: a connection that fails after that is a
@@ -41,6 +50,20 @@ namespace ValneTix.Model.Db
         private Database(string fileName)
         {
             m_fileName = fileName;
+        }
+
+        private Database(string serverName, string connStr)
+        {
+            m_fileName = serverName;
+            m_serverConnStr = connStr;
+        }
+
+        /// <summary>
+        /// True when the database is on a server rather than in a file.
+        /// </summary>
+        public bool IsServer
+        {
+            get { return m_serverConnStr != null; }
         }
 
         /// <summary>
@@ -86,6 +109,65 @@ namespace ValneTix.Model.Db
         }
 
         /// <summary>
+        /// Opens the database dbName on the PostgreSQL server serverName ("host" or "host:port"),
+        /// making its tables from the schema script when it has none yet (created is then true),
+        /// and makes it the current database. A wrong login raises DbLogonFailure, a server that
+        /// does not answer DbServerConnection.
+        /// </summary>
+        public static Database OpenServer(string serverName, string userName, string password, string dbName, out bool created)
+        {
+            Database db = new Database(serverName, GetServerConnectionString(serverName, userName, password, dbName));
+            created = false;
+            using (IDbConnection conn = db.CreateConnection(false))
+            {
+                IDbCommand cmd = conn.CreateCommand();
+                cmd.CommandText = "SELECT COUNT(*) FROM information_schema.tables WHERE table_schema = current_schema() AND table_name = 'databaseinfo'";
+                created = Convert.ToInt32(ExecuteScalar(cmd)) == 0;
+            }
+            if (created)
+                db.RunScript(LoadSchemaScript());
+            db.CheckVersion();
+            db.m_opened = true;
+            s_current = db;
+            return db;
+        }
+
+        /// <summary>
+        /// Tries a connection to the server with the login; raises FTDatabaseException with
+        /// DbLogonFailure for a wrong user name or password and DbServerConnection when the server
+        /// does not answer or has no database of that name (its administrator makes it; OpenServer
+        /// makes the tables in it).
+        /// </summary>
+        public static void TestServerConnection(string serverName, string userName, string password, string dbName)
+        {
+            Database db = new Database(serverName, GetServerConnectionString(serverName, userName, password, dbName));
+            db.CreateConnection(false).Dispose();
+        }
+
+        private static string GetServerConnectionString(string serverName, string userName, string password, string dbName)
+        {
+            string host = (serverName ?? "").Trim();
+            int port = kDefaultServerPort;
+            int colon = host.LastIndexOf(':');
+            if (colon > 0)
+            {
+                if (!int.TryParse(host.Substring(colon + 1), out port) || port <= 0 || port > 65535)
+                    throw new FTDatabaseException(FTErrorCode.DbServerConnection);
+                host = host.Substring(0, colon);
+            }
+            if (host.Length == 0)
+                throw new FTDatabaseException(FTErrorCode.DbServerConnection);
+            NpgsqlConnectionStringBuilder csb = new NpgsqlConnectionStringBuilder();
+            csb.Host = host;
+            csb.Port = port;
+            csb.Username = userName;
+            csb.Password = password;
+            csb.Database = dbName;
+            csb.Timeout = 5;
+            return csb.ConnectionString;
+        }
+
+        /// <summary>
         /// An open connection to the file; the caller disposes it. Foreign keys are enforced. Once
         /// the database is open, a connection that cannot be made (the file or its drive is gone)
         /// raises DbConnectionLost.
@@ -97,6 +179,8 @@ namespace ValneTix.Model.Db
 
         private IDbConnection CreateConnection(bool mustExist)
         {
+            if (IsServer)
+                return CreateServerConnection();
             // Mono.Data.Sqlite ignores a "Foreign Keys" keyword, so the pragma is set on each
             // connection; FailIfMissing keeps a vanished file from being made again empty.
             string connStr = string.Format("Data Source={0};Version=3;FailIfMissing={1}", m_fileName, mustExist ? "True" : "False");
@@ -116,6 +200,26 @@ namespace ValneTix.Model.Db
                 if (m_opened)
                     throw new FTDatabaseException(FTErrorCode.DbConnectionLost, ex);
                 throw TranslateException(ex);
+            }
+            return conn;
+        }
+
+        private IDbConnection CreateServerConnection()
+        {
+            NpgsqlConnection conn = new NpgsqlConnection(m_serverConnStr);
+            try
+            {
+                conn.Open();
+            }
+            catch (Exception ex)
+            {
+                conn.Dispose();
+                FTDatabaseException ftEx = TranslateException(ex);
+                if (ftEx.ErrorCode == FTErrorCode.DbLogonFailure)
+                    throw ftEx;
+                if (m_opened)
+                    throw new FTDatabaseException(FTErrorCode.DbConnectionLost, ex);
+                throw new FTDatabaseException(FTErrorCode.DbServerConnection, ex);
             }
             return conn;
         }
@@ -189,6 +293,22 @@ namespace ValneTix.Model.Db
             if (ftEx != null)
                 return ftEx;
 
+            // A server's error: a refused login, a deadlock or failed serialization between two
+            // programs (a conflict like a changed row), a server shut down or a broken connection.
+            PostgresException pgEx = ex as PostgresException;
+            if (pgEx != null)
+            {
+                if (pgEx.SqlState == "28P01" || pgEx.SqlState == "28000")
+                    return new FTDatabaseException(FTErrorCode.DbLogonFailure, ex);
+                if (pgEx.SqlState == "40001" || pgEx.SqlState == "40P01")
+                    return new FTDatabaseException(FTErrorCode.DbOptimisticConcurrency, ex);
+                if (pgEx.SqlState.StartsWith("08") || pgEx.SqlState.StartsWith("57P"))
+                    return new FTDatabaseException(FTErrorCode.DbConnectionLost, ex);
+                return new FTDatabaseException(FTErrorCode.DbServerConnection, ex);
+            }
+            if (ex is NpgsqlException)
+                return new FTDatabaseException(FTErrorCode.DbConnectionLost, ex);
+
             SqliteException sqlEx = ex as SqliteException;
             if (sqlEx != null)
             {
@@ -246,7 +366,9 @@ namespace ValneTix.Model.Db
             using (IDbConnection conn = CreateConnection())
             {
                 IDbCommand cmd = conn.CreateCommand();
-                cmd.CommandText = "SELECT COUNT(*) FROM sqlite_master WHERE type = 'table' AND name = 'DatabaseInfo'";
+                cmd.CommandText = IsServer
+                    ? "SELECT COUNT(*) FROM information_schema.tables WHERE table_schema = current_schema() AND table_name = 'databaseinfo'"
+                    : "SELECT COUNT(*) FROM sqlite_master WHERE type = 'table' AND name = 'DatabaseInfo'";
                 if (Convert.ToInt32(ExecuteScalar(cmd)) == 0)
                     throw new FTDatabaseException(FTErrorCode.DbNotInitialized);
 

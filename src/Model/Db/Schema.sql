@@ -143,7 +143,7 @@ CREATE TABLE FencingEvent (
     Wheelchair INTEGER NOT NULL,
     DateAndTime TIMESTAMP NOT NULL,
     RegDurationMinutes INTEGER NOT NULL,
-    EntryFee REAL NOT NULL,
+    EntryFee DOUBLE PRECISION NOT NULL,
     EventClassification VARCHAR(50) NOT NULL,
     Notes TEXT NOT NULL,
     FormatID VARCHAR(50) NOT NULL,
@@ -216,7 +216,7 @@ CREATE TABLE PointRank (
     PointListID BIGINT NOT NULL REFERENCES PointList (ID) ON DELETE CASCADE,
     PersonID BIGINT NOT NULL REFERENCES Person (ID) ON DELETE CASCADE,
     Weapon INTEGER NOT NULL,
-    RankValue REAL NOT NULL
+    RankValue DOUBLE PRECISION NOT NULL
 );
 
 CREATE INDEX IX_PointRank_PointList ON PointRank (PointListID);
@@ -233,7 +233,7 @@ CREATE TABLE Competitor (
     FencingEventID BIGINT NOT NULL REFERENCES FencingEvent (ID) ON DELETE CASCADE,
     IsTeam BOOLEAN NOT NULL,
     CheckInState INTEGER NOT NULL,
-    EventFeePaid REAL NOT NULL,
+    EventFeePaid DOUBLE PRECISION NOT NULL,
     PreQualified BOOLEAN NOT NULL,
     PersonID BIGINT NULL REFERENCES Person (ID),
     MaskNum VARCHAR(20) NOT NULL,
@@ -241,16 +241,16 @@ CREATE TABLE Competitor (
     RatingLetter VARCHAR(2) NOT NULL,
     RatingYear INTEGER NOT NULL,
     RatingRank INTEGER NOT NULL,
-    PrimaryRank REAL NOT NULL,
-    SecondaryRank REAL NOT NULL,
+    PrimaryRank DOUBLE PRECISION NOT NULL,
+    SecondaryRank DOUBLE PRECISION NOT NULL,
     TeamName VARCHAR(200) NOT NULL,
     Captain VARCHAR(200) NOT NULL,
     Club1ID BIGINT NULL REFERENCES FencingClub (ID),
     DivisionID BIGINT NULL REFERENCES Division (ID),
     CountryID BIGINT NULL REFERENCES Country (ID),
-    TeamPoints REAL NOT NULL,
-    TeamRank REAL NOT NULL,
-    RegFeePaid REAL NOT NULL,
+    TeamPoints DOUBLE PRECISION NOT NULL,
+    TeamRank DOUBLE PRECISION NOT NULL,
+    RegFeePaid DOUBLE PRECISION NOT NULL,
     RegNotes TEXT NOT NULL
 );
 
@@ -269,7 +269,7 @@ CREATE TABLE EventFencer (
     RatingLetter VARCHAR(2) NOT NULL,
     RatingYear INTEGER NOT NULL,
     RatingRank INTEGER NOT NULL,
-    PrimaryRank REAL NOT NULL
+    PrimaryRank DOUBLE PRECISION NOT NULL
 );
 
 CREATE INDEX IX_EventFencer_Team ON EventFencer (TeamID);
@@ -287,7 +287,7 @@ CREATE TABLE TournamentRegistration (
     TournamentID BIGINT NOT NULL REFERENCES Tournament (ID) ON DELETE CASCADE,
     ItemIndex INTEGER NOT NULL,
     PersonID BIGINT NOT NULL REFERENCES Person (ID) ON DELETE CASCADE,
-    FeePaid REAL NOT NULL,
+    FeePaid DOUBLE PRECISION NOT NULL,
     Notes TEXT NOT NULL
 );
 
@@ -381,7 +381,7 @@ CREATE INDEX IX_RoundReferee_Round ON RoundReferee (EventRoundID);
 -- HomePosition and AwayPosition are the fencers' places (0-2) in their teams.
 ALTER TABLE EventRound ADD COLUMN DualTeam1ID BIGINT NULL REFERENCES Competitor (ID) ON DELETE SET NULL;
 ALTER TABLE EventRound ADD COLUMN DualTeam2ID BIGINT NULL REFERENCES Competitor (ID) ON DELETE SET NULL;
-ALTER TABLE EventRound ADD COLUMN DualTeam1IsHome BOOLEAN NOT NULL DEFAULT 1;
+ALTER TABLE EventRound ADD COLUMN DualTeam1IsHome BOOLEAN NOT NULL DEFAULT TRUE;
 ALTER TABLE EventRound ADD COLUMN DualHomeTimeouts INTEGER NOT NULL DEFAULT 0;
 ALTER TABLE EventRound ADD COLUMN DualAwayTimeouts INTEGER NOT NULL DEFAULT 0;
 
@@ -479,7 +479,6 @@ CREATE TABLE PoolBout (
     Score2 INTEGER NULL,
     Victory1 BOOLEAN NOT NULL,
     StripNum VARCHAR(20) NOT NULL,
-    TeamMatchID BIGINT NULL REFERENCES TeamMatch (ID),
     -- An ABC team pool bout's three bouts (ABCMatch true): each score NULL until entered, and
     -- ABCVictory* true when side A (Competitor1) won that letter's bout.
     ABCMatch BOOLEAN NOT NULL,
@@ -607,6 +606,11 @@ CREATE INDEX IX_TeamEncounter_Match ON TeamEncounter (TeamMatchID);
 CREATE INDEX IX_TeamMatch_ElimBout ON TeamMatch (ElimBoutID);
 CREATE INDEX IX_TeamMatch_PoolBout ON TeamMatch (PoolBoutID);
 -- ---- end of team matches ----
+
+-- ---- Server mode (issue 18): a pool bout's team match, added once TeamMatch exists, since a
+-- PostgreSQL server does not take a reference to a table made later.
+ALTER TABLE PoolBout ADD COLUMN TeamMatchID BIGINT NULL REFERENCES TeamMatch (ID) ON DELETE SET NULL;
+-- ---- end of server mode ----
 
 -- [ShippedData]
 -- Countries by their IOC three-letter codes.

@@ -186,8 +186,17 @@ namespace ValneTix.Model.Repository
             for (int i = 0; i < ids.Count; i += kMaxIdsPerQuery)
             {
                 long[] chunk = ids.Skip(i).Take(kMaxIdsPerQuery).ToArray();
-                Load(mapper, "ID IN @ids", new { ids = chunk }, null, withOwned);
+                Load(mapper, InIds("ID"), new { ids = chunk }, null, withOwned);
             }
+        }
+
+        /// <summary>
+        /// The condition that the column holds one of the ids of the parameter @ids: Dapper
+        /// spreads the list into "IN (...)" for a file, but gives a server's provider one array.
+        /// </summary>
+        private string InIds(string column)
+        {
+            return column + (m_db.IsServer ? " = ANY(@ids)" : " IN @ids");
         }
 
         private void Preload(IEntityMapper mapper)
@@ -317,7 +326,7 @@ namespace ValneTix.Model.Repository
                 for (int i = 0; i < ids.Count; i += kMaxIdsPerQuery)
                 {
                     long[] chunk = ids.Skip(i).Take(kMaxIdsPerQuery).ToArray();
-                    rows.AddRange(ReadRows("SELECT * FROM " + vl.TableName + " WHERE " + vl.ForeignKey + " IN @ids ORDER BY "
+                    rows.AddRange(ReadRows("SELECT * FROM " + vl.TableName + " WHERE " + InIds(vl.ForeignKey) + " ORDER BY "
                                            + vl.ForeignKey + ", " + ValueListMap.kIndexColumn, new { ids = chunk }));
                 }
                 LoadReferences(vl.ItemMapper, rows);
@@ -398,7 +407,7 @@ namespace ValneTix.Model.Repository
             for (int i = 0; i < parentIds.Count; i += kMaxIdsPerQuery)
             {
                 long[] chunk = parentIds.Skip(i).Take(kMaxIdsPerQuery).ToArray();
-                rows.AddRange(ReadRows("SELECT * FROM " + childMapper.TableName + " WHERE " + om.ForeignKey + " IN @ids ORDER BY "
+                rows.AddRange(ReadRows("SELECT * FROM " + childMapper.TableName + " WHERE " + InIds(om.ForeignKey) + " ORDER BY "
                                        + childMapper.DefaultOrder, new { ids = chunk }));
             }
             return rows;
@@ -771,11 +780,16 @@ namespace ValneTix.Model.Repository
                                        new { count = (long)count, table }, tx);
             if (updated == 0)
             {
+                // The table's first ids. On a server another program may make the same row at
+                // once: its insert then waits for that one and leaves it, and the update takes the
+                // ids after the other program's.
                 long? max = conn.ExecuteScalar<long?>("SELECT MAX(ID) FROM " + table, null, tx);
                 long first = (max ?? 0) + 1;
-                conn.Execute("INSERT INTO IdSequence (TableName, NextID) VALUES (@table, @next)",
-                             new { table, next = first + count }, tx);
-                return first;
+                if (conn.Execute("INSERT INTO IdSequence (TableName, NextID) VALUES (@table, @next) ON CONFLICT (TableName) DO NOTHING",
+                                 new { table, next = first + count }, tx) == 1)
+                    return first;
+                conn.Execute("UPDATE IdSequence SET NextID = NextID + @count WHERE TableName = @table",
+                             new { count = (long)count, table }, tx);
             }
             long nextFree = conn.ExecuteScalar<long>("SELECT NextID FROM IdSequence WHERE TableName = @table", new { table }, tx);
             return nextFree - count;
