@@ -121,7 +121,7 @@ namespace ValneTix.Model.Db
             using (IDbConnection conn = db.CreateConnection(false))
             {
                 IDbCommand cmd = conn.CreateCommand();
-                cmd.CommandText = "SELECT COUNT(*) FROM information_schema.tables WHERE table_schema = current_schema() AND table_name = 'databaseinfo'";
+                cmd.CommandText = db.CountDatabaseInfoSql;
                 created = Convert.ToInt32(ExecuteScalar(cmd)) == 0;
             }
             if (created)
@@ -361,14 +361,25 @@ namespace ValneTix.Model.Db
             }
         }
 
+        /// <summary>
+        /// The query that counts the DatabaseInfo tables (1 once the schema script has run).
+        /// </summary>
+        private string CountDatabaseInfoSql
+        {
+            get
+            {
+                return IsServer
+                    ? "SELECT COUNT(*) FROM information_schema.tables WHERE table_schema = current_schema() AND table_name = 'databaseinfo'"
+                    : "SELECT COUNT(*) FROM sqlite_master WHERE type = 'table' AND name = 'DatabaseInfo'";
+            }
+        }
+
         private void CheckVersion()
         {
             using (IDbConnection conn = CreateConnection())
             {
                 IDbCommand cmd = conn.CreateCommand();
-                cmd.CommandText = IsServer
-                    ? "SELECT COUNT(*) FROM information_schema.tables WHERE table_schema = current_schema() AND table_name = 'databaseinfo'"
-                    : "SELECT COUNT(*) FROM sqlite_master WHERE type = 'table' AND name = 'DatabaseInfo'";
+                cmd.CommandText = CountDatabaseInfoSql;
                 if (Convert.ToInt32(ExecuteScalar(cmd)) == 0)
                     throw new FTDatabaseException(FTErrorCode.DbNotInitialized);
 
