@@ -57,7 +57,11 @@ namespace ValneTix.UI.Forms
 
         public void ShowDatabaseException(FTDatabaseException ex)
         {
-            UIUtil.ShowError(ex, "Database");
+            // A lost server ends the program once the error is acknowledged.
+            if (ex.ErrorCode == FTErrorCode.DbConnectionLost && AppInitializer.UseServer)
+                UIUtil.ShowError(FTErrorCode.CONNECTION_FAILED, "Database");
+            else
+                UIUtil.ShowError(ex, "Database");
         }
 
         /// <summary>
@@ -74,6 +78,9 @@ namespace ValneTix.UI.Forms
             mnuTournament.Enabled = open;
             mnuEvents.Enabled = open;
             mnuReports.Enabled = open;
+            // A check-in station keeps loading, the competitor list and printing; it makes no
+            // tournament or event and does not reset the shared database.
+            mnuNewTourn.Enabled = !AppInitializer.CheckInMode;
             mnuNewEvent.Enabled = !AppInitializer.CheckInMode;
             mnuResetDatabase.Enabled = !AppInitializer.CheckInMode;
             timerAutosave.Enabled = open && UIPreferences.AutosaveMinutes > 0;
@@ -176,7 +183,7 @@ namespace ValneTix.UI.Forms
             {
                 if (!string.IsNullOrEmpty(m_startFile))
                     m_pres.LoadTournamentFile(m_startFile);
-                else if (m_newFile)
+                else if (m_newFile && !AppInitializer.CheckInMode)
                     NewTournament();
                 else
                     m_pres.OpenLastTournament();
@@ -492,6 +499,12 @@ namespace ValneTix.UI.Forms
             RunGuarded(() => ShowReport(new EventScheduleReport(m_pres.Tournament)));
         }
 
+        private void mnuPrintBlankForms_Click(object sender, EventArgs e)
+        {
+            using (PrintBlankFormsForm dlg = new PrintBlankFormsForm())
+                dlg.ShowDialog(this);
+        }
+
         /// <summary>
         /// Saves the referee usage of each finished event: one file per event into a folder, or
         /// all events in one file, whose round columns run to the most rounds of any event.
@@ -506,36 +519,48 @@ namespace ValneTix.UI.Forms
                 return;
             }
 
-            List<RefereeUsageReport> reports = events.Select(ev => new RefereeUsageReport(ev, true)).ToList();
-            bool bSingleFile = UIUtil.ShowYesNoPrompt(Strings.MainWindow_RefReportsSingleFile, Strings.MainWindow_RefReportsCaption, false);
-            try
+            RunGuarded(delegate
             {
-                if (bSingleFile)
+                List<RefereeUsageReport> reports = events.Select(ev => new RefereeUsageReport(ev, true)).ToList();
+                bool bSingleFile = UIUtil.ShowYesNoPrompt(Strings.MainWindow_RefReportsSingleFile, Strings.MainWindow_RefReportsCaption, false);
+                try
                 {
-                    string filename = GridManager.GetReportFilename(Strings.RefereeUsageReport_RefereeUsageReport);
-                    if (!UIUtil.ShowSaveReportDialog(false, ref filename))
-                        return;
-                    int leadCols = AuthDataFactory.GetAuthData(t.Authority).HasDivisions ? 6 : 5;
-                    int maxRounds = reports.Max(r => r.NumColumns - leadCols);
-                    RefereeUsageReport all = new RefereeUsageReport(reports[0], t, maxRounds);
-                    foreach (RefereeUsageReport r in reports)
-                        all.CopyRows(r, maxRounds);
-                    WriteReport(all, filename);
+                    if (bSingleFile)
+                    {
+                        string filename = GridManager.GetReportFilename(Strings.RefereeUsageReport_RefereeUsageReport);
+                        if (!UIUtil.ShowSaveReportDialog(false, ref filename))
+                            return;
+                        WriteReport(CombineRefereeReports(t, reports), filename);
+                    }
+                    else
+                    {
+                        string folder, ext;
+                        if (!AskExportFolder(out folder, out ext))
+                            return;
+                        foreach (RefereeUsageReport r in reports)
+                            WriteReport(r, Path.Combine(folder, GridManager.GetReportFilename(r.Title) + "." + ext));
+                    }
+                    UIUtil.ShowInfo(Strings.MainWindow_RefReportsCreated, Strings.MainWindow_RefReportsCaption);
                 }
-                else
+                catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
                 {
-                    string folder, ext;
-                    if (!AskExportFolder(out folder, out ext))
-                        return;
-                    for (int i = 0; i < events.Count; i++)
-                        WriteReport(reports[i], Path.Combine(folder, SaveUtil.BuildEventFilename(events[i]) + "_" + GridManager.GetReportFilename(reports[i].Title) + "." + ext));
+                    UIUtil.ShowError(Strings.GridManager_UnableToSave + Environment.NewLine + ex.Message, "Reports");
                 }
-                UIUtil.ShowInfo(Strings.MainWindow_RefReportsCreated, Strings.MainWindow_RefReportsCaption);
-            }
-            catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
-            {
-                UIUtil.ShowError(Strings.GridManager_UnableToSave + Environment.NewLine + ex.Message, "Reports");
-            }
+            });
+        }
+
+        /// <summary>
+        /// The events' referee usage reports (made with their event columns) in one, whose round
+        /// columns run to the most rounds of any of them.
+        /// </summary>
+        internal static RefereeUsageReport CombineRefereeReports(Tournament t, List<RefereeUsageReport> reports)
+        {
+            int leadCols = AuthDataFactory.GetAuthData(t.Authority).HasDivisions ? 6 : 5;
+            int maxRounds = reports.Max(r => r.NumColumns - leadCols);
+            RefereeUsageReport all = new RefereeUsageReport(reports[0], t, maxRounds);
+            foreach (RefereeUsageReport r in reports)
+                all.CopyRows(r, maxRounds);
+            return all;
         }
 
         /// <summary>

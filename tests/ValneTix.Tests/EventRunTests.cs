@@ -89,10 +89,10 @@ namespace ValneTix.Tests
         }
 
         /// <summary>
-        /// An individual foil event of n fencers (rated E down the list), the last one absent;
-        /// check-in still open.
+        /// A foil event made as New Event makes it (a dual meet of teams, or individual with n
+        /// unrated fencers, the last one absent); check-in still open.
         /// </summary>
-        private static long NewEvent(int n)
+        private static long NewEvent(int n, bool dualMeet = false)
         {
             TestEnv.NewDatabase();
             long tid;
@@ -107,6 +107,8 @@ namespace ValneTix.Tests
             using (NewEventPresenter np = new NewEventPresenter(tid))
             {
                 np.EventParams.Weapon = Weapon.Foil;
+                np.EventParams.IsTeamEvent = dualMeet;
+                np.EventParams.TeamType = TeamType.DualMeet;
                 np.AddNewEvent();
             }
             using (IUnitOfWork uow = UnitOfWork.Create())
@@ -317,6 +319,98 @@ namespace ValneTix.Tests
                 Assert.Equal("Y12", ev.AgeLimit.Abbreviation);
                 Assert.True(ev.IsYouthCircuit);
             }
+        }
+
+        [Fact]
+        public void TieForFirstInTheLastPoolsIsFencedOffInABarrage()
+        {
+            long evID = NewEvent(4);
+            View view = new View();
+            EventPresenter pres = NewPresenter(evID, view);
+            view.Resp.Barrage = true;
+            foreach (NewRoundType t in new[] { NewRoundType.Pools, NewRoundType.None, NewRoundType.None })
+                view.Resp.Next.Enqueue(t);
+            pres.StartEventCommand();
+            FencingEvent ev = pres.Event;
+            PoolRound pr = (PoolRound)ev.CurrentRound;
+            pr.CompleteSetup();
+            // Each beats the next one round the pool 5-0: all three tie for first.
+            List<Competitor> order = pr.Pools.Single().AllCompetitors.ToList();
+            foreach (PoolBout b in pr.Pools.Single().Bouts)
+            {
+                bool firstWins = (order.IndexOf(b.Competitor2) - order.IndexOf(b.Competitor1) + 3) % 3 == 1;
+                b.SetScore(b.Competitor1, firstWins ? 5 : 0, firstWins ? 0 : 5, firstWins);
+            }
+            view.Resp.Asked.Clear();
+            pres.StartRoundCommand();
+            Assert.Equal(new[] { "Promotion", "Next None of 3", "Barrage 3" }, view.Resp.Asked);
+            PoolRound barrage = Assert.IsType<PoolRound>(ev.CurrentRound);
+            Assert.Equal(2, barrage.RoundNum);
+            Assert.Equal(3, barrage.SeededCompetitors.Count);
+
+            FencePools(barrage);
+            pres.StartRoundCommand();
+            Assert.True(ev.IsFinished);
+            Assert.Equal(barrage.GetPoolResults().Select(r => r.Competitor).Concat(ev.ScratchedCompetitors),
+                         ((ResultsRound)ev.CurrentRound).Results.Select(r => r.Competitor));
+        }
+
+        /// <summary>
+        /// Scores the one pool of the round: the earlier in the pool wins 5-0, or the later 5-4.
+        /// </summary>
+        private static void FenceOnePool(PoolRound pr, bool earlierWins)
+        {
+            pr.CompleteSetup();
+            List<Competitor> order = pr.Pools.Single().AllCompetitors.ToList();
+            foreach (PoolBout b in pr.Pools.Single().Bouts)
+            {
+                bool firstWins = (order.IndexOf(b.Competitor1) < order.IndexOf(b.Competitor2)) == earlierWins;
+                int loser = earlierWins ? 0 : 4;
+                b.SetScore(b.Competitor1, firstWins ? 5 : loser, firstWins ? loser : 5, firstWins);
+            }
+        }
+
+        [Fact]
+        public void TwoPoolRoundsCombinedSeedTheNextRound()
+        {
+            long evID = NewEvent(5);
+            View view = new View();
+            EventPresenter pres = NewPresenter(evID, view);
+            foreach (NewRoundType t in new[] { NewRoundType.Pools, NewRoundType.Pools, NewRoundType.DE })
+                view.Resp.Next.Enqueue(t);
+            pres.StartEventCommand();
+            FencingEvent ev = pres.Event;
+            FenceOnePool((PoolRound)ev.CurrentRound, true);
+            List<Competitor> first = ev.CurrentRound.GetAdvancing();
+            pres.StartRoundCommand();
+            // The second round reverses the first on victories, but not on touches.
+            FenceOnePool((PoolRound)ev.CurrentRound, false);
+            view.Resp.Asked.Clear();
+            pres.StartRoundCommand();
+            Assert.Equal(new[] { "Promotion", "Combine", "Next DirectElim of 4", "ElimOptions" }, view.Resp.Asked);
+            Assert.Equal(first, ev.CurrentRound.SeededCompetitors);
+        }
+
+        [Fact]
+        public void DualMeetStartsWithExactlyTwoTeams()
+        {
+            long evID = NewEvent(0, true);
+            View view = new View();
+            EventPresenter pres = NewPresenter(evID, view);
+            FencingEvent ev = pres.Event;
+            foreach (string name in new[] { "Home", "Away", "Third" })
+                ev.AddCompetitor(new Team { Name = name, CheckInState = CheckInState.CheckedIn });
+            pres.UnitOfWork.Save();
+            pres.StartEventCommand();
+            Assert.Equal(new[] { "RegNotClosed", "BadDualMeet" }, view.Resp.Asked);
+
+            ev.AllCompetitors.Last().CheckInState = CheckInState.Scratched;
+            view.Resp.Asked.Clear();
+            pres.StartEventCommand();
+            Assert.Equal(new[] { "DualMeetSetup" }, view.Resp.Asked);
+            DualMeetRound dmr = Assert.IsType<DualMeetRound>(ev.CurrentRound);
+            Assert.Equal(new[] { "Home", "Away" }, new[] { dmr.HomeTeam.Name, dmr.AwayTeam.Name });
+            Assert.True(ev.CanEventBeFinished);
         }
 
         private static T Find<T>(Control c, Func<T, bool> ok) where T : Control
