@@ -175,9 +175,15 @@ namespace ValneTix.Presenters
                 SaveAndUpdate();
         }
 
+        /// <summary>
+        /// The tables to be fenced whose bouts all have their two competitors (or a bye): those
+        /// whose referees can be assigned.
+        /// </summary>
         private static IEnumerable<TreeTable> UnfencedTables(EliminationRound er)
         {
-            return er.Trees.SelectMany(t => t.Tables).Where(t => !t.AllBoutsFenced).ToList();
+            return er.Trees.SelectMany(t => t.Tables)
+                     .Where(t => !t.AllBoutsFenced && t.Bouts.All(b => b.TopBye || b.BottomBye || (b.Competitor1 != null && b.Competitor2 != null)))
+                     .ToList();
         }
 
         public void AssignRefsByBoutCommand()
