@@ -36,7 +36,11 @@ namespace ValneTix.UI.Forms
             butClear.Text = Strings.EditElimBoutScoreForm_ClearScoresCaption;
             Text = Strings.EditElimBoutScoreForm_ChangeScoresCaption;
 
-            m_scoreControl = new ElimScoreSingleControl(m_pres, butNext);
+            // A best-of-three sheet has three parts to enter, the others one score a side.
+            if (m_pres.Round.ScoreSheet == ScoreSheetType.BestTwoOfThree)
+                m_scoreControl = new ElimScore2of3Control(m_pres, butNext);
+            else
+                m_scoreControl = new ElimScoreSingleControl(m_pres, butNext);
             m_scoreControl.Location = new System.Drawing.Point(0, 0);
             panelScore.Controls.Add(m_scoreControl);
             ShowBout();
