@@ -105,6 +105,7 @@ namespace ValneTix.Tests
             EliminationBout b2 = er.Trees[0].Tables[0].Bouts[2];
             er.SetWDX(b2, c[4], WDXReason.Excluded);
             Assert.Equal(WDXReason.Excluded, er.IsWDXInBout(b2, c[4]));
+            Assert.Equal(WDXReason.Withdrawn, er.GetSeeding().Single(s => s.Item1 == c[5]).Item3);
             FenceAll(er);
             Assert.Equal(new[] { c[0], c[1], c[2], c[3], c[6], c[7] }, er.GetAdvancing());
             // The withdrawn keeps the table's place, the excluded comes last.
@@ -237,6 +238,9 @@ namespace ValneTix.Tests
             view.Swap = new[] { er.SeededCompetitors[8], er.SeededCompetitors[7] };
             pres.SwapCompetitorsCommand();
             Assert.Same(view.Swap[0], er.Trees[0].Tables[0].Bouts[1].Competitor2);
+            // A table fenced in two parts: the first half of its bouts in part 1.
+            er.Trees[0].Tables[0].NumParts = 2;
+            Assert.Equal(new[] { 1, 1, 1, 1, 2, 2, 2, 2 }, er.Trees[0].Tables[0].Bouts.Select(b => b.PartNum));
             ElimBoutViewModel vm = tree.GetTableBout(0, 1);
             vm.StripNum = "4";
             pres.BoutPropertyChangedCommand(vm);
