@@ -31,20 +31,26 @@ namespace ValneTix.Tests
                 typeof(AppInitializer).GetField(kv.Key, BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, kv.Value);
         }
 
+        private static string ConnStr => $"Host={s_server.Split(':')[0]};Port={s_server.Split(':')[1]};Username=valnetix;Password=valnetix;Database=valnetix_test";
+
+        private static void EmptyDatabase()
+        {
+            TestEnv.NewFolder();
+            NpgsqlConnection.ClearAllPools();
+            using (NpgsqlConnection conn = new NpgsqlConnection(ConnStr))
+            {
+                conn.Open();
+                new NpgsqlCommand("DROP SCHEMA public CASCADE; CREATE SCHEMA public", conn).ExecuteNonQuery();
+            }
+        }
+
         /// <summary>
         /// The test database emptied and opened as a server's; a tournament with one event whose
         /// check-in is open and four fencers entered.
         /// </summary>
         private static long NewTournament()
         {
-            TestEnv.NewFolder();
-            NpgsqlConnection.ClearAllPools();
-            string[] hp = s_server.Split(':');
-            using (NpgsqlConnection conn = new NpgsqlConnection($"Host={hp[0]};Port={hp[1]};Username=valnetix;Password=valnetix;Database=valnetix_test"))
-            {
-                conn.Open();
-                new NpgsqlCommand("DROP SCHEMA public CASCADE; CREATE SCHEMA public", conn).ExecuteNonQuery();
-            }
+            EmptyDatabase();
             bool created;
             AppInitializer.OpenServerDatabase(s_server, "valnetix", "valnetix", out created);
             Assert.True(created && Database.Current.IsServer);
@@ -116,7 +122,7 @@ namespace ValneTix.Tests
                     Assert.Equal(ErrorCodeStrings.Get(FTErrorCode.DbOptimisticConcurrency), ErrorCodeStrings.Get(FTErrorCode.ConcurrencyError));
 
                     // The server's connections are ended: the station tells and ends.
-                    using (NpgsqlConnection conn = new NpgsqlConnection(new NpgsqlConnectionStringBuilder($"Host={s_server.Split(':')[0]};Port={s_server.Split(':')[1]};Username=valnetix;Password=valnetix;Database=valnetix_test") { Pooling = false }.ConnectionString))
+                    using (NpgsqlConnection conn = new NpgsqlConnection(new NpgsqlConnectionStringBuilder(ConnStr) { Pooling = false }.ConnectionString))
                     {
                         conn.Open();
                         new NpgsqlCommand("SELECT pg_terminate_backend(pid) FROM pg_stat_activity WHERE usename = current_user AND pid <> pg_backend_pid()", conn).ExecuteNonQuery();
@@ -132,17 +138,54 @@ namespace ValneTix.Tests
             }
         }
 
-        [Fact]
-        public void LoginTellsAWrongPasswordFromAServerThatDoesNotAnswer()
+        /// <summary>
+        /// The start of a station: its login form tries a server that does not answer, a wrong
+        /// password, then the right one.
+        /// </summary>
+        private class App : IMainApp
         {
-            SetMode(true, false);
+            public readonly List<object> Said = new List<object>();
+            public float SetDPI() => 1;
+            public void ShowStartupDefaultSelection() { }
+            public void ShowSplash() { }
+            public void HideSplash() { }
+            public void ShowLicense() { }
+            public bool ShowUpdateNeeded(int numFilesToUpdate) => false;
+            public void InstallUpdates(ValneTix.Service.AppUpdater updater) { }
+            public string Language => "en-US";
+
+            public bool ShowLoginSplash(bool bCheckInOnly, out string serverName, out string userName, out string password, TestConnectionFunc func)
+            {
+                Said.Add(bCheckInOnly);
+                foreach (string[] login in new[] { new[] { "127.0.0.1:1", "valnetix" }, new[] { s_server, "wrong" }, new[] { s_server, "valnetix" } })
+                {
+                    try
+                    {
+                        Said.Add(func(login[0], "valnetix", login[1]));
+                    }
+                    catch (FTDatabaseException ex)
+                    {
+                        Said.Add(ex.ErrorCode);
+                    }
+                }
+                serverName = s_server;
+                userName = password = "valnetix";
+                return true;
+            }
+        }
+
+        [Fact]
+        public void StationLogsInAtStartAndOpensTheSharedDatabase()
+        {
+            SetMode(false, true);
             try
             {
-                Assert.True(AppInitializer.TestServerConnection(s_server, "valnetix", "valnetix"));
-                var wrong = Assert.Throws<FTDatabaseException>(() => AppInitializer.TestServerConnection(s_server, "valnetix", "wrong"));
-                Assert.Equal(FTErrorCode.DbLogonFailure, wrong.ErrorCode);
-                var gone = Assert.Throws<FTDatabaseException>(() => AppInitializer.TestServerConnection("127.0.0.1:1", "valnetix", "valnetix"));
-                Assert.Equal(FTErrorCode.DbServerConnection, gone.ErrorCode);
+                EmptyDatabase();
+                App app = new App();
+                bool newFile;
+                Assert.True(new AppInitializer().Initialize(app, "4.0hs", "", out newFile));
+                Assert.Equal(new object[] { true, FTErrorCode.DbServerConnection, FTErrorCode.DbLogonFailure, true }, app.Said);
+                Assert.True(newFile && Database.Current.IsServer);
             }
             finally
             {
