@@ -19,13 +19,13 @@ namespace ValneTix.Tests
         private class View : ITeamMatchView
         {
             public List<Person> ToAdd = new List<Person>();
-            public int Updates;
-            public void UpdateReferees(Referee r1, Referee r2, Referee r3, Referee video) => Updates++;
+            public void UpdateReferees(Referee r1, Referee r2, Referee r3, Referee video) { }
             public IEnumerable<Person> GetNewReferes(IUnitOfWork uow, Tournament t) => ToAdd;
         }
 
         /// <summary>
-        /// The final of a relay event's DE between Ardmore (four fencers) and Bexley (three).
+        /// The relay match the DE gives the final of a relay event between Ardmore (four fencers)
+        /// and Bexley (three).
         /// </summary>
         internal static TeamMatch NewRelayFinal(IUnitOfWork uow)
         {
@@ -44,8 +44,7 @@ namespace ValneTix.Tests
             ev.AddRound(new RegRound());
             EliminationRound er = new EliminationRound(ev, ev.AllCompetitors.ToList(), new NewRoundParams { RoundType = NewRoundType.DE });
             ev.AddRound(er);
-            EliminationBout final = er.AllBouts.Single(b => b.Competitor1 != null && b.Competitor2 != null);
-            return new TeamMatch(final);
+            return er.AllBouts.Single(b => b.Competitor1 != null && b.Competitor2 != null).TeamMatch;
         }
 
         [Fact]
@@ -74,8 +73,7 @@ namespace ValneTix.Tests
                 Assert.Equal("A1", tm.AlternateA.Fencer.FirstName);
                 // Leg 1 is 3-6: Ardmore's third place (A2) against Bexley's sixth (B1).
                 Assert.Equal(new[] { "A2", "B1" }, new[] { tm.GetEncounter(0).FencerA.Fencer.FirstName, tm.GetEncounter(0).FencerB.Fencer.FirstName });
-                Assert.Equal(TeamMatch.MatchOrderA.Zip(TeamMatch.MatchOrderB, (a, b) => a + "-" + b),
-                             tm.Encounters.Select(e => e.ANum + "-" + e.BNum));
+                Assert.Equal("3-6 1-5 2-4 1-6 3-4 2-5 1-4 2-6 3-5", string.Join(" ", tm.Encounters.Select(e => e.ANum + "-" + e.BNum)));
 
                 int[] a = { 5, 8, 13, 18, 22, 27, 32, 37, 45 };
                 int[] b = { 3, 8, 10, 15, 20, 25, 30, 35, 40 };
