@@ -56,10 +56,13 @@ namespace ValneTix.Model.Core
         public bool NoSignature4 { get; set; }
 
         /// <summary>
-        /// Set by the round when it fills the slots: the top (bottom) slot is a bye.
+        /// Set by the round when it fills the slots: the top (bottom) slot is a bye; the seed the
+        /// slot stands for.
         /// </summary>
         internal bool TopByeFlag { get; set; }
         internal bool BottomByeFlag { get; set; }
+        internal int InherentTopValue { get; set; }
+        internal int InherentBottomValue { get; set; }
 
         public override Round ParentRound
         {

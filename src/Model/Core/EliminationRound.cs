@@ -243,19 +243,7 @@ namespace ValneTix.Model.Core
         internal int GetInherentSeed(EliminationBout b, bool top)
         {
             EnsureLinked();
-            Tuple<EliminationBout, bool> src = m_sources[b][top ? 0 : 1];
-            if (src == null)
-            {
-                if (b.ParentTable.ParentTree.TreeNum == 0 && b.ParentTable.TableNum == 0)
-                {
-                    int[] order = GetBracketOrder(b.ParentTable.TableSize);
-                    return order[(2 * b.BoutIndex) + (top ? 0 : 1)] + ElimNumByes;
-                }
-                return 0;
-            }
-            int s1 = src.Item1.InherentSeedTop;
-            int s2 = src.Item1.InherentSeedBottom;
-            return src.Item2 ? Math.Min(s1, s2) : Math.Max(s1, s2);
+            return top ? b.InherentTopValue : b.InherentBottomValue;
         }
 
         internal bool IsByeSlot(EliminationBout b, bool top)
@@ -317,6 +305,18 @@ namespace ValneTix.Model.Core
                         c = src.Item2 ? winner : src.Item1.GetLoser(true, out botWon);
                         bye = decided && c == null;
                     }
+                    // The seed the slot stands for: its place in the draw, or the better (the
+                    // winner's) or worse (the loser's) of the bout feeding it.
+                    int inherent = 0;
+                    if (src == null && b.ParentTable.ParentTree.TreeNum == 0 && b.ParentTable.TableNum == 0)
+                        inherent = GetBracketOrder(b.ParentTable.TableSize)[(2 * b.BoutIndex) + slot] + ElimNumByes;
+                    else if (src != null)
+                        inherent = src.Item2 ? Math.Min(src.Item1.InherentTopValue, src.Item1.InherentBottomValue)
+                                             : Math.Max(src.Item1.InherentTopValue, src.Item1.InherentBottomValue);
+                    if (slot == 0)
+                        b.InherentTopValue = inherent;
+                    else
+                        b.InherentBottomValue = inherent;
                     Competitor cur = slot == 0 ? b.Competitor1 : b.Competitor2;
                     if (cur != c)
                     {
