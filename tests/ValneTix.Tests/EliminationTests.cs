@@ -132,6 +132,9 @@ namespace ValneTix.Tests
             List<Competitor> c;
             EliminationRound apf = NewRound(8, new NewRoundParams { RoundType = NewRoundType.APF, RepApfSize = 8 }, out c);
             Assert.IsType<AllPlacesFenced8>(apf.Behavior);
+            // 8 withdraws in table A: he fences no placing bout and is 8th.
+            apf.SetWDX(apf.Trees[0].Tables[0].Bouts[0], c[7], WDXReason.Withdrawn);
+            Assert.True(apf.Trees[1].Tables[0].Bouts[0].TopBye);
             FenceAll(apf);
             Assert.True(apf.CanBeFinished);
             Assert.Equal(Enumerable.Range(1, 8).ToArray(), Places(apf, c));

@@ -303,6 +303,10 @@ namespace ValneTix.Model.Core
                         Competitor winner = src.Item1.GetWinner(out winnerIsBye);
                         bool decided = winner != null || winnerIsBye;
                         c = src.Item2 ? winner : src.Item1.GetLoser(true, out botWon);
+                        // A loser who withdrew, was excluded or did not show up goes on to no
+                        // other bout.
+                        if (!src.Item2 && c != null && src.Item1.GetWDX(c).HasValue)
+                            c = null;
                         bye = decided && c == null;
                     }
                     // The seed the slot stands for: its place in the draw, or the better (the
@@ -456,6 +460,7 @@ namespace ValneTix.Model.Core
             EnsureLinked();
             List<Tuple<Competitor, int, WDXReason?>> placed = new List<Tuple<Competitor, int, WDXReason?>>();
             List<Tuple<Competitor, WDXReason?>> excluded = new List<Tuple<Competitor, WDXReason?>>();
+            List<Tuple<Competitor, WDXReason?>> leftEarly = new List<Tuple<Competitor, WDXReason?>>();
             foreach (EliminationTree tree in m_trees)
             {
                 foreach (TreeTable table in tree.Tables)
@@ -471,8 +476,7 @@ namespace ValneTix.Model.Core
                             continue;
                         if (last && winner != null && !WinnerAdvances(tree))
                             placed.Add(Tuple.Create(winner, Behavior.GetWinnerPlace(tree) + ElimNumByes, (WDXReason?)null));
-                        if (Behavior.GetLoserNextBout(b, out top) != null)
-                            continue;
+                        bool losersGoOn = Behavior.GetLoserNextBout(b, out top) != null;
                         foreach (Competitor c in new[] { b.Competitor1, b.Competitor2 })
                         {
                             if (c == null || c == winner)
@@ -480,7 +484,9 @@ namespace ValneTix.Model.Core
                             WDXReason? why = b.GetWDX(c);
                             if (why == WDXReason.Excluded || why == WDXReason.IllegalEquip)
                                 excluded.Add(Tuple.Create(c, why));
-                            else
+                            else if (losersGoOn && why.HasValue)
+                                leftEarly.Add(Tuple.Create(c, why));
+                            else if (!losersGoOn)
                                 losers.Add(Tuple.Create(c, why));
                         }
                     }
@@ -491,7 +497,12 @@ namespace ValneTix.Model.Core
                         placed.Add(Tuple.Create(l.Item1, tie ? first : first + i++, l.Item2));
                 }
             }
-            int next = Math.Max(placed.Count == 0 ? 0 : placed.Max(p => p.Item2), ElimNumByes + NumFencing) + 1;
+            // Those who left a bout whose losers go on to another (a repechage) come after the
+            // others of the round; the excluded come last.
+            int next = Math.Max(placed.Count == 0 ? 0 : placed.Max(p => p.Item2), ElimNumByes + NumFencing - excluded.Count - leftEarly.Count) + 1;
+            foreach (Tuple<Competitor, WDXReason?> x in leftEarly.OrderBy(x => GetSeed(x.Item1).Value))
+                placed.Add(Tuple.Create(x.Item1, next++, x.Item2));
+            next = Math.Max(next, Math.Max(placed.Count == 0 ? 0 : placed.Max(p => p.Item2), ElimNumByes + NumFencing) + 1);
             foreach (Tuple<Competitor, WDXReason?> x in excluded.OrderBy(x => GetSeed(x.Item1).Value))
                 placed.Add(Tuple.Create(x.Item1, next++, x.Item2));
             return placed;
