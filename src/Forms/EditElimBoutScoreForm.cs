@@ -46,14 +46,6 @@ namespace ValneTix.UI.Forms
             ShowBout();
         }
 
-        /// <summary>
-        /// The score control the form hosts (for a caller driving the form).
-        /// </summary>
-        internal ElimScoreControlBase ScoreControl
-        {
-            get { return m_scoreControl; }
-        }
-
         private void ShowBout()
         {
             EliminationBout b = m_pres.Bout;

@@ -21,14 +21,6 @@ namespace ValneTix.UI.Forms
         protected TextBox m_firstScoreBox;
         private bool m_bSettingWDX;
 
-        /// <summary>
-        /// For the designer only.
-        /// </summary>
-        protected ElimScoreControlBase()
-        {
-            InitializeComponent();
-        }
-
         public ElimScoreControlBase(EditElimBoutScorePresenter pres, Button butNext)
         {
             m_pres = pres;

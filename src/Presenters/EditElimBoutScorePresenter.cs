@@ -51,21 +51,6 @@ namespace ValneTix.Presenters
         }
 
         /// <summary>
-        /// True when the bout has a result that later bouts were fenced on, so that changing it
-        /// clears them.
-        /// </summary>
-        public bool ResultFedLaterBouts
-        {
-            get
-            {
-                EliminationBout b = Bout;
-                EliminationBout w = b.WinnerNextBout;
-                EliminationBout l = b.LoserNextBout;
-                return (w != null && w.Completed && !w.TopBye && !w.BottomBye) || (l != null && l.Completed && !l.TopBye && !l.BottomBye);
-            }
-        }
-
-        /// <summary>
         /// Sets the result: top and bottom scores (one per part) unless a side left, and the
         /// referee and video referee; saves.
         /// </summary>
