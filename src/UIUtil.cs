@@ -250,6 +250,26 @@ namespace ValneTix.UI
         }
 
         /// <summary>
+        /// The ABC fencers' results are only shown (OK is their one button); the promotion form
+        /// follows when there is an individual event to enter the promoted in.
+        /// </summary>
+        public List<ABCFencerPoolResult> OnPromoteABCFencers(FencingEvent ev, bool bCanPromote, List<ABCFencerPoolResult> aResults, List<ABCFencerPoolResult> bResults, List<ABCFencerPoolResult> cResults)
+        {
+            using (ABCIndividualResultsForm resultsForm = new ABCIndividualResultsForm(ev, aResults, bResults, cResults))
+            {
+                resultsForm.ShowDialog();
+            }
+            if (!bCanPromote)
+                return new List<ABCFencerPoolResult>();
+
+            PromoteABCFencersForm form = new PromoteABCFencersForm(aResults, bResults, cResults);
+            using (form)
+            {
+                return form.ShowDialog() == DialogResult.OK ? form.PromotedResults : null;
+            }
+        }
+
+        /// <summary>
         /// A barrage is a fence-off for a first-place tie. Yes returns true, No returns false, and
         /// Cancel sets bCancel and returns false.
         /// </summary>

@@ -324,6 +324,11 @@ namespace ValneTix.Presenters
                 Save();
                 return;
             }
+            if (pr != null && !PromoteABCFencers(ev, pr, resp))
+            {
+                Save();
+                return;
+            }
             List<Competitor> seeded = ev.CurrentRound.GetAdvancing();
             if (pr != null && !CombinePoolResults(ev, pr, seeded, resp))
             {
@@ -408,6 +413,30 @@ namespace ValneTix.Presenters
             List<PoolResult> ranked = PoolResult.Rank(sums);
             for (int i = 0; i < ranked.Count; i++)
                 seeded[numByes + i] = ranked[i].Competitor;
+            return true;
+        }
+
+        /// <summary>
+        /// After an ABC team pool round, enters the A, B and C fencers the operator promotes in
+        /// the tournament's first individual event of the same weapon and gender not yet started
+        /// (one already entered there stays as is). False when the operator cancels.
+        /// </summary>
+        private bool PromoteABCFencers(FencingEvent ev, PoolRound pr, IChangeRoundResponder resp)
+        {
+            if (ev.TeamType != TeamType.ABCfixed && ev.TeamType != TeamType.ABCrotating)
+                return true;
+            Tournament t = IoC.Resolve<ITournamentRepository>().GetByID(UnitOfWork, ev.ParentTournament.ID);
+            IndividualEvent target = t.Events.OfType<IndividualEvent>()
+                .FirstOrDefault(e => e.Weapon == ev.Weapon && e.GenderMix == ev.GenderMix && !e.IsStarted);
+            List<ABCFencerPoolResult> promoted = resp.OnPromoteABCFencers(ev, target != null, pr.GetABCFencerResults(0), pr.GetABCFencerResults(1), pr.GetABCFencerResults(2));
+            if (promoted == null)
+                return false;
+            foreach (Person p in promoted.Select(r => r.Fencer).Where(p => !target.AllCompetitors.OfType<Individual>().Any(i => i.Fencer == p)))
+            {
+                Individual ind = new Individual { Fencer = p };
+                target.AddCompetitor(ind);
+                ind.Snapshot();
+            }
             return true;
         }
 

@@ -62,6 +62,13 @@ namespace ValneTix.Presenters
         bool OnPoolPromotion(PoolPromoter promoter);
 
         /// <summary>
+        /// After an ABC team pool round: shows the A, B and C fencers' own results, then, when
+        /// bCanPromote, lets the operator choose those promoted to the individual event; null
+        /// when cancelled.
+        /// </summary>
+        List<ABCFencerPoolResult> OnPromoteABCFencers(FencingEvent ev, bool bCanPromote, List<ABCFencerPoolResult> aResults, List<ABCFencerPoolResult> bResults, List<ABCFencerPoolResult> cResults);
+
+        /// <summary>
         /// The number of pool rounds whose results are combined; bCancel when cancelled.
         /// </summary>
         int OnCombinePoolResults(int numPoolRounds, int defNumCombine, out bool bCancel);

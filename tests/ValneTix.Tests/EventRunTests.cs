@@ -43,6 +43,7 @@ namespace ValneTix.Tests
             public void OnTooFewPoolCompetitors() { Ask("TooFewPool"); }
             public bool OnSelectPoolOptions(PoolOptions po, IList<PoolSizeSet> sets, int n, int pct, FencingEvent ev) { return Ask("PoolOptions"); }
             public bool OnPoolPromotion(PoolPromoter promoter) { return !Ask("Promotion"); }
+            public List<ABCFencerPoolResult> OnPromoteABCFencers(FencingEvent ev, bool b, List<ABCFencerPoolResult> a, List<ABCFencerPoolResult> bb, List<ABCFencerPoolResult> c) { Ask("ABC"); return a; }
             public int OnCombinePoolResults(int numPoolRounds, int defNum, out bool bCancel) { bCancel = false; Ask("Combine"); return defNum; }
             public bool OnBarrageNeeded(int numTied, out bool bCancel) { bCancel = false; return Ask("Barrage " + numTied, Barrage); }
             public bool OnSelectElimOptions(int numActive, FencingEvent ev, NewRoundParams nrp) { return Ask("ElimOptions"); }

@@ -291,6 +291,41 @@ namespace ValneTix.Model.Core
         }
 
         /// <summary>
+        /// The records of the teams' fencers of one letter (0: A, 1: B, 2: C) in the round's ABC
+        /// bouts, ranked like pool results (ties by the teams' seeds). A team's fencers are its
+        /// first three members in order.
+        /// </summary>
+        public List<ABCFencerPoolResult> GetABCFencerResults(int letter)
+        {
+            var results = new List<ABCFencerPoolResult>();
+            foreach (Team t in Seeding.OfType<Team>())
+            {
+                PoolData pd = FindPool(t);
+                EventFencer ef = t.TeamMembers.ElementAtOrDefault(letter);
+                if (pd == null || ef == null || pd.GetWDXReason(t) != null)
+                    continue;
+                var r = new ABCFencerPoolResult { Competitor = t, Fencer = ef.Fencer, Valid = true };
+                foreach (PoolBout b in pd.Bouts.Where(x => x.ABCTeamMatch != null && (x.Competitor1 == t || x.Competitor2 == t)))
+                {
+                    ABCTeamMatch m = b.ABCTeamMatch;
+                    BoutScore a = letter == 0 ? m.ScoreAA : letter == 1 ? m.ScoreAB : m.ScoreAC;
+                    BoutScore z = letter == 0 ? m.ScoreBA : letter == 1 ? m.ScoreBB : m.ScoreBC;
+                    if (a.Undetermined || z.Undetermined)
+                        continue;
+                    if (b.Competitor1 == t)
+                        r.Add(a, z);
+                    else
+                        r.Add(z, a);
+                }
+                results.Add(r);
+            }
+            List<ABCFencerPoolResult> ranked = PoolResult.Rank(results.Cast<PoolResult>().ToList()).Cast<ABCFencerPoolResult>().ToList();
+            foreach (ABCFencerPoolResult r in ranked)
+                r.SeedOut = new Seed(r.Place, r.Tie);
+            return ranked;
+        }
+
+        /// <summary>
         /// How many go on: the promotion count, or the percent of the valid results rounded up,
         /// plus those tied with the last one promoted.
         /// </summary>
