@@ -1,9 +1,15 @@
-// Stand-in for the remote monitor program of the published program, which shows live results
-// on other screens. It starts and stops whatever program the preference Monitor/ProgramPath
-// names; with none set, the monitor counts as not installed.
+// Stand-in for the starter of the remote monitor, the program of the published product that
+// shows live results on other screens. It starts and stops whatever program the preference
+// Monitor/ProgramPath names (here stubs/remote_monitor.py, which serves the publish folder over
+// HTTP), passing it the publish folder and the port of the preference Monitor/Port; with no
+// program set, the monitor counts as not installed.
+using System;
 using System.Diagnostics;
 using System.IO;
 using ValneTix.Common;
+using ValneTix.Model.LiveResults;
+using ValneTix.UI;
+using ValneTix.UI.Properties;
 
 namespace ValneTix
 {
@@ -12,8 +18,16 @@ namespace ValneTix
     /// </summary>
     public static class FTMonitorProcess
     {
+        /// <summary>
+        /// How long a started monitor may take to fail (a port in use...) before it counts as running.
+        /// </summary>
+        private const int kStartCheckMs = 700;
+
         [FTPreference("Monitor", "ProgramPath")]
         private static string s_programPath = "";
+
+        [FTPreference("Monitor", "Port")]
+        private static int s_port = 8317;
 
         private static Process s_process;
 
@@ -28,7 +42,8 @@ namespace ValneTix
         }
 
         /// <summary>
-        /// Starts the monitor program; false when it is not installed or did not start.
+        /// Starts the monitor program on the publish folder; false when it is not installed or did
+        /// not start (this reports why).
         /// </summary>
         public static bool Start()
         {
@@ -36,8 +51,23 @@ namespace ValneTix
                 return true;
             if (!IsInstalled)
                 return false;
-            s_process = Process.Start(s_programPath);
-            return s_process != null;
+            try
+            {
+                Directory.CreateDirectory(LiveResultPublisher.PublishFolder);
+                ProcessStartInfo psi = new ProcessStartInfo(s_programPath,
+                    string.Format("\"{0}\" {1}", LiveResultPublisher.PublishFolder, s_port));
+                psi.UseShellExecute = false;
+                s_process = Process.Start(psi);
+                if (s_process == null || s_process.WaitForExit(kStartCheckMs))
+                    throw new InvalidOperationException("The monitor ended at once.");
+                return true;
+            }
+            catch (Exception ex)
+            {
+                s_process = null;
+                UIUtil.ShowError(Strings.RemoteMonitor_StartFailed + Environment.NewLine + ex.Message, "Monitor");
+                return false;
+            }
         }
 
         /// <summary>
@@ -46,7 +76,10 @@ namespace ValneTix
         public static void Shutdown()
         {
             if (IsRunning)
+            {
                 s_process.Kill();
+                s_process.WaitForExit();
+            }
             s_process = null;
         }
     }

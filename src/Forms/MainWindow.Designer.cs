@@ -35,6 +35,7 @@ namespace ValneTix.UI.Forms
         private System.Windows.Forms.ToolStripSeparator sepReports;
         private System.Windows.Forms.ToolStripMenuItem mnuTools;
         private System.Windows.Forms.ToolStripMenuItem mnuPreferences;
+        private System.Windows.Forms.ToolStripMenuItem mnuFeeds;
         private System.Windows.Forms.StatusStrip statusStrip;
         private System.Windows.Forms.ToolStripStatusLabel lblDatabase;
         private System.Windows.Forms.Panel pnlTournament;
@@ -79,6 +80,7 @@ namespace ValneTix.UI.Forms
             this.sepReports = new System.Windows.Forms.ToolStripSeparator();
             this.mnuTools = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuPreferences = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuFeeds = new System.Windows.Forms.ToolStripMenuItem();
             this.statusStrip = new System.Windows.Forms.StatusStrip();
             this.lblDatabase = new System.Windows.Forms.ToolStripStatusLabel();
             this.pnlTournament = new System.Windows.Forms.Panel();
@@ -135,6 +137,9 @@ namespace ValneTix.UI.Forms
             this.mnuPreferences.Name = "mnuPreferences";
             this.mnuPreferences.Text = "&Preferences...";
             this.mnuPreferences.Click += new System.EventHandler(this.mnuPreferences_Click);
+            this.mnuFeeds.Name = "mnuFeeds";
+            this.mnuFeeds.Text = "Live Results &Feeds...";
+            this.mnuFeeds.Click += new System.EventHandler(this.mnuFeeds_Click);
             this.mnuNewEvent.Name = "mnuNewEvent";
             this.mnuNewEvent.Text = "&New Event...";
             this.mnuNewEvent.Click += new System.EventHandler(this.mnuNewEvent_Click);
@@ -173,7 +178,7 @@ namespace ValneTix.UI.Forms
             this.mnuReports.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { this.mnuResultsReport, this.mnuQualifierReport, this.mnuFinancialReport, this.mnuCompetitorReport, this.mnuScheduleReport, this.sepReports, this.mnuExportRefReports, this.mnuBulkExport });
             this.mnuTools.Name = "mnuTools";
             this.mnuTools.Text = "T&ools";
-            this.mnuTools.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { this.mnuPreferences });
+            this.mnuTools.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { this.mnuFeeds, this.mnuPreferences });
             this.statusStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.lblDatabase });
             this.statusStrip.Name = "statusStrip";
             this.lblDatabase.Name = "lblDatabase";

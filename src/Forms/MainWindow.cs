@@ -6,8 +6,11 @@ using System.Windows.Forms;
 using ValneTix.Common;
 using ValneTix.Model.Core;
 using ValneTix.Model.Db;
+using ValneTix.Model.LiveResults;
+using ValneTix.Model.Repository;
 using ValneTix.Presenters;
 using ValneTix.UI.Controls;
+using ValneTix.UI.LiveResults;
 using ValneTix.UI.Properties;
 using ValneTix.UI.Reports;
 
@@ -28,6 +31,14 @@ namespace ValneTix.UI.Forms
         private readonly CommandMap m_commandMap = new CommandMap(null);
 
         /// <summary>
+        /// The UI supplies the live results serializer that the publisher resolves.
+        /// </summary>
+        static MainWindow()
+        {
+            IoC.Register<ILiveResultDataSerializer>(() => new LiveResultDataSerializer());
+        }
+
+        /// <summary>
         /// filename is a tournament file to load at start (or empty); newFile tells that the
         /// database file was just made, so the window starts with a new tournament.
         /// </summary>
@@ -41,7 +52,17 @@ namespace ValneTix.UI.Forms
             m_pres.EventNameChanged += ev => UpdateView();
             SetPresenter(m_pres);
             lblDatabase.Text = Database.Current != null ? Database.Current.FileName : "";
+            LiveResultPublisher.PublishFailed += OnPublishFailed;
+            Disposed += delegate { LiveResultPublisher.PublishFailed -= OnPublishFailed; };
             UpdateView();
+        }
+
+        /// <summary>
+        /// A failed publish of the live results is shown; the program goes on.
+        /// </summary>
+        private void OnPublishFailed(Exception ex)
+        {
+            UIUtil.ShowError(Strings.MainWindow_PublishError + Environment.NewLine + ex.Message, "Publish");
         }
 
         public MainWindowPresenter Presenter
@@ -76,6 +97,7 @@ namespace ValneTix.UI.Forms
             mnuReports.Enabled = open;
             mnuNewEvent.Enabled = !AppInitializer.CheckInMode;
             mnuResetDatabase.Enabled = !AppInitializer.CheckInMode;
+            mnuFeeds.Enabled = open && !AppInitializer.CheckInMode;
             timerAutosave.Enabled = open && UIPreferences.AutosaveMinutes > 0;
             if (timerAutosave.Enabled)
                 timerAutosave.Interval = UIPreferences.AutosaveMinutes * 60000;
@@ -351,6 +373,21 @@ namespace ValneTix.UI.Forms
                     if (language != UIPreferences.Language)
                         UIUtil.ShowInfo(Strings.MainWindow_ApplyLangChanges, Strings.MainWindow_ChangeLanguage);
                 }
+            });
+            UpdateView();
+        }
+
+        /// <summary>
+        /// The tournament's live results feeds and the remote monitor; the feeds are saved and
+        /// published by the dialog.
+        /// </summary>
+        private void mnuFeeds_Click(object sender, EventArgs e)
+        {
+            RunGuarded(delegate
+            {
+                using (FeedConfigForm dlg = new FeedConfigForm(m_pres.Tournament.ID))
+                    dlg.ShowDialog(this);
+                m_pres.RefreshTournament();
             });
             UpdateView();
         }

@@ -4,6 +4,7 @@ using System.IO;
 using ValneTix.Common;
 using ValneTix.Model.Core;
 using ValneTix.Model.Db;
+using ValneTix.Model.LiveResults;
 using ValneTix.Model.Repository;
 using ValneTix.UI;
 using ValneTix.UI.Properties;
@@ -89,14 +90,20 @@ namespace ValneTix.Presenters
 
         /// <summary>
         /// Writes the whole open tournament, as stored, to a tournament file, which later saves
-        /// reuse. It is read afresh: other forms' units of work may have changed what this one
-        /// holds (a fencer renamed in the competitor list).
+        /// reuse, then publishes its live results feeds (a failed publish is reported by
+        /// LiveResultPublisher.PublishFailed and does not fail the save). It is read afresh: other
+        /// forms' units of work may have changed what this one holds (a fencer renamed in the
+        /// competitor list).
         /// </summary>
         public void SaveTournamentFile(string fileName)
         {
             using (IUnitOfWork uow = ValneTix.Model.Repository.UnitOfWork.Create())
-                TournamentFile.Save(uow, IoC.Resolve<ITournamentRepository>().GetByID(uow, m_tourn.ID), fileName);
-            m_tournFileName = fileName;
+            {
+                Tournament t = IoC.Resolve<ITournamentRepository>().GetByID(uow, m_tourn.ID);
+                TournamentFile.Save(uow, t, fileName);
+                m_tournFileName = fileName;
+                LiveResultPublisher.Publish(t);
+            }
         }
 
         /// <summary>

@@ -764,6 +764,12 @@ namespace ValneTix.UI.Properties {
             }
         }
         
+        public static string RemoteMonitor_StartFailed {
+            get {
+                return ResourceManager.GetString("RemoteMonitor_StartFailed", resourceCulture);
+            }
+        }
+        
         public static string RenewLicenseForm_NumDaysRemaining {
             get {
                 return ResourceManager.GetString("RenewLicenseForm_NumDaysRemaining", resourceCulture);

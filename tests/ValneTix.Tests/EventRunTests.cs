@@ -21,7 +21,7 @@ namespace ValneTix.Tests
         /// <summary>
         /// Answers the round-change questions as scripted and notes each one asked.
         /// </summary>
-        private class Responder : IChangeRoundResponder
+        internal class Responder : IChangeRoundResponder
         {
             public readonly List<string> Asked = new List<string>();
             public Func<FencingEvent, bool> Absent = ev => { foreach (Competitor c in ev.AbsentCompetitors.ToList()) c.CheckInState = CheckInState.Scratched; return true; };
@@ -62,7 +62,7 @@ namespace ValneTix.Tests
         /// <summary>
         /// The event tab: confirms aborts and unfinishes, names time marks, counts updates.
         /// </summary>
-        private class View : IEventView, IMainView
+        internal class View : IEventView, IMainView
         {
             public Responder Resp = new Responder();
             public int Updates, SavesAfterRound;
@@ -92,7 +92,7 @@ namespace ValneTix.Tests
         /// A foil event made as New Event makes it (a dual meet of teams, or individual with n
         /// unrated fencers, the last one absent); check-in still open.
         /// </summary>
-        private static long NewEvent(int n, bool dualMeet = false)
+        internal static long NewEvent(int n, bool dualMeet = false)
         {
             TestEnv.NewDatabase();
             long tid;
@@ -466,7 +466,7 @@ namespace ValneTix.Tests
             Assert.Equal(new[] { "MessageBoxForm", "AbsentCompetitorsForm", "ExpiredMembershipsForm", "InitialSeedingForm", "SelectNextRoundForm", "PoolRoundSetupForm" }, dialogs);
         }
 
-        private static long TournamentOf(long evID)
+        internal static long TournamentOf(long evID)
         {
             using (IUnitOfWork uow = UnitOfWork.Create())
                 return new Repository<FencingEvent>().GetByID(uow, evID).ParentTournament.ID;

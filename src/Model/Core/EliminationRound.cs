@@ -517,7 +517,7 @@ namespace ValneTix.Model.Core
         /// Every competitor of the round with the place reached so far: those still in share the
         /// first place after the byes, the others have their place and how they left.
         /// </summary>
-        public IEnumerable<Tuple<Competitor, int, WDXReason?>> GetResultsSoFar()
+        public override IEnumerable<Tuple<Competitor, int, WDXReason?>> GetResultsSoFar()
         {
             List<Tuple<Competitor, int, WDXReason?>> placed = GetPlaced();
             HashSet<Competitor> out1 = new HashSet<Competitor>(placed.Select(p => p.Item1));

@@ -346,5 +346,21 @@ namespace ValneTix.Model.Core
         }
 
         // --- end of running the event ---
+
+        // --- Live results (issue 17) ---
+
+        /// <summary>
+        /// The competitors out of the event in the round (RoundNum roundNum). Those of a round
+        /// not yet finished only when bUnfinished is set, as its places may still change.
+        /// </summary>
+        public List<Competitor> GetEliminatedCompetitors(int roundNum, bool bUnfinished)
+        {
+            Round r = roundNum >= 0 && roundNum < Rounds.Count ? Rounds[roundNum] : null;
+            if (r == null || (!r.Finished && !bUnfinished))
+                return new List<Competitor>();
+            return r.GetEliminatedPlaces().Select(t => t.Item1).ToList();
+        }
+
+        // --- end of live results ---
     }
 }

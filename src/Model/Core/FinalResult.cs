@@ -24,9 +24,6 @@ namespace ValneTix.Model.Core
         public abstract Division Division { get; }
         public abstract Country Country { get; }
 
-        public object AcceptVisitor(ICompetitorVisitor visitor, params object[] args)
-        {
-            return Competitor.AcceptVisitor(visitor, args);
-        }
+        public abstract void AcceptVisitor(IResultVisitor visitor);
     }
 }

@@ -41,6 +41,11 @@ namespace ValneTix.Model.Core
             get { return Individual.Membership == null ? "" : Individual.Membership.MemberNum; }
         }
 
+        public override void AcceptVisitor(IResultVisitor visitor)
+        {
+            visitor.VisitIndividualResult(this);
+        }
+
         public override FencingClub Club1
         {
             get { return Individual.Club1; }

@@ -325,6 +325,16 @@ namespace ValneTix.Model.Core
             return GetPoolResults().Skip(numPromoted).Select(r => Tuple.Create(r.Competitor, r.Place + NumByes)).ToList();
         }
 
+        /// <summary>
+        /// The byes, then the pool results so far in place order (live results, issue 17).
+        /// </summary>
+        public override IEnumerable<Tuple<Competitor, int, WDXReason?>> GetResultsSoFar()
+        {
+            var res = Seeding.Take(NumByes).Select((c, i) => Tuple.Create(c, i + 1, (WDXReason?)null)).ToList();
+            res.AddRange(GetPoolResults().Select(r => Tuple.Create(r.Competitor, r.Place + NumByes, GetWDXReason(r.Competitor))));
+            return res;
+        }
+
         // --- Reports (issue 15) ---
 
         /// <summary>

@@ -127,6 +127,15 @@ namespace ValneTix.Model.Core
         }
 
         /// <summary>
+        /// The round's competitors with the place each has reached so far and, for one who left,
+        /// how (live results): none here; pool and elimination rounds override it.
+        /// </summary>
+        public virtual IEnumerable<Tuple<Competitor, int, WDXReason?>> GetResultsSoFar()
+        {
+            return new List<Tuple<Competitor, int, WDXReason?>>();
+        }
+
+        /// <summary>
         /// The competitors who are out of the event in this round, with their final place: none
         /// here.
         /// </summary>

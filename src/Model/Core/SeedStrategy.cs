@@ -40,6 +40,18 @@ namespace ValneTix.Model.Core
         }
 
         /// <summary>
+        /// True when fencers are seeded (in part) by their weapon ratings.
+        /// </summary>
+        public bool UsesRatings
+        {
+            get
+            {
+                return SeedStratType == SeedStrategyType.Rating || SeedStratType == SeedStrategyType.PointListRating
+                       || SeedStratType == SeedStrategyType.PointListWithinRating || SeedStratType == SeedStrategyType.TwoPointListsRating;
+            }
+        }
+
+        /// <summary>
         /// The strategy a seeding rule describes, with the rule's point lists taken from the
         /// tournament by their abbreviations.
         /// </summary>

@@ -1,3 +1,5 @@
+using System.Linq;
+
 namespace ValneTix.Model.Core
 {
     /// <summary>
@@ -10,6 +12,19 @@ namespace ValneTix.Model.Core
         public override Competitor Competitor
         {
             get { return Team; }
+        }
+
+        /// <summary>
+        /// The team's members, by name, joined with commas.
+        /// </summary>
+        public string MemberNames
+        {
+            get { return string.Join(", ", Team.TeamMembers.Where(m => m.Fencer != null).Select(m => m.Fencer.FirstName + " " + m.Fencer.LastName)); }
+        }
+
+        public override void AcceptVisitor(IResultVisitor visitor)
+        {
+            visitor.VisitTeamResult(this);
         }
 
         public override FencingClub Club1

@@ -48,6 +48,11 @@ namespace ValneTix.Model.Core
         /// </summary>
         public List<Referee> Referees { get; } = new List<Referee>();
 
+        /// <summary>
+        /// The tournament's live results feeds (issue 17); saved and deleted with the tournament.
+        /// </summary>
+        public List<Feed> Feeds { get; } = new List<Feed>();
+
         // --- Point lists (added for the event model, issue 4) ---
 
         /// <summary>

@@ -56,6 +56,14 @@ namespace ValneTix.Model.Core
             return b > a;
         }
 
+        /// <summary>
+        /// The rating as lists show it ("A2019", "1450").
+        /// </summary>
+        public string StrVal
+        {
+            get { return ToString(); }
+        }
+
         public override string ToString()
         {
             if (IsLetter)

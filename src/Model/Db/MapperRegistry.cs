@@ -43,6 +43,8 @@ namespace ValneTix.Model.Db
             Register(new PoolBoutMapper());
             // Team matches (issue 13), owned by the DE and pool bouts.
             Register(new TeamMatchMapper());
+            // Live results feeds (issue 17): after tournaments and the events they publish.
+            Register(new FeedMapper());
         }
 
         /// <summary>

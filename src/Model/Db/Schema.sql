@@ -608,6 +608,32 @@ CREATE INDEX IX_TeamMatch_ElimBout ON TeamMatch (ElimBoutID);
 CREATE INDEX IX_TeamMatch_PoolBout ON TeamMatch (PoolBoutID);
 -- ---- end of team matches ----
 
+-- ---- Live results feeds (issue 17): a tournament's feeds and the events each publishes ----
+-- OmittedItems and DisplayOptions hold the model's FeedItemType and FeedDisplayOption flags,
+-- AnnouncementPriority its Priority.
+CREATE TABLE Feed (
+    ID BIGINT NOT NULL PRIMARY KEY,
+    RowVersion BIGINT NOT NULL,
+    TournamentID BIGINT NOT NULL REFERENCES Tournament (ID) ON DELETE CASCADE,
+    Name VARCHAR(100) NOT NULL,
+    OmittedItems INTEGER NOT NULL,
+    DisplayOptions INTEGER NOT NULL,
+    AnnouncementMessage TEXT NOT NULL,
+    AnnouncementPriority INTEGER NOT NULL,
+    AnnouncementOffTime TIMESTAMP NOT NULL
+);
+
+CREATE INDEX IX_Feed_Tournament ON Feed (TournamentID);
+
+CREATE TABLE FeedEvent (
+    FeedID BIGINT NOT NULL REFERENCES Feed (ID) ON DELETE CASCADE,
+    ItemIndex INTEGER NOT NULL,
+    FencingEventID BIGINT NOT NULL REFERENCES FencingEvent (ID) ON DELETE CASCADE
+);
+
+CREATE INDEX IX_FeedEvent_Feed ON FeedEvent (FeedID);
+-- ---- end of live results feeds ----
+
 -- [ShippedData]
 -- Countries by their IOC three-letter codes.
 INSERT INTO Country (ID, RowVersion, Abbreviation, Name) VALUES
