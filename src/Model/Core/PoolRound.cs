@@ -326,10 +326,13 @@ namespace ValneTix.Model.Core
         }
 
         /// <summary>
-        /// The byes, then the pool results so far in place order (live results, issue 17).
+        /// The byes, then the pool results so far in place order (live results, issue 17); none
+        /// while the pools are still being set up.
         /// </summary>
         public override IEnumerable<Tuple<Competitor, int, WDXReason?>> GetResultsSoFar()
         {
+            if (IsSetupMode)
+                return new List<Tuple<Competitor, int, WDXReason?>>();
             var res = Seeding.Take(NumByes).Select((c, i) => Tuple.Create(c, i + 1, (WDXReason?)null)).ToList();
             res.AddRange(GetPoolResults().Select(r => Tuple.Create(r.Competitor, r.Place + NumByes, GetWDXReason(r.Competitor))));
             return res;
