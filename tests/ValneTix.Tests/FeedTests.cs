@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using ValneTix.Model.Core;
@@ -51,7 +52,7 @@ namespace ValneTix.Tests
         }
 
         /// <summary>
-        /// Closes each message box as it shows, noting its caption.
+        /// Closes each message box as it shows, noting its text (a field of Mono's message box).
         /// </summary>
         private static Timer CloseMessageBoxes(Action<string> seen)
         {
@@ -61,7 +62,7 @@ namespace ValneTix.Tests
                 Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "MessageBoxForm");
                 if (box == null)
                     return;
-                seen(box.Text);
+                seen((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
                 box.DialogResult = DialogResult.OK;
             };
             timer.Start();
@@ -166,7 +167,7 @@ namespace ValneTix.Tests
                     result = form.DialogResult;
                 }
             });
-            Assert.Equal(ValneTix.UI.Properties.Strings.General_Warning, warned);
+            Assert.Equal(ValneTix.UI.Properties.Strings.EditFeedForm_FeedName, warned);
             Assert.Equal(DialogResult.OK, result);
             Assert.Equal("Finals", feed.Name);
             Assert.Equal(FeedItemType.PoolScores, feed.OmittedItems);
@@ -195,7 +196,7 @@ namespace ValneTix.Tests
                         w.Presenter.SaveTournamentFile(Path.Combine(m_root, "t.vtx"));
                 }
             });
-            Assert.Equal(ValneTix.UI.Properties.Strings.General_Error, shown);
+            Assert.StartsWith(ValneTix.UI.Properties.Strings.MainWindow_PublishError, shown);
             Assert.True(File.Exists(Path.Combine(m_root, "t.vtx")));
         }
     }
