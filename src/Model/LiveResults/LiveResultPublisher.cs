@@ -48,7 +48,7 @@ namespace ValneTix.Model.LiveResults
             set { s_publishFolder = value; }
         }
 
-        public static string GetFeedFolder(Feed f)
+        private static string GetFeedFolder(Feed f)
         {
             return Path.Combine(s_publishFolder, "Feed" + f.ID);
         }
