@@ -21,7 +21,7 @@ namespace ValneTix.Tests
         /// <summary>
         /// Answers the round-change questions as scripted and notes each one asked.
         /// </summary>
-        private class Responder : IChangeRoundResponder
+        internal class Responder : IChangeRoundResponder
         {
             public readonly List<string> Asked = new List<string>();
             public Func<FencingEvent, bool> Absent = ev => { foreach (Competitor c in ev.AbsentCompetitors.ToList()) c.CheckInState = CheckInState.Scratched; return true; };
@@ -43,6 +43,7 @@ namespace ValneTix.Tests
             public void OnTooFewPoolCompetitors() { Ask("TooFewPool"); }
             public bool OnSelectPoolOptions(PoolOptions po, IList<PoolSizeSet> sets, int n, int pct, FencingEvent ev) { return Ask("PoolOptions"); }
             public bool OnPoolPromotion(PoolPromoter promoter) { return !Ask("Promotion"); }
+            public List<ABCFencerPoolResult> OnPromoteABCFencers(FencingEvent ev, bool b, List<ABCFencerPoolResult> a, List<ABCFencerPoolResult> bb, List<ABCFencerPoolResult> c) { Ask("ABC"); return a; }
             public int OnCombinePoolResults(int numPoolRounds, int defNum, out bool bCancel) { bCancel = false; Ask("Combine"); return defNum; }
             public bool OnBarrageNeeded(int numTied, out bool bCancel) { bCancel = false; return Ask("Barrage " + numTied, Barrage); }
             public bool OnSelectElimOptions(int numActive, FencingEvent ev, NewRoundParams nrp) { return Ask("ElimOptions"); }
@@ -62,7 +63,7 @@ namespace ValneTix.Tests
         /// <summary>
         /// The event tab: confirms aborts and unfinishes, names time marks, counts updates.
         /// </summary>
-        private class View : IEventView, IMainView
+        internal class View : IEventView, IMainView
         {
             public Responder Resp = new Responder();
             public int Updates, SavesAfterRound;
@@ -92,7 +93,7 @@ namespace ValneTix.Tests
         /// A foil event made as New Event makes it (a dual meet of teams, or individual with n
         /// unrated fencers, the last one absent); check-in still open.
         /// </summary>
-        private static long NewEvent(int n, bool dualMeet = false)
+        internal static long NewEvent(int n, bool dualMeet = false)
         {
             TestEnv.NewDatabase();
             long tid;
@@ -466,7 +467,7 @@ namespace ValneTix.Tests
             Assert.Equal(new[] { "MessageBoxForm", "AbsentCompetitorsForm", "ExpiredMembershipsForm", "InitialSeedingForm", "SelectNextRoundForm", "PoolRoundSetupForm" }, dialogs);
         }
 
-        private static long TournamentOf(long evID)
+        internal static long TournamentOf(long evID)
         {
             using (IUnitOfWork uow = UnitOfWork.Create())
                 return new Repository<FencingEvent>().GetByID(uow, evID).ParentTournament.ID;
