@@ -210,12 +210,12 @@ namespace ValneTix.UI.Forms {
 			Point p = outerPanel.AutoScrollPosition;
 
 			// Hide the whole pool and restart the counters; buttons are never removed, only reused
-			// or left hidden. The lists are copied: under Mono hiding a button repaints the panel at once.
+			// or left hidden.
 			if(m_bReassignButtons) {
-				foreach(Button butt in m_editButtons.ToArray()) {
+				foreach(Button butt in m_editButtons) {
 					butt.Visible = false;
 				}
-				foreach(Button butt in m_optionButtons.ToArray()) {
+				foreach(Button butt in m_optionButtons) {
 					butt.Visible = false;
 				}
 				m_numEditButsUsed = 0;
