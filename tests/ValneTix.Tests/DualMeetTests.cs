@@ -155,7 +155,20 @@ namespace ValneTix.Tests
                 int home, away;
                 dmr.GetNumRoundVictories(2, out home, out away);
                 Assert.Equal(new[] { 3, 3 }, new[] { home, away });
+                eventID = dmr.ParentEvent.ParentTournament.ID;
             }
+
+            // A tournament file keeps the meet.
+            MainWindowPresenter main = new MainWindowPresenter(null);
+            main.OpenTournament(eventID);
+            string file = System.IO.Path.Combine(TestEnv.NewFolder(), "dual.vtx");
+            main.SaveTournamentFile(file);
+            TestEnv.NewDatabase();
+            main = new MainWindowPresenter(null);
+            main.LoadTournamentFile(file);
+            DualMeetRound kept = (DualMeetRound)main.Tournament.Events.Single().Rounds.Last();
+            Assert.Equal(new[] { "Ardmore", "B4", "5" }, new[] { kept.HomeTeam.Name, kept.FoilMatch.GetEncounter(8).AwayFencer.Fencer.FirstName,
+                                                              kept.FoilMatch.GetEncounter(8).AwayScore.ToString() });
         }
     
         [Fact]

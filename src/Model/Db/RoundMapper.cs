@@ -35,9 +35,8 @@ namespace ValneTix.Model.Db
             // Round referees (issue 12): the round's referees, by their ids, in order.
             ValueLists.Add(new ValueListMap("RoundReferee", "EventRoundID", r => new ReferenceItemList<Referee>(((Round)r).RoundRefs),
                                             ReferenceItemList<Referee>.Mapper("RefereeID")));
-            // Dual meets (issue 13): the two teams, which is home, the timeouts and the matches.
-            Reference<Competitor>("DualTeam1ID", r => Dual(r) == null ? null : Dual(r).Team1, (r, v) => { if (Dual(r) != null) Dual(r).Team1 = v as Team; });
-            Reference<Competitor>("DualTeam2ID", r => Dual(r) == null ? null : Dual(r).Team2, (r, v) => { if (Dual(r) != null) Dual(r).Team2 = v as Team; });
+            // Dual meets (issue 13): which team is home, the timeouts and the matches (which keep
+            // the two teams, since competitors are stored after rounds).
             Column("DualTeam1IsHome", r => Dual(r) == null || Dual(r).Team1IsHome, (r, v) => { if (Dual(r) != null) Dual(r).Team1IsHome = v; });
             Column("DualHomeTimeouts", r => Dual(r) == null ? 0 : Dual(r).HomeTimeouts, (r, v) => { if (Dual(r) != null) Dual(r).HomeTimeouts = v; });
             Column("DualAwayTimeouts", r => Dual(r) == null ? 0 : Dual(r).AwayTimeouts, (r, v) => { if (Dual(r) != null) Dual(r).AwayTimeouts = v; });

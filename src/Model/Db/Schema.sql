@@ -379,8 +379,6 @@ CREATE INDEX IX_RoundReferee_Round ON RoundReferee (EventRoundID);
 -- ---- Dual meets (issue 13): the teams of a dual-meet round, its matches (one a weapon) and
 -- their nine bouts. Weapon holds the value of the model's Weapon enum; a score not entered is -1;
 -- HomePosition and AwayPosition are the fencers' places (0-2) in their teams.
-ALTER TABLE EventRound ADD COLUMN DualTeam1ID BIGINT NULL REFERENCES Competitor (ID) ON DELETE SET NULL;
-ALTER TABLE EventRound ADD COLUMN DualTeam2ID BIGINT NULL REFERENCES Competitor (ID) ON DELETE SET NULL;
 ALTER TABLE EventRound ADD COLUMN DualTeam1IsHome BOOLEAN NOT NULL DEFAULT TRUE;
 ALTER TABLE EventRound ADD COLUMN DualHomeTimeouts INTEGER NOT NULL DEFAULT 0;
 ALTER TABLE EventRound ADD COLUMN DualAwayTimeouts INTEGER NOT NULL DEFAULT 0;
@@ -389,6 +387,8 @@ CREATE TABLE DualMeetMatch (
     ID BIGINT NOT NULL PRIMARY KEY,
     RowVersion BIGINT NOT NULL,
     RoundID BIGINT NOT NULL REFERENCES EventRound (ID) ON DELETE CASCADE,
+    Team1ID BIGINT NULL REFERENCES Competitor (ID) ON DELETE SET NULL,
+    Team2ID BIGINT NULL REFERENCES Competitor (ID) ON DELETE SET NULL,
     Weapon INTEGER NOT NULL,
     StripNum VARCHAR(20) NOT NULL,
     RefereeID BIGINT NULL REFERENCES Referee (ID) ON DELETE SET NULL,
