@@ -36,18 +36,14 @@ namespace ValneTix.UI.Forms
             butClear.Text = Strings.EditElimBoutScoreForm_ClearScoresCaption;
             Text = Strings.EditElimBoutScoreForm_ChangeScoresCaption;
 
-            m_scoreControl = new ElimScoreSingleControl(m_pres, butNext);
+            // A best-of-three sheet has three parts to enter, the others one score a side.
+            if (m_pres.Round.ScoreSheet == ScoreSheetType.BestTwoOfThree)
+                m_scoreControl = new ElimScore2of3Control(m_pres, butNext);
+            else
+                m_scoreControl = new ElimScoreSingleControl(m_pres, butNext);
             m_scoreControl.Location = new System.Drawing.Point(0, 0);
             panelScore.Controls.Add(m_scoreControl);
             ShowBout();
-        }
-
-        /// <summary>
-        /// The score control the form hosts (for a caller driving the form).
-        /// </summary>
-        internal ElimScoreControlBase ScoreControl
-        {
-            get { return m_scoreControl; }
         }
 
         private void ShowBout()
@@ -88,7 +84,7 @@ namespace ValneTix.UI.Forms
             List<BoutScore> bot = new List<BoutScore>();
             if (!topWDX.HasValue && !botWDX.HasValue)
             {
-                if (!m_scoreControl.ValidateScores())
+                if (!m_scoreControl.CheckScoresOverMax() || !m_scoreControl.ValidateScores())
                     return false;
                 List<BoutScore> scores = m_scoreControl.GetScores().ToList();
                 for (int i = 0; i + 1 < scores.Count; i += 2)

@@ -21,14 +21,6 @@ namespace ValneTix.UI.Forms
         protected TextBox m_firstScoreBox;
         private bool m_bSettingWDX;
 
-        /// <summary>
-        /// For the designer only.
-        /// </summary>
-        protected ElimScoreControlBase()
-        {
-            InitializeComponent();
-        }
-
         public ElimScoreControlBase(EditElimBoutScorePresenter pres, Button butNext)
         {
             m_pres = pres;
@@ -181,6 +173,20 @@ namespace ValneTix.UI.Forms
             }
             m_bSettingWDX = false;
             ScoreEntryEnabled = !TopWDX.HasValue && !BottomWDX.HasValue;
+        }
+
+        /// <summary>
+        /// Checks every score box against the round's maximum (CheckScoreOverMax); false when one
+        /// was refused.
+        /// </summary>
+        public bool CheckScoresOverMax()
+        {
+            foreach (TextBox box in Controls.OfType<TextBox>())
+            {
+                if (!CheckScoreOverMax(box))
+                    return false;
+            }
+            return true;
         }
 
         /// <summary>

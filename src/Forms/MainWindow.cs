@@ -6,8 +6,11 @@ using System.Windows.Forms;
 using ValneTix.Common;
 using ValneTix.Model.Core;
 using ValneTix.Model.Db;
+using ValneTix.Model.LiveResults;
+using ValneTix.Model.Repository;
 using ValneTix.Presenters;
 using ValneTix.UI.Controls;
+using ValneTix.UI.LiveResults;
 using ValneTix.UI.Properties;
 using ValneTix.UI.Reports;
 
@@ -28,6 +31,14 @@ namespace ValneTix.UI.Forms
         private readonly CommandMap m_commandMap = new CommandMap(null);
 
         /// <summary>
+        /// The UI supplies the live results serializer that the publisher resolves.
+        /// </summary>
+        static MainWindow()
+        {
+            IoC.Register<ILiveResultDataSerializer>(() => new LiveResultDataSerializer());
+        }
+
+        /// <summary>
         /// filename is a tournament file to load at start (or empty); newFile tells that the
         /// database file was just made, so the window starts with a new tournament.
         /// </summary>
@@ -41,7 +52,17 @@ namespace ValneTix.UI.Forms
             m_pres.EventNameChanged += ev => UpdateView();
             SetPresenter(m_pres);
             lblDatabase.Text = Database.Current != null ? Database.Current.FileName : "";
+            LiveResultPublisher.PublishFailed += OnPublishFailed;
+            Disposed += delegate { LiveResultPublisher.PublishFailed -= OnPublishFailed; };
             UpdateView();
+        }
+
+        /// <summary>
+        /// A failed publish of the live results is shown; the program goes on.
+        /// </summary>
+        private void OnPublishFailed(Exception ex)
+        {
+            UIUtil.ShowError(Strings.MainWindow_PublishError + Environment.NewLine + ex.Message, "Publish");
         }
 
         public MainWindowPresenter Presenter
@@ -57,7 +78,11 @@ namespace ValneTix.UI.Forms
 
         public void ShowDatabaseException(FTDatabaseException ex)
         {
-            UIUtil.ShowError(ex, "Database");
+            // A lost server ends the program once the error is acknowledged.
+            if (ex.ErrorCode == FTErrorCode.DbConnectionLost && AppInitializer.UseServer)
+                UIUtil.ShowError(FTErrorCode.CONNECTION_FAILED, "Database");
+            else
+                UIUtil.ShowError(ex, "Database");
         }
 
         /// <summary>
@@ -74,8 +99,12 @@ namespace ValneTix.UI.Forms
             mnuTournament.Enabled = open;
             mnuEvents.Enabled = open;
             mnuReports.Enabled = open;
+            // A check-in station keeps loading, the competitor list and printing; it makes no
+            // tournament or event and does not reset the shared database.
+            mnuNewTourn.Enabled = !AppInitializer.CheckInMode;
             mnuNewEvent.Enabled = !AppInitializer.CheckInMode;
             mnuResetDatabase.Enabled = !AppInitializer.CheckInMode;
+            mnuFeeds.Enabled = open && !AppInitializer.CheckInMode;
             timerAutosave.Enabled = open && UIPreferences.AutosaveMinutes > 0;
             if (timerAutosave.Enabled)
                 timerAutosave.Interval = UIPreferences.AutosaveMinutes * 60000;
@@ -176,7 +205,7 @@ namespace ValneTix.UI.Forms
             {
                 if (!string.IsNullOrEmpty(m_startFile))
                     m_pres.LoadTournamentFile(m_startFile);
-                else if (m_newFile)
+                else if (m_newFile && !AppInitializer.CheckInMode)
                     NewTournament();
                 else
                     m_pres.OpenLastTournament();
@@ -355,6 +384,21 @@ namespace ValneTix.UI.Forms
             UpdateView();
         }
 
+        /// <summary>
+        /// The tournament's live results feeds and the remote monitor; the feeds are saved and
+        /// published by the dialog.
+        /// </summary>
+        private void mnuFeeds_Click(object sender, EventArgs e)
+        {
+            RunGuarded(delegate
+            {
+                using (FeedConfigForm dlg = new FeedConfigForm(m_pres.Tournament.ID))
+                    dlg.ShowDialog(this);
+                m_pres.RefreshTournament();
+            });
+            UpdateView();
+        }
+
         private void mnuNotes_Click(object sender, EventArgs e)
         {
             Tournament t = m_pres.Tournament;
@@ -512,36 +556,48 @@ namespace ValneTix.UI.Forms
                 return;
             }
 
-            List<RefereeUsageReport> reports = events.Select(ev => new RefereeUsageReport(ev, true)).ToList();
-            bool bSingleFile = UIUtil.ShowYesNoPrompt(Strings.MainWindow_RefReportsSingleFile, Strings.MainWindow_RefReportsCaption, false);
-            try
+            RunGuarded(delegate
             {
-                if (bSingleFile)
+                List<RefereeUsageReport> reports = events.Select(ev => new RefereeUsageReport(ev, true)).ToList();
+                bool bSingleFile = UIUtil.ShowYesNoPrompt(Strings.MainWindow_RefReportsSingleFile, Strings.MainWindow_RefReportsCaption, false);
+                try
                 {
-                    string filename = GridManager.GetReportFilename(Strings.RefereeUsageReport_RefereeUsageReport);
-                    if (!UIUtil.ShowSaveReportDialog(false, ref filename))
-                        return;
-                    int leadCols = AuthDataFactory.GetAuthData(t.Authority).HasDivisions ? 6 : 5;
-                    int maxRounds = reports.Max(r => r.NumColumns - leadCols);
-                    RefereeUsageReport all = new RefereeUsageReport(reports[0], t, maxRounds);
-                    foreach (RefereeUsageReport r in reports)
-                        all.CopyRows(r, maxRounds);
-                    WriteReport(all, filename);
+                    if (bSingleFile)
+                    {
+                        string filename = GridManager.GetReportFilename(Strings.RefereeUsageReport_RefereeUsageReport);
+                        if (!UIUtil.ShowSaveReportDialog(false, ref filename))
+                            return;
+                        WriteReport(CombineRefereeReports(t, reports), filename);
+                    }
+                    else
+                    {
+                        string folder, ext;
+                        if (!AskExportFolder(out folder, out ext))
+                            return;
+                        foreach (RefereeUsageReport r in reports)
+                            WriteReport(r, Path.Combine(folder, GridManager.GetReportFilename(r.Title) + "." + ext));
+                    }
+                    UIUtil.ShowInfo(Strings.MainWindow_RefReportsCreated, Strings.MainWindow_RefReportsCaption);
                 }
-                else
+                catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
                 {
-                    string folder, ext;
-                    if (!AskExportFolder(out folder, out ext))
-                        return;
-                    foreach (RefereeUsageReport r in reports)
-                        WriteReport(r, Path.Combine(folder, GridManager.GetReportFilename(r.Title) + "." + ext));
+                    UIUtil.ShowError(Strings.GridManager_UnableToSave + Environment.NewLine + ex.Message, "Reports");
                 }
-                UIUtil.ShowInfo(Strings.MainWindow_RefReportsCreated, Strings.MainWindow_RefReportsCaption);
-            }
-            catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
-            {
-                UIUtil.ShowError(Strings.GridManager_UnableToSave + Environment.NewLine + ex.Message, "Reports");
-            }
+            });
+        }
+
+        /// <summary>
+        /// The events' referee usage reports (made with their event columns) in one, whose round
+        /// columns run to the most rounds of any of them.
+        /// </summary>
+        internal static RefereeUsageReport CombineRefereeReports(Tournament t, List<RefereeUsageReport> reports)
+        {
+            int leadCols = AuthDataFactory.GetAuthData(t.Authority).HasDivisions ? 6 : 5;
+            int maxRounds = reports.Max(r => r.NumColumns - leadCols);
+            RefereeUsageReport all = new RefereeUsageReport(reports[0], t, maxRounds);
+            foreach (RefereeUsageReport r in reports)
+                all.CopyRows(r, maxRounds);
+            return all;
         }
 
         /// <summary>

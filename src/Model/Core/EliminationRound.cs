@@ -243,19 +243,7 @@ namespace ValneTix.Model.Core
         internal int GetInherentSeed(EliminationBout b, bool top)
         {
             EnsureLinked();
-            Tuple<EliminationBout, bool> src = m_sources[b][top ? 0 : 1];
-            if (src == null)
-            {
-                if (b.ParentTable.ParentTree.TreeNum == 0 && b.ParentTable.TableNum == 0)
-                {
-                    int[] order = GetBracketOrder(b.ParentTable.TableSize);
-                    return order[(2 * b.BoutIndex) + (top ? 0 : 1)] + ElimNumByes;
-                }
-                return 0;
-            }
-            int s1 = src.Item1.InherentSeedTop;
-            int s2 = src.Item1.InherentSeedBottom;
-            return src.Item2 ? Math.Min(s1, s2) : Math.Max(s1, s2);
+            return top ? b.InherentTopValue : b.InherentBottomValue;
         }
 
         internal bool IsByeSlot(EliminationBout b, bool top)
@@ -315,8 +303,24 @@ namespace ValneTix.Model.Core
                         Competitor winner = src.Item1.GetWinner(out winnerIsBye);
                         bool decided = winner != null || winnerIsBye;
                         c = src.Item2 ? winner : src.Item1.GetLoser(true, out botWon);
+                        // A loser who withdrew, was excluded or did not show up goes on to no
+                        // other bout.
+                        if (!src.Item2 && c != null && src.Item1.GetWDX(c).HasValue)
+                            c = null;
                         bye = decided && c == null;
                     }
+                    // The seed the slot stands for: its place in the draw, or the better (the
+                    // winner's) or worse (the loser's) of the bout feeding it.
+                    int inherent = 0;
+                    if (src == null && b.ParentTable.ParentTree.TreeNum == 0 && b.ParentTable.TableNum == 0)
+                        inherent = GetBracketOrder(b.ParentTable.TableSize)[(2 * b.BoutIndex) + slot] + ElimNumByes;
+                    else if (src != null)
+                        inherent = src.Item2 ? Math.Min(src.Item1.InherentTopValue, src.Item1.InherentBottomValue)
+                                             : Math.Max(src.Item1.InherentTopValue, src.Item1.InherentBottomValue);
+                    if (slot == 0)
+                        b.InherentTopValue = inherent;
+                    else
+                        b.InherentBottomValue = inherent;
                     Competitor cur = slot == 0 ? b.Competitor1 : b.Competitor2;
                     if (cur != c)
                     {
@@ -456,6 +460,7 @@ namespace ValneTix.Model.Core
             EnsureLinked();
             List<Tuple<Competitor, int, WDXReason?>> placed = new List<Tuple<Competitor, int, WDXReason?>>();
             List<Tuple<Competitor, WDXReason?>> excluded = new List<Tuple<Competitor, WDXReason?>>();
+            List<Tuple<Competitor, WDXReason?>> leftEarly = new List<Tuple<Competitor, WDXReason?>>();
             foreach (EliminationTree tree in m_trees)
             {
                 foreach (TreeTable table in tree.Tables)
@@ -471,8 +476,7 @@ namespace ValneTix.Model.Core
                             continue;
                         if (last && winner != null && !WinnerAdvances(tree))
                             placed.Add(Tuple.Create(winner, Behavior.GetWinnerPlace(tree) + ElimNumByes, (WDXReason?)null));
-                        if (Behavior.GetLoserNextBout(b, out top) != null)
-                            continue;
+                        bool losersGoOn = Behavior.GetLoserNextBout(b, out top) != null;
                         foreach (Competitor c in new[] { b.Competitor1, b.Competitor2 })
                         {
                             if (c == null || c == winner)
@@ -480,7 +484,9 @@ namespace ValneTix.Model.Core
                             WDXReason? why = b.GetWDX(c);
                             if (why == WDXReason.Excluded || why == WDXReason.IllegalEquip)
                                 excluded.Add(Tuple.Create(c, why));
-                            else
+                            else if (losersGoOn && why.HasValue)
+                                leftEarly.Add(Tuple.Create(c, why));
+                            else if (!losersGoOn)
                                 losers.Add(Tuple.Create(c, why));
                         }
                     }
@@ -491,7 +497,12 @@ namespace ValneTix.Model.Core
                         placed.Add(Tuple.Create(l.Item1, tie ? first : first + i++, l.Item2));
                 }
             }
-            int next = Math.Max(placed.Count == 0 ? 0 : placed.Max(p => p.Item2), ElimNumByes + NumFencing) + 1;
+            // Those who left a bout whose losers go on to another (a repechage) come after the
+            // others of the round; the excluded come last.
+            int next = Math.Max(placed.Count == 0 ? 0 : placed.Max(p => p.Item2), ElimNumByes + NumFencing - excluded.Count - leftEarly.Count) + 1;
+            foreach (Tuple<Competitor, WDXReason?> x in leftEarly.OrderBy(x => GetSeed(x.Item1).Value))
+                placed.Add(Tuple.Create(x.Item1, next++, x.Item2));
+            next = Math.Max(next, Math.Max(placed.Count == 0 ? 0 : placed.Max(p => p.Item2), ElimNumByes + NumFencing) + 1);
             foreach (Tuple<Competitor, WDXReason?> x in excluded.OrderBy(x => GetSeed(x.Item1).Value))
                 placed.Add(Tuple.Create(x.Item1, next++, x.Item2));
             return placed;
@@ -517,7 +528,7 @@ namespace ValneTix.Model.Core
         /// Every competitor of the round with the place reached so far: those still in share the
         /// first place after the byes, the others have their place and how they left.
         /// </summary>
-        public IEnumerable<Tuple<Competitor, int, WDXReason?>> GetResultsSoFar()
+        public override IEnumerable<Tuple<Competitor, int, WDXReason?>> GetResultsSoFar()
         {
             List<Tuple<Competitor, int, WDXReason?>> placed = GetPlaced();
             HashSet<Competitor> out1 = new HashSet<Competitor>(placed.Select(p => p.Item1));
@@ -534,10 +545,14 @@ namespace ValneTix.Model.Core
         // ---- referees and strips ----
 
         /// <summary>
-        /// The bouts the referee had, as referee or (video) as video referee.
+        /// The bouts the referee had, as referee or (video) as video referee. For no referee
+        /// (null): the bouts fenced with none, byes left out; a bout without a video referee
+        /// lacks nothing, so none for video.
         /// </summary>
         public IEnumerable<EliminationBout> GetRefereedBouts(Referee r, bool video)
         {
+            if (r == null)
+                return AllBouts.Where(b => !video && b.Referee1 == null && b.Completed && !b.TopBye && !b.BottomBye).ToList();
             return AllBouts.Where(b => video ? b.Referee2 == r : b.Referee1 == r).ToList();
         }
 
