@@ -319,8 +319,13 @@ namespace ValneTix.Presenters
         public void PrintPoolLabelsCommand()
         {
             PoolData pd = GetSelectedPool(Uow);
-            if (pd != null)
-                m_view.PrintPoolABCMatchLabels(pd);
+            if (pd == null)
+                return;
+            // Each label carries its bout's match ID, so bouts not yet scored get their match first.
+            foreach (PoolBout b in pd.Bouts.Where(x => x.ABCTeamMatch == null))
+                b.ABCTeamMatch = new ABCTeamMatch { ParentBout = b, QuickID = pd.QuickID * 100 + pd.Bouts.IndexOf(b) + 1 };
+            Uow.Save();
+            m_view.PrintPoolABCMatchLabels(pd);
         }
 
         public void PrintSeededSummaryCommand()
