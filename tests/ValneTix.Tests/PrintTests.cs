@@ -89,6 +89,34 @@ namespace ValneTix.Tests
         }
 
         [Fact]
+        public void PoolLabelsPrintAMatchIDForEveryBoutBeforeItIsScored()
+        {
+            TestEnv.NewDatabase();
+            long evID, roundID;
+            using (IUnitOfWork uow = UnitOfWork.Create())
+            {
+                IndividualEvent ev = PoolTests.NewEvent(uow, 1, 2, 3, 1, 2);
+                PoolRound round = PoolTests.NewRound(ev, 1);
+                round.CompleteSetup();
+                uow.Save();
+                evID = ev.ID;
+                roundID = round.ID;
+            }
+            var evPres = new EventPresenter(evID, new Fake<IEventView>().View, new MainWindowPresenter(new Fake<IMainView>().View));
+            var view = new Fake<IPoolRoundView>();
+            var pres = new PoolRoundPresenter(roundID, view.View, evPres);
+            PoolData pd = pres.Round.GetPool(1);
+            List<Bitmap> pages = null;
+            view.Answers["GetSelectedPoolID"] = a => pd.ID;
+            view.Answers["PrintPoolABCMatchLabels"] = a => { pages = Pages(new ABCTeamMatchLabelsPrintDoc((PoolData)a[0], 0, 1, 0)); return null; };
+            pres.PrintPoolLabelsCommand();
+            Assert.Equal(Enumerable.Range(101, 10), pd.Bouts.Select(b => b.ABCTeamMatch.QuickID).OrderBy(q => q));
+            // Ten labels, 15 a column: the first column is full down to its tenth label.
+            Assert.True(Ink(pages.Single(), 40, 40 + (67 * 9), 300, 50));
+            Assert.False(Ink(pages.Single(), 440, 40, 300, 50));
+        }
+
+        [Fact]
         public void DEOfTwelveGivesItsTableauOnOnePageAndItsFourFirstBoutsOnOneSheet()
         {
             TestEnv.NewDatabase();
