@@ -91,19 +91,21 @@ namespace ValneTix.Tests
 
         /// <summary>
         /// A foil event made as New Event makes it (a dual meet of teams, or individual with n
-        /// unrated fencers, the last one absent); check-in still open.
+        /// unrated fencers, the last one absent), in a new tournament or the one given; check-in still open.
         /// </summary>
-        internal static long NewEvent(int n, bool dualMeet = false)
+        internal static long NewEvent(int n, bool dualMeet = false, long tid = 0)
         {
-            TestEnv.NewDatabase();
-            long tid;
-            using (IUnitOfWork uow = UnitOfWork.Create())
+            if (tid == 0)
             {
-                Tournament t = new Tournament { Name = "T", StartDate = DateTime.Today, EndDate = DateTime.Today };
-                t.Authority = IoC.Resolve<IAuthorityRepository>().GetByAbbr(uow, "USFA");
-                IoC.Resolve<ITournamentRepository>().Add(uow, t);
-                uow.Save();
-                tid = t.ID;
+                TestEnv.NewDatabase();
+                using (IUnitOfWork uow = UnitOfWork.Create())
+                {
+                    Tournament t = new Tournament { Name = "T", StartDate = DateTime.Today, EndDate = DateTime.Today };
+                    t.Authority = IoC.Resolve<IAuthorityRepository>().GetByAbbr(uow, "USFA");
+                    IoC.Resolve<ITournamentRepository>().Add(uow, t);
+                    uow.Save();
+                    tid = t.ID;
+                }
             }
             using (NewEventPresenter np = new NewEventPresenter(tid))
             {
@@ -114,7 +116,7 @@ namespace ValneTix.Tests
             }
             using (IUnitOfWork uow = UnitOfWork.Create())
             {
-                FencingEvent ev = IoC.Resolve<ITournamentRepository>().GetByID(uow, tid).Events.Single();
+                FencingEvent ev = IoC.Resolve<ITournamentRepository>().GetByID(uow, tid).Events.OrderBy(e => e.ID).Last();
                 for (int i = 0; i < n; i++)
                 {
                     Person p = new Person { FirstName = "F" + i, LastName = "L" + i };
@@ -126,7 +128,7 @@ namespace ValneTix.Tests
             }
         }
 
-        private static EventPresenter NewPresenter(long evID, View view)
+        internal static EventPresenter NewPresenter(long evID, View view)
         {
             return new EventPresenter(evID, view, new MainWindowPresenter(view));
         }
@@ -134,7 +136,7 @@ namespace ValneTix.Tests
         /// <summary>
         /// Completes and scores every pool: the better seed (the earlier in the pool) wins 5-n.
         /// </summary>
-        private static void FencePools(PoolRound pr)
+        internal static void FencePools(PoolRound pr)
         {
             pr.CompleteSetup();
             foreach (PoolData pd in pr.Pools)

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using ValneTix.Common;
@@ -152,6 +153,76 @@ namespace ValneTix.Tests
             MainWindowPresenter loaded = new MainWindowPresenter(null);
             loaded.LoadTournamentFile(file);
             Assert.Equal("Anna", ((Individual)loaded.Tournament.Events.Single().CompetitorList.Single()).Fencer.FirstName);
+        }
+
+        /// <summary>
+        /// What a tournament file must give back of a tournament: rounds, pool scores, DE winners,
+        /// final places and ratings, referees of rounds, pools and bouts, the dual meet.
+        /// </summary>
+        private static List<string> Describe(Tournament t)
+        {
+            Func<Competitor, string> name = c => c is Individual ? ((Individual)c).Fencer.LastName : ((Team)c).Name;
+            Func<Referee, string> refName = r => r == null ? "-" : r.Person.LastName;
+            List<string> d = t.Referees.Select(refName).ToList();
+            foreach (FencingEvent ev in t.Events)
+            {
+                d.Add(ev.Rounds.Count + " rounds " + string.Join(",", ev.Rounds.Select(r => r.RoundType + ":" + string.Join("/", r.RoundRefs.Select(refName))))
+                      + " " + string.Join(",", ev.CompetitorList.Select(name)));
+                foreach (PoolData pd in ev.Rounds.OfType<PoolRound>().SelectMany(r => r.Pools))
+                    d.Add(refName(pd.Referee1) + string.Concat(pd.Bouts.Select(b => " " + name(b.Competitor1) + b.Score1 + "-" + b.Score2 + name(b.Competitor2))));
+                bool bye;
+                foreach (EliminationBout b in ev.Rounds.OfType<EliminationRound>().SelectMany(r => r.AllBouts))
+                    d.Add(refName(b.Referee1) + " " + (b.GetWinner(out bye) == null ? "" : name(b.GetWinner(out bye))));
+                foreach (FinalResult r in ev.Rounds.OfType<ResultsRound>().SelectMany(r => r.Results))
+                    d.Add(r.FinalPlace + name(r.Competitor) + (r is IndividualResult && ((IndividualResult)r).NewRating != null ? ((IndividualResult)r).NewRating.Letter : ""));
+                foreach (DualMeetRound dmr in ev.Rounds.OfType<DualMeetRound>())
+                    d.Add(dmr.HomeTeam.Name + refName(dmr.FoilMatch.Referee) + string.Concat(dmr.FoilMatch.Encounters.Select(e => e.HomeFencer.Fencer.FirstName + e.AwayFencer.Fencer.FirstName)));
+            }
+            return d;
+        }
+
+        [Fact]
+        public void TournamentFileKeepsEventsRunThroughPoolsDEAndADualMeetWithTheirReferees()
+        {
+            long roundID;
+            long dualID = DualMeetTests.NewDualMeet(out roundID);
+            long tid = new Repository<FencingEvent>().GetByID(UnitOfWork.Create(), dualID).ParentTournament.ID;
+            EventRunTests.View view = new EventRunTests.View();
+            EventPresenter pres = EventRunTests.NewPresenter(EventRunTests.NewEvent(8, false, tid), view);
+            view.Resp.Next.Enqueue(NewRoundType.Pools);
+            view.Resp.Next.Enqueue(NewRoundType.DE);
+            pres.StartEventCommand();
+            Tournament t = pres.Event.ParentTournament;
+            Referee ames = t.AddReferee(new Person { FirstName = "Lee", LastName = "Ames" }), cole = t.AddReferee(new Person { FirstName = "Jo", LastName = "Cole" });
+            PoolRound pr = (PoolRound)pres.Event.CurrentRound;
+            EventRunTests.FencePools(pr);
+            pr.Pools.First().Referee1 = ames;
+            pr.RoundRefs.Add(ames);
+            pres.UnitOfWork.Save();
+            pres.StartRoundCommand();
+            EliminationRound er = (EliminationRound)pres.Event.CurrentRound;
+            er.RoundRefs.Add(cole);
+            EliminationTests.FenceAll(er);
+            er.AllBouts.Last().Referee1 = cole;
+            pres.FinishEventCommand();
+            ((DualMeetRound)new Repository<FencingEvent>().GetByID(pres.UnitOfWork, dualID).Rounds.Last()).FoilMatch.Referee = cole;
+            pres.UnitOfWork.Save();
+
+            MainWindowPresenter main = new MainWindowPresenter(null);
+            main.OpenTournament(tid);
+            List<string> before = Describe(main.Tournament);
+            string file = Path.Combine(TestEnv.NewFolder(), "run.vtx");
+            main.SaveTournamentFile(file);
+            TestEnv.NewDatabase();
+            main = new MainWindowPresenter(null);
+            main.LoadTournamentFile(file);
+            main = new MainWindowPresenter(null);
+            main.OpenTournament(IoC.Resolve<ITournamentRepository>().GetAll(main.UnitOfWork, true).Single().ID);
+            Assert.Equal(before, Describe(main.Tournament));
+            Assert.Equal(new[] { "Ames", "Cole", "2 rounds Regular:,DualMeet: Ardmore,Bexley" }, before.Take(3));
+            Assert.Contains("4 rounds Regular:,Pool:Ames,Elimination:Cole,Results: L0,L1,L2,L3,L4,L5,L6,L7", before);
+            Assert.Contains("Cole L0", before);
+            Assert.Contains("1L0E", before);
         }
 
         [Fact]

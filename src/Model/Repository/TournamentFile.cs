@@ -78,7 +78,8 @@ namespace ValneTix.Model.Repository
                         List<object> objects;
                         if (!byMapper.TryGetValue(mapper, out objects))
                             continue;
-                        foreach (object obj in objects)
+                        // In the order of their ids, so that a load gives their new ids in the same order.
+                        foreach (object obj in objects.OrderBy(o => mapper.GetID(o)))
                         {
                             w.WriteStartElement(mapper.TableName);
                             w.WriteAttributeString(kIdAttribute, fileIds[obj].ToString());
@@ -159,6 +160,7 @@ namespace ValneTix.Model.Repository
 
             Dictionary<Type, Dictionary<long, object>> byFileId = new Dictionary<Type, Dictionary<long, object>>();
             List<object> added = new List<object>();
+            List<Tuple<IEntityMapper, object, XElement, IDictionary<string, object>>> read = new List<Tuple<IEntityMapper, object, XElement, IDictionary<string, object>>>();
             Func<Type, long, object> resolve = (type, id) => FindByFileId(byFileId, type, id);
             Tournament tournament;
             try
@@ -173,18 +175,7 @@ namespace ValneTix.Model.Repository
                     long fileId = long.Parse(el.Attribute(kIdAttribute).Value);
                     object obj = mapper.CreateItem(row);
                     mapper.Fill(obj, row, resolve);
-                    foreach (ValueListMap vl in mapper.ValueLists)
-                    {
-                        IList items = vl.GetList(obj);
-                        items.Clear();
-                        foreach (XElement itemEl in el.Elements(vl.TableName))
-                        {
-                            IDictionary<string, object> itemRow = ReadValues(itemEl, vl.ItemMapper);
-                            object item = vl.ItemMapper.CreateItem(itemRow);
-                            vl.ItemMapper.Fill(item, itemRow, resolve);
-                            items.Add(item);
-                        }
-                    }
+                    ReadValueLists(el, mapper, obj, resolve);
 
                     Dictionary<long, object> map;
                     if (!byFileId.TryGetValue(mapper.EntityType, out map))
@@ -200,7 +191,21 @@ namespace ValneTix.Model.Repository
                     mapper.SetID(obj, 0);
                     map[fileId] = obj;
                     added.Add(obj);
+                    read.Add(Tuple.Create(mapper, obj, el, row));
                     AddToOwner(mapper, obj, row, resolve);
+                }
+
+                // References to objects further on in the file (a round's seeding to the
+                // competitors, a bout to its team match) are set once every object is read.
+                foreach (Tuple<IEntityMapper, object, XElement, IDictionary<string, object>> r in read)
+                {
+                    foreach (ReferenceMap rm in r.Item1.References)
+                    {
+                        object fk;
+                        if (r.Item4.TryGetValue(rm.Column, out fk) && fk != null && rm.GetTarget(r.Item2) == null)
+                            rm.SetTarget(r.Item2, resolve(rm.TargetType, DbValue.ToLong(fk)));
+                    }
+                    ReadValueLists(r.Item3, r.Item1, r.Item2, resolve);
                 }
 
                 tournament = FindByFileId(byFileId, typeof(Tournament), long.Parse(root.Attribute("Tournament").Value)) as Tournament;
@@ -253,6 +258,25 @@ namespace ValneTix.Model.Repository
                     continue;
                 foreach (object child in om.GetList(obj))
                     Collect(unit, child, fileIds, byMapper);
+            }
+        }
+
+        /// <summary>
+        /// Fills the object's value lists from the child elements of its element.
+        /// </summary>
+        private static void ReadValueLists(XElement el, IEntityMapper mapper, object obj, Func<Type, long, object> resolve)
+        {
+            foreach (ValueListMap vl in mapper.ValueLists)
+            {
+                IList items = vl.GetList(obj);
+                items.Clear();
+                foreach (XElement itemEl in el.Elements(vl.TableName))
+                {
+                    IDictionary<string, object> itemRow = ReadValues(itemEl, vl.ItemMapper);
+                    object item = vl.ItemMapper.CreateItem(itemRow);
+                    vl.ItemMapper.Fill(item, itemRow, resolve);
+                    items.Add(item);
+                }
             }
         }
 

@@ -595,16 +595,32 @@ namespace ValneTix.Model.Repository
                         }
                     }
 
-                    // Rows are made once every new object has its id.
+                    // Rows are made once every new object has its id. A reference to a new row
+                    // not made yet (a pool bout's team match) is set once it is; value lists
+                    // come after all rows, as their items may refer to rows of later tables (a
+                    // round's results to its event's competitors).
+                    HashSet<object> notMade = new HashSet<object>(inserts.Select(e => e.Entity), ReferenceComparer.Instance);
+                    List<Tuple<EntityEntry, string, object>> later = new List<Tuple<EntityEntry, string, object>>();
                     foreach (EntityEntry e in inserts)
                     {
                         IDictionary<string, object> row = e.Mapper.ToRow(e.Entity);
-                        Dictionary<ValueListMap, List<IDictionary<string, object>>> values = GetValueRows(e);
-                        InsertRow(conn, tx, e, row);
-                        foreach (KeyValuePair<ValueListMap, List<IDictionary<string, object>>> vl in values)
-                            InsertValueRows(conn, tx, vl.Key, e.ID, vl.Value);
+                        IDictionary<string, object> first = DbValue.CopyRow(row);
+                        notMade.Remove(e.Entity);
+                        foreach (ReferenceMap r in e.Mapper.References.Where(r => r.GetTarget(e.Entity) != null && notMade.Contains(r.GetTarget(e.Entity))))
+                        {
+                            later.Add(Tuple.Create(e, r.Column, row[r.Column]));
+                            first[r.Column] = null;
+                        }
+                        InsertRow(conn, tx, e, first);
                         newRows[e] = row;
-                        newValues[e] = values;
+                        newValues[e] = GetValueRows(e);
+                    }
+                    foreach (Tuple<EntityEntry, string, object> l in later)
+                        conn.Execute("UPDATE " + l.Item1.Mapper.TableName + " SET " + l.Item2 + " = @value WHERE ID = @id", new { value = l.Item3, id = l.Item1.ID }, tx);
+                    foreach (EntityEntry e in inserts)
+                    {
+                        foreach (KeyValuePair<ValueListMap, List<IDictionary<string, object>>> vl in newValues[e])
+                            InsertValueRows(conn, tx, vl.Key, e.ID, vl.Value);
                     }
 
                     foreach (EntityEntry e in loaded)
