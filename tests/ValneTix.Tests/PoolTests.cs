@@ -61,6 +61,8 @@ namespace ValneTix.Tests
         public void PoolRoundIsLaidOutScoredRankedAndKept()
         {
             TestEnv.NewDatabase();
+            // The layout log is checked by its codes: other tests may have set the texts.
+            ValneTix.Common.StringRepository.SetProvider(null);
             long roundID;
             using (IUnitOfWork uow = UnitOfWork.Create())
             {
