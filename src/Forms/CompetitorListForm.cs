@@ -983,6 +983,7 @@ namespace ValneTix.UI.Forms
           continue;
 
         m_pres.OnChangeCheckInState( comp, CheckInState.CheckedIn );
+        m_gridMgr.SetCellValue( row, GridColumnID.CheckIn, CheckInState.CheckedIn );
 
         row.Visible = chkShowCheckedIn.Checked;
         RefreshRowColor( row );

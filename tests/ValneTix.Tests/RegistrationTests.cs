@@ -8,6 +8,7 @@ using ValneTix.Model.Core;
 using ValneTix.Model.Repository;
 using ValneTix.Presenters;
 using ValneTix.UI;
+using ValneTix.UI.Controls;
 using ValneTix.UI.Forms;
 using Xunit;
 
@@ -147,6 +148,35 @@ namespace ValneTix.Tests
             view.Tourn = pres.Tournament;
             pres.OnSelectEvent(ev == null ? 0 : ev.ID);
             return pres;
+        }
+
+        [Fact]
+        public void CheckInAllTicksTheRowsCheckInCell()
+        {
+            long tid = NewTournament();
+            long evID;
+            using (IUnitOfWork uow = UnitOfWork.Create())
+            {
+                FencingEvent ev = IoC.Resolve<ITournamentRepository>().GetByID(uow, tid).Events[0];
+                ev.AddCompetitor(new Individual { Fencer = People(uow)[0] });
+                uow.Save();
+                evID = ev.ID;
+            }
+            object cell = null;
+            TestEnv.OnUiThread(() =>
+            {
+                using (CompetitorListForm list = new CompetitorListForm(null, tid, evID))
+                using (Timer yes = new Timer { Interval = 100 })
+                {
+                    yes.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f != list && f.Visible).ToList().ForEach(f => f.DialogResult = DialogResult.Yes);
+                    list.Show();
+                    yes.Start();
+                    ((Button)list.Controls.Find("butCheckInAll", true)[0]).PerformClick();
+                    DataGridView grid = (DataGridView)list.Controls.Find("gridComps", true)[0];
+                    cell = grid.Rows[0].Cells[grid.Columns.Cast<DataGridViewColumn>().First(c => Equals(c.Tag, GridColumnID.CheckIn)).Index].Value;
+                }
+            });
+            Assert.Equal(CheckInState.CheckedIn, cell);
         }
 
         [Fact]
