@@ -79,6 +79,9 @@ namespace ValneTix.UI.Forms
 
 			// The event handlers call m_pres, so Initialize must run before the user can interact.
 			m_weapon = w;
+			// The parent's designer sets this row's size after the row's own font fix scaled its
+			// children; keep the scaled width, or the score boxes fall outside the row.
+			Width = panelHome.Width;
 		}
 
 		/// <summary>
