@@ -335,7 +335,7 @@ namespace ValneTix.Presenters
                 Save();
                 return;
             }
-            NewRoundParams nrp = new NewRoundParams { RoundType = GetDefaultRoundType(ev) };
+            NewRoundParams nrp = new NewRoundParams { RoundType = GetDefaultRoundType(ev), ScoreSheet = ev.Type == EventType.Team ? ScoreSheetType.TeamRelay : ScoreSheetType.Fifteen };
             if (!resp.OnSelectNextRound(nrp, seeded.Count))
             {
                 Save();

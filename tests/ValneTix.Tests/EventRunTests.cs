@@ -152,6 +152,25 @@ namespace ValneTix.Tests
         }
 
         [Fact]
+        public void TeamDEIsOfferedTheRelaySheet()
+        {
+            long evID = NewEvent(0, true);
+            using (IUnitOfWork uow = UnitOfWork.Create())
+            {
+                FencingEvent e = new Repository<FencingEvent>().GetByID(uow, evID);
+                ((TeamEvent)e).TeamType = TeamType.Relay;
+                for (int i = 0; i < 3; i++)
+                    e.AddCompetitor(new Team { Name = "T" + i, CheckInState = CheckInState.CheckedIn });
+                uow.Save();
+            }
+            View view = new View();
+            EventPresenter pres = NewPresenter(evID, view);
+            view.Resp.Next.Enqueue(NewRoundType.DE);
+            pres.StartEventCommand();
+            Assert.Equal(ScoreSheetType.TeamRelay, Assert.IsType<EliminationRound>(pres.Event.CurrentRound).ScoreSheet);
+        }
+
+        [Fact]
         public void EventRunsFromStartThroughPoolsAndDEToItsResultsAndIsKept()
         {
             long evID = NewEvent(8);
