@@ -135,6 +135,10 @@ namespace ValneTix.UI.Forms
                 if (t == null || !t.Events.Any(e => e.ID == evID))
                 {
                     TabPage gone = tabEvents.TabPages[i];
+                    // Mono selects the next control while a page holding the focus goes, before the
+                    // tab control drops the page from its selection: the focus leaves it first.
+                    if (ActiveControl != null && gone.Contains(ActiveControl))
+                        ActiveControl = tabEvents;
                     tabEvents.TabPages.RemoveAt(i);
                     m_pres.RemoveEventPresenter(evID);
                     gone.Dispose();

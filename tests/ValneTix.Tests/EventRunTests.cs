@@ -424,6 +424,29 @@ namespace ValneTix.Tests
         }
 
         [Fact]
+        public void EventTabsGoWhenAnotherTournamentOpensWhileOneHasTheFocus()
+        {
+            long tid = TournamentOf(NewEvent(2));
+            TestEnv.OnUiThread(() =>
+            {
+                using (MainWindow w = new MainWindow("", false))
+                {
+                    w.Show();
+                    w.Presenter.OpenTournament(tid);
+                    w.UpdateView();
+                    TabControl events = Find<TabControl>(w, t => t.Name == "tabEvents");
+                    w.ActiveControl = Find<Button>(events.TabPages[0], b => (b.Tag as string) == "StartEvent");
+                    Tournament t = w.Presenter.CreateTournament();
+                    t.Name = "Spring Open";
+                    w.Presenter.AddTournament(t);
+                    w.UpdateView();
+                    Assert.Empty(events.TabPages);
+                    w.Close();
+                }
+            });
+        }
+
+        [Fact]
         public void EventStartsFromItsTabInTheMainWindow()
         {
             long evID = NewEvent(4);
