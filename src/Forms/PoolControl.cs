@@ -26,6 +26,9 @@ namespace ValneTix.UI.Forms
       InitializeComponent();
       
       FontFixer.FixFonts(this);
+      // Mono sizes an empty ToolStripTextBox by its text, to nothing: keep the strip and time boxes typeable.
+      txtStrip.TextBox.MinimumSize = new Size(40, 0);
+      txtSchedTime.TextBox.MinimumSize = new Size(60, 0);
 
       m_pres = new PoolRoundPresenter(roundID, this, evPres);
 
