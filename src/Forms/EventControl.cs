@@ -261,6 +261,7 @@ namespace ValneTix.UI.Forms
 					// Otherwise, check to see if the round id is a duplicate, and if so, remove the round tab
 				else if (((RoundTabPage)tabControlRounds.TabPages[i]).RoundID != round.ID)
 				{
+					FocusOutOf(tabControlRounds.TabPages[i]);
 					tabControlRounds.TabPages.RemoveAt(i);
 					addTab = true;
 				}
@@ -295,6 +296,7 @@ namespace ValneTix.UI.Forms
 			var tabCountDiff = tabControlRounds.TabCount - ev.Rounds.Count();
 			for (i = 0; i < tabCountDiff; i++)
 			{
+				FocusOutOf(tabControlRounds.TabPages[tabControlRounds.TabCount - 1]);
 				tabControlRounds.TabPages.RemoveAt(tabControlRounds.TabCount - 1);
 			}
 
@@ -329,6 +331,16 @@ namespace ValneTix.UI.Forms
         /// Create a tab for the given round.
         /// The type of tab page depends on the type of the round.
         /// </summary>
+        /// <summary>
+        /// Mono moves the focus out of a page that goes only after the tab control has dropped it,
+        /// and fails: the focus leaves it first.
+        /// </summary>
+        private void FocusOutOf(TabPage page)
+        {
+            if (ActiveControl != null && page.Contains(ActiveControl))
+                ActiveControl = tabControlRounds;
+        }
+
         private TabPage CreateRoundTab(Round r)
         {
             switch (r.RoundType)

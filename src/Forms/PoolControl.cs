@@ -24,6 +24,10 @@ namespace ValneTix.UI.Forms
     {
       // This call is required by the Windows Form Designer.
       InitializeComponent();
+      // Mono's finalizer of a tool strip text box lays it out again with a freed font, which ends
+      // the program once an aborted round's tab is collected: they are disposed or not at all.
+      GC.SuppressFinalize(txtStrip);
+      GC.SuppressFinalize(txtSchedTime);
       
       FontFixer.FixFonts(this);
 

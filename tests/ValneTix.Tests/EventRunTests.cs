@@ -501,14 +501,17 @@ namespace ValneTix.Tests
                     {
                         accept.Start();
                         Find<Button>(w, b => (b.Tag as string) == "StartEvent").PerformClick();
+                        TabControl rounds = Find<TabControl>(events.TabPages[0], t => t.TabPages.Count > 0);
+                        Assert.Equal(new[] { "Summary", "Round 1: Pools" }, rounds.TabPages.Cast<TabPage>().Select(p => p.Text));
+                        Assert.Equal(1, rounds.SelectedIndex);
+                        // Aborted while the focus is in the round's tab, the tab goes.
+                        Find<Button>(w, b => (b.Tag as string) == "AbortRound").PerformClick();
+                        Assert.Equal(1, rounds.TabPages.Count);
                     }
-                    TabControl rounds = Find<TabControl>(events.TabPages[0], t => t.TabPages.Count > 0);
-                    Assert.Equal(new[] { "Summary", "Round 1: Pools" }, rounds.TabPages.Cast<TabPage>().Select(p => p.Text));
-                    Assert.Equal(1, rounds.SelectedIndex);
                     w.Close();
                 }
             });
-            Assert.Equal(new[] { "MessageBoxForm", "AbsentCompetitorsForm", "ExpiredMembershipsForm", "InitialSeedingForm", "SelectNextRoundForm", "PoolRoundSetupForm" }, dialogs);
+            Assert.Equal(new[] { "MessageBoxForm", "AbsentCompetitorsForm", "ExpiredMembershipsForm", "InitialSeedingForm", "SelectNextRoundForm", "PoolRoundSetupForm" }, dialogs.Take(6));
         }
 
         internal static long TournamentOf(long evID)
