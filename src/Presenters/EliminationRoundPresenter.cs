@@ -95,6 +95,9 @@ namespace ValneTix.Presenters
         {
             m_treeViewModels = er.Trees.OrderBy(t => t.TreeNum).Select(t => new ElimTreeViewModel(t, cnb, rnb)).ToList();
             m_refViewModels = GetReferees(er).Select(r => new RefereeViewModel(r, er.ParentEvent.Weapon, rnb)).ToList();
+            // The active bout rows select a bout's referee in the round's list by reference.
+            foreach (ElimBoutViewModel b in m_treeViewModels.SelectMany(t => t.AllBouts).Where(b => b.Referee1 != null))
+                b.Referee1 = m_refViewModels.FirstOrDefault(r => r.ID == b.Referee1.ID) ?? b.Referee1;
         }
 
         private static IEnumerable<Referee> GetReferees(EliminationRound er)

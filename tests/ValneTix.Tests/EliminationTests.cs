@@ -247,6 +247,12 @@ namespace ValneTix.Tests
             ElimBoutViewModel vm = tree.GetTableBout(0, 1);
             vm.StripNum = "4";
             pres.BoutPropertyChangedCommand(vm);
+            // The bout's round referee is the one the active bout row selects in the round's list.
+            Referee rr = er.ParentEvent.ParentTournament.AddReferee(new Person { FirstName = "R", LastName = "Ree" });
+            er.AddReferee(rr);
+            er.Trees[0].Tables[0].Bouts[1].Referee1 = rr;
+            pres.RefreshViewModels(er, new UI.NameBuilder(), new UI.NameBuilder());
+            Assert.Same(pres.RefereeViewModels.Single(), pres.TreeViewModels[0].GetTableBout(0, 1).Referee1);
 
             // Through the score form's presenter: a withdrawal moves the other on, then every bout is fenced.
             EliminationBout first = er.Trees[0].Tables[0].Bouts[1];
