@@ -123,7 +123,7 @@ namespace ValneTix.UI.Forms
             item.SubItems.Add(p.Division == null ? "" : p.Division.Abbreviation);
             item.SubItems.Add(m_pres.GetRatingText(p));
             item.SubItems.Add(m_pres.GetMemberNum(p));
-            item.SubItems.Add(entered ? "Already entered" : (el == Eligibility.Eligible ? "" : IneligibleFencerForm.GetEligibilityString(el)));
+            item.SubItems.Add(entered ? Strings.AddFencerForm_AlreadyEntered : (el == Eligibility.Eligible ? "" : IneligibleFencerForm.GetEligibilityString(el)));
             if (entered)
                 item.ForeColor = SystemColors.GrayText;
             lvResults.Items.Insert(check ? CheckedPeople().Count : lvResults.Items.Count, item);
@@ -161,7 +161,7 @@ namespace ValneTix.UI.Forms
             }
             if (m_pres.MaxToAdd > 0 && chosen.Count > m_pres.MaxToAdd)
             {
-                UIUtil.ShowWarning(string.Format("At most {0} fencers can be added.", m_pres.MaxToAdd));
+                UIUtil.ShowWarning(string.Format(Strings.AddFencerForm_AtMost, m_pres.MaxToAdd));
                 return;
             }
             m_fencersToAdd.Clear();

@@ -14,7 +14,7 @@ namespace ValneTix.UI.Forms
             InitializeComponent();
             FontFixer.FixFonts(this);
             Text = Strings.BreakTieForm_Tie;
-            lblQuestion.Text = string.Format("{0} and {1} both have {2} touches. Who won the bout?", name1, name2, score);
+            lblQuestion.Text = string.Format(Strings.BreakTieForm_Question, name1, name2, score);
             butFirst.Text = name1;
             butSecond.Text = name2;
         }

@@ -115,6 +115,18 @@ namespace ValneTix.UI.Properties {
             }
         }
         
+        public static string AddFencerForm_AlreadyEntered {
+            get {
+                return ResourceManager.GetString("AddFencerForm_AlreadyEntered", resourceCulture);
+            }
+        }
+        
+        public static string AddFencerForm_AtMost {
+            get {
+                return ResourceManager.GetString("AddFencerForm_AtMost", resourceCulture);
+            }
+        }
+        
         public static string AddFencerForm_AddChecked {
             get {
                 return ResourceManager.GetString("AddFencerForm_AddChecked", resourceCulture);
@@ -742,6 +754,12 @@ namespace ValneTix.UI.Properties {
         public static string BreakTieAtTopNByesForm_TopRoundByes {
             get {
                 return ResourceManager.GetString("BreakTieAtTopNByesForm_TopRoundByes", resourceCulture);
+            }
+        }
+        
+        public static string BreakTieForm_Question {
+            get {
+                return ResourceManager.GetString("BreakTieForm_Question", resourceCulture);
             }
         }
         
