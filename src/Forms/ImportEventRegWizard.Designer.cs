@@ -3,7 +3,7 @@ namespace ValneTix.UI.Forms
     partial class ImportEventRegWizard
     {
         private System.ComponentModel.IContainer components = null;
-        private System.Windows.Forms.Label lblEvent;
+        protected System.Windows.Forms.Label lblEvent;
         private System.Windows.Forms.Label lblFile;
         private System.Windows.Forms.TextBox txtFile;
         private System.Windows.Forms.Button butBrowse;

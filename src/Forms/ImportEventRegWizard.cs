@@ -13,21 +13,35 @@ namespace ValneTix.UI.Forms
     /// <summary>
     /// Imports an event's registrations from a CSV file: the user picks the file, reads it and
     /// sees what would be entered with the file's errors and warnings, then imports
-    /// (ImportEventRegPresenter does the work, on the caller's unit of work).
+    /// (ImportEventRegPresenter does the work, on the caller's unit of work). The referee import
+    /// runs in the same wizard with its own presenter.
     /// </summary>
     public partial class ImportEventRegWizard : FTForm
     {
-        private readonly ImportEventRegPresenter m_pres;
+        private readonly ICsvImportPresenter m_pres;
+        private readonly string m_resultFormat;
         private int m_numImported;
 
         public ImportEventRegWizard(IUnitOfWork uow, FencingEvent ev)
+            : this(new ImportEventRegPresenter(uow, ev), Strings.ImportEventRegWizard_Title, null, "{0} registrations will be imported.")
         {
-            m_pres = new ImportEventRegPresenter(uow, ev);
-            SetPresenter(m_pres);
+            lblEvent.Text = EventNameBuilder.Build(ev);
+        }
+
+        /// <summary>
+        /// The wizard on an import presenter, with its title, the file label (null: the
+        /// registrations') and the text of the number of rows to import.
+        /// </summary>
+        protected ImportEventRegWizard(UowPresenter pres, string title, string fileLabel, string resultFormat)
+        {
+            m_pres = (ICsvImportPresenter)pres;
+            m_resultFormat = resultFormat;
+            SetPresenter(pres);
             InitializeComponent();
             FontFixer.FixFonts(this);
-            Text = Strings.ImportEventRegWizard_Title;
-            lblEvent.Text = EventNameBuilder.Build(ev);
+            Text = title;
+            if (fileLabel != null)
+                lblFile.Text = fileLabel;
             txtColumns.Text = string.Join(", ", m_pres.ColumnNames);
             lblResult.Text = "";
             butImport.Enabled = false;
@@ -91,8 +105,8 @@ namespace ValneTix.UI.Forms
                 lbMessages.Items.Add(Strings.CsvImport_NoErrors);
             foreach (string msg in m_pres.Messages)
                 lbMessages.Items.Add(msg);
-            int count = m_pres.PendingCompetitors.Count();
-            lblResult.Text = string.Format("{0} registrations will be imported.", count);
+            int count = m_pres.NumPending;
+            lblResult.Text = string.Format(m_resultFormat, count);
             butImport.Enabled = count > 0;
         }
 

@@ -26,7 +26,7 @@ namespace ValneTix.Presenters
     /// file) is refused. A fencer is the database's person of that member number, else of that
     /// name (and birth date), else a new person. Import then enters the rest and saves.
     /// </summary>
-    public class ImportEventRegPresenter : UowPresenter
+    public class ImportEventRegPresenter : UowPresenter, ICsvImportPresenter
     {
         private const int kLast = 0, kFirst = 1, kFull = 2, kMiddle = 3, kSuffix = 4, kNick = 5, kGender = 6, kBirth = 7,
                           kClub = 8, kClubAbbr = 9, kMemberNum = 10, kExpires = 11;
@@ -99,6 +99,11 @@ namespace ValneTix.Presenters
         /// <summary>
         /// The registrations the last file read would enter.
         /// </summary>
+        public int NumPending
+        {
+            get { return PendingCompetitors.Count(); }
+        }
+
         public IEnumerable<Competitor> PendingCompetitors
         {
             get { return m_pending; }

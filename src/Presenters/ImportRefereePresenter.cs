@@ -21,7 +21,7 @@ namespace ValneTix.Presenters
     /// that member number, else of that name, else a new person. Import makes them referees of
     /// the tournament (one already refereeing takes the new details) and saves.
     /// </summary>
-    public class ImportRefereePresenter : UowPresenter
+    public class ImportRefereePresenter : UowPresenter, ICsvImportPresenter
     {
         private const int kLast = 0, kFirst = 1, kFull = 2, kMiddle = 3, kSuffix = 4, kNick = 5, kGender = 6,
                           kClub = 7, kClubAbbr = 8, kMemberNum = 9, kDivision = 10, kCountry = 11, kFoil = 12;
@@ -79,6 +79,11 @@ namespace ValneTix.Presenters
         /// <summary>
         /// The people the last file read would make referees.
         /// </summary>
+        public int NumPending
+        {
+            get { return PendingPeople.Count(); }
+        }
+
         public IEnumerable<Person> PendingPeople
         {
             get { return m_pending; }
