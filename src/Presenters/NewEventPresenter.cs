@@ -49,11 +49,11 @@ namespace ValneTix.Presenters
         }
 
         /// <summary>
-        /// The age limits an event can have, youngest first.
+        /// The age limits an event under the tournament's authority can have, youngest first.
         /// </summary>
         public IList<AgeLimit> AgeLimits
         {
-            get { return IoC.Resolve<IAgeLimitRepository>().GetAll(UnitOfWork); }
+            get { return IoC.Resolve<IAgeLimitRepository>().GetForAuthority(UnitOfWork, Authority); }
         }
 
         /// <summary>

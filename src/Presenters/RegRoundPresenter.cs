@@ -24,12 +24,12 @@ namespace ValneTix.Presenters
         }
 
         /// <summary>
-        /// The age limits the event may take, youngest first (the same list under every
-        /// authority, as New Event offers).
+        /// The age limits an event under the authority may take, youngest first (those New Event
+        /// offers).
         /// </summary>
         public IList<AgeLimit> GetAgeLimits(IUnitOfWork uow, Authority auth)
         {
-            return IoC.Resolve<IAgeLimitRepository>().GetAll(uow);
+            return IoC.Resolve<IAgeLimitRepository>().GetForAuthority(uow, auth);
         }
 
         public void SetUsfaEventLevelCommand()

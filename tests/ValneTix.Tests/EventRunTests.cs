@@ -325,6 +325,7 @@ namespace ValneTix.Tests
             rp.SetRegDurationCommand();
             rp.SetEventFeeCommand();
             reg.Age = rp.GetAgeLimits(pres.UnitOfWork, pres.Event.Authority).First(a => a.Abbreviation == "Y12");
+            Assert.Empty(rp.GetAgeLimits(pres.UnitOfWork, IoC.Resolve<IAuthorityRepository>().GetByAbbr(pres.UnitOfWork, "NJSIAA")));
             rp.SetEventAgeLimitCommand();
             rp.SetYouthEventCommand();
             Assert.Equal(3, reg.Ineligible);

@@ -38,6 +38,9 @@ namespace ValneTix.Tests
         [Fact]
         public void NewEventsAreKeptWithTheirRoundsAndNames()
         {
+            // Only USA Fencing's events take an age: elsewhere New Event offers none, as the event tab keeps none.
+            using (NewEventPresenter pres = new NewEventPresenter(NewTournament("NJSIAA")))
+                Assert.Empty(pres.AgeLimits);
             long tid = NewTournament("USFA");
 
             using (NewEventPresenter pres = new NewEventPresenter(tid))

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using ValneTix.Model.Core;
 
@@ -14,6 +15,11 @@ namespace ValneTix.Model.Repository
             if (string.IsNullOrEmpty(abbr))
                 return null;
             return GetAll(uow).FirstOrDefault(a => string.Equals(a.Abbreviation, abbr.Trim(), StringComparison.OrdinalIgnoreCase));
+        }
+
+        public IList<AgeLimit> GetForAuthority(IUnitOfWork uow, Authority auth)
+        {
+            return auth.Abbreviation == "USFA" ? GetAll(uow) : new List<AgeLimit>();
         }
     }
 }
