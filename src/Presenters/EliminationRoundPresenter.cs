@@ -321,10 +321,12 @@ namespace ValneTix.Presenters
             m_view.EditBout(UnitOfWork, boutID, Round.ParentEvent.ParentTournament);
         }
 
+        /// <summary>
+        /// Opens the bout's options, in a finished round too: the form keeps a finished team
+        /// match read-only.
+        /// </summary>
         public void EditBoutOptionsCommand(long boutID)
         {
-            if (IsReadOnly)
-                return;
             EliminationBout b = FindBout(Round, boutID);
             if (b == null)
                 return;

@@ -154,7 +154,7 @@ namespace ValneTix.Tests
         /// </summary>
         private class View : IEventView, IMainView, IElimRoundView
         {
-            public int RoundUpdates, EventUpdates;
+            public int RoundUpdates, EventUpdates, BoutOptions;
             public Competitor[] Swap;
             public void UpdateView(IUnitOfWork uow, FencingEvent ev) { EventUpdates++; }
             public void ShowDatabaseException(FTDatabaseException ex) { throw ex; }
@@ -181,7 +181,7 @@ namespace ValneTix.Tests
             public long GetSelectedCompetitorID() { return 0; }
             public void SetSelectedCompetitorID(long id) { }
             public void EditBout(IUnitOfWork uow, long boutID, Tournament t) { }
-            public void EditBoutOptions(IUnitOfWork uow, EliminationBout bout) { }
+            public void EditBoutOptions(IUnitOfWork uow, EliminationBout bout) { BoutOptions++; }
             public void UpdateViewSets(IEliminationBehavior eb) { }
             public bool ConfirmFenceOffRemoval() { return true; }
             public bool ConfirmFillWithRandomScores() { return true; }
@@ -267,6 +267,10 @@ namespace ValneTix.Tests
             Assert.True(er.HasFenceOff);
             pres.RandomScoresCommand();
             Assert.True(view.RoundUpdates >= 3 && view.EventUpdates >= 3);
+            // A finished round's bout options still open (its team match is looked at there).
+            er.Finished = true;
+            pres.EditBoutOptionsCommand(first.ID);
+            Assert.Equal(1, view.BoutOptions);
 
             using (IUnitOfWork uow = UnitOfWork.Create())
             {
