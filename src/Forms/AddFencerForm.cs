@@ -13,8 +13,8 @@ namespace ValneTix.UI.Forms
     /// <summary>
     /// Finds fencers in the people database by name, or makes a new one (EditPersonForm), and
     /// gives the ones the user checked (or, when only one may be added, selected) in
-    /// FencersToAdd. Fencers already in the event are greyed and can't be checked; checked
-    /// fencers stay listed across searches.
+    /// FencersToAdd. Fencers already in the event are greyed and can't be checked; one selected
+    /// is given, for the caller to say so. Checked fencers stay listed across searches.
     /// </summary>
     public partial class AddFencerForm : FTForm
     {
@@ -153,7 +153,7 @@ namespace ValneTix.UI.Forms
         {
             List<Person> chosen = lvResults.CheckBoxes
                 ? CheckedPeople()
-                : lvResults.SelectedItems.Cast<ListViewItem>().Select(i => (Person)i.Tag).Where(p => !m_pres.IsEntered(p)).ToList();
+                : lvResults.SelectedItems.Cast<ListViewItem>().Select(i => (Person)i.Tag).ToList();
             if (chosen.Count == 0)
             {
                 UIUtil.ShowWarning(Strings.AddFencerForm_NoneChecked);

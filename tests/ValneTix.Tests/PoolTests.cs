@@ -1,9 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Windows.Forms;
 using ValneTix.Model.Core;
 using ValneTix.Model.Repository;
 using ValneTix.Presenters;
+using ValneTix.UI.Forms;
 using Xunit;
 
 namespace ValneTix.Tests
@@ -175,7 +177,23 @@ namespace ValneTix.Tests
             pres.WithdrawCompetitorCommand();
             Assert.Equal(WDXReason.Withdrawn, pr.GetWDXReason(w));
             Assert.DoesNotContain(p1.Bouts, x => x.Competitor1 == w || x.Competitor2 == w);
-            Person entered = ((Individual)moved).Fencer;
+            // The latecomer list has no check boxes: the fencer selected comes back even when entered.
+            Person entered = null;
+            TestEnv.OnUiThread(() =>
+            {
+                using (var form = new AddFencerForm(evPres.UnitOfWork, pr.ParentEvent, pr.ParentEvent.ParentTournament.ID, 1, AuthDataFactory.GetAuthData(pr.ParentEvent.Authority)))
+                using (var close = new Timer { Interval = 100 })
+                {
+                    close.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f != form && f.Visible).ToList().ForEach(f => f.Close());
+                    close.Start();
+                    form.Show();
+                    form.Controls.Find("txtLastName", true)[0].Text = ((Individual)moved).Fencer.LastName;
+                    ((Button)form.Controls.Find("butSearch", true)[0]).PerformClick();
+                    ((ListView)form.Controls.Find("lvResults", true)[0]).Items.Cast<ListViewItem>().Single(i => i.Tag == ((Individual)moved).Fencer).Selected = true;
+                    ((Button)form.Controls.Find("butOk", true)[0]).PerformClick();
+                    entered = form.FencersToAdd.SingleOrDefault();
+                }
+            });
             view.Answers["GetLateFencer"] = a => entered;
             pres.AddLatecomerCommand();
             Assert.Contains("ShowLateFencerAlreadyInEventError", view.Calls);
