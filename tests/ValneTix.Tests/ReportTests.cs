@@ -220,6 +220,9 @@ namespace ValneTix.Tests
             Referee r2 = new Referee { Person = new Person { FirstName = "R", LastName = "Two" } };
 
             FIEChangeReport rep = new FIEChangeReport(ev);
+            // A report with no changes (an OK that changed nothing) puts nothing on record.
+            ev.AddFIEChange(rep.ChangeType, rep.Changes, rep.Reason);
+            Assert.Empty(ev.FIEChanges);
             rep.LogMovePoolCompetitor(p1, c[0], p2, null);
             Assert.Equal(FIEChangeType.MovedPoolCompetitor, rep.ChangeType);
             rep.LogMovePoolCompetitor(p1, c[0], p2, c[3]);

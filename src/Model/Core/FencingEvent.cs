@@ -332,10 +332,13 @@ namespace ValneTix.Model.Core
         }
 
         /// <summary>
-        /// Puts a change on record, now, with the reason given.
+        /// Puts a change on record, now, with the reason given; a report with no changes puts
+        /// nothing on record.
         /// </summary>
         public void AddFIEChange(FIEChangeType type, string[] changes, string[] reason)
         {
+            if (changes == null || changes.Length == 0)
+                return;
             m_fieChanges.Add(new FIEChange
             {
                 ChangeType = type,
