@@ -527,7 +527,7 @@ namespace ValneTix.UI.Forms
             {
                 // The log is cleared only once the service answers, so the log shown below covers
                 // just this batch of rows. When the service is offline, the log is still shown,
-                // with whatever it held before.
+                // with the offline error alone (the checker starts it afresh).
                 m_memCheck.ClearLog();
                 foreach (DataGridViewRow row in rows)
                 {

@@ -76,7 +76,8 @@ namespace ValneTix.Presenters
         }
 
         /// <summary>
-        /// Asks the service whether it answers; when it doesn't, tells the responder.
+        /// Asks the service whether it answers; when it doesn't, tells the responder and starts
+        /// the log afresh with that error.
         /// </summary>
         public bool IsServiceOnline(IMembershipResponder responder)
         {
@@ -87,7 +88,10 @@ namespace ValneTix.Presenters
             }
             catch (FTException ex) when (ex.ErrorCode == FTErrorCode.MembershipWebException)
             {
-                responder.OnServiceOffline(ex.InnerException == null ? "" : ex.InnerException.Message);
+                string reason = ex.InnerException == null ? "" : ex.InnerException.Message;
+                m_log.Clear();
+                m_log.Add((Strings.WebMembershipResponder_UnableToConnect + " " + reason).Trim());
+                responder.OnServiceOffline(reason);
                 return false;
             }
         }

@@ -221,11 +221,11 @@ namespace ValneTix.Tests
                 Assert.Equal("602", kim.Memberships.Single().MemberNum);
                 Assert.False(kim.IsLeftHanded);
 
+                // Offline, the log holds the error alone, not the checks before.
                 File.Delete(MembershipService.MembershipFile);
-                checker.ClearLog();
                 Assert.False(checker.IsServiceOnline(script));
                 Assert.Equal("offline", script.Seen.Last());
-                Assert.Empty(checker.Log);
+                Assert.StartsWith(ValneTix.UI.Properties.Strings.WebMembershipResponder_UnableToConnect, checker.Log.Single());
             }
         }
     }
