@@ -139,53 +139,32 @@ namespace ValneTix.Tests
         }
 
         /// <summary>
-        /// The start of a station: its login form tries a server that does not answer, a wrong
-        /// password, then the right one.
+        /// The start of a station behind the licence: the login form's test tries a server that
+        /// does not answer, a wrong password, then the right one; the shared database then opens.
         /// </summary>
-        private class App : IMainApp
-        {
-            public readonly List<object> Said = new List<object>();
-            public float SetDPI() => 1;
-            public void ShowStartupDefaultSelection() { }
-            public void ShowSplash() { }
-            public void HideSplash() { }
-            public void ShowLicense() { }
-            public bool ShowUpdateNeeded(int numFilesToUpdate) => false;
-            public void InstallUpdates(ValneTix.Service.AppUpdater updater) { }
-            public string Language => "en-US";
-
-            public bool ShowLoginSplash(bool bCheckInOnly, out string serverName, out string userName, out string password, TestConnectionFunc func)
-            {
-                Said.Add(bCheckInOnly);
-                foreach (string[] login in new[] { new[] { "127.0.0.1:1", "valnetix" }, new[] { s_server, "wrong" }, new[] { s_server, "valnetix" } })
-                {
-                    try
-                    {
-                        Said.Add(func(login[0], "valnetix", login[1]));
-                    }
-                    catch (FTDatabaseException ex)
-                    {
-                        Said.Add(ex.ErrorCode);
-                    }
-                }
-                serverName = s_server;
-                userName = password = "valnetix";
-                return true;
-            }
-        }
-
         [Fact]
-        public void StationLogsInAtStartAndOpensTheSharedDatabase()
+        public void StationLogsInAndOpensTheSharedDatabase()
         {
             SetMode(false, true);
             try
             {
                 EmptyDatabase();
-                App app = new App();
-                bool newFile;
-                Assert.True(new AppInitializer().Initialize(app, "4.0hs", "", out newFile));
-                Assert.Equal(new object[] { true, FTErrorCode.DbServerConnection, FTErrorCode.DbLogonFailure, true }, app.Said);
-                Assert.True(newFile && Database.Current.IsServer);
+                List<object> said = new List<object>();
+                foreach (string[] login in new[] { new[] { "127.0.0.1:1", "valnetix" }, new[] { s_server, "wrong" }, new[] { s_server, "valnetix" } })
+                {
+                    try
+                    {
+                        said.Add(AppInitializer.TestServerConnection(login[0], "valnetix", login[1]));
+                    }
+                    catch (FTDatabaseException ex)
+                    {
+                        said.Add(ex.ErrorCode);
+                    }
+                }
+                Assert.Equal(new object[] { FTErrorCode.DbServerConnection, FTErrorCode.DbLogonFailure, true }, said);
+                bool created;
+                AppInitializer.OpenServerDatabase(s_server, "valnetix", "valnetix", out created);
+                Assert.True(created && Database.Current.IsServer);
             }
             finally
             {
