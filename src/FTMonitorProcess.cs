@@ -1,8 +1,3 @@
-// Stand-in for the starter of the remote monitor, the program of the published product that
-// shows live results on other screens. It starts and stops whatever program the preference
-// Monitor/ProgramPath names (here stubs/remote_monitor.py, which serves the publish folder over
-// HTTP), passing it the publish folder and the port of the preference Monitor/Port; with no
-// program set, the monitor counts as not installed.
 using System;
 using System.Diagnostics;
 using System.IO;
@@ -14,7 +9,9 @@ using ValneTix.UI.Properties;
 namespace ValneTix
 {
     /// <summary>
-    /// The remote monitor process that this program may start and stop.
+    /// The remote monitor process that this program may start and stop: the program that the
+    /// preference Monitor/ProgramPath names, given the publish folder and the port of the
+    /// preference Monitor/Port; with no program set, the monitor counts as not installed.
     /// </summary>
     public static class FTMonitorProcess
     {
