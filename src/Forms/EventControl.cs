@@ -328,10 +328,6 @@ namespace ValneTix.UI.Forms
 		}
 
         /// <summary>
-        /// Create a tab for the given round.
-        /// The type of tab page depends on the type of the round.
-        /// </summary>
-        /// <summary>
         /// Mono moves the focus out of a page that goes only after the tab control has dropped it,
         /// and fails: the focus leaves it first.
         /// </summary>
@@ -341,6 +337,10 @@ namespace ValneTix.UI.Forms
                 ActiveControl = tabControlRounds;
         }
 
+        /// <summary>
+        /// Create a tab for the given round.
+        /// The type of tab page depends on the type of the round.
+        /// </summary>
         private TabPage CreateRoundTab(Round r)
         {
             switch (r.RoundType)

@@ -15,7 +15,7 @@ namespace ValneTix.UI.Reports
         /// </summary>
         public object VisitIndividualEvent(IndividualEvent ev, params object[] args)
         {
-            var finalResults = from IndividualResult ir in ev.GetFinalResults(GenderMix.AllTogether)
+            var finalResults = from IndividualResult ir in ev.GetFinalResults(GenderMix.Male)
                                where ir.EarnedQualification || ev.IsYouthCircuit
                                select ir;
 

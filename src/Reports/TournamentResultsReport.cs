@@ -53,7 +53,7 @@ namespace ValneTix.UI.Reports
             bool bIsUSFA = (bool)args[1];
             string evCode = EventNameBuilder.Build(ev);
 
-            foreach (IndividualResult ir in ev.GetFinalResults(GenderMix.AllTogether))
+            foreach (IndividualResult ir in ev.GetFinalResults(GenderMix.Male))
             {
                 var data = new List<object>();
 
@@ -118,7 +118,7 @@ namespace ValneTix.UI.Reports
             bool bIsUSFA = (bool)args[1];
             string evCode = EventNameBuilder.Build(ev);
 
-            foreach (TeamResult tr in ev.GetFinalResults(GenderMix.AllTogether))
+            foreach (TeamResult tr in ev.GetFinalResults(GenderMix.Male))
             {
                 var data = new List<object>();
 

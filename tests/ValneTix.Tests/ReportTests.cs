@@ -19,14 +19,14 @@ namespace ValneTix.Tests
     public class ReportTests
     {
         /// <summary>
-        /// A USFA tournament: foil at 9:00 with fencers F0..F(n-1) (F1 absent, F2 scratched) and
+        /// A USFA tournament: foil at 9:00 with fencers F0..F(n-1) (F1 a woman, absent, F2 scratched) and
         /// epee at 13:00 with F0; F0 paid 10 to register and 5 for each event.
         /// </summary>
         internal static Tournament NewTournament(int n)
         {
             Authority usfa = new Authority { Abbreviation = "USFA" };
             Tournament t = new Tournament { Name = "Open", Authority = usfa, StartDate = DateTime.Today, EndDate = DateTime.Today };
-            Person[] p = Enumerable.Range(0, n).Select(i => new Person { FirstName = "F" + i, LastName = "L" + i }).ToArray();
+            Person[] p = Enumerable.Range(0, n).Select(i => new Person { FirstName = "F" + i, LastName = "L" + i, IsMale = i != 1 }).ToArray();
             IndividualEvent foil = NewEvent(t, Weapon.Foil, 9);
             IndividualEvent epee = NewEvent(t, Weapon.Epee, 13);
             for (int i = 0; i < n; i++)

@@ -238,21 +238,14 @@ namespace ValneTix.Model.Core
 
         /// <summary>
         /// The final places of the finished event, best first, as its results round holds them
-        /// (none before it finishes). Male or Female keeps only the individuals of that gender;
-        /// Any (AllTogether) keeps everyone, teams always stay.
+        /// (none before it finishes); every place, whatever the gender given.
         /// </summary>
         public IEnumerable<FinalResult> GetFinalResults(GenderMix gender)
         {
             ResultsRound rr = CurrentRound as ResultsRound;
             if (rr == null)
                 return new List<FinalResult>();
-            return rr.Results.Where(r =>
-            {
-                IndividualResult ir = r as IndividualResult;
-                if (gender == GenderMix.Any || ir == null || ir.Individual == null || ir.Individual.Fencer == null)
-                    return true;
-                return ir.Individual.Fencer.IsMale == (gender == GenderMix.Male);
-            }).ToList();
+            return rr.Results.ToList();
         }
 
         /// <summary>

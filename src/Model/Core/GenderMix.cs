@@ -1,7 +1,7 @@
 namespace ValneTix.Model.Core
 {
     /// <summary>
-    /// Who may fence in an event; Men/Women and AllTogether name the same values for the callers that use them, and GetFinalResults takes Male/Female/Any as a filter.
+    /// Who may fence in an event; Men/Women and AllTogether name the same values for the callers that use them, and the point ranks take Male/Female/Any as a filter.
     /// </summary>
     public enum GenderMix
     {
