@@ -448,7 +448,7 @@ namespace ValneTix.UI.LiveResults
 			// final time...
 			Round lastRound = ev.Rounds.Last<Round>();
 			m_writer.WriteAttributeString("FinishTime", 
-				lastRound.StartTime.HasValue ? lastRound.StartTime.Value.ToShortTimeString() : "");
+				lastRound.StartTime.ToShortTimeString());
 
 			foreach (FinalResult fr in results)
 			{

@@ -211,7 +211,7 @@ namespace ValneTix.Tests
             {
                 FencingEvent kept = new Repository<FencingEvent>().GetByID(uow, evID);
                 Assert.Equal(new[] { RoundType.Regular, RoundType.Pool, RoundType.Elimination, RoundType.Results }, kept.Rounds.Select(r => r.RoundType).ToArray());
-                Assert.True(kept.Rounds[1].Finished && kept.Rounds[1].StartTime.HasValue);
+                Assert.True(kept.Rounds[1].Finished && kept.Rounds[1].StartTime > DateTime.MinValue);
                 List<FinalResult> res = ((ResultsRound)kept.CurrentRound).Results;
                 Assert.Equal(new[] { 1, 2, 3, 3, 5, 6, 7, 8 }, res.Select(r => r.FinalPlace));
                 Assert.Equal(dePlaces, res.Take(7).Select(r => r.Competitor.ID));

@@ -54,9 +54,9 @@ namespace ValneTix.Model.Core
         public bool Finished { get; set; }
 
         /// <summary>
-        /// When the round was started (null for the registration round before the start).
+        /// When the round was started (DateTime.MinValue for the registration round before the start).
         /// </summary>
-        public DateTime? StartTime { get; set; }
+        public DateTime StartTime { get; set; }
 
         /// <summary>
         /// True when the round has come to its end, so that the next round may start.
