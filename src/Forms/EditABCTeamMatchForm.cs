@@ -7,7 +7,7 @@ namespace ValneTix.UI.Forms
 {
     /// <summary>
     /// Enters the three bouts of an ABC team pool bout, A against A, B against B and C against
-    /// C; side A is the pool bout's first competitor. Each bout needs a winner (unequal
+    /// C; side A is the pool bout's Competitor1, as labelled. Each bout needs a winner (unequal
     /// scores). OK means the match was saved in the model (the caller saves the unit of work).
     /// </summary>
     public partial class EditABCTeamMatchForm : Form

@@ -168,8 +168,8 @@ namespace ValneTix.UI.Printing
             yYear += m_lineFont.Height + 4;
 
             var rcNames = new RectangleF(xLeft, yYear, m_labelWidth, rcBound.Bottom - yYear);
-            // Side A is the bout's first competitor, as on the pool sheet and in the score entry.
-            var names = string.Format("(A) {0} vs (B) {1}", NameBuilder.BuildName(bout.Competitor1, true), NameBuilder.BuildName(bout.Competitor2, true));
+            // Side A takes the second competitor of the pair and side B the first.
+            var names = string.Format("(A) {0} vs (B) {1}", NameBuilder.BuildName(c2, true), NameBuilder.BuildName(c1, true));
             PrintUtil.DrawStringInRect(gfx, false, names, rcNames, 16, true, false, StringFormat.GenericTypographic);
 
             // Puts the barcode against the label's right edge. The caption below is shifted 4

@@ -237,10 +237,11 @@ namespace ValneTix.Tests
             // The first seed beats all 5-2; the others beat each other in a ring, 5-3.
             foreach (PoolBout b in pd.Bouts)
             {
-                int i = c.IndexOf(b.Competitor1), j = c.IndexOf(b.Competitor2);
+                Competitor first = c.IndexOf(b.Competitor1) < c.IndexOf(b.Competitor2) ? b.Competitor1 : b.Competitor2;
+                int i = c.IndexOf(first), j = c.IndexOf(b.GetOpponent(first));
                 bool firstWins = i == 0 || (i == 1 && j == 2) || (i == 2 && j == 3);
                 int loser = i == 0 ? 2 : 3;
-                b.SetScore(b.Competitor1, firstWins ? 5 : loser, firstWins ? loser : 5, firstWins);
+                b.SetScore(first, firstWins ? 5 : loser, firstWins ? loser : 5, firstWins);
             }
             IList<PoolResult> res = pr.GetPoolResults();
             Assert.Equal(new[] { "1", "2T", "2T", "2T", "DNF" }, res.Select(r => r.SeedOut.ToString()));

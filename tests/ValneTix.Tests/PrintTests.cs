@@ -111,6 +111,10 @@ namespace ValneTix.Tests
             view.Answers["PrintPoolABCMatchLabels"] = a => { pages = Pages(new ABCTeamMatchLabelsPrintDoc((PoolData)a[0], 0, 1, 0)); return null; };
             pres.PrintPoolLabelsCommand();
             Assert.Equal(Enumerable.Range(101, 10), pd.Bouts.Select(b => b.ABCTeamMatch.QuickID).OrderBy(q => q));
+            // Side A of each label, the pair's second competitor, is its bout's Competitor1, whose
+            // scores the pool sheet and the score entry give side A.
+            List<Competitor> c = pd.AllCompetitors.ToList();
+            Assert.All(pd.BoutOrder.Bouts, p => Assert.Same(c[p.CompetitorNum2 - 1], pd.GetBout(c[p.CompetitorNum1 - 1], c[p.CompetitorNum2 - 1]).Competitor1));
             // Ten labels, 15 a column: the first column is full down to its tenth label.
             Assert.True(Ink(pages.Single(), 40, 40 + (67 * 9), 300, 50));
             Assert.False(Ink(pages.Single(), 440, 40, 300, 50));

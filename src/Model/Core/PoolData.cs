@@ -100,18 +100,17 @@ namespace ValneTix.Model.Core
         }
 
         /// <summary>
-        /// Makes the bouts between the active competitors that the pool lacks.
+        /// Makes the bouts between the active competitors that the pool lacks, as the bout order
+        /// pairs them: the pair's second competitor is the bout's Competitor1, side A of an ABC
+        /// team bout as its label names it, and the first is Competitor2.
         /// </summary>
         public void CreateBouts()
         {
             List<Competitor> active = ActiveCompetitors.ToList();
-            for (int i = 0; i < active.Count; i++)
+            foreach (PoolBoutPair p in BoutOrder.Bouts)
             {
-                for (int j = i + 1; j < active.Count; j++)
-                {
-                    if (GetBout(active[i], active[j]) == null)
-                        Bouts.Add(new PoolBout { ParentPool = this, Competitor1 = active[i], Competitor2 = active[j] });
-                }
+                if (GetBout(active[p.CompetitorNum1 - 1], active[p.CompetitorNum2 - 1]) == null)
+                    Bouts.Add(new PoolBout { ParentPool = this, Competitor1 = active[p.CompetitorNum2 - 1], Competitor2 = active[p.CompetitorNum1 - 1] });
             }
         }
 
