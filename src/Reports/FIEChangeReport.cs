@@ -59,7 +59,7 @@ namespace ValneTix.UI.Reports
         /// </summary>
         public bool ReadOnly { get; set; }
 
-        // --- Change logging (reports, issue 15) ---
+        // --- Change logging ---
 
         /// <summary>
         /// A competitor taken back into the round: unexcluded, unscratched (a no-show) or

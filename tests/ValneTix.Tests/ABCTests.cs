@@ -10,7 +10,7 @@ using Xunit;
 namespace ValneTix.Tests
 {
     /// <summary>
-    /// ABC team pools (J15): the teams' A, B and C fencers' own results, ranked per letter, and
+    /// ABC team pools: the teams' A, B and C fencers' own results, ranked per letter, and
     /// their promotion to the individual event of the same weapon.
     /// </summary>
     public class ABCTests

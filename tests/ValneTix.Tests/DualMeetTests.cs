@@ -12,7 +12,7 @@ using Xunit;
 namespace ValneTix.Tests
 {
     /// <summary>
-    /// Dual meets (J21): setup, bouts scored through the round presenter, substitution, the
+    /// Dual meets: setup, bouts scored through the round presenter, substitution, the
     /// meet's result; the rules of bout orders, winners and ties.
     /// </summary>
     public class DualMeetTests

@@ -10,7 +10,7 @@ using Xunit;
 namespace ValneTix.Tests
 {
     /// <summary>
-    /// Direct elimination (J16/J17): the draw, results moving on, withdrawals, the fence-off for
+    /// Direct elimination: the draw, results moving on, withdrawals, the fence-off for
     /// third and the final places of single elimination, repechage and all-places-fenced rounds.
     /// </summary>
     public class EliminationTests

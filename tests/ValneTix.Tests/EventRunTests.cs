@@ -12,7 +12,7 @@ using Xunit;
 namespace ValneTix.Tests
 {
     /// <summary>
-    /// Running an event from its tab (issue 9): EventPresenter's start, next round, finish, abort
+    /// Running an event from its tab: EventPresenter's start, next round, finish, abort
     /// and unfinish, with the operator's answers scripted through IEventView's responder; the
     /// registration round's settings.
     /// </summary>

@@ -12,7 +12,7 @@ using Xunit;
 namespace ValneTix.Tests
 {
     /// <summary>
-    /// Events: making them (J7) with their format, seeding and rounds, event notes, and the names
+    /// Events: making them with their format, seeding and rounds, event notes, and the names
     /// and descriptions of events, rounds, formats and seeding.
     /// </summary>
     public class EventTests

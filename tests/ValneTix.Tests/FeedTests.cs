@@ -15,7 +15,7 @@ using Xunit;
 namespace ValneTix.Tests
 {
     /// <summary>
-    /// Live results feeds (issue 17): feeds kept with the tournament, published into their
+    /// Live results feeds: feeds kept with the tournament, published into their
     /// folders after each save and feed edit; the feed dialog's rules; a failed publish.
     /// </summary>
     public class FeedTests

@@ -9,7 +9,7 @@ using Xunit;
 namespace ValneTix.Tests
 {
     /// <summary>
-    /// Pool rounds (J13-J15): layout with club separation, scoring, results and promotion.
+    /// Pool rounds: layout with club separation, scoring, results and promotion.
     /// </summary>
     public class PoolTests
     {

@@ -17,7 +17,7 @@ using Xunit;
 namespace ValneTix.Tests
 {
     /// <summary>
-    /// Printing (J22): each print document family run onto bitmaps as the printer would run it
+    /// Printing: each print document family run onto bitmaps as the printer would run it
     /// (begin, then page settings and page while more pages), from the program's own data.
     /// </summary>
     public class PrintTests

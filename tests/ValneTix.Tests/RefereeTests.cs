@@ -15,7 +15,7 @@ using Xunit;
 namespace ValneTix.Tests
 {
     /// <summary>
-    /// Referees (J18, J19): the tournament's referee list (search, add, import, ratings, remove)
+    /// Referees: the tournament's referee list (search, add, import, ratings, remove)
     /// and the referees of a round, with the rules: rating texts, search by rating, removal
     /// refused while a round lists the referee.
     /// </summary>

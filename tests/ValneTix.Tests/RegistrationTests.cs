@@ -15,7 +15,7 @@ using Xunit;
 namespace ValneTix.Tests
 {
     /// <summary>
-    /// Registration (J9, J10): fencers and teams entered, edited, checked in and scratched with
+    /// Registration: fencers and teams entered, edited, checked in and scratched with
     /// their fees, a team's roster imported from files, and the rules that can break: duplicates
     /// refused, CSV registration rows with missing or extra fields.
     /// </summary>

@@ -13,7 +13,7 @@ using Xunit;
 namespace ValneTix.Tests
 {
     /// <summary>
-    /// Tournament reports (issue 15) from a tournament's data, their files, and the FIE change
+    /// Tournament reports from a tournament's data, their files, and the FIE change
     /// report's texts.
     /// </summary>
     public class ReportTests

@@ -12,7 +12,7 @@ using Xunit;
 namespace ValneTix.Tests
 {
     /// <summary>
-    /// The dialogs of an event's start and finish (J11): absent competitors, ineligible fencers
+    /// The dialogs of an event's start and finish: absent competitors, ineligible fencers
     /// and expired memberships, the initial seeding, the ratings and qualifications awarded.
     /// </summary>
     public class SeedTests

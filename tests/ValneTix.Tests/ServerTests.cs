@@ -16,7 +16,7 @@ using Xunit;
 namespace ValneTix.Tests
 {
     /// <summary>
-    /// Server mode and the check-in station (J27), on the PostgreSQL server that .ci/run starts
+    /// Server mode and the check-in station, on the PostgreSQL server that .ci/run starts
     /// (VALNETIX_PG_SERVER, role and password valnetix, database valnetix_test): two stations'
     /// competitor lists on one database, the login's error codes, a lost server, the station's
     /// gates.

@@ -15,7 +15,7 @@ using Xunit;
 namespace ValneTix.Tests
 {
     /// <summary>
-    /// Membership check (J25): member records found by number or by name, the differences with
+    /// Membership check: member records found by number or by name, the differences with
     /// the membership service resolved in the chosen mode, by hand in the sync forms.
     /// </summary>
     public class SyncTests : IDisposable

@@ -11,7 +11,7 @@ using Xunit;
 namespace ValneTix.Tests
 {
     /// <summary>
-    /// Relay team matches (J20): the setup places the fencers, alternate, strip and referees;
+    /// Relay team matches: the setup places the fencers, alternate, strip and referees;
     /// legs are scored as running totals; the relay order and substitutions.
     /// </summary>
     public class TeamMatchTests

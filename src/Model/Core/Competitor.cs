@@ -11,7 +11,7 @@ namespace ValneTix.Model.Core
         public FencingEvent ParentEvent { get; set; }
         public CheckInState CheckInState { get; set; }
 
-        // --- Registration (issue 5, J9/J10) ---
+        // --- Registration ---
 
         /// <summary>
         /// What the competitor has paid of the event's entry fee.
@@ -35,7 +35,7 @@ namespace ValneTix.Model.Core
         /// </summary>
         public abstract IEnumerable<EventFencer> EventFencers { get; }
 
-        // --- Affiliations, as a fencer's person or a team has them (issue 11: referee conflicts) ---
+        // --- Affiliations, as a fencer's person or a team has them (for referee conflicts) ---
 
         public FencingClub Club1
         {

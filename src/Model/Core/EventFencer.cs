@@ -18,7 +18,7 @@ namespace ValneTix.Model.Core
         /// </summary>
         public float PrimaryRankInEvent { get; set; }
 
-        // --- Registration (issue 5, J10) ---
+        // --- Registration ---
 
         /// <summary>
         /// The team the fencer is a member of.
@@ -55,7 +55,7 @@ namespace ValneTix.Model.Core
 
         // --- end of registration ---
 
-        // --- Reports (issue 15) ---
+        // --- Reports ---
 
         /// <summary>
         /// The fencer's first club, as entered in the event.

@@ -136,7 +136,7 @@ namespace ValneTix.Model.Core
 
         public abstract object AcceptVisitor(IEventVisitor visitor, params object[] args);
 
-        // --- Registration (issue 5, J9/J10) ---
+        // --- Registration ---
 
         private readonly List<TimeMark> m_timeMarks = new List<TimeMark>();
 
@@ -189,7 +189,7 @@ namespace ValneTix.Model.Core
 
         // --- end of registration ---
 
-        // --- Event start checks and seeding report (seed, issue 9) ---
+        // --- Event start checks and seeding report ---
 
         /// <summary>
         /// The competitors not yet checked in; each must be checked in or scratched before the
@@ -226,7 +226,7 @@ namespace ValneTix.Model.Core
 
         // --- end of event start checks ---
 
-        // --- Reports (issue 15) ---
+        // --- Reports ---
 
         /// <summary>
         /// The competitors not scratched: those checked in and those still absent.
@@ -272,7 +272,7 @@ namespace ValneTix.Model.Core
 
         // --- end of reports ---
 
-        // --- Running the event (issue 9) ---
+        // --- Running the event ---
 
         /// <summary>
         /// True while check-in is open: from RegDuration before the start until it is closed.
@@ -340,7 +340,7 @@ namespace ValneTix.Model.Core
 
         // --- end of running the event ---
 
-        // --- Live results (issue 17) ---
+        // --- Live results ---
 
         /// <summary>
         /// The competitors out of the event in the round (RoundNum roundNum). Those of a round

@@ -14,7 +14,7 @@ namespace ValneTix.Model.Core
             return visitor.VisitIndividual(this, args);
         }
 
-        // --- Registration (issue 5, J9) ---
+        // --- Registration ---
 
         /// <summary>
         /// The individual event the fencer is entered in.
@@ -102,7 +102,7 @@ namespace ValneTix.Model.Core
 
         // --- end of registration ---
 
-        // --- Initial seeding (seed, issue 9) ---
+        // --- Initial seeding ---
 
         /// <summary>
         /// The fencer, as the one member who fences for the entry, with the values the event took.

@@ -31,7 +31,7 @@ namespace ValneTix.Model.Core
         public int RandomizeTopN { get; set; }
 
         /// <summary>
-        /// The score sheet of an elimination round's bouts (issue 11).
+        /// The score sheet of an elimination round's bouts.
         /// </summary>
         public ScoreSheetType ScoreSheet { get; set; }
     }

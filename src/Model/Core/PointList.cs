@@ -11,7 +11,7 @@ namespace ValneTix.Model.Core
         public string Name { get; set; } = "";
         public string Abbreviation { get; set; } = "";
 
-        // --- Ranks (issue 5, J12) ---
+        // --- Ranks ---
 
         /// <summary>
         /// The fencers' ranks on the list, in every weapon; saved and deleted with the list.

@@ -361,7 +361,7 @@ namespace ValneTix.Model.Core
         }
 
         /// <summary>
-        /// The byes, then the pool results so far in place order (live results, issue 17); none
+        /// The byes, then the pool results so far in place order (live results); none
         /// while the pools are still being set up.
         /// </summary>
         public override IEnumerable<Tuple<Competitor, int, WDXReason?>> GetResultsSoFar()
@@ -373,7 +373,7 @@ namespace ValneTix.Model.Core
             return res;
         }
 
-        // --- Reports (issue 15) ---
+        // --- Reports ---
 
         /// <summary>
         /// The pools the referee was assigned to, as first or second referee, in pool order.

@@ -9,7 +9,7 @@ namespace ValneTix.Model.Core
         public Person Person { get; set; }
         public Tournament ParentTournament { get; set; }
 
-        // --- What check-in confirms of a referee (issue 5, J9): the person's affiliations and
+        // --- What check-in confirms of a referee: the person's affiliations and
         // ratings as the tournament took them ---
         public FencingClub Club1 { get; set; }
         public FencingClub Club2 { get; set; }
@@ -20,7 +20,7 @@ namespace ValneTix.Model.Core
         public RefRating SaberRating { get; set; }
         // --- end ---
 
-        // --- Referees (issue 12) ---
+        // --- Referees ---
 
         /// <summary>
         /// The rating in the weapon as the tournament took it, or null for unrated.

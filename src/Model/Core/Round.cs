@@ -18,7 +18,7 @@ namespace ValneTix.Model.Core
 
         public abstract RoundType RoundType { get; }
 
-        // --- Round referees (issue 12) ---
+        // --- Round referees ---
 
         /// <summary>
         /// The tournament's referees chosen for the round (for the registration round, RoundNum

@@ -22,7 +22,7 @@ namespace ValneTix.Model.Core
             return visitor.VisitTeam(this, args);
         }
 
-        // --- Registration (issue 5, J10) ---
+        // --- Registration ---
 
         /// <summary>
         /// The most members a relay team has: three who fence and an alternate.

@@ -49,11 +49,11 @@ namespace ValneTix.Model.Core
         public List<Referee> Referees { get; } = new List<Referee>();
 
         /// <summary>
-        /// The tournament's live results feeds (issue 17); saved and deleted with the tournament.
+        /// The tournament's live results feeds; saved and deleted with the tournament.
         /// </summary>
         public List<Feed> Feeds { get; } = new List<Feed>();
 
-        // --- Point lists (added for the event model, issue 4) ---
+        // --- Point lists ---
 
         /// <summary>
         /// The point lists the tournament's events seed by; saved and deleted with the tournament.
@@ -78,7 +78,7 @@ namespace ValneTix.Model.Core
 
         // --- end of point lists ---
 
-        // --- Registration (issue 5, J9) ---
+        // --- Registration ---
 
         /// <summary>
         /// What each fencer has paid of the registration fee, and the desk's notes on the fencer;
@@ -170,7 +170,7 @@ namespace ValneTix.Model.Core
 
         // --- end of registration ---
 
-        // --- Referees (issue 12) ---
+        // --- Referees ---
 
         /// <summary>
         /// The person's referee entry in the tournament, or null.

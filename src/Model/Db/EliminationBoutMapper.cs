@@ -34,7 +34,7 @@ namespace ValneTix.Model.Db
             Column("NoSignature2", b => b.NoSignature2, (b, v) => b.NoSignature2 = v);
             Column("NoSignature3", b => b.NoSignature3, (b, v) => b.NoSignature3 = v);
             Column("NoSignature4", b => b.NoSignature4, (b, v) => b.NoSignature4 = v);
-            // Team events (issue 13): the bout's relay match.
+            // Team events: the bout's relay match.
             OwnedList<TeamMatch>("ElimBoutID", b => b.TeamMatch == null ? new List<TeamMatch>() : new List<TeamMatch> { b.TeamMatch }, (m, b) => b.TeamMatch = m);
         }
 

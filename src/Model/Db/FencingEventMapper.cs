@@ -53,7 +53,7 @@ namespace ValneTix.Model.Db
 
             OwnedList<Round>("FencingEventID", e => e.Rounds, (r, e) => r.ParentEvent = e);
 
-            // Registration (issue 5, J9/J10): check-in closed, the time marks and the competitors.
+            // Registration: check-in closed, the time marks and the competitors.
             Column("RegistrationClosed", e => e.IsRegistrationClosed, (e, v) => e.IsRegistrationClosed = v);
             RowMapper<TimeMark> timeMarks = new RowMapper<TimeMark>()
                 .Column("MarkTime", m => m.Time, (m, v) => m.Time = v)
@@ -61,7 +61,7 @@ namespace ValneTix.Model.Db
             ValueList("EventTimeMark", "FencingEventID", e => e.TimeMarks, timeMarks);
             OwnedList<Competitor>("FencingEventID", e => e.CompetitorList, (c, e) => c.ParentEvent = e);
 
-            // Running the event (issue 9): the changes put on record under FIE rules.
+            // Running the event: the changes put on record under FIE rules.
             RowMapper<FIEChange> fieChanges = new RowMapper<FIEChange>()
                 .Column("ChangeType", c => c.ChangeType, (c, v) => c.ChangeType = v)
                 .Column("ChangeTime", c => c.Time, (c, v) => c.Time = v)

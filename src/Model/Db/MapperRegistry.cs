@@ -31,19 +31,19 @@ namespace ValneTix.Model.Db
             Register(new RoundMapper());
             Register(new CompetitorMapper());
             Register(new EventFencerMapper());
-            // Direct elimination (issue 11): trees, tables, bouts, after rounds and competitors.
+            // Direct elimination: trees, tables, bouts, after rounds and competitors.
             Register(new EliminationTreeMapper());
             Register(new TreeTableMapper());
             Register(new EliminationBoutMapper());
-            // Dual meets (issue 13).
+            // Dual meets.
             Register(new DualMeetMatchMapper());
             Register(new DualMeetEncounterMapper());
-            // Pools (issue 10): after rounds and competitors.
+            // Pools: after rounds and competitors.
             Register(new PoolDataMapper());
             Register(new PoolBoutMapper());
-            // Team matches (issue 13), owned by the DE and pool bouts.
+            // Team matches, owned by the DE and pool bouts.
             Register(new TeamMatchMapper());
-            // Live results feeds (issue 17): after tournaments and the events they publish.
+            // Live results feeds: after tournaments and the events they publish.
             Register(new FeedMapper());
         }
 

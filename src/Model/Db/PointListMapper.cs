@@ -13,7 +13,7 @@ namespace ValneTix.Model.Db
             Reference<Tournament>("TournamentID", p => p.ParentTournament, (p, v) => p.ParentTournament = v);
             Column("Name", p => p.Name, (p, v) => p.Name = v);
             Column("Abbreviation", p => p.Abbreviation, (p, v) => p.Abbreviation = v);
-            // Added for point ranks (issue 5, J12): the list's ranks.
+            // Point ranks: the list's ranks.
             OwnedList<RankValue>("PointListID", p => p.Ranks, (r, p) => r.PointList = p);
         }
 

@@ -26,7 +26,7 @@ namespace ValneTix.Model.Db
             Letter("A", m => m.ScoreAA, m => m.ScoreBA, (m, a, bs) => { m.ScoreAA = a; m.ScoreBA = bs; });
             Letter("B", m => m.ScoreAB, m => m.ScoreBB, (m, a, bs) => { m.ScoreAB = a; m.ScoreBB = bs; });
             Letter("C", m => m.ScoreAC, m => m.ScoreBC, (m, a, bs) => { m.ScoreAC = a; m.ScoreBC = bs; });
-            // Team events (issue 13): the bout's relay match.
+            // Team events: the bout's relay match.
             OwnedList<TeamMatch>("PoolBoutID", b => b.TeamMatch == null ? new List<TeamMatch>() : new List<TeamMatch> { b.TeamMatch }, (m, b) => b.TeamMatch = m);
         }
 

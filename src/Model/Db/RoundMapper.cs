@@ -19,10 +19,10 @@ namespace ValneTix.Model.Db
             Column("RoundType", r => r.RoundType, (r, v) => { });
             Column("ElimType", r => r is EliminationRound ? ((EliminationRound)r).ElimType : EliminationType.NoElimination,
                    (r, v) => { if (r is EliminationRound) ((EliminationRound)r).ElimType = v; });
-            // Running an event (issue 9): the round's state.
+            // Running an event: the round's state.
             Column("Finished", r => r.Finished, (r, v) => r.Finished = v);
             Column("StartTime", r => r.StartTime, (r, v) => r.StartTime = v);
-            // Direct elimination (issue 11): byes, score sheet, seeding and trees.
+            // Direct elimination: byes, score sheet, seeding and trees.
             Column("ElimNumByes", r => Elim(r) == null ? 0 : Elim(r).ElimNumByes, (r, v) => { if (Elim(r) != null) Elim(r).ElimNumByes = v; });
             Column("ScoreSheet", r => Elim(r) == null ? ScoreSheetType.Fifteen : Elim(r).ScoreSheet, (r, v) => { if (Elim(r) != null) Elim(r).ScoreSheet = v; });
             RowMapper<ElimSeedEntry> seeds = new RowMapper<ElimSeedEntry>()
@@ -32,17 +32,17 @@ namespace ValneTix.Model.Db
             // A results round's final places; other rounds have none.
             ValueList("EventFinalResult", "RoundID", r => r is ResultsRound ? ((ResultsRound)r).Results : new List<FinalResult>(),
                       new FinalResultRowMapper());
-            // Round referees (issue 12): the round's referees, by their ids, in order.
+            // Round referees: the round's referees, by their ids, in order.
             ValueLists.Add(new ValueListMap("RoundReferee", "EventRoundID", r => new ReferenceItemList<Referee>(((Round)r).RoundRefs),
                                             ReferenceItemList<Referee>.Mapper("RefereeID")));
-            // Dual meets (issue 13): which team is home, the timeouts and the matches (which keep
+            // Dual meets: which team is home, the timeouts and the matches (which keep
             // the two teams, since competitors are stored after rounds).
             Column("DualTeam1IsHome", r => Dual(r) == null || Dual(r).Team1IsHome, (r, v) => { if (Dual(r) != null) Dual(r).Team1IsHome = v; });
             Column("DualHomeTimeouts", r => Dual(r) == null ? 0 : Dual(r).HomeTimeouts, (r, v) => { if (Dual(r) != null) Dual(r).HomeTimeouts = v; });
             Column("DualAwayTimeouts", r => Dual(r) == null ? 0 : Dual(r).AwayTimeouts, (r, v) => { if (Dual(r) != null) Dual(r).AwayTimeouts = v; });
             OwnedList<DualMeetMatch>("RoundID", r => Dual(r) == null ? new List<DualMeetMatch>() : Dual(r).Matches, (m, r) => m.ParentRound = Dual(r));
 
-            // Pools (issue 10): a pool round's options, sizes, seeding and pools.
+            // Pools: a pool round's options, sizes, seeding and pools.
             Column("PoolMaxScore", r => Pool(r, p => p.MaxPoolScore), (r, v) => Set(r, p => p.MaxPoolScore = v.GetValueOrDefault()));
             Column("PoolPromotePercent", r => Pool(r, p => p.PromotePercent), (r, v) => Set(r, p => p.PromotePercent = v.GetValueOrDefault()));
             Column("PoolNumToPromote", r => Pool(r, p => p.NumToPromote), (r, v) => Set(r, p => p.NumToPromote = v.GetValueOrDefault()));

@@ -115,7 +115,7 @@ CREATE TABLE Tournament (
 -- The event model's tables go here, after Tournament: FencingEvent (with TournamentID BIGINT NOT
 -- NULL REFERENCES Tournament (ID) ON DELETE CASCADE), Referee (the same), and what they own.
 
--- ---- Event model (issue 4): point lists, events and their rounds ----
+-- ---- Event model: point lists, events and their rounds ----
 CREATE TABLE PointList (
     ID BIGINT NOT NULL PRIMARY KEY,
     RowVersion BIGINT NOT NULL,
@@ -179,7 +179,7 @@ CREATE TABLE EventRound (
 CREATE INDEX IX_EventRound_Event ON EventRound (FencingEventID);
 -- ---- end of the event model ----
 
--- ---- People (issue 5): a person's weapon and referee ratings, value lists of Person ----
+-- ---- People: a person's weapon and referee ratings, value lists of Person ----
 -- Weapon holds the value of the model's Weapon enum. A weapon rating is a letter with its year
 -- (Letter 'A'..'E', Rank 5..1) or, for numeric ratings, an empty Letter and the number in Rank;
 -- a referee rating is its text and its place (Rank, 1 = lowest) in the authority's list.
@@ -207,7 +207,7 @@ CREATE TABLE PersonRefRating (
 CREATE INDEX IX_PersonRefRating_Person ON PersonRefRating (PersonID);
 -- ---- end of people ----
 
--- ---- Point ranks (issue 5, J12): a fencer's rank or points in a weapon on a point list ----
+-- ---- Point ranks: a fencer's rank or points in a weapon on a point list ----
 -- Weapon holds the value of the model's Weapon enum; the person is the shared one of the people
 -- database.
 CREATE TABLE PointRank (
@@ -223,7 +223,7 @@ CREATE INDEX IX_PointRank_PointList ON PointRank (PointListID);
 CREATE INDEX IX_PointRank_Person ON PointRank (PersonID);
 -- ---- end of point ranks ----
 
--- ---- Registration (issue 5, J9/J10): competitors, team members, fees, notes, logs ----
+-- ---- Registration: competitors, team members, fees, notes, logs ----
 -- A competitor is a fencer (IsTeam false: PersonID, MaskNum and the fencer's rating and point
 -- list values as the event took them) or a team (IsTeam true: the Team* columns and its
 -- members in EventFencer). CheckInState holds the value of the model's CheckInState enum.
@@ -307,7 +307,7 @@ CREATE TABLE PersonChange (
 CREATE INDEX IX_PersonChange_Tournament ON PersonChange (TournamentID);
 -- ---- end of registration ----
 
--- ---- Running an event (issue 9): the final places a results round keeps ----
+-- ---- Running an event: the final places a results round keeps ----
 -- A fencer's rating before the event's award (Old*) and the one awarded (New*), when Has* is set.
 CREATE TABLE EventFinalResult (
     RoundID BIGINT NOT NULL REFERENCES EventRound (ID) ON DELETE CASCADE,
@@ -345,7 +345,7 @@ CREATE TABLE EventFIEChange (
 );
 -- ---- end of running an event ----
 
--- ---- Referees (issue 12): a tournament's referees and the referees of each round ----
+-- ---- Referees: a tournament's referees and the referees of each round ----
 -- A referee is a person of the people database refereeing at the tournament, with the clubs,
 -- division, country and ratings the tournament took; a rating is its rank in the authority's
 -- list (0: unrated) and its text.
@@ -376,7 +376,7 @@ CREATE TABLE RoundReferee (
 
 CREATE INDEX IX_RoundReferee_Round ON RoundReferee (EventRoundID);
 -- ---- end of referees ----
--- ---- Dual meets (issue 13): the teams of a dual-meet round, its matches (one a weapon) and
+-- ---- Dual meets: the teams of a dual-meet round, its matches (one a weapon) and
 -- their nine bouts. Weapon holds the value of the model's Weapon enum; a score not entered is -1;
 -- HomePosition and AwayPosition are the fencers' places (0-2) in their teams.
 ALTER TABLE EventRound ADD COLUMN DualTeam1IsHome BOOLEAN NOT NULL DEFAULT TRUE;
@@ -413,7 +413,7 @@ CREATE TABLE DualMeetEncounter (
 CREATE INDEX IX_DualMeetEncounter_Match ON DualMeetEncounter (MatchID);
 
 -- ---- end of dual meets ----
--- ---- Pools (issue 10): a pool round's settings, its seeding, pools, their competitors and bouts ----
+-- ---- Pools: a pool round's settings, its seeding, pools, their competitors and bouts ----
 -- Options and sizes of a pool round (NULL/0 in the other rounds' rows). TeammateType holds the
 -- model's AffiliationType.
 ALTER TABLE EventRound ADD COLUMN PoolMaxScore INTEGER NULL;
@@ -492,7 +492,7 @@ CREATE INDEX IX_PoolBout_Pool ON PoolBout (PoolID);
 
 -- ---- end of pools ----
 
--- ---- Direct elimination (issue 11, J16/J17): trees, tables and bouts of elimination rounds ----
+-- ---- Direct elimination: trees, tables and bouts of elimination rounds ----
 -- ElimNumByes: the top seeds who skip the round; ScoreSheet holds the model's ScoreSheetType.
 ALTER TABLE EventRound ADD COLUMN ElimNumByes INTEGER NOT NULL DEFAULT 0;
 ALTER TABLE EventRound ADD COLUMN ScoreSheet INTEGER NOT NULL DEFAULT 0;
@@ -569,7 +569,7 @@ CREATE TABLE ElimBout (
 CREATE INDEX IX_ElimBout_Table ON ElimBout (TableID);
 -- ---- end of direct elimination ----
 
--- ---- Team matches (issue 13): the relay match of a DE or pool team bout (it owns it), the
+-- ---- Team matches: the relay match of a DE or pool team bout (it owns it), the
 -- fencers in places 1-6 and the alternates; its nine legs, with the running totals (-1: not
 -- fenced).
 CREATE TABLE TeamMatch (
@@ -607,12 +607,12 @@ CREATE INDEX IX_TeamMatch_ElimBout ON TeamMatch (ElimBoutID);
 CREATE INDEX IX_TeamMatch_PoolBout ON TeamMatch (PoolBoutID);
 -- ---- end of team matches ----
 
--- ---- Server mode (issue 18): a pool bout's team match, added once TeamMatch exists, since a
+-- ---- Server mode: a pool bout's team match, added once TeamMatch exists, since a
 -- PostgreSQL server does not take a reference to a table made later.
 ALTER TABLE PoolBout ADD COLUMN TeamMatchID BIGINT NULL REFERENCES TeamMatch (ID) ON DELETE SET NULL;
 -- ---- end of server mode ----
 
--- ---- Live results feeds (issue 17): a tournament's feeds and the events each publishes ----
+-- ---- Live results feeds: a tournament's feeds and the events each publishes ----
 -- OmittedItems and DisplayOptions hold the model's FeedItemType and FeedDisplayOption flags,
 -- AnnouncementPriority its Priority.
 CREATE TABLE Feed (

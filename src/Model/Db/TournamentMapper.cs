@@ -28,11 +28,11 @@ namespace ValneTix.Model.Db
             OwnedList<Referee>("TournamentID", t => t.Referees, (r, t) => r.ParentTournament = t);
             OwnedList<PointList>("TournamentID", t => t.PointLists, (p, t) => p.ParentTournament = t);
             MapRegistration();
-            // Live results feeds (issue 17).
+            // Live results feeds.
             OwnedList<Feed>("TournamentID", t => t.Feeds, (f, t) => f.ParentTournament = t);
         }
 
-        // Registration (issue 5, J9): fees and notes of the fencers, and the log of changes to
+        // Registration: fees and notes of the fencers, and the log of changes to
         // people.
         private void MapRegistration()
         {
