@@ -23,7 +23,7 @@ namespace ValneTix.UI.Forms
         private int m_numImported;
 
         public ImportEventRegWizard(IUnitOfWork uow, FencingEvent ev)
-            : this(new ImportEventRegPresenter(uow, ev), Strings.ImportEventRegWizard_Title, null, "{0} registrations will be imported.")
+            : this(new ImportEventRegPresenter(uow, ev), Strings.ImportEventRegWizard_Title, null, Strings.ImportEventRegWizard_NumToImport)
         {
             lblEvent.Text = EventNameBuilder.Build(ev);
         }

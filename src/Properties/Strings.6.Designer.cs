@@ -997,6 +997,12 @@ namespace ValneTix.UI.Properties {
             }
         }
         
+        public static string ImportEventRegWizard_NumToImport {
+            get {
+                return ResourceManager.GetString("ImportEventRegWizard_NumToImport", resourceCulture);
+            }
+        }
+        
         public static string ImportEventRegWizard_Title {
             get {
                 return ResourceManager.GetString("ImportEventRegWizard_Title", resourceCulture);
@@ -1012,6 +1018,12 @@ namespace ValneTix.UI.Properties {
         public static string ImportPointRanksWizard_Title {
             get {
                 return ResourceManager.GetString("ImportPointRanksWizard_Title", resourceCulture);
+            }
+        }
+        
+        public static string ImportRefereeWizard_NumToImport {
+            get {
+                return ResourceManager.GetString("ImportRefereeWizard_NumToImport", resourceCulture);
             }
         }
         
