@@ -16,19 +16,12 @@ namespace ValneTix.Service
         [FTPreference("Update", "Folder")]
         private static string s_updateFolder = "";
 
-        private readonly string m_appVersion;
         private readonly string m_installFolder;
         private readonly List<string> m_newerFiles = new List<string>();
 
-        public AppUpdater(string appVersion)
+        public AppUpdater()
         {
-            m_appVersion = appVersion;
             m_installFolder = AppDomain.CurrentDomain.BaseDirectory;
-        }
-
-        public string AppVersion
-        {
-            get { return m_appVersion; }
         }
 
         /// <summary>

@@ -52,15 +52,6 @@ namespace ValneTix.Presenters
         }
 
         /// <summary>
-        /// The local database file.
-        /// </summary>
-        public static string DatabaseFileName
-        {
-            get { return s_dbFileName; }
-            set { s_dbFileName = value; }
-        }
-
-        /// <summary>
         /// Runs the startup steps in order, calling back into the application for each prompt.
         /// Returns false when startup ends without the main window (a cancelled login); a refused
         /// licence or a database error ends it with an exception.
@@ -87,7 +78,7 @@ namespace ValneTix.Presenters
                         return false;
                 }
 
-                AppUpdater updater = new AppUpdater(licenseAppVersion);
+                AppUpdater updater = new AppUpdater();
                 int numFiles = updater.CheckForUpdates();
                 if (numFiles > 0 && app.ShowUpdateNeeded(numFiles))
                     app.InstallUpdates(updater);

@@ -126,15 +126,6 @@ namespace ValneTix.Presenters
         }
 
         /// <summary>
-        /// Saves the open tournament to its file, for autosave and after a finished round.
-        /// </summary>
-        public void AutoSave()
-        {
-            if (m_tourn != null)
-                SaveTournamentFile(GetTournamentFileName());
-        }
-
-        /// <summary>
         /// Reads the open tournament again, with the events that other forms added to it.
         /// </summary>
         public void RefreshTournament()

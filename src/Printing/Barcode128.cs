@@ -72,7 +72,7 @@ namespace ValneTix.UI.Printing
         /// <summary>
         /// The symbol values of the id's barcode: start, data, check symbol, stop.
         /// </summary>
-        internal static List<int> Encode(int id)
+        private static List<int> Encode(int id)
         {
             string text = id.ToString(CultureInfo.InvariantCulture);
             List<int> values = new List<int>();
@@ -105,7 +105,7 @@ namespace ValneTix.UI.Printing
         /// <summary>
         /// The widths, in modules, of the bars and spaces of the id's barcode, bar first.
         /// </summary>
-        internal static string GetPattern(int id)
+        private static string GetPattern(int id)
         {
             StringBuilder sb = new StringBuilder();
             foreach (int v in Encode(id))

@@ -26,7 +26,7 @@ namespace ValneTix.Tests
         public FeedTests()
         {
             IoC.Register<ILiveResultDataSerializer>(() => new LiveResultDataSerializer());
-            LiveResultPublisher.PublishFolder = m_root;
+            TestEnv.SetPreference("LiveResults", "PublishFolder", m_root);
         }
 
         /// <summary>
@@ -185,7 +185,7 @@ namespace ValneTix.Tests
                 fp.SaveChanges();
             }
             Directory.CreateDirectory(m_root);
-            LiveResultPublisher.PublishFolder = Path.Combine(m_root, "t.vtx");
+            TestEnv.SetPreference("LiveResults", "PublishFolder", Path.Combine(m_root, "t.vtx"));
             string shown = null;
             TestEnv.OnUiThread(() =>
             {

@@ -66,6 +66,18 @@ namespace ValneTix.Tests
             return false;
         }
 
+        /// <summary>
+        /// The widths, in modules, of the bars and spaces of a barcode of the given modules (quiet
+        /// zones included) drawn w wide from x, read across its row with the most bars from y to y + h.
+        /// </summary>
+        private static string Bars(Bitmap bmp, int x, int w, int y, int h, int modules)
+        {
+            float module = w / (float)modules;
+            List<int> edges = Enumerable.Range(y, h).Select(j => Enumerable.Range(x + 1, w - 1)
+                .Where(i => (bmp.GetPixel(i, j).R < 128) != (bmp.GetPixel(i - 1, j).R < 128)).ToList()).OrderBy(e => -e.Count).First();
+            return string.Concat(edges.Zip(edges.Skip(1), (a, b) => Math.Round((b - x) / module) - Math.Round((a - x) / module)));
+        }
+
         [Fact]
         public void PoolOfSevenPrintsOnOneSheetWithItsNamesAndBlankSheetHasNone()
         {
@@ -75,8 +87,12 @@ namespace ValneTix.Tests
                 IndividualEvent ev = PoolTests.NewEvent(uow, 1, 2, 3, 1, 2, 3, 1);
                 PoolRound pr = PoolTests.NewRound(ev, 1);
                 pr.CompleteSetup();
+                pr.Pools.Single().QuickID = 12345;
                 List<Bitmap> sheet = Pages(new PoolPrintDocument(pr.Pools.ToList(), "T", "Foil", "", "") { PrintLandscape = true, PrintClubs = true, PrintBouts = true });
                 Assert.Equal(new Size(1100, 850), sheet.Single().Size);
+                // The pool's id in the barcode at the top right, in Code 128: start in code set C,
+                // 12, 34, code set B, "5", the check symbol (54), stop; 99 modules with the quiet zones.
+                Assert.Equal("211232" + "112232" + "131123" + "114131" + "213212" + "311123" + "2331112", Bars(sheet[0], 850, 200, 50, 38, 99));
                 // A name in each of the seven rows; the bout order below them.
                 Assert.All(Enumerable.Range(0, 7), i => Assert.True(Ink(sheet[0], 50, 160 + (61 * i), 240, 40)));
                 Assert.True(Ink(sheet[0], 50, 600, 400, 190));

@@ -49,8 +49,8 @@ namespace ValneTix.Tests
         [Fact]
         public void RefusedLicenseEndsStartupWithoutMainWindow()
         {
-            TestEnv.NewFolder();
-            AppInitializer.DatabaseFileName = Path.Combine(Path.GetDirectoryName(Preferences.FileName), "never.db");
+            string db = Path.Combine(Path.GetTempPath(), "vtx-never-" + Guid.NewGuid().ToString("N") + ".db");
+            TestEnv.SetPreference("Database", "FileName", db);
             Exception error = null;
             bool showMain = true;
 
@@ -72,7 +72,7 @@ namespace ValneTix.Tests
 
             Assert.NotNull(error);
             Assert.Contains("valid license is required", error.Message);
-            Assert.False(File.Exists(AppInitializer.DatabaseFileName));
+            Assert.False(File.Exists(db));
         }
 
         [Fact]

@@ -27,6 +27,18 @@ namespace ValneTix.Tests
         }
 
         /// <summary>
+        /// A new preferences file in a new folder that sets one preference, as the user's saved
+        /// preferences do, read as the program reads them at its start.
+        /// </summary>
+        public static void SetPreference(string section, string key, string value)
+        {
+            NewFolder();
+            File.WriteAllText(Preferences.FileName, string.Format("<Preferences><Section Name=\"{0}\"><Pref Key=\"{1}\" Value=\"{2}\" /></Section></Preferences>",
+                section, key, System.Security.SecurityElement.Escape(value)));
+            Preferences.Load();
+        }
+
+        /// <summary>
         /// A new database file in a new folder, opened as the current database.
         /// </summary>
         public static Database NewDatabase()

@@ -45,7 +45,6 @@ namespace ValneTix.Model.LiveResults
         public static string PublishFolder
         {
             get { return s_publishFolder; }
-            set { s_publishFolder = value; }
         }
 
         private static string GetFeedFolder(Feed f)
