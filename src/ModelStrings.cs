@@ -280,6 +280,12 @@ namespace ValneTix.UI
                     return Strings.ModelStrings_Fencer___0__on_team___1___has_no_name__ignoring_;
                 case StringCode.Team_Fencer_UnknownName:
                     return Strings.ModelStrings_Unable_to_find_fencer___0___on_team___1___in_the_database__ignoring_;
+                case StringCode.Qualifier_AlreadyQualified:
+                    return Strings.GridColumnDesc_PreQualified;
+                case StringCode.Qualifier_NoCurrentMembership:
+                    return Strings.ModelStrings_No_current_membership;
+                case StringCode.Qualifier_NotEligible:
+                    return Strings.ModelStrings_Not_eligible_for_the_event;
 
                 // Unknown codes yield an empty string, so callers never receive null from this
                 // provider.

@@ -118,6 +118,9 @@ namespace ValneTix.Common
         Team_FencerNumberMissing,
         Team_Fencer_UnknownNumber,
         Team_Fencer_MissingName,
-        Team_Fencer_UnknownName
+        Team_Fencer_UnknownName,
+        Qualifier_AlreadyQualified,
+        Qualifier_NoCurrentMembership,
+        Qualifier_NotEligible
     }
 }

@@ -21,7 +21,7 @@ namespace ValneTix.UI.Forms
             FontFixer.FixFonts(this);
             txtName.Text = licenseeName ?? "";
             if (m_atStartup)
-                butCancel.Text = "Continue";
+                butCancel.Text = Strings.EnterLicenseForm_Continue;
         }
 
         private void butOk_Click(object sender, EventArgs e)

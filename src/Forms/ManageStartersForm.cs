@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using ValneTix.Model.Core;
+using ValneTix.UI.Properties;
 
 namespace ValneTix.UI.Forms
 {
@@ -44,7 +45,7 @@ namespace ValneTix.UI.Forms
         {
             if (lbMembers.CheckedItems.Count == 0)
             {
-                UIUtil.ShowWarning("Check at least one member who fences for the team.");
+                UIUtil.ShowWarning(Strings.AddFencerForm_NoneChecked);
                 return;
             }
             m_starters.Clear();

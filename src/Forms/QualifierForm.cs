@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using ValneTix.Model.Core;
+using ValneTix.UI.Properties;
 
 namespace ValneTix.UI.Forms
 {
@@ -34,11 +35,11 @@ namespace ValneTix.UI.Forms
             foreach (Tuple<Individual, int> p in m_awarder.Places)
             {
                 string reason = m_awarder.GetPassedOverReason(p.Item1);
-                string note = qualifiers.Contains(p.Item1) ? "qualified" : (reason ?? "");
+                string note = qualifiers.Contains(p.Item1) ? Strings.FinalResultsReport_Qualified : (reason ?? "");
                 lbFencers.Items.Add(string.Format("{0}. {1}{2}", p.Item2, NameBuilder.BuildName(p.Item1, true),
                                                   note.Length == 0 ? "" : " - " + note));
             }
-            lblCount.Text = string.Format("{0} fencers qualify.", qualifiers.Count);
+            lblCount.Text = string.Format(Strings.QualifierForm_NumQualify, qualifiers.Count);
         }
 
         private void numPlaces_ValueChanged(object sender, EventArgs e)

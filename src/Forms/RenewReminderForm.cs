@@ -1,4 +1,5 @@
 using System.Windows.Forms;
+using ValneTix.UI.Properties;
 
 namespace ValneTix.UI.Forms
 {
@@ -15,12 +16,7 @@ namespace ValneTix.UI.Forms
         {
             InitializeComponent();
             FontFixer.FixFonts(this);
-            if (daysRemaining < 0)
-                lblMessage.Text = "Your ValneTix HS license has expired. Renew it and enter the new license key to go on.";
-            else if (daysRemaining == 1)
-                lblMessage.Text = "Your ValneTix HS license expires in 1 day. Would you like to enter a new license key now?";
-            else
-                lblMessage.Text = string.Format("Your ValneTix HS license expires in {0} days. Would you like to enter a new license key now?", daysRemaining);
+            lblMessage.Text = daysRemaining < 0 ? Strings.RenewReminderForm_Expired : Strings.RenewLicenseForm_NumDaysRemaining + " " + daysRemaining;
         }
     }
 }

@@ -8,6 +8,7 @@ using ValneTix.Model.Core;
 using ValneTix.Model.CsvImport;
 using ValneTix.Model.Repository;
 using ValneTix.UI;
+using ValneTix.UI.Properties;
 
 namespace ValneTix.Presenters
 {
@@ -247,7 +248,7 @@ namespace ValneTix.Presenters
 
             if (IsEntered(p))
             {
-                m_messages.Add(string.Format(CultureInfo.CurrentCulture, "Line #{0}: {1} is already in this event, skipping.", line, p));
+                m_messages.Add(string.Format(CultureInfo.CurrentCulture, Strings.ImportEventRegPresenter_AlreadyEntered, line, p));
                 return null;
             }
             return new Individual { Fencer = p };
@@ -258,12 +259,12 @@ namespace ValneTix.Presenters
             string name = f[kTeamName];
             if (name.Length == 0)
             {
-                m_messages.Add(string.Format(CultureInfo.CurrentCulture, "Line #{0}: the team has no name, skipping.", line));
+                m_messages.Add(string.Format(CultureInfo.CurrentCulture, Strings.ImportEventRegPresenter_TeamHasNoName, line));
                 return null;
             }
             if (m_event.AllCompetitors.Concat(m_pending).OfType<Team>().Any(t => Same(t.Name, name)))
             {
-                m_messages.Add(string.Format(CultureInfo.CurrentCulture, "Line #{0}: the team '{1}' is already in this event, skipping.", line, name));
+                m_messages.Add(string.Format(CultureInfo.CurrentCulture, Strings.ImportEventRegPresenter_TeamAlreadyEntered, line, name));
                 return null;
             }
 
@@ -281,7 +282,7 @@ namespace ValneTix.Presenters
                     continue;
                 if (IsEntered(p) || team.FindTeamMember(p) != null)
                 {
-                    m_messages.Add(string.Format(CultureInfo.CurrentCulture, "Line #{0}: {1} is already on a team of this event, ignoring.", line, p));
+                    m_messages.Add(string.Format(CultureInfo.CurrentCulture, Strings.ImportEventRegPresenter_AlreadyOnATeam, line, p));
                     continue;
                 }
                 team.AddMember(p);

@@ -931,6 +931,12 @@ namespace ValneTix.UI.Properties {
             }
         }
         
+        public static string EnterLicenseForm_Continue {
+            get {
+                return ResourceManager.GetString("EnterLicenseForm_Continue", resourceCulture);
+            }
+        }
+        
         public static string EnterLicenseForm_InvalidLicense1 {
             get {
                 return ResourceManager.GetString("EnterLicenseForm_InvalidLicense1", resourceCulture);

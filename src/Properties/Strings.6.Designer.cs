@@ -997,6 +997,30 @@ namespace ValneTix.UI.Properties {
             }
         }
         
+        public static string ImportEventRegPresenter_AlreadyEntered {
+            get {
+                return ResourceManager.GetString("ImportEventRegPresenter_AlreadyEntered", resourceCulture);
+            }
+        }
+        
+        public static string ImportEventRegPresenter_AlreadyOnATeam {
+            get {
+                return ResourceManager.GetString("ImportEventRegPresenter_AlreadyOnATeam", resourceCulture);
+            }
+        }
+        
+        public static string ImportEventRegPresenter_TeamAlreadyEntered {
+            get {
+                return ResourceManager.GetString("ImportEventRegPresenter_TeamAlreadyEntered", resourceCulture);
+            }
+        }
+        
+        public static string ImportEventRegPresenter_TeamHasNoName {
+            get {
+                return ResourceManager.GetString("ImportEventRegPresenter_TeamHasNoName", resourceCulture);
+            }
+        }
+        
         public static string ImportEventRegWizard_NumToImport {
             get {
                 return ResourceManager.GetString("ImportEventRegWizard_NumToImport", resourceCulture);

@@ -1123,6 +1123,18 @@ namespace ValneTix.UI.Properties {
             }
         }
         
+        public static string ModelStrings_No_current_membership {
+            get {
+                return ResourceManager.GetString("ModelStrings_No_current_membership", resourceCulture);
+            }
+        }
+        
+        public static string ModelStrings_Not_eligible_for_the_event {
+            get {
+                return ResourceManager.GetString("ModelStrings_Not_eligible_for_the_event", resourceCulture);
+            }
+        }
+        
         public static string ModelStrings_Point_List_Gender {
             get {
                 return ResourceManager.GetString("ModelStrings_Point_List_Gender", resourceCulture);

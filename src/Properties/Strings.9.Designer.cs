@@ -428,6 +428,12 @@ namespace ValneTix.UI.Properties {
             }
         }
         
+        public static string QualifierForm_NumQualify {
+            get {
+                return ResourceManager.GetString("QualifierForm_NumQualify", resourceCulture);
+            }
+        }
+        
         public static string QuickID_InvalidBoutNum {
             get {
                 return ResourceManager.GetString("QuickID_InvalidBoutNum", resourceCulture);
@@ -773,6 +779,12 @@ namespace ValneTix.UI.Properties {
         public static string RenewLicenseForm_NumDaysRemaining {
             get {
                 return ResourceManager.GetString("RenewLicenseForm_NumDaysRemaining", resourceCulture);
+            }
+        }
+        
+        public static string RenewReminderForm_Expired {
+            get {
+                return ResourceManager.GetString("RenewReminderForm_Expired", resourceCulture);
             }
         }
         

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using ValneTix.Common;
 
 namespace ValneTix.Model.Core
 {
@@ -56,11 +57,11 @@ namespace ValneTix.Model.Core
         public string GetPassedOverReason(Individual ind)
         {
             if (ind.PreQualified)
-                return "already qualified";
+                return StringRepository.GetString(StringCode.Qualifier_AlreadyQualified);
             if (ind.Fencer == null || !EligibilityChecker.HasCurrentMembership(m_event, ind.Fencer))
-                return "no current membership";
+                return StringRepository.GetString(StringCode.Qualifier_NoCurrentMembership);
             if (EligibilityChecker.Check(m_event, ind.Fencer) != Eligibility.Eligible)
-                return "not eligible for the event";
+                return StringRepository.GetString(StringCode.Qualifier_NotEligible);
             return null;
         }
 
