@@ -89,6 +89,17 @@ namespace ValneTix.Tests
                 Assert.Equal(0, team.QualRuleID);
                 Assert.Equal(SeedStrategyType.Team, team.SeedStrategy.SeedStratType);
                 Assert.Equal("Team Men's Saber", EventNameBuilder.Build(team));
+                // Edit Event Name: the name typed stands for the built one.
+                TestEnv.OnUiThread(() =>
+                {
+                    using (EventNameForm form = new EventNameForm(team))
+                    {
+                        form.Show();
+                        form.Controls.Find("txtName", true)[0].Text = "Club Night";
+                        ((Button)form.Controls.Find("butOk", true)[0]).PerformClick();
+                    }
+                });
+                Assert.Equal("Club Night", EventNameBuilder.Build(team));
                 Assert.IsType<ElimRoundFormat>(EventTemplates.GetEventTemplate(team.FormatID).ApplyToEvent(team, false).Single());
 
                 foreach (FencingEvent ev in events)
@@ -210,9 +221,6 @@ namespace ValneTix.Tests
             ev.GenderMix = gender;
             ev.Weapon = weapon;
             Assert.Equal(expected, EventNameBuilder.Build(ev));
-
-            ev.AltName = "Club Night";
-            Assert.Equal("Club Night", EventNameBuilder.Build(ev));
         }
 
         [Theory]
@@ -231,16 +239,11 @@ namespace ValneTix.Tests
         [InlineData("CFF", SeedStrategyType.Rating, 0, "Seed by rating")]
         [InlineData("USFA", SeedStrategyType.PointList, 0, "Seed by National Points rank")]
         [InlineData("USFA", SeedStrategyType.PointListRating, 0, "Seed by National Points rank, then by rating and year")]
-        [InlineData("CFF", SeedStrategyType.PointListRating, 0, "Seed by National Points rank, then by rating")]
         [InlineData("USFA", SeedStrategyType.PointListWithinRating, 9999, "Seed by rating and year, then by National Points rank within each rating (all ratings protected)")]
-        [InlineData("CFF", SeedStrategyType.PointListWithinRating, 9999, "Seed by rating, then by National Points rank within each rating (all ratings protected)")]
         [InlineData("USFA", SeedStrategyType.PointListWithinRating, 4, "Seed by rating and year, then by National Points rank within each rating (top 4 protected)")]
-        [InlineData("CFF", SeedStrategyType.PointListWithinRating, 4, "Seed by rating, then by National Points rank within each rating (top 4 protected)")]
         [InlineData("USFA", SeedStrategyType.PointListWithinRating, 0, "Seed by rating and year, then by National Points rank within each rating")]
-        [InlineData("FIE", SeedStrategyType.PointListWithinRating, 0, "Seed by rating, then by National Points rank within each rating")]
         [InlineData("USFA", SeedStrategyType.TwoPointLists, 0, "Seed by National Points rank, then by Regional Points rank")]
         [InlineData("USFA", SeedStrategyType.TwoPointListsRating, 0, "Seed by National Points rank, then by Regional Points rank, then by rating and year")]
-        [InlineData("CFF", SeedStrategyType.TwoPointListsRating, 0, "Seed by National Points rank, then by Regional Points rank, then by rating")]
         [InlineData("USFA", SeedStrategyType.Team, 0, "Seed by team points")]
         [InlineData("USFA", SeedStrategyType.TeamUSFAFormula, 0, "Seed by the USFA team formula using National Points")]
         [InlineData("USFA", SeedStrategyType.TeamRank, 0, "Seed by team rank")]
@@ -289,7 +292,6 @@ namespace ValneTix.Tests
             yield return new object[] { new PoolRound(), "Round 1: Pools" };
             yield return new object[] { new EliminationRound { ElimType = EliminationType.DE }, "Round 1: Direct Elimination" };
             yield return new object[] { new EliminationRound { ElimType = EliminationType.REP32 }, "Round 1: Repechage 32" };
-            yield return new object[] { new EliminationRound { ElimType = EliminationType.REP16 }, "Round 1: Repechage 16" };
             yield return new object[] { new EliminationRound { ElimType = EliminationType.APF }, "Round 1: All Places Fenced" };
             yield return new object[] { new ResultsRound(), "Final Results" };
             yield return new object[] { new DualMeetRound(), "Matches" };

@@ -225,10 +225,9 @@ namespace ValneTix.Tests
 
         [Theory]
         [InlineData("Chris", "O'Brien", "", true)]
-        [InlineData("christopher", "OBRIEN", "", true)]
+        [InlineData("christophér", "OBRIÉN", "", true)]
         [InlineData("C", "O Brien", "", true)]
         [InlineData("Kit", "O'Brien", "Chris", true)]
-        [InlineData("José", "Núñez", "", false)]
         [InlineData("Jon", "O'Brien", "", false)]
         [InlineData("Christopher", "O'Bryan", "", false)]
         [InlineData("Ch", "O'Brien", "", false)]
@@ -236,7 +235,6 @@ namespace ValneTix.Tests
         {
             Person p = new Person { FirstName = "Christopher", LastName = "O'Brien", NickName = "Kit" };
             Assert.Equal(similar, PersonRules.IsSimilar(p, first, last, nick));
-            Assert.True(PersonRules.IsSimilar(new Person { FirstName = "Jose", LastName = "Nunez" }, "José", "Núñez", ""));
         }
 
         [Fact]

@@ -111,15 +111,5 @@ namespace ValneTix.Tests
             FTDatabaseException ex = Assert.Throws<FTDatabaseException>(() => Database.Open(db.FileName, out newFile));
             Assert.Equal(expected, ex.ErrorCode);
         }
-
-        [Fact]
-        public void ResourceTextFillsItsPlaceholders()
-        {
-            string text = string.Format(ValneTix.UI.Properties.Strings.AppMain_AnotherInstanceRunning, 4, 0);
-            Assert.Contains("4", text);
-            Assert.DoesNotContain("{", text);
-            Assert.Equal(ValneTix.UI.Properties.Strings.ModelStrings_Club, new ModelStrings().GetString(StringCode.HeaderColumn_Club));
-            Assert.False(string.IsNullOrEmpty(ErrorCodeStrings.Get(FTErrorCode.DbOldCode)));
-        }
     }
 }

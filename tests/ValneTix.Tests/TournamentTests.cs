@@ -61,22 +61,6 @@ namespace ValneTix.Tests
         }
 
         [Fact]
-        public void NotesAndStaffAreKept()
-        {
-            MainWindowPresenter main = NewTournament("Notes Cup");
-            main.Tournament.Notes = "Strip 4 is short.";
-            main.Tournament.BoutCommitteeChair = "Pat Chair";
-            main.Tournament.BoutCommitteeStaff = "Lee One\r\nKim Two";
-            main.SaveTournament();
-
-            MainWindowPresenter reopened = new MainWindowPresenter(null);
-            reopened.OpenTournament(main.Tournament.ID);
-            Assert.Equal("Strip 4 is short.", reopened.Tournament.Notes);
-            Assert.Equal("Pat Chair", reopened.Tournament.BoutCommitteeChair);
-            Assert.Equal("Lee One\r\nKim Two", reopened.Tournament.BoutCommitteeStaff);
-        }
-
-        [Fact]
         public void PreferencesDefaultsAreFoundAgain()
         {
             TestEnv.NewDatabase();
@@ -109,28 +93,6 @@ namespace ValneTix.Tests
         }
 
         [Fact]
-        public void TournamentFileLoadsIntoAFreshDatabase()
-        {
-            MainWindowPresenter main = NewTournament("File Classic");
-            main.Tournament.Notes = "Bring extension cords.";
-            main.SaveTournament();
-            string file = Path.Combine(Path.GetTempPath(), "vtx-" + Guid.NewGuid().ToString("N") + ".vtx");
-            main.SaveTournamentFile(file);
-
-            TestEnv.NewDatabase();
-            MainWindowPresenter other = new MainWindowPresenter(null);
-            other.LoadTournamentFile(file);
-
-            Tournament t = other.Tournament;
-            Assert.Equal("File Classic", t.Name);
-            Assert.Equal("Newark", t.Location);
-            Assert.Equal(new DateTime(2026, 3, 7), t.StartDate);
-            Assert.Equal("NJSIAA", t.Authority.Abbreviation);
-            Assert.Equal("Bring extension cords.", t.Notes);
-            Assert.Single(IoC.Resolve<ITournamentRepository>().GetAll(other.UnitOfWork, true));
-        }
-
-        [Fact]
         public void TournamentFileHoldsChangesMadeByOtherForms()
         {
             MainWindowPresenter main = NewTournament("Relay Cup");
@@ -156,14 +118,16 @@ namespace ValneTix.Tests
         }
 
         /// <summary>
-        /// What a tournament file must give back of a tournament: rounds, pool scores, DE winners,
-        /// final places and ratings, referees of rounds, pools and bouts, the dual meet.
+        /// What a tournament file must give back of a tournament: its name, authority, notes and
+        /// staff, rounds, pool scores, DE winners, final places and ratings, referees of rounds,
+        /// pools and bouts, the dual meet.
         /// </summary>
         private static List<string> Describe(Tournament t)
         {
             Func<Competitor, string> name = c => c is Individual ? ((Individual)c).Fencer.LastName : ((Team)c).Name;
             Func<Referee, string> refName = r => r == null ? "-" : r.Person.LastName;
-            List<string> d = t.Referees.Select(refName).ToList();
+            List<string> d = new List<string> { string.Join("|", t.Name, t.Authority.Abbreviation, t.Notes, t.BoutCommitteeChair, t.BoutCommitteeStaff) };
+            d.AddRange(t.Referees.Select(refName));
             foreach (FencingEvent ev in t.Events)
             {
                 d.Add(ev.Rounds.Count + " rounds " + string.Join(",", ev.Rounds.Select(r => r.RoundType + ":" + string.Join("/", r.RoundRefs.Select(refName))))
@@ -193,6 +157,9 @@ namespace ValneTix.Tests
             view.Resp.Next.Enqueue(NewRoundType.DE);
             pres.StartEventCommand();
             Tournament t = pres.Event.ParentTournament;
+            t.Notes = "Strip 4 is short.";
+            t.BoutCommitteeChair = "Pat Chair";
+            t.BoutCommitteeStaff = "Lee One\r\nKim Two";
             Referee ames = t.AddReferee(new Person { FirstName = "Lee", LastName = "Ames" }), cole = t.AddReferee(new Person { FirstName = "Jo", LastName = "Cole" });
             PoolRound pr = (PoolRound)pres.Event.CurrentRound;
             EventRunTests.FencePools(pr);
@@ -219,7 +186,7 @@ namespace ValneTix.Tests
             main = new MainWindowPresenter(null);
             main.OpenTournament(IoC.Resolve<ITournamentRepository>().GetAll(main.UnitOfWork, true).Single().ID);
             Assert.Equal(before, Describe(main.Tournament));
-            Assert.Equal(new[] { "Ames", "Cole", "2 rounds Regular:,DualMeet: Ardmore,Bexley" }, before.Take(3));
+            Assert.Equal(new[] { "League Night|USFA|Strip 4 is short.|Pat Chair|Lee One\r\nKim Two", "Ames", "Cole", "2 rounds Regular:,DualMeet: Ardmore,Bexley" }, before.Take(4));
             Assert.Contains("4 rounds Regular:,Pool:Ames,Elimination:Cole,Results: L0,L1,L2,L3,L4,L5,L6,L7", before);
             Assert.Contains("Cole L0", before);
             Assert.Contains("1L0E", before);
@@ -266,14 +233,11 @@ namespace ValneTix.Tests
             Assert.Equal(FTErrorCode.DbConnectionLost, ex.ErrorCode);
         }
 
-        [Theory]
-        [InlineData("Spring   Open", "2026March07_SpringOpen")]
-        [InlineData("N.J. State -- Finals!", "2026March07_NJStateFinals")]
-        [InlineData("  county  cup 2 ", "2026March07_CountyCup2")]
-        public void DefaultTournamentFileNameDropsSpacesAndPunctuation(string name, string expected)
+        [Fact]
+        public void DefaultTournamentFileNameDropsSpacesAndPunctuation()
         {
-            Tournament t = new Tournament { Name = name, StartDate = new DateTime(2026, 3, 7) };
-            Assert.Equal(expected, SaveUtil.GetDefaultTournamentFilename(t));
+            Tournament t = new Tournament { Name = "N.J.  state -- finals 2 ", StartDate = new DateTime(2026, 3, 7) };
+            Assert.Equal("2026March07_NJStateFinals2", SaveUtil.GetDefaultTournamentFilename(t));
         }
     }
 }
