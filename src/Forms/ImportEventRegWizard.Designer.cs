@@ -15,6 +15,7 @@ namespace ValneTix.UI.Forms
         private System.Windows.Forms.Label lblResult;
         private System.Windows.Forms.Button butImport;
         private System.Windows.Forms.Button butCancel;
+        protected System.Windows.Forms.CheckBox chkReplace;
         private System.Windows.Forms.OpenFileDialog openFileDialog;
 
         protected override void Dispose(bool disposing)
@@ -40,6 +41,7 @@ namespace ValneTix.UI.Forms
             this.lblResult = new System.Windows.Forms.Label();
             this.butImport = new System.Windows.Forms.Button();
             this.butCancel = new System.Windows.Forms.Button();
+            this.chkReplace = new System.Windows.Forms.CheckBox();
             this.openFileDialog = new System.Windows.Forms.OpenFileDialog();
             this.SuspendLayout();
             // 
@@ -56,7 +58,7 @@ namespace ValneTix.UI.Forms
             this.lblFile.Location = new System.Drawing.Point(12, 38);
             this.lblFile.Name = "lblFile";
             this.lblFile.Size = new System.Drawing.Size(500, 17);
-            this.lblFile.Text = "Specify the CSV file of the registrations:";
+            this.lblFile.Text = "Specify the CSV file to import:";
             // 
             // txtFile
             // 
@@ -143,6 +145,15 @@ namespace ValneTix.UI.Forms
             this.butCancel.Text = "Cancel";
             this.butCancel.UseVisualStyleBackColor = true;
             // 
+            // chkReplace
+            // 
+            this.chkReplace.Location = new System.Drawing.Point(15, 388);
+            this.chkReplace.Name = "chkReplace";
+            this.chkReplace.Size = new System.Drawing.Size(335, 30);
+            this.chkReplace.TabIndex = 6;
+            this.chkReplace.Text = "Replace the list: fencers on it who are not in the file are taken off";
+            this.chkReplace.Visible = false;
+            // 
             // openFileDialog
             // 
             this.openFileDialog.DefaultExt = "csv";
@@ -155,6 +166,7 @@ namespace ValneTix.UI.Forms
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.CancelButton = this.butCancel;
             this.ClientSize = new System.Drawing.Size(524, 427);
+            this.Controls.Add(this.chkReplace);
             this.Controls.Add(this.butCancel);
             this.Controls.Add(this.butImport);
             this.Controls.Add(this.lblResult);

@@ -13,8 +13,8 @@ namespace ValneTix.UI.Forms
     /// <summary>
     /// Imports an event's registrations from a CSV file: the user picks the file, reads it and
     /// sees what would be entered with the file's errors and warnings, then imports
-    /// (ImportEventRegPresenter does the work, on the caller's unit of work). The referee import
-    /// runs in the same wizard with its own presenter.
+    /// (ImportEventRegPresenter does the work, on the caller's unit of work). The referee and
+    /// point rank imports run in the same wizard with their own presenters.
     /// </summary>
     public partial class ImportEventRegWizard : FTForm
     {
@@ -23,16 +23,16 @@ namespace ValneTix.UI.Forms
         private int m_numImported;
 
         public ImportEventRegWizard(IUnitOfWork uow, FencingEvent ev)
-            : this(new ImportEventRegPresenter(uow, ev), Strings.ImportEventRegWizard_Title, null, Strings.ImportEventRegWizard_NumToImport)
+            : this(new ImportEventRegPresenter(uow, ev), Strings.ImportEventRegWizard_Title, Strings.ImportEventRegWizard_NumToImport)
         {
             lblEvent.Text = EventNameBuilder.Build(ev);
         }
 
         /// <summary>
-        /// The wizard on an import presenter, with its title, the file label (null: the
-        /// registrations') and the text of the number of rows to import.
+        /// The wizard on an import presenter, with its title and the text of the number of rows
+        /// to import.
         /// </summary>
-        protected ImportEventRegWizard(UowPresenter pres, string title, string fileLabel, string resultFormat)
+        protected ImportEventRegWizard(UowPresenter pres, string title, string resultFormat)
         {
             m_pres = (ICsvImportPresenter)pres;
             m_resultFormat = resultFormat;
@@ -40,15 +40,13 @@ namespace ValneTix.UI.Forms
             InitializeComponent();
             FontFixer.FixFonts(this);
             Text = title;
-            if (fileLabel != null)
-                lblFile.Text = fileLabel;
             txtColumns.Text = string.Join(", ", m_pres.ColumnNames);
             lblResult.Text = "";
             butImport.Enabled = false;
         }
 
         /// <summary>
-        /// Shows the wizard; true when registrations were imported.
+        /// Shows the wizard; true when rows were imported.
         /// </summary>
         public bool Run()
         {

@@ -22,7 +22,7 @@ namespace ValneTix.UI.Forms
         }
 
         private ImportRefereeWizard(ImportRefereePresenter pres)
-            : base(pres, Strings.ImportRefereeWizard_Title, "Specify the CSV file of the referees:", Strings.ImportRefereeWizard_NumToImport)
+            : base(pres, Strings.ImportRefereeWizard_Title, Strings.ImportRefereeWizard_NumToImport)
         {
             m_refPres = pres;
         }

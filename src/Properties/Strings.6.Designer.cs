@@ -1039,6 +1039,12 @@ namespace ValneTix.UI.Properties {
             }
         }
         
+        public static string ImportPointRanksWizard_NumToImport {
+            get {
+                return ResourceManager.GetString("ImportPointRanksWizard_NumToImport", resourceCulture);
+            }
+        }
+        
         public static string ImportPointRanksWizard_Title {
             get {
                 return ResourceManager.GetString("ImportPointRanksWizard_Title", resourceCulture);

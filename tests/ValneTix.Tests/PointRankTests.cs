@@ -76,8 +76,9 @@ namespace ValneTix.Tests
                 // The import button: the wizard, then SaveChanges.
                 using (ImportPointRanksPresenter import = new ImportPointRanksPresenter(view.UnitOfWork, view.Authority, edit.PointList, Weapon.Foil, GenderMix.Male))
                 {
-                    Assert.Equal(2, import.Import(csv, false));
-                    Assert.Equal(Text(StringCode.NYRanksImportedForHeader_XYZT, 2, "National Points", "Men's", "Foil"), import.Messages.Single());
+                    import.ReadFile(csv);
+                    Assert.Empty(import.Messages);
+                    Assert.Equal(2, import.Import());
                 }
                 view.SaveChanges();
 
@@ -155,7 +156,7 @@ namespace ValneTix.Tests
                 view.Tournament.AddPointList(pl);
                 ImportPointRanksPresenter import = new ImportPointRanksPresenter(view.UnitOfWork, view.Authority, pl, Weapon.Foil, GenderMix.Male);
 
-                Assert.Equal(1, import.Import(csv, false));
+                import.ReadFile(csv);
                 Assert.Equal(new[]
                 {
                     Text(StringCode.BadRanking_XYZ_RightColumnLeft, "", "Dunn", "Carl"),
@@ -164,27 +165,19 @@ namespace ValneTix.Tests
                     Text(StringCode.NyRankMixedGender_XYZ, "Fox", "Eve", 6),
                     Text(StringCode.BadRanking_XYZ_RightColumnLeft, "-2", "Dunn", "Carl"),
                     Text(StringCode.UnknownFencer_X, 8),
-                    Text(StringCode.NYRanksImportedForHeader_XYZT, 1, "State", "Men's", "Foil"),
                 }, import.Messages);
+                Assert.Equal(1, import.Import());
                 Assert.Equal(3f, pl.Ranks.Single().Value);
 
-                // Without a header the columns are read in the wizard's order; replacing the list.
-                import = new ImportPointRanksPresenter(view.UnitOfWork, view.Authority, pl, Weapon.Foil, GenderMix.Male);
-                import.Columns.Remove(StringCode.Rating_Code);
-                import.Columns.Insert(0, StringCode.Rating_Code);
-                import.Columns.Remove(StringCode.Fencer_Full_Name);
-                import.Columns.Insert(1, StringCode.Fencer_Full_Name);
-                Assert.Equal(1, import.Import(WriteCsv("7,\"Dunn, Carl\""), true));
+                // Replacing the list: the fencers not in the file are taken off it.
+                import.ReplaceExisting = true;
+                import.ReadFile(WriteCsv("Ranking,\"Full Name (Last, First)\"", "7,\"Dunn, Carl\""));
+                Assert.Equal(1, import.Import());
                 Assert.Equal("Dunn", pl.Ranks.Single().Fencer.LastName);
 
-                // Taken back, as by the wizard's Back or Cancel.
-                import.UndoImport();
-                Assert.Equal("Baker", pl.Ranks.Single().Fencer.LastName);
-
                 // A file without ranks is refused whole.
-                FTValidationException ex = Assert.Throws<FTValidationException>(() => import.Import(WriteCsv("Last Name,First Name", "Dunn,Carl"), true));
+                FTValidationException ex = Assert.Throws<FTValidationException>(() => import.ReadFile(WriteCsv("Last Name,First Name", "Dunn,Carl")));
                 Assert.Equal(FTErrorCode.TournamentImportCsvMissingFencerRanking, ex.ErrorCode);
-                Assert.Equal("Baker", pl.Ranks.Single().Fencer.LastName);
             }
         }
     }
