@@ -997,6 +997,36 @@ namespace ValneTix.UI.Properties {
             }
         }
         
+        public static string ImportEventRegPresenter_AlreadyEntered {
+            get {
+                return ResourceManager.GetString("ImportEventRegPresenter_AlreadyEntered", resourceCulture);
+            }
+        }
+        
+        public static string ImportEventRegPresenter_AlreadyOnATeam {
+            get {
+                return ResourceManager.GetString("ImportEventRegPresenter_AlreadyOnATeam", resourceCulture);
+            }
+        }
+        
+        public static string ImportEventRegPresenter_TeamAlreadyEntered {
+            get {
+                return ResourceManager.GetString("ImportEventRegPresenter_TeamAlreadyEntered", resourceCulture);
+            }
+        }
+        
+        public static string ImportEventRegPresenter_TeamHasNoName {
+            get {
+                return ResourceManager.GetString("ImportEventRegPresenter_TeamHasNoName", resourceCulture);
+            }
+        }
+        
+        public static string ImportEventRegWizard_NumToImport {
+            get {
+                return ResourceManager.GetString("ImportEventRegWizard_NumToImport", resourceCulture);
+            }
+        }
+        
         public static string ImportEventRegWizard_Title {
             get {
                 return ResourceManager.GetString("ImportEventRegWizard_Title", resourceCulture);
@@ -1009,9 +1039,21 @@ namespace ValneTix.UI.Properties {
             }
         }
         
+        public static string ImportPointRanksWizard_NumToImport {
+            get {
+                return ResourceManager.GetString("ImportPointRanksWizard_NumToImport", resourceCulture);
+            }
+        }
+        
         public static string ImportPointRanksWizard_Title {
             get {
                 return ResourceManager.GetString("ImportPointRanksWizard_Title", resourceCulture);
+            }
+        }
+        
+        public static string ImportRefereeWizard_NumToImport {
+            get {
+                return ResourceManager.GetString("ImportRefereeWizard_NumToImport", resourceCulture);
             }
         }
         

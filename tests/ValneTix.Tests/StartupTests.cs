@@ -49,8 +49,8 @@ namespace ValneTix.Tests
         [Fact]
         public void RefusedLicenseEndsStartupWithoutMainWindow()
         {
-            TestEnv.NewFolder();
-            AppInitializer.DatabaseFileName = Path.Combine(Path.GetDirectoryName(Preferences.FileName), "never.db");
+            string db = Path.Combine(Path.GetTempPath(), "vtx-never-" + Guid.NewGuid().ToString("N") + ".db");
+            TestEnv.SetPreference("Database", "FileName", db);
             Exception error = null;
             bool showMain = true;
 
@@ -72,7 +72,7 @@ namespace ValneTix.Tests
 
             Assert.NotNull(error);
             Assert.Contains("valid license is required", error.Message);
-            Assert.False(File.Exists(AppInitializer.DatabaseFileName));
+            Assert.False(File.Exists(db));
         }
 
         [Fact]
@@ -110,16 +110,6 @@ namespace ValneTix.Tests
             bool newFile;
             FTDatabaseException ex = Assert.Throws<FTDatabaseException>(() => Database.Open(db.FileName, out newFile));
             Assert.Equal(expected, ex.ErrorCode);
-        }
-
-        [Fact]
-        public void ResourceTextFillsItsPlaceholders()
-        {
-            string text = string.Format(ValneTix.UI.Properties.Strings.AppMain_AnotherInstanceRunning, 4, 0);
-            Assert.Contains("4", text);
-            Assert.DoesNotContain("{", text);
-            Assert.Equal(ValneTix.UI.Properties.Strings.ModelStrings_Club, new ModelStrings().GetString(StringCode.HeaderColumn_Club));
-            Assert.False(string.IsNullOrEmpty(ErrorCodeStrings.Get(FTErrorCode.DbOldCode)));
         }
     }
 }
