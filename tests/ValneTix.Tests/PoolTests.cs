@@ -78,6 +78,15 @@ namespace ValneTix.Tests
                 }
                 Assert.NotEmpty(pr.LayoutLog);
 
+                // 8 fencers of three clubs in 2 pools of 4: the best swap moves club 2's third
+                // fencer out of pool 2 for a fencer of club 1, who was in no conflict in pool 1.
+                var texts = new Fake<ValneTix.Common.IStringProvider>();
+                texts.Answers["GetString"] = a => (ValneTix.Common.StringCode)a[0] == ValneTix.Common.StringCode.Seed_Conflict_Resolution ? "{6} {7}" : a[0].ToString();
+                ValneTix.Common.StringRepository.SetProvider(texts.View);
+                PoolRound pr8 = NewRound(NewEvent(uow, 1, 2, 2, 2, 1, 2, 1, 3), 2);
+                ValneTix.Common.StringRepository.SetProvider(null);
+                Assert.Contains("HeaderColumn_Club C2", pr8.LayoutLog.Split('\n').Select(l => l.Trim()));
+
                 Competitor moved = pr.GetPool(1).AllCompetitors.Last();
                 Assert.True(pr.MoveLayoutCompetitor(moved, 1, 2, 0));
                 Assert.Equal(moved, pr.GetPool(2).AllCompetitors.First());

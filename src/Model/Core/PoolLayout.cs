@@ -213,26 +213,31 @@ namespace ValneTix.Model.Core
 
                 Competitor a = m_pools[best.Item1][best.Item2];
                 Competitor b = m_pools[best.Item3][best.Item4];
-                AffiliationType why = kinds.First(k => ConflictIn(best.Item1, a, k.Item1, totals)).Item1;
+                var why = kinds.SelectMany(k => new[] { Tuple.Create(k.Item1, ConflictIn(best.Item1, a, b, k.Item1, totals)),
+                                                        Tuple.Create(k.Item1, ConflictIn(best.Item3, b, a, k.Item1, totals)) }).First(t => t.Item2 != null);
                 Swap(best.Item1, best.Item2, best.Item3, best.Item4);
                 swaps++;
                 cost = bestCost;
                 Log(StringCode.Seed_Conflict_Resolution, m_round.GetSeed(a), Name(a), best.Item1 + 1,
-                    m_round.GetSeed(b), Name(b), best.Item3 + 1, Kind(why), AffilName(AffiliationCounter.Key(a, why)));
+                    m_round.GetSeed(b), Name(b), best.Item3 + 1, Kind(why.Item1), AffilName(why.Item2));
             }
             Log(StringCode.Seed_Swaps_Made, swaps);
             Log(StringCode.Seed_Accuracy, cost);
         }
 
-        private bool ConflictIn(int p, Competitor c, AffiliationType at, Dictionary<AffiliationType, Dictionary<object, int>> totals)
+        /// <summary>
+        /// The affiliation of c over its share in pool p that a swap with other lowers (one other
+        /// doesn't share), or null.
+        /// </summary>
+        private object ConflictIn(int p, Competitor c, Competitor other, AffiliationType at, Dictionary<AffiliationType, Dictionary<object, int>> totals)
         {
             Dictionary<object, int> counts = AffiliationCounter.GetCounts(m_pools[p], at, IncludeClub2(at));
-            foreach (object k in AffiliationCounter.Keys(c, at, IncludeClub2(at)))
+            foreach (object k in AffiliationCounter.Keys(c, at, IncludeClub2(at)).Except(AffiliationCounter.Keys(other, at, IncludeClub2(at))))
             {
                 if (counts[k] > (totals[at][k] + m_pools.Length - 1) / m_pools.Length)
-                    return true;
+                    return k;
             }
-            return false;
+            return null;
         }
 
         private void Swap(int p, int i, int q, int j)
