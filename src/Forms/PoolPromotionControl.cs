@@ -57,6 +57,14 @@ namespace ValneTix.UI.Forms
             }
         }
 
+        /// <summary>
+        /// The percent chosen (100 for all), or 0 when a number is.
+        /// </summary>
+        public int PromotePercent
+        {
+            get { return rbAll.Checked ? 100 : rbPercent.Checked ? (int)udPercent.Value : 0; }
+        }
+
         private void rbAll_CheckedChanged(object sender, EventArgs e)
         {
             this.UpdatePromotion();

@@ -72,7 +72,7 @@ namespace ValneTix.UI.Forms
             m_sizeSets.Remove(chosen);
             m_sizeSets.Insert(0, chosen);
             m_po.NumToPromote = promotionControl.NumToPromote;
-            m_po.PromotePercent = 0;
+            m_po.PromotePercent = promotionControl.PromotePercent;
         }
     }
 }

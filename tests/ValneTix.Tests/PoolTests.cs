@@ -43,10 +43,10 @@ namespace ValneTix.Tests
             return ev;
         }
 
-        internal static PoolRound NewRound(FencingEvent ev, int numPools, int promotePercent = 0)
+        internal static PoolRound NewRound(FencingEvent ev, int numPools, int promotePercent = 0, PoolOptions po = null)
         {
             List<Competitor> seeded = ev.AllCompetitors.ToList();
-            var pr = new PoolRound(ev, seeded, new PoolOptions(), PoolSizeSet.ForNumPools(seeded.Count, numPools), promotePercent);
+            var pr = new PoolRound(ev, seeded, po ?? new PoolOptions(), PoolSizeSet.ForNumPools(seeded.Count, numPools), promotePercent);
             pr.RoundNum = ev.Rounds.Count;
             ev.Rounds.Add(pr);
             return pr;
@@ -145,7 +145,14 @@ namespace ValneTix.Tests
             using (IUnitOfWork uow = UnitOfWork.Create())
             {
                 IndividualEvent ev = NewEvent(uow, 1, 2, 3, 1, 1, 2, 3, 1, 1, 2, 3, 2, 3);
-                PoolRound round = NewRound(ev, 2, 60);
+                // All promoted, as chosen in the setup form.
+                var po = new PoolOptions();
+                using (var form = new ValneTix.UI.Forms.PoolRoundSetupForm(po, new List<PoolSizeSet> { PoolSizeSet.ForNumPools(13, 2) }, 13, 100, ev))
+                {
+                    form.Show();
+                    ((System.Windows.Forms.Button)form.AcceptButton).PerformClick();
+                }
+                PoolRound round = NewRound(ev, 2, 0, po);
                 uow.Save();
                 evID = ev.ID;
                 roundID = round.ID;
@@ -191,21 +198,22 @@ namespace ValneTix.Tests
             view.Answers["GetLateFencer"] = a => new Person { FirstName = "Late", LastName = "Comer", Club1 = new FencingClub { Name = "New" } };
             view.Answers["ConfirmAddIneligibleLatecomer"] = a => true;
             pres.AddLatecomerCommand();
-            Assert.Equal(14, pr.Seeding.Count);
-            Assert.Equal(6, p1.ActiveCompetitors.Count());
+            pres.AddLatecomerCommand();
+            Assert.Equal(15, pr.Seeding.Count);
+            Assert.Equal(7, p1.ActiveCompetitors.Count());
 
             view.Answers["ConfirmBulkRandomScores"] = a => true;
             pres.FillBulkWithRandomScoresCommand();
             Assert.True(pr.CanBeFinished);
 
-            // 60% of the 13 fencing is 8 (rounded up), and more when tied at the cut.
+            // All the 14 fencing go on, the latecomers too.
             using (IUnitOfWork uow = UnitOfWork.Create())
             {
                 var kept = (PoolRound)((UnitOfWork)uow).GetByID<Round>(roundID);
                 Assert.True(kept.CanBeFinished);
                 var promoter = new PoolPromoter(kept);
-                Assert.Equal(13, promoter.NumCompetitors);
-                Assert.True(promoter.Promoted.Count() >= 8);
+                Assert.Equal(14, promoter.NumCompetitors);
+                Assert.Equal(14, promoter.Promoted.Count());
                 Assert.Equal(w.ID, ((PoolResult)promoter.WDXCompetitors.Single()).Competitor.ID);
                 Assert.DoesNotContain(kept.Pools.SelectMany(p => p.Bouts), x => x.Competitor1.ID == w.ID || x.Competitor2.ID == w.ID);
                 Assert.Equal(kept.GetAdvancing(), promoter.Promoted.Select(r => ((PoolResult)r).Competitor));
