@@ -15,19 +15,27 @@ namespace ValneTix.Tests
     /// </summary>
     public class EliminationTests
     {
-        internal static EliminationRound NewRound(int n, NewRoundParams nrp, out List<Competitor> comps)
+        /// <summary>
+        /// A round of n fencers seeded in order; saved when uow is given.
+        /// </summary>
+        internal static EliminationRound NewRound(int n, NewRoundParams nrp, out List<Competitor> comps, IUnitOfWork uow = null)
         {
-            IndividualEvent ev = new IndividualEvent();
-            comps = new List<Competitor>();
-            for (int i = 0; i < n; i++)
-            {
-                Individual c = new Individual { Fencer = new Person { LastName = "F" + (i + 1) }, CheckInState = CheckInState.CheckedIn };
-                ev.AddCompetitor(c);
-                comps.Add(c);
-            }
+            IndividualEvent ev = PoolTests.NewEvent(uow, new int[n].Select(x => 1).ToArray());
+            comps = ev.AllCompetitors.ToList();
             EliminationRound er = new EliminationRound(ev, comps, nrp);
             ev.AddRound(er);
+            if (uow != null)
+                uow.Save();
             return er;
+        }
+
+        /// <summary>
+        /// Records through the score form's presenter that the competitor left the bout.
+        /// </summary>
+        private static void Leaves(IUnitOfWork uow, EliminationBout b, Competitor c, WDXReason why)
+        {
+            new EditElimBoutScorePresenter(uow, b.ID).SetResult(null, null, c == b.Competitor1 ? why : (WDXReason?)null,
+                                                               c == b.Competitor2 ? why : (WDXReason?)null, null, null);
         }
 
         /// <summary>
@@ -94,22 +102,26 @@ namespace ValneTix.Tests
         [Fact]
         public void EndTableByesAndWithdrawalsDecideWhoAdvances()
         {
-            List<Competitor> c;
-            // Seeds 1-2 skip the round; 6 fence down to 4.
-            EliminationRound er = NewRound(8, new NewRoundParams { RoundType = NewRoundType.DE, EndDETable = 4, NumByesToNextRound = 2 }, out c);
-            Assert.Equal(8, er.Trees[0].TreeSize);
-            Assert.Equal(1, er.Trees[0].NumTables);
-            Assert.True(er.Trees[0].Tables[0].Bouts[3].TopBye);
-            EliminationBout b = er.Trees[0].Tables[0].Bouts[1];
-            er.SetWDX(b, c[5], WDXReason.Withdrawn);
-            EliminationBout b2 = er.Trees[0].Tables[0].Bouts[2];
-            er.SetWDX(b2, c[4], WDXReason.Excluded);
-            Assert.Equal(WDXReason.Excluded, er.IsWDXInBout(b2, c[4]));
-            Assert.Equal(WDXReason.Withdrawn, er.GetSeeding().Single(s => s.Item1 == c[5]).Item3);
-            FenceAll(er);
-            Assert.Equal(new[] { c[0], c[1], c[2], c[3], c[6], c[7] }, er.GetAdvancing());
-            // The withdrawn keeps the table's place, the excluded comes last.
-            Assert.Equal(new[] { Tuple.Create(c[5], 7), Tuple.Create(c[4], 9) }, er.GetEliminatedPlaces());
+            TestEnv.NewDatabase();
+            using (IUnitOfWork uow = UnitOfWork.Create())
+            {
+                List<Competitor> c;
+                // Seeds 1-2 skip the round; 6 fence down to 4.
+                EliminationRound er = NewRound(8, new NewRoundParams { RoundType = NewRoundType.DE, EndDETable = 4, NumByesToNextRound = 2 }, out c, uow);
+                Assert.Equal(8, er.Trees[0].TreeSize);
+                Assert.Equal(1, er.Trees[0].NumTables);
+                Assert.True(er.Trees[0].Tables[0].Bouts[3].TopBye);
+                EliminationBout b = er.Trees[0].Tables[0].Bouts[1];
+                Leaves(uow, b, c[5], WDXReason.Withdrawn);
+                EliminationBout b2 = er.Trees[0].Tables[0].Bouts[2];
+                Leaves(uow, b2, c[4], WDXReason.Excluded);
+                Assert.Equal(WDXReason.Excluded, er.IsWDXInBout(b2, c[4]));
+                Assert.Equal(WDXReason.Withdrawn, er.GetSeeding().Single(s => s.Item1 == c[5]).Item3);
+                FenceAll(er);
+                Assert.Equal(new[] { c[0], c[1], c[2], c[3], c[6], c[7] }, er.GetAdvancing());
+                // The withdrawn keeps the table's place, the excluded comes last.
+                Assert.Equal(new[] { Tuple.Create(c[5], 7), Tuple.Create(c[4], 9) }, er.GetEliminatedPlaces());
+            }
         }
 
         [Fact]
@@ -129,23 +141,27 @@ namespace ValneTix.Tests
         [Fact]
         public void RepechageAndAllPlacesFencedPlaceEveryone()
         {
-            List<Competitor> c;
-            EliminationRound apf = NewRound(8, new NewRoundParams { RoundType = NewRoundType.APF, RepApfSize = 8 }, out c);
-            Assert.IsType<AllPlacesFenced8>(apf.Behavior);
-            // 8 withdraws in table A: he fences no placing bout and is 8th.
-            apf.SetWDX(apf.Trees[0].Tables[0].Bouts[0], c[7], WDXReason.Withdrawn);
-            Assert.True(apf.Trees[1].Tables[0].Bouts[0].TopBye);
-            FenceAll(apf);
-            Assert.True(apf.CanBeFinished);
-            Assert.Equal(Enumerable.Range(1, 8).ToArray(), Places(apf, c));
+            TestEnv.NewDatabase();
+            using (IUnitOfWork uow = UnitOfWork.Create())
+            {
+                List<Competitor> c;
+                EliminationRound apf = NewRound(8, new NewRoundParams { RoundType = NewRoundType.APF, RepApfSize = 8 }, out c, uow);
+                Assert.IsType<AllPlacesFenced8>(apf.Behavior);
+                // 8 withdraws in table A: he fences no placing bout and is 8th.
+                Leaves(uow, apf.Trees[0].Tables[0].Bouts[0], c[7], WDXReason.Withdrawn);
+                Assert.True(apf.Trees[1].Tables[0].Bouts[0].TopBye);
+                FenceAll(apf);
+                Assert.True(apf.CanBeFinished);
+                Assert.Equal(Enumerable.Range(1, 8).ToArray(), Places(apf, c));
 
-            EliminationRound rep = NewRound(14, new NewRoundParams { RoundType = NewRoundType.Repechage, RepApfSize = 16 }, out c);
-            Assert.Equal(new[] { 16, 8, 8, 8 }, rep.Trees.Select(t => t.TreeSize).ToArray());
-            FenceAll(rep);
-            Assert.True(rep.CanBeFinished);
-            int[] places = Places(rep, c);
-            Assert.Equal(new[] { 1, 2, 3, 3, 5, 6, 7, 8 }, places.Take(8).ToArray());
-            Assert.Equal(14, places.Distinct().Count() + 1);
+                EliminationRound rep = NewRound(14, new NewRoundParams { RoundType = NewRoundType.Repechage, RepApfSize = 16 }, out c, uow);
+                Assert.Equal(new[] { 16, 8, 8, 8 }, rep.Trees.Select(t => t.TreeSize).ToArray());
+                FenceAll(rep);
+                Assert.True(rep.CanBeFinished);
+                int[] places = Places(rep, c);
+                Assert.Equal(new[] { 1, 2, 3, 3, 5, 6, 7, 8 }, places.Take(8).ToArray());
+                Assert.Equal(14, places.Distinct().Count() + 1);
+            }
         }
 
         /// <summary>

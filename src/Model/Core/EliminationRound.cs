@@ -356,20 +356,6 @@ namespace ValneTix.Model.Core
         }
 
         /// <summary>
-        /// Records that the competitor left the bout (null: takes the record back).
-        /// </summary>
-        public void SetWDX(EliminationBout b, Competitor c, WDXReason? reason)
-        {
-            if (c == b.Competitor1)
-                b.TopWDX = reason;
-            else if (c == b.Competitor2)
-                b.BottomWDX = reason;
-            else
-                return;
-            Relink();
-        }
-
-        /// <summary>
         /// Clears the bout's result; the bouts it fed lose theirs.
         /// </summary>
         public void ClearBout(EliminationBout b)
