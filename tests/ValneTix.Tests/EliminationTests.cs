@@ -120,7 +120,7 @@ namespace ValneTix.Tests
                 FenceAll(er);
                 Assert.Equal(new[] { c[0], c[1], c[2], c[3], c[6], c[7] }, er.GetAdvancing());
                 // The withdrawn keeps the table's place, the excluded comes last.
-                Assert.Equal(new[] { Tuple.Create(c[5], 7), Tuple.Create(c[4], 9) }, er.GetEliminatedPlaces());
+                Assert.Equal(new[] { Tuple.Create(c[5], 7), Tuple.Create(c[4], 8) }, er.GetEliminatedPlaces());
             }
         }
 
@@ -156,11 +156,12 @@ namespace ValneTix.Tests
 
                 EliminationRound rep = NewRound(14, new NewRoundParams { RoundType = NewRoundType.Repechage, RepApfSize = 16 }, out c, uow);
                 Assert.Equal(new[] { 16, 8, 8, 8 }, rep.Trees.Select(t => t.TreeSize).ToArray());
+                // 9 withdraws against 8 in table A, next to 1's bye: the first bout of C is a bye
+                // against a bye, and a loser of B goes through D unfenced.
+                Leaves(uow, rep.Trees[0].Tables[0].Bouts[1], c[8], WDXReason.Withdrawn);
                 FenceAll(rep);
                 Assert.True(rep.CanBeFinished);
-                int[] places = Places(rep, c);
-                Assert.Equal(new[] { 1, 2, 3, 3, 5, 6, 7, 8 }, places.Take(8).ToArray());
-                Assert.Equal(14, places.Distinct().Count() + 1);
+                Assert.Equal(new[] { 1, 2, 3, 3, 5, 6, 7, 8, 14, 9, 10, 11, 12, 13 }, Places(rep, c));
             }
         }
 
@@ -270,11 +271,12 @@ namespace ValneTix.Tests
             pres.RefreshViewModels(er, new UI.NameBuilder(), new UI.NameBuilder());
             Assert.Same(pres.RefereeViewModels.Single(), pres.TreeViewModels[0].GetTableBout(0, 1).Referee1);
 
-            // Through the score form's presenter: a withdrawal moves the other on, then every bout is fenced.
+            // Through the score form's presenter: an exclusion moves the other on, then every bout is fenced.
             EliminationBout first = er.Trees[0].Tables[0].Bouts[1];
+            long excludedID = first.Competitor2.ID;
             EditElimBoutScorePresenter score = new EditElimBoutScorePresenter(evPres.UnitOfWork, first.ID);
             Assert.Equal(10, score.MaxScore);
-            score.SetResult(new BoutScore[0], new BoutScore[0], null, WDXReason.Withdrawn, null, null);
+            score.SetResult(new BoutScore[0], new BoutScore[0], null, WDXReason.Excluded, null, null);
             Assert.Same(first.Competitor1, er.Trees[0].Tables[1].Bouts[0].Competitor2);
             while (score.MoveToNextBout())
                 score.SetResult(new[] { new BoutScore(10, true) }, new[] { new BoutScore(4, false) }, null, null, null, null);
@@ -290,11 +292,12 @@ namespace ValneTix.Tests
                 Assert.Equal(ScoreSheetType.Ten, kept.ScoreSheet);
                 Assert.True(kept.CanBeFinished);
                 Assert.Equal("4", kept.Trees[0].Tables[0].Bouts[1].StripNum);
-                Assert.Equal(WDXReason.Withdrawn, kept.Trees[0].Tables[0].Bouts[1].BottomWDX);
+                Assert.Equal(WDXReason.Excluded, kept.Trees[0].Tables[0].Bouts[1].BottomWDX);
+                // Places 1 to 12, the fence-off's 3 and 4 among them; the excluded is 12th.
                 List<Tuple<Competitor, int>> places = kept.GetEliminatedPlaces();
-                Assert.Equal(12, places.Count);
-                Assert.Equal(new[] { 1, 2, 3, 4 }, places.Take(4).Select(p => p.Item2).ToArray());
+                Assert.Equal(Enumerable.Range(1, 12), places.Select(p => p.Item2));
                 Assert.Equal(ids[0], places[0].Item1.ID);
+                Assert.Equal(excludedID, places.Last().Item1.ID);
             }
         }
     }

@@ -439,7 +439,9 @@ namespace ValneTix.Model.Core
         /// <summary>
         /// The places of those out of the round so far, with how they left (null: beaten). Losers
         /// of a table take the places from the table's first in order of seed, the semi-final
-        /// losers share theirs; the excluded come last.
+        /// losers share theirs; the excluded come last. Places then close up where a table had
+        /// fewer losers than places: a place is at most one more than the number of those placed
+        /// better and those still in, so that places stay within the field without gaps.
         /// </summary>
         private List<Tuple<Competitor, int, WDXReason?>> GetPlaced()
         {
@@ -488,10 +490,10 @@ namespace ValneTix.Model.Core
             int next = Math.Max(placed.Count == 0 ? 0 : placed.Max(p => p.Item2), ElimNumByes + NumFencing - excluded.Count - leftEarly.Count) + 1;
             foreach (Tuple<Competitor, WDXReason?> x in leftEarly.OrderBy(x => GetSeed(x.Item1).Value))
                 placed.Add(Tuple.Create(x.Item1, next++, x.Item2));
-            next = Math.Max(next, Math.Max(placed.Count == 0 ? 0 : placed.Max(p => p.Item2), ElimNumByes + NumFencing) + 1);
             foreach (Tuple<Competitor, WDXReason?> x in excluded.OrderBy(x => GetSeed(x.Item1).Value))
                 placed.Add(Tuple.Create(x.Item1, next++, x.Item2));
-            return placed;
+            int notPlaced = SeededCompetitors.Count - placed.Count;
+            return placed.Select(p => Tuple.Create(p.Item1, Math.Min(p.Item2, 1 + notPlaced + placed.Count(q => q.Item2 < p.Item2)), p.Item3)).ToList();
         }
 
         public override List<Tuple<Competitor, int>> GetEliminatedPlaces()
