@@ -155,6 +155,14 @@ namespace ValneTix.UI.Forms
                     page = new TabPage();
                     page.Controls.Add(new EventControl(ev.ID, this, m_pres, m_commandMap) { Dock = DockStyle.Fill });
                     tabEvents.TabPages.Insert(Math.Min(i, tabEvents.TabPages.Count), page);
+                    // Mono keeps the selected index across an insert at or before it: the new tab
+                    // is then selected while the page that had the index stays shown. The page
+                    // after it is selected first, so that selecting the new tab shows it.
+                    if (tabEvents.SelectedTab == page && tabEvents.TabCount > 1)
+                    {
+                        tabEvents.SelectedIndex = tabEvents.SelectedIndex + 1;
+                        tabEvents.SelectedTab = page;
+                    }
                 }
                 else if (tabEvents.TabPages.IndexOf(page) != i)
                 {

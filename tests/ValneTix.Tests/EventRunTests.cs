@@ -454,6 +454,12 @@ namespace ValneTix.Tests
                     w.Presenter.OpenTournament(tid);
                     w.UpdateView();
                     TabControl events = Find<TabControl>(w, t => t.Name == "tabEvents");
+                    // A new event whose tab goes before the selected one is shown in it.
+                    NewEvent(2, tid: tid);
+                    w.Presenter.RefreshTournament();
+                    w.Presenter.Tournament.Events.Reverse();
+                    w.UpdateView();
+                    Assert.True(events.SelectedTab.Visible && !events.TabPages[1].Visible);
                     w.ActiveControl = Find<Button>(events.TabPages[0], b => (b.Tag as string) == "StartEvent");
                     Tournament t = w.Presenter.CreateTournament();
                     t.Name = "Spring Open";
