@@ -149,7 +149,6 @@ namespace ValneTix.UI.Forms
             this.butOk.Size = new System.Drawing.Size(75, 23);
             this.butOk.TabIndex = 12;
             this.butOk.Text = "OK";
-            this.butOk.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.butOk.UseVisualStyleBackColor = true;
             // 
             // butCancel

@@ -43,12 +43,13 @@ namespace ValneTix.UI.Forms
             {
                 m_match.ScoreAA = m_match.ScoreAB = m_match.ScoreAC = new BoutScore();
                 m_match.ScoreBA = m_match.ScoreBB = m_match.ScoreBC = new BoutScore();
+                DialogResult = DialogResult.OK;
                 return;
             }
             if (udAA.Value == udBA.Value || udAB.Value == udBB.Value || udAC.Value == udBC.Value)
             {
+                // The form stays open with the scores typed: only a valid entry sets its result.
                 MessageBox.Show(Strings.PoolGrid_InvalidScore, Strings.PoolGrid_InvalidScoreTitle);
-                DialogResult = DialogResult.None;
                 return;
             }
             m_match.ScoreAA = new BoutScore((int)udAA.Value, udAA.Value > udBA.Value);
@@ -57,6 +58,7 @@ namespace ValneTix.UI.Forms
             m_match.ScoreBB = new BoutScore((int)udBB.Value, udBB.Value > udAB.Value);
             m_match.ScoreAC = new BoutScore((int)udAC.Value, udAC.Value > udBC.Value);
             m_match.ScoreBC = new BoutScore((int)udBC.Value, udBC.Value > udAC.Value);
+            DialogResult = DialogResult.OK;
         }
     }
 }
