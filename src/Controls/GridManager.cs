@@ -229,11 +229,12 @@ namespace ValneTix.UI.Controls
         }
 
         /// <summary>
-        /// A float column; blank-if-zero shows values within 0.001 of zero as an empty cell.
+        /// A float column, shown with at most two decimals; blank-if-zero shows values within 0.001
+        /// of zero as an empty cell.
         /// </summary>
         public DataGridViewColumn AddFloatColumn(GridColumnID id, bool bBlankIfZero, string header, string desc)
         {
-            return AddNumberColumn(id, typeof(float), bBlankIfZero, null, header, desc);
+            return AddNumberColumn(id, typeof(float), bBlankIfZero, "0.##", header, desc);
         }
 
         /// <summary>

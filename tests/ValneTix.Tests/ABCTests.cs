@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Windows.Forms;
 using ValneTix.Model.Core;
 using ValneTix.Model.Repository;
 using ValneTix.Presenters;
@@ -85,6 +86,13 @@ namespace ValneTix.Tests
             Assert.Equal(new[] { "A3 A2 A1 A0", "B0 B1 B2 B3", "C1 C0 C3 C2" }, lists.Select(l => string.Join(" ", l.Select(r => r.Fencer.FirstName))));
             ABCFencerPoolResult best = lists[0][0];
             Assert.Equal(new[] { 3, 3, 15, 9, 1 }, new[] { best.Victories, best.BoutsFenced, best.TouchesScored, best.TouchesReceived, best.SeedOut.Value });
+            // The results form shows V / M as the pool grid does (2 of 3 as 0.67).
+            using (var form = new ABCIndividualResultsForm(new TeamEvent(), lists[0], lists[1], lists[2]))
+            {
+                form.Show();
+                DataGridView grid = form.Controls.OfType<DataGridView>().Single();
+                Assert.Contains(0.67.ToString(), grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[5].FormattedValue));
+            }
             using (IUnitOfWork uow = UnitOfWork.Create())
             {
                 FencingEvent ind = ((UnitOfWork)uow).GetByID<FencingEvent>(indID);
