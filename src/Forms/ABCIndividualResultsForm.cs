@@ -210,7 +210,6 @@ namespace ValneTix.UI.Forms
 			this.AutoScaleDimensions = new SizeF(6F, 13F);
 			this.AutoScaleMode = AutoScaleMode.Font;
 			this.ClientSize = new Size(641, 529);
-			this.ControlBox = false;
 			this.Controls.Add(this.label1);
 			this.Controls.Add(this.butSave);
 			this.Controls.Add(this.butPrint);
@@ -226,6 +225,9 @@ namespace ValneTix.UI.Forms
 			((ISupportInitialize)(this.gridResults)).EndInit();
 			this.ResumeLayout(false);
 			this.PerformLayout();
+			// Set after the layout is scaled: Mono leaves the title bar out of the size of a form
+			// without a control box while it scales it, and the bottom buttons end up cut off.
+			this.ControlBox = false;
 		}
     }
 }
