@@ -15,7 +15,6 @@ namespace ValneTix.UI.Forms
             this.progressBar.Location = new System.Drawing.Point(12, 40);
             this.progressBar.Size = new System.Drawing.Size(320, 20);
             this.ClientSize = new System.Drawing.Size(344, 76);
-            this.ControlBox = false;
             this.Controls.Add(this.lblStatus);
             this.Controls.Add(this.progressBar);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
@@ -24,6 +23,9 @@ namespace ValneTix.UI.Forms
             this.Text = "ValneTix HS";
             this.Shown += new System.EventHandler(this.AppUpdateProgressDialog_Shown);
             this.ResumeLayout(false);
+            // Set after the layout: Mono leaves the title bar out of the size of a form without a
+            // control box while it lays it out, and the bottom controls end up cut off.
+            this.ControlBox = false;
         }
     }
 }

@@ -746,7 +746,6 @@ namespace ValneTix.UI.Forms
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.CancelButton = this.butCancel;
             this.ClientSize = new System.Drawing.Size(541, 547);
-            this.ControlBox = false;
             this.Controls.Add(this.groupBox1);
             this.Controls.Add(this.chkSaber);
             this.Controls.Add(this.chkEpee);
@@ -781,6 +780,9 @@ namespace ValneTix.UI.Forms
             this.panel2.PerformLayout();
             this.ResumeLayout(false);
             this.PerformLayout();
+            // Set after the layout is scaled: Mono leaves the title bar out of the size of a form
+            // without a control box while it scales it, and the bottom buttons end up cut off.
+            this.ControlBox = false;
         }
 
         #endregion

@@ -596,7 +596,6 @@ namespace ValneTix.UI.Forms
 			this.AutoScaleDimensions = new SizeF(6F, 13F);
 			this.AutoScaleMode = AutoScaleMode.Font;
 			this.ClientSize = new Size(641, 529);
-			this.ControlBox = false;
 			this.Controls.Add(this.butDownC);
 			this.Controls.Add(this.butUpC);
 			this.Controls.Add(this.butDownB);
@@ -641,6 +640,9 @@ namespace ValneTix.UI.Forms
 			((ISupportInitialize)(this.bmpWarnC)).EndInit();
 			this.ResumeLayout(false);
 			this.PerformLayout();
+			// Set after the layout is scaled: Mono leaves the title bar out of the size of a form
+			// without a control box while it scales it, and the bottom buttons end up cut off.
+			this.ControlBox = false;
 		}
 	}
 }

@@ -83,7 +83,6 @@ namespace ValneTix.UI.Forms
             this.AcceptButton = this.butOk;
             this.CancelButton = this.butCancel;
             this.ClientSize = new System.Drawing.Size(584, 273);
-            this.ControlBox = false;
             this.Controls.Add(this.lblInstructions);
             this.Controls.Add(this.lvMatches);
             this.Controls.Add(this.butOk);
@@ -94,6 +93,9 @@ namespace ValneTix.UI.Forms
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = ValneTix.UI.Properties.Strings.SimilarRefereeForm_Title;
             this.ResumeLayout(false);
+            // Set after the layout: Mono leaves the title bar out of the size of a form without a
+            // control box while it lays it out, and the bottom controls end up cut off.
+            this.ControlBox = false;
         }
     }
 }
