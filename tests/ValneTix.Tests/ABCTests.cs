@@ -74,6 +74,7 @@ namespace ValneTix.Tests
                 using (var form = new PromoteABCFencersForm(lists[0], lists[1], lists[2]))
                 {
                     form.Show();
+                    TestEnv.AssertButtonsShow(form);
                     return (bool)args[1] ? form.PromotedResults : null;
                 }
             };
@@ -92,6 +93,7 @@ namespace ValneTix.Tests
                 form.Show();
                 DataGridView grid = form.Controls.OfType<DataGridView>().Single();
                 Assert.Contains(0.67.ToString(), grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[5].FormattedValue));
+                TestEnv.AssertButtonsShow(form);
             }
             using (IUnitOfWork uow = UnitOfWork.Create())
             {

@@ -58,6 +58,7 @@ namespace ValneTix.Tests
                     using (DualMeetMatchSetupForm form = new DualMeetMatchSetupForm(dmr))
                     {
                         form.Show();
+                        TestEnv.AssertButtonsShow(form);
                         Find<RadioButton>(form, "rbHomeB").Checked = true;
                         Find<CheckBox>(form, "chkEpee").Checked = false;
                         foreach (string w in new[] { "Foil", "Saber" })

@@ -73,6 +73,16 @@ namespace ValneTix.Tests
         }
 
         /// <summary>
+        /// Fails where a button of the form stands below its client area (cut off).
+        /// </summary>
+        public static void AssertButtonsShow(Form form)
+        {
+            foreach (Control c in form.Controls)
+                if (c is Button)
+                    Xunit.Assert.True(c.Bottom <= form.ClientSize.Height, form.Name + ": " + c.Text + " cut off");
+        }
+
+        /// <summary>
         /// Closes the first open form of type T with the given result as soon as it shows.
         /// </summary>
         public static System.Windows.Forms.Timer CloseWhenShown<T>(DialogResult result, Action seen = null) where T : Form
