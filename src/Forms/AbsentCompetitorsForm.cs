@@ -324,7 +324,7 @@ namespace ValneTix.UI.Forms
 			if (grid == null)
 				return;
 			DataGridViewCell cell = GridManager.GetCell( grid, e.RowIndex, e.ColumnIndex );
-			if (cell == null)
+			if (cell == null || !(cell.Value is CheckInState))
 				return;
 
 			DataGridViewRow row = grid.Rows[e.RowIndex];
