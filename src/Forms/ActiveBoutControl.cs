@@ -349,6 +349,18 @@ namespace ValneTix.UI.Forms
             m_parentList.OnBoutPropertiesEdited(m_bout);
         }
 
+        private void cbReferee_SelectionChangeCommitted(object sender, EventArgs e)
+        {
+            // A choice made in the open list, and the New entry, are handled by cbReferee_DropDownClosed.
+            if (m_bRefreshing || cbReferee.DroppedDown || cbReferee.SelectedIndex == cbReferee.Items.Count - 1)
+            {
+                return;
+            }
+
+            m_bout.Referee1 = cbReferee.SelectedItem as RefereeViewModel;
+            m_parentList.OnBoutPropertiesEdited(m_bout);
+        }
+
         private void cbReferee_Format(object sender, ListControlConvertEventArgs e)
         {
             // Only referee entries are formatted. The blank and New strings show as they are.
@@ -458,6 +470,7 @@ namespace ValneTix.UI.Forms
             this.cbReferee.FormattingEnabled = true;
             this.cbReferee.Name = "cbReferee";
             this.cbReferee.DropDownClosed += new System.EventHandler(this.cbReferee_DropDownClosed);
+            this.cbReferee.SelectionChangeCommitted += new System.EventHandler(this.cbReferee_SelectionChangeCommitted);
             this.cbReferee.Format += new System.Windows.Forms.ListControlConvertEventHandler(this.cbReferee_Format);
             // 
             // label1
