@@ -472,9 +472,10 @@ namespace ValneTix.UI.Forms
             }
 
             var referees = gridRoundRefs.Rows.Count;
-            // The assigned figure adds the number of distinct referees used in each slot on this
+            // The assigned figure counts the distinct referees used in either slot on this
             // table.
-            lblRoundRefs.Text = string.Format(Strings.AssignPoolRefsForm_RefCounts, referees, refUsage.Count + vidUsage.Count, referees - refUsage.Count - vidUsage.Count);
+            var assignedCount = refUsage.Keys.Union(vidUsage.Keys).Count();
+            lblRoundRefs.Text = string.Format(Strings.AssignPoolRefsForm_RefCounts, referees, assignedCount, referees - assignedCount);
 
             // Update referee grid rows
             foreach (DataGridViewRow row in gridRoundRefs.Rows)
