@@ -202,12 +202,15 @@ namespace ValneTix.UI.Forms
 
             // Partition choices are powers of two, up to half the table size and at most 16: a
             // table of 64 offers 1-16, a table of 8 offers 1, 2 and 4, and a table of 2 offers
-            // only 1.
+            // only 1. The by-partition list stops at one partition per pod control.
             int maxParts = Math.Min(table.TableSize/2, 16);
             for (int i = 1; i <= maxParts; i *= 2)
             {
                 cbNumPartsByBout.Items.Add(i);
-                cbNumPartsByPart.Items.Add(i);
+                if (i <= m_podStripCtls.Length)
+                {
+                    cbNumPartsByPart.Items.Add(i);
+                }
             }
 
             cbNumPartsByBout.SelectedItem = ts.NumPartsByBout;
