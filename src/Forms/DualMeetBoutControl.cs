@@ -185,13 +185,13 @@ namespace ValneTix.UI.Forms
 			if (String.IsNullOrEmpty(this.txtHomeScore.Text))
 				scores[0] = -1;
             else 
-				scores[0] = int.Parse(this.txtHomeScore.Text);
+				scores[0] = int.TryParse(this.txtHomeScore.Text, out scores[0]) ? scores[0] : -1;
 
 			// away score
 			if (String.IsNullOrEmpty(this.txtAwayScore.Text))
 				scores[1] = -1;
 			else 
-				scores[1] = int.Parse(this.txtAwayScore.Text);
+				scores[1] = int.TryParse(this.txtAwayScore.Text, out scores[1]) ? scores[1] : -1;
 
 			// return our array
 			return scores;
@@ -207,7 +207,8 @@ namespace ValneTix.UI.Forms
 			int nScore;
 			// TryParse leaves nScore at 0 when the text is empty or not a number, so those cases
 			// pass the range check and go on to the presenter.
-			Int32.TryParse(textBox.Text, out nScore);
+			if (!Int32.TryParse(textBox.Text, out nScore))
+				textBox.Text = "";
             // Check for abnormal score
 			if (nScore > 5)
 			{
