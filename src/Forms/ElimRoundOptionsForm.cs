@@ -14,6 +14,7 @@ namespace ValneTix.UI.Forms
 	{
 		private NewRoundParams m_nrp;
 		private int m_numActive;
+		private int m_numByesPastRound;
 
 		private IContainer components;
 		private Button butOk;
@@ -33,6 +34,7 @@ namespace ValneTix.UI.Forms
 		public ElimRoundOptionsForm(int numActive, bool bTeamEvent, int numByesPastRound, NewRoundParams nrp)
 		{
 			m_numActive = numActive;
+			m_numByesPastRound = numByesPastRound;
 			m_nrp = nrp;
 			InitializeComponent();
 			FontFixer.FixFonts(this);
@@ -101,7 +103,7 @@ namespace ValneTix.UI.Forms
 
 			int ix = Int32.Parse((string)cbEndTable.SelectedItem);
 			// Picking a table can turn the fence-off back on, or clear it.
-			if (IsFenceOffAllowed(ix))
+			if (IsFenceOffAllowed(ix) && m_numByesPastRound == 0)
 			{
 				chkFenceOff.Enabled = true;
 			}
