@@ -175,7 +175,7 @@ namespace ValneTix.UI.Forms
         public long GetSelectedCompetitorID()
         {
             // Index 0 is the "none" entry, which maps to ID 0.
-            if (cbFindComp.SelectedIndex == 0)
+            if (cbFindComp.SelectedIndex <= 0)
                 return 0;
             return (long)cbFindComp.SelectedValue;
         }
