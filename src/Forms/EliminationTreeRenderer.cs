@@ -190,7 +190,7 @@ namespace ValneTix.UI.Forms
 					// The position is one more than on the right-hand layout, so each column gets
 					// twice the height. This matches the 4-line entrant spacing in
 					// DrawFirstTableLeft.
-					int y = n + 1;
+					int y = n - startTable + 1;
 					s = DrawTable(gfx, treeData, n, y, x, startY1, startBout, numBouts, true, bDrawHeader, false);
 				}
 
