@@ -222,7 +222,7 @@ namespace ValneTix.UI.Forms
         m_gridMgr.SetCellValue(row, GridColumnID.WeaponRating, ind.RatingInEvent == null ? strUnrated : ind.RatingInEvent.ToString());
 
       SeedStrategy strat = this.m_round.ParentEvent.SeedStrategy;
-      if(strat.PrimaryPointList != null)
+      if(strat != null && strat.PrimaryPointList != null)
       {
         // A rank of 0.001 or less shows as blank rather than as a number.
         m_gridMgr.SetCellValue(row, GridColumnID.Rank1, ind.PrimaryRankInEvent > 0.001f ? ind.PrimaryRankInEvent.ToString() : "");
@@ -248,8 +248,10 @@ namespace ValneTix.UI.Forms
       m_gridMgr.SetCellValue(row, GridColumnID.ClubAbbr, t.Club1 == null ? "" : t.Club1.ShortName);
       m_gridMgr.SetCellValue(row, GridColumnID.Division, t.Division == null ? "" : t.Division.Abbreviation);
       m_gridMgr.SetCellValue(row, GridColumnID.Country, t.Country == null ? "" : t.Country.Abbreviation);
-      m_gridMgr.SetCellValue(row, GridColumnID.TeamRank, t.TeamRank < 0.001f ? "" : t.TeamRank.ToString());
-      m_gridMgr.SetCellValue(row, GridColumnID.TeamPoints, t.TeamPoints.ToString());
+      if (m_round.ParentEvent.SeedStrategy.UsesTeamRank)
+        m_gridMgr.SetCellValue(row, GridColumnID.TeamPoints, t.TeamRank < 0.001f ? "" : t.TeamRank.ToString());
+      else
+        m_gridMgr.SetCellValue(row, GridColumnID.TeamPoints, t.TeamPoints.ToString());
       this.gridCompetitors.Rows.Add(row);
 
       return null;
