@@ -507,7 +507,7 @@ namespace ValneTix.UI.Forms
     {
       var bWarnings = false;
       // Any control with errors blocks completion straight away. Warnings only change the
-      // confirmation text, so the first warning ends the scan.
+      // confirmation text, so the scan goes on to look for errors in the remaining controls.
       foreach (var pc in m_layoutPoolControls)
       {
         if (pc.HasErrors) {
@@ -516,7 +516,7 @@ namespace ValneTix.UI.Forms
         }
         if (pc.HasWarnings) {
           bWarnings = true;
-          break;
+          continue;
         }
       }
 
@@ -678,7 +678,7 @@ namespace ValneTix.UI.Forms
     {
       // Index 0 is the blank entry, so 0 is returned as "no competitor". The cast assumes the
       // bound item's value is a long.
-      return cbFindComp.SelectedIndex == 0 ? 0 : (long)cbFindComp.SelectedValue;
+      return cbFindComp.SelectedIndex <= 0 ? 0 : (long)cbFindComp.SelectedValue;
     }
 
     public void SetSelectedCompetitorID(long id)
@@ -1042,7 +1042,7 @@ namespace ValneTix.UI.Forms
       long id = 0;
       var cb = cbFindLayout.ComboBox;
       // Index 0 is the blank entry, so id stays 0 and every control is told to select nobody.
-      if (cb != null && cb.SelectedIndex != 0)   // zero is the "not set" entry
+      if (cb != null && cb.SelectedIndex > 0)   // zero is the "not set" entry
         id = ((ItemInList<long>) cb.SelectedItem).Value;
 
       // Every control is asked to select the competitor. Only a control that reports a match
