@@ -729,7 +729,7 @@ namespace ValneTix.UI.Forms
             // 
             this.AcceptButton = this.butOk;
             resources.ApplyResources(this, "$this");
-            this.CancelButton = this.butOk;
+            this.CancelButton = this.butCancel;
             this.ControlBox = false;
             this.Controls.Add(this.flowPanel);
             this.Controls.Add(this.label2);
