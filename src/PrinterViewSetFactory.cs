@@ -263,11 +263,11 @@ namespace ValneTix.UI {
 				bool main, bool hijk, bool lmno) {
 			if (main) {
 				vs.AddView(ed.TreeABCD, 0, 0, 2, 4, false);
-				// Second half of ABCD starts at bout 5, after the four bouts of the first view.
-				vs.AddView(ed.TreeABCD, 0, 5, 2, 4, false);
+				// Second half of ABCD starts at bout 4, after the four bouts of the first view.
+				vs.AddView(ed.TreeABCD, 0, 4, 2, 4, false);
 				vs.AddView(ed.TreeEFG, 0, 0, 2, 2, true);
-				// Second EFG view starts at bout 3, after the two bouts of the first.
-				vs.AddView(ed.TreeEFG, 0, 3, 2, 2, true);
+				// Second EFG view starts at bout 2, after the two bouts of the first.
+				vs.AddView(ed.TreeEFG, 0, 2, 2, 2, true);
 				vs.AddView(ed.TreeABCD, 2, 0, 2, 2, false);
 			}
 			if (hijk) {
@@ -530,8 +530,8 @@ namespace ValneTix.UI {
 			}
 			if (ef) {
 				vs.AddView(ed.TreeEF, 0, 0, 2, 4, false);
-				// Second EF view starts at bout 5, after the first view of four.
-				vs.AddView(ed.TreeEF, 0, 5, 2, 4, false);
+				// Second EF view starts at bout 4, after the first view of four.
+				vs.AddView(ed.TreeEF, 0, 4, 2, 4, false);
 			}
 			if (g) {
 				vs.AddView(ed.TreeG, 0, 0, 1, 4, false);
