@@ -27,6 +27,7 @@ namespace ValneTix.UI.Printing
       bool m_bFitToPage = true;
 
       Font m_rowFont;
+      Font m_baseRowFont;
       Bitmap m_checkImage;
       float m_checkScale;
       StringFormat m_cellFormat;
@@ -77,6 +78,7 @@ namespace ValneTix.UI.Printing
             rowFontSize = 18;
 
          m_rowFont = FTFonts.GetSansSerifFont(rowFontSize);
+         m_baseRowFont = m_rowFont;
          m_bFitToPage = (fontSize == 3);
          m_checkImage = Properties.Graphics.Check;
          // Magenta pixels in the check bitmap become transparent, so the row shading shows
@@ -174,6 +176,7 @@ namespace ValneTix.UI.Printing
 
          // The check image is drawn at full size unless FitToPage lowers this later.
          m_checkScale = 1;
+         m_rowFont = m_baseRowFont;
 
          base.OnBeginPrint(e);
       }
@@ -261,7 +264,7 @@ namespace ValneTix.UI.Printing
             for (int c = 0; c < m_grid.NumColumns; c++)
             {
                totalPageWidth += (float)m_columnsWidths[c];
-               if (totalPageWidth > m_pageBounds.Width)
+               if (totalPageWidth > m_pageBounds.Width && c > startCol)
                {
                   totalPageWidth -= (float)m_columnsWidths[c];
 
