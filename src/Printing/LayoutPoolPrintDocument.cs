@@ -110,10 +110,11 @@ namespace ValneTix.UI.Printing
             }   
 
             // Print actual pools
+            int firstPool = m_curPool;
             while (m_curPool < m_poolCtls.Count)
             {
-                //If there isn't room for another pool, break.
-                if (yPos + m_gridSize.Height > m_pageBounds.Bottom)
+                //If there isn't room for another pool, break; a page always takes at least one pool.
+                if (m_curPool > firstPool && yPos + m_gridSize.Height > m_pageBounds.Bottom)
                 {
                     // Without a pool left to place, HasMorePages keeps its default false and the
                     // job ends.
