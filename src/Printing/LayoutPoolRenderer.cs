@@ -90,7 +90,6 @@ namespace ValneTix.UI.Printing
                     if (iColIndex == -1 || !ctl.Grid.Columns[iColIndex].Visible)
                     {
                         // Skipping this column
-                        m_ciColWidths[iColIndex] = 0;
                         continue;
                     }
                     System.Drawing.SizeF sizeHeader = gfx.MeasureString(ctl.Grid.Columns[iColIndex].HeaderText, m_headerFont);
