@@ -316,7 +316,7 @@ namespace ValneTix.UI.Printing
             var linesTop = rcName.Y;
             Competitor[] pa = pd.ActiveCompetitors.ToArray();
 
-            for (int row = 0; row < numRows; ++row)
+            for (int row = 0; row < pa.Length; ++row)
             {
                 Nullable<WDXReason> wdx = pd.ParentRound.GetWDXReason(pa[row]);
                 // The WDX text is empty when there is no reason, so Trim below removes the
