@@ -39,9 +39,9 @@ namespace ValneTix.UI.Reports
             var rounds = ev.Rounds.Skip( 1 );
             foreach ( var r in rounds )
             {
-                // Results rounds get no column because their visitor returns null and adds no cell
-                // to the row.
-                if ( r.RoundType != RoundType.Results )
+                // Results and dual meet rounds get no column because their visitors return null
+                // and add no cell to the row.
+                if ( r.RoundType != RoundType.Results && !( r is DualMeetRound ) )
                 {
                     AddStringColumn( string.Format( Strings.RefereeUsageReport_RoundNum, r.RoundNum ) );
                 }
