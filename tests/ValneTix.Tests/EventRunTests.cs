@@ -436,7 +436,7 @@ namespace ValneTix.Tests
             Assert.True(ev.CanEventBeFinished);
         }
 
-        private static T Find<T>(Control c, Func<T, bool> ok) where T : Control
+        internal static T Find<T>(Control c, Func<T, bool> ok) where T : Control
         {
             if (c is T && ok((T)c))
                 return (T)c;

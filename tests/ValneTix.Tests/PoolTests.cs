@@ -341,5 +341,43 @@ namespace ValneTix.Tests
             Assert.Equal(6, p2.Bouts.Count);
             Assert.Null(pr.GetWDXReason(a));
         }
+        [Fact]
+        public void SetupIsNotCompletedWhileALaterPoolHasTooManyFencers()
+        {
+            TestEnv.NewDatabase();
+            long tid;
+            using (IUnitOfWork uow = UnitOfWork.Create())
+            {
+                // 20 fencers, two a club, in pools of 7, 7 and 6: pool 1 is given a second fencer
+                // of one of its clubs (a warning), pool 2 one fencer too many (an error).
+                IndividualEvent ev = NewEvent(uow, Enumerable.Range(0, 20).Select(i => i % 10 + 1).ToArray());
+                ev.Rounds.Insert(0, new RegRound());
+                PoolRound pr = NewRound(ev, 3);
+                Individual a = pr.GetPool(1).AllCompetitors.Cast<Individual>().First(x => pr.GetPool(2).AllCompetitors.Cast<Individual>().Any(y => y.Fencer.Club1 == x.Fencer.Club1));
+                Competitor other = pr.GetPool(1).AllCompetitors.Last(x => x != a);
+                pr.MoveLayoutCompetitor(pr.GetPool(2).AllCompetitors.Cast<Individual>().First(y => y.Fencer.Club1 == a.Fencer.Club1), 2, 1, 9);
+                pr.MoveLayoutCompetitor(other, 1, 2, 9);
+                pr.MoveLayoutCompetitor(pr.GetPool(3).AllCompetitors.First(), 3, 2, 0);
+                uow.Save();
+                tid = ev.ParentTournament.ID;
+            }
+            TestEnv.OnUiThread(() =>
+            {
+                using (MainWindow w = new MainWindow("", false))
+                using (Timer yes = new Timer { Interval = 100 })
+                {
+                    w.Show();
+                    w.Presenter.OpenTournament(tid);
+                    w.UpdateView();
+                    TabControl rounds = EventRunTests.Find<TabControl>(w, t => t.TabPages.Count > 1 && t.Name != "tabEvents");
+                    rounds.SelectedIndex = 1;
+                    // Every message is answered Yes (or OK): the conflicts of pool 1 would be accepted.
+                    yes.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f != w && f.Visible).ToList().ForEach(f => f.DialogResult = DialogResult.Yes);
+                    yes.Start();
+                    Assert.False(EventRunTests.Find<PoolControl>(w, c => true).ConfirmEndSetupMode());
+                    w.Close();
+                }
+            });
+        }
     }
 }

@@ -10,6 +10,7 @@ using ValneTix.Common;
 using ValneTix.Model.Core;
 using ValneTix.Model.Repository;
 using ValneTix.Presenters;
+using ValneTix.UI;
 using ValneTix.UI.Forms;
 using ValneTix.UI.Printing;
 using Xunit;
@@ -156,6 +157,17 @@ namespace ValneTix.Tests
                 Assert.All(Enumerable.Range(0, 4), i => Assert.True(Ink(slips, 70, 68 + (275 * i), 150, 18)));
                 foreach (ScoreSheetType t in new[] { ScoreSheetType.Pts15, ScoreSheetType.Pts10, ScoreSheetType.Best2of3 })
                     Assert.Single(Pages(new ElimBoutScoreSheetPrintDoc(t, ScoreSheetLayoutType.Traditional, ScoreSheetScoreBoxType.Expanded)));
+            }
+
+            // Printed large, four bouts a view, the whole tableau of an APF of 16 and of a
+            // repechage of 32 shows every bout of their first tables.
+            List<Competitor> c;
+            foreach (EliminationRound er in new[] { EliminationTests.NewRound(16, new NewRoundParams { RoundType = NewRoundType.APF, RepApfSize = 16 }, out c),
+                                                    EliminationTests.NewRound(32, new NewRoundParams { RoundType = NewRoundType.Repechage, RepApfSize = 32 }, out c) })
+            {
+                ElimTreeViewSet all = ((IEnumerable<ElimTreeViewSet>)er.Behavior.AcceptVisitor(new PrinterViewSetFactory(), new ElimTreePrinterRenderParamsLarge())).First();
+                foreach (EliminationTree tree in er.Trees)
+                    Assert.All(new ElimTreeViewModel(tree, new NameBuilder(), new NameBuilder()).AllBouts.Where(b => b.TableNum == 0), b => Assert.True(all.IsBoutInViewSet(b), tree.TreeNum + ": " + b.BoutNum));
             }
         }
 
