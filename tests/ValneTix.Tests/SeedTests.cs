@@ -81,6 +81,23 @@ namespace ValneTix.Tests
             Assert.Empty(ev.AbsentCompetitors);
             Assert.Equal(2, ev.ScratchedCompetitors.Count());
             Assert.Single(ev.CheckedInCompetitors);
+
+            // A team's name is edited in the list of absent teams.
+            TestEnv.NewDatabase();
+            using (IUnitOfWork uow = UnitOfWork.Create())
+            {
+                TeamEvent teams = (TeamEvent)TeamMatchTests.NewRelayFinal(uow).TeamA.ParentEvent;
+                teams.AllCompetitors.First().CheckInState = CheckInState.NotCheckedIn;
+                TestEnv.OnUiThread(() =>
+                {
+                    using (AbsentCompetitorsForm form = new AbsentCompetitorsForm(teams))
+                    {
+                        DataGridView grid = (DataGridView)form.Controls.Find("gridComps", true)[0];
+                        grid.Rows[0].Cells[1].Value = "Ardmore A";
+                        Assert.Equal("Ardmore A", grid.Rows[0].Cells[1].Value);
+                    }
+                });
+            }
         }
 
         [Fact]

@@ -162,6 +162,40 @@ namespace ValneTix.Tests
             }
         }
 
+        [Fact]
+        public void EscapeInThePersonSyncFormKeepsThePersonAsItWas()
+        {
+            long tid, evID = Setup(out tid);
+            MembershipChecker.MembershipSyncRatings = false;
+            TestEnv.OnUiThread(() =>
+            {
+                using (IUnitOfWork uow = UnitOfWork.Create())
+                using (CompetitorListForm list = new CompetitorListForm(uow, tid, evID))
+                using (Timer timer = new Timer { Interval = 100 })
+                {
+                    HashSet<Form> done = new HashSet<Form>();
+                    timer.Tick += (s, e) =>
+                    {
+                        foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f != list && done.Add(f)).ToList())
+                        {
+                            // Escape in Rosa's form, as its keys handle it; its question whether to cancel is answered Yes.
+                            if (f is SyncPersonForm)
+                                f.BeginInvoke((Action)(() => typeof(Form).GetMethod("ProcessDialogKey", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(f, new object[] { Keys.Escape })));
+                            else if (f.GetType().Name == "MessageBoxForm")
+                                f.DialogResult = DialogResult.Yes;
+                            else
+                                ((Button)Child(f, f is MatchWebPersonForm ? "butCancel" : "butOk")).PerformClick();
+                        }
+                    };
+                    list.Show();
+                    timer.Start();
+                    ((Button)Child(list, "butCheckAllMem")).PerformClick();
+                }
+            });
+            using (IUnitOfWork uow = UnitOfWork.Create())
+                Assert.Equal(new DateTime(2009, 2, 3), Find(uow, "Diaz").BirthDate);
+        }
+
         [Theory]
         [InlineData(ObjectSyncMode.AcceptExternal, true, "2009-03-02 SHS Summit NJ B2024 - 8")]
         [InlineData(ObjectSyncMode.AcceptExternal, false, "2009-03-02 SHS Summit NJ C2023 D2022 -")]
