@@ -190,12 +190,13 @@ namespace ValneTix.UI.Forms
         }
 
         /// <summary>
-        /// Refuses a score over the round's maximum: says so and empties the box.
+        /// Refuses a score over the round's maximum, or digits too many to be a number: says so
+        /// and empties the box.
         /// </summary>
         protected bool CheckScoreOverMax(TextBox box)
         {
             int score;
-            if (box == null || !int.TryParse(box.Text.Trim(), out score) || score <= m_pres.MaxScore)
+            if (box == null || box.Text.Trim().Length == 0 || (int.TryParse(box.Text.Trim(), out score) && score <= m_pres.MaxScore))
                 return true;
             MessageBox.Show(string.Format(Strings.ElimScoreControlBase_ValidScoreRange, m_pres.MaxScore),
                             Strings.ElimScoreSingleControl_InvalidScoreTitle);
