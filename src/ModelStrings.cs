@@ -168,7 +168,7 @@ namespace ValneTix.UI
                     // Import falls back to male when the gender is missing or invalid, and this
                     // message must keep saying so to match that behaviour.
                     return Strings.ModelStrings_Gender___0___on_line___1__is_invalid_or_missing__must_be__M__or__F____assuming__M_;
-                case StringCode.FencerInvalidYWrite_XYZ:
+                case StringCode.FencerInvalidValue_XYZ:
                     return Strings.ModelStrings__0____1___on_line___2__is_invalid__assuming_unknown;
                 case StringCode.FencerClubUnknown_XYZ:
                     return Strings.ModelStrings_Club_member_number___0___on_line___1__is_unknown__defaulting_to_Unattached;

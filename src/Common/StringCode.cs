@@ -70,7 +70,7 @@ namespace ValneTix.Common
         FencerMissingFirstName_X,
         FencerMissingLastName_X,
         FencerInvalidGender_XYZ,
-        FencerInvalidYWrite_XYZ,
+        FencerInvalidValue_XYZ,
         FencerClubUnknown_XYZ,
         FencerClubMissing_X,
         Foil_Classification,

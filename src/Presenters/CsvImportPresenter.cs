@@ -123,7 +123,7 @@ namespace ValneTix.Presenters
         {
             bool last = IsNamed(kLast), first = IsNamed(kFirst), full = IsNamed(kFull);
             if (full && (last || first))
-                throw new FTValidationException(FTErrorCode.TournamentImportCsvFullNameMeararnment);
+                throw new FTValidationException(FTErrorCode.TournamentImportCsvFullNameConflict);
             if (!full && !last && !first && !IsNamed(memberNumCol))
                 throw new FTValidationException(FTErrorCode.TournamentImportCsvMissingFencerNameAndMembershipNumbers);
             if (last != first && !full)

@@ -111,7 +111,7 @@ namespace ValneTix.Presenters
                 return;
             }
             if (IsNamed(kFull) && IsNamed(kMiddle))
-                throw new FTValidationException(FTErrorCode.TournamentImportCsvMiddleNameMeararnment);
+                throw new FTValidationException(FTErrorCode.TournamentImportCsvMiddleNameConflict);
             CheckNameColumns(kMemberNum);
         }
 
@@ -274,7 +274,7 @@ namespace ValneTix.Presenters
             if (DateTime.TryParse(text, CultureInfo.CurrentCulture, DateTimeStyles.None, out d)
                 || DateTime.TryParse(text, CultureInfo.InvariantCulture, DateTimeStyles.None, out d))
                 return d.Date;
-            AddMessage(StringCode.FencerInvalidYWrite_XYZ, StringRepository.GetString(field), text, line);
+            AddMessage(StringCode.FencerInvalidValue_XYZ, StringRepository.GetString(field), text, line);
             return null;
         }
 
@@ -287,7 +287,7 @@ namespace ValneTix.Presenters
             if ((float.TryParse(t, NumberStyles.Float, CultureInfo.CurrentCulture, out fee)
                  || float.TryParse(t, NumberStyles.Float, CultureInfo.InvariantCulture, out fee)) && fee >= 0)
                 return fee;
-            AddMessage(StringCode.FencerInvalidYWrite_XYZ, StringRepository.GetString(field), text, line);
+            AddMessage(StringCode.FencerInvalidValue_XYZ, StringRepository.GetString(field), text, line);
             return 0;
         }
 

@@ -368,7 +368,7 @@ namespace ValneTix.Tests
                 File.WriteAllLines(file, new[] { "Last Name,Birthdate", "Novak,2009-04-01" });
                 Assert.Equal(FTErrorCode.TournamentImportCsvPartiallySpecifiedNames, Assert.Throws<FTValidationException>(() => import.ReadFile(file)).ErrorCode);
                 File.WriteAllLines(file, new[] { "\"Full Name (Last, First)\",Last Name", "x,y" });
-                Assert.Equal(FTErrorCode.TournamentImportCsvFullNameMeararnment, Assert.Throws<FTValidationException>(() => import.ReadFile(file)).ErrorCode);
+                Assert.Equal(FTErrorCode.TournamentImportCsvFullNameConflict, Assert.Throws<FTValidationException>(() => import.ReadFile(file)).ErrorCode);
 
                 File.WriteAllLines(file, new[]
                 {

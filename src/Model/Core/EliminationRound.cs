@@ -127,7 +127,7 @@ namespace ValneTix.Model.Core
                     case ScoreSheetType.Eight:
                         return 8;
                     case ScoreSheetType.TeamRelay:
-                        return 45;
+                        return TeamMatch.kMaxScore;
                     default:
                         return 15;
                 }
@@ -519,12 +519,12 @@ namespace ValneTix.Model.Core
         public override IEnumerable<Tuple<Competitor, int, WDXReason?>> GetResultsSoFar()
         {
             List<Tuple<Competitor, int, WDXReason?>> placed = GetPlaced();
-            HashSet<Competitor> out1 = new HashSet<Competitor>(placed.Select(p => p.Item1));
+            HashSet<Competitor> placedSet = new HashSet<Competitor>(placed.Select(p => p.Item1));
             List<Tuple<Competitor, int, WDXReason?>> result = new List<Tuple<Competitor, int, WDXReason?>>();
             List<Competitor> seeded = SeededCompetitors;
             for (int i = 0; i < ElimNumByes; i++)
                 result.Add(Tuple.Create(seeded[i], i + 1, (WDXReason?)null));
-            result.AddRange(seeded.Skip(ElimNumByes).Where(c => !out1.Contains(c))
+            result.AddRange(seeded.Skip(ElimNumByes).Where(c => !placedSet.Contains(c))
                                   .Select(c => Tuple.Create(c, ElimNumByes + 1, (WDXReason?)null)));
             result.AddRange(placed.OrderBy(p => p.Item2).ThenBy(p => GetSeed(p.Item1).Value));
             return result;

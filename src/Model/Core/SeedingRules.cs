@@ -8,7 +8,7 @@ namespace ValneTix.Model.Core
 {
     /// <summary>
     /// The standard seeding rules of each authority, shipped with the program in SeedingRules.xml
-    /// (embedded through SeedingRules.resx).
+    /// (embedded through ModelData.resx).
     /// </summary>
     public static class SeedingRules
     {

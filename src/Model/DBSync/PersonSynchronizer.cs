@@ -69,7 +69,7 @@ namespace ValneTix.Model.DBSync
             AddIf(diffs, PersonSyncFields.Gender, m_ext.IsMale.HasValue && m_ext.IsMale.Value != m_per.IsMale);
             AddIf(diffs, PersonSyncFields.Handedness, m_ext.IsLeftHanded.HasValue && m_ext.IsLeftHanded.Value != m_per.IsLeftHanded);
             AddIf(diffs, PersonSyncFields.BirthDate, m_ext.BirthDate.HasValue && m_ext.BirthDate.Value.Date != m_per.BirthDate?.Date);
-            FencingClub club1 = ExternalClub(m_ext.Club1ID), club2 = ExternalClub(m_ext.Club2ID);
+            FencingClub club1 = ClubForExternalId(m_ext.Club1ID), club2 = ClubForExternalId(m_ext.Club2ID);
             AddIf(diffs, PersonSyncFields.Club1, club1 != null && club1 != m_per.Club1);
             AddIf(diffs, PersonSyncFields.Club2, club2 != null && club2 != m_per.Club2);
             Division div = IoC.Resolve<IDivisionRepository>().GetByAuthDivStr(m_uow, m_ext.AuthDivAbbr);
@@ -99,8 +99,8 @@ namespace ValneTix.Model.DBSync
                     case PersonSyncFields.Gender: m_per.IsMale = m_ext.IsMale ?? m_per.IsMale; break;
                     case PersonSyncFields.Handedness: m_per.IsLeftHanded = m_ext.IsLeftHanded ?? m_per.IsLeftHanded; break;
                     case PersonSyncFields.BirthDate: m_per.BirthDate = m_ext.BirthDate; break;
-                    case PersonSyncFields.Club1: m_per.Club1 = ExternalClub(m_ext.Club1ID); break;
-                    case PersonSyncFields.Club2: m_per.Club2 = ExternalClub(m_ext.Club2ID); break;
+                    case PersonSyncFields.Club1: m_per.Club1 = ClubForExternalId(m_ext.Club1ID); break;
+                    case PersonSyncFields.Club2: m_per.Club2 = ClubForExternalId(m_ext.Club2ID); break;
                     case PersonSyncFields.Division:
                         m_per.Division = IoC.Resolve<IDivisionRepository>().GetByAuthDivStr(m_uow, m_ext.AuthDivAbbr);
                         break;
@@ -134,7 +134,7 @@ namespace ValneTix.Model.DBSync
             }
         }
 
-        private FencingClub ExternalClub(long id)
+        private FencingClub ClubForExternalId(long id)
         {
             FencingClub club;
             return id != 0 && m_clubMap.TryGetValue(id, out club) ? club : null;

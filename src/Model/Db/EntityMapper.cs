@@ -8,7 +8,7 @@ namespace ValneTix.Model.Db
     /// Maps a model type T to its table. A subclass names the table, and in its constructor
     /// declares the columns (Column, Reference), the lists the object owns (OwnedList) and its
     /// value lists (ValueList); it is then registered in MapperRegistry after the mappers of the
-    /// types it refers to. Example, for the event model:
+    /// types it refers to. Example, abridged from FencingEventMapper:
     /// <code>
     /// internal class FencingEventMapper : EntityMapper&lt;FencingEvent&gt;
     /// {
@@ -21,9 +21,6 @@ namespace ValneTix.Model.Db
     ///     }
     /// }
     /// </code>
-    /// TournamentMapper already declares Tournament.Events (and Tournament.Referees) as owned
-    /// lists keyed by TournamentID; they are loaded, saved and deleted with the tournament, and
-    /// written to tournament files, as soon as their mappers are registered.
     /// </summary>
     public abstract class EntityMapper<T> : RowMapper<T>, IEntityMapper where T : class
     {

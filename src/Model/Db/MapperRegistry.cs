@@ -23,8 +23,7 @@ namespace ValneTix.Model.Db
             Register(new PersonMapper());
             Register(new TournamentMapper());
             Register(new RefereeMapper());
-            // The event model's mappers follow here, each after the ones it refers to
-            // (FencingEvent, Referee, then what they own).
+            // Point lists, events and what they own, each after the mappers it refers to.
             Register(new PointListMapper());
             Register(new RankValueMapper());
             Register(new FencingEventMapper());

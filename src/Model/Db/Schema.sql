@@ -112,9 +112,6 @@ CREATE TABLE Tournament (
     RegFee NUMERIC(10,2) NOT NULL
 );
 
--- The event model's tables go here, after Tournament: FencingEvent (with TournamentID BIGINT NOT
--- NULL REFERENCES Tournament (ID) ON DELETE CASCADE), Referee (the same), and what they own.
-
 -- ---- Event model: point lists, events and their rounds ----
 CREATE TABLE PointList (
     ID BIGINT NOT NULL PRIMARY KEY,

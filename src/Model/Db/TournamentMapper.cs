@@ -4,8 +4,7 @@ namespace ValneTix.Model.Db
 {
     /// <summary>
     /// Maps Tournament to the Tournament table. Its events, referees and point lists are owned lists
-    /// keyed by TournamentID, used once the event model registers mappers for FencingEvent,
-    /// Referee and PointList.
+    /// keyed by TournamentID.
     /// </summary>
     internal class TournamentMapper : EntityMapper<Tournament>
     {

@@ -4,8 +4,7 @@ using System.Collections.Generic;
 namespace ValneTix.Model.Repository
 {
     /// <summary>
-    /// The common part of the repositories, on the UnitOfWork's GetByID, GetAll and Query. A
-    /// repository of the event model derives from it and adds its own queries.
+    /// The common part of the repositories, on the UnitOfWork's GetByID, GetAll and Query.
     /// </summary>
     public class Repository<T> : IRepository<T> where T : class
     {

@@ -16,11 +16,10 @@ namespace ValneTix.Model.Repository
     /// A tournament file: the whole tournament as an XML document, so that loading it into any
     /// database (an empty one included) gives back the same tournament. The file holds the
     /// tournament and every object it reaches through the mappers: what it refers to (authority),
-    /// what it owns (events, referees... once their mappers are registered) and, from these, the
+    /// what it owns (events, referees...) and, from these, the
     /// people, clubs, divisions and countries. Each object is one element named after its table,
     /// with its columns as attributes and references as file-local ids; a value list (a person's
-    /// memberships) is a child element per item. The event model needs nothing more than its
-    /// mappers to be written and read.
+    /// memberships) is a child element per item.
     /// On load, shipped data (countries, authorities, divisions, age limits) is matched by
     /// abbreviation, a club by name and abbreviation, a person by membership number or by name,
     /// birth date and gender; what matches is used as the database has it, the rest is added.

@@ -16,7 +16,7 @@ namespace ValneTix.Model.Repository
     /// every update and delete checks the row's RowVersion, so a row changed or deleted by another
     /// unit of work since it was read fails the save with DbOptimisticConcurrency. A connection is
     /// opened for each read and for each save, and closed at once.
-    /// The repositories read through Query, GetByID and GetAll; the event model may use them too.
+    /// The repositories read through Query, GetByID and GetAll.
     /// </summary>
     public class UnitOfWork : IUnitOfWork
     {
@@ -441,11 +441,11 @@ namespace ValneTix.Model.Repository
                 if (childMapper == null)
                     continue;
 
-                List<IDictionary<string, object>> rows2 = ReadChildRows(childMapper, om, byId.Keys.ToList());
+                List<IDictionary<string, object>> childRows = ReadChildRows(childMapper, om, byId.Keys.ToList());
                 List<EntityEntry> known = new List<EntityEntry>();
                 List<IDictionary<string, object>> knownRows = new List<IDictionary<string, object>>();
                 List<IDictionary<string, object>> freshRows = new List<IDictionary<string, object>>();
-                foreach (IDictionary<string, object> row in rows2)
+                foreach (IDictionary<string, object> row in childRows)
                 {
                     EntityEntry child = Lookup(childMapper, DbValue.ToLong(row["ID"]));
                     if (child != null)
@@ -465,7 +465,7 @@ namespace ValneTix.Model.Repository
 
                 // The stored children of each parent, in the order read.
                 Dictionary<long, List<object>> stored = byId.Keys.ToDictionary(id => id, id => new List<object>());
-                foreach (IDictionary<string, object> row in rows2)
+                foreach (IDictionary<string, object> row in childRows)
                 {
                     EntityEntry child = Lookup(childMapper, DbValue.ToLong(row["ID"]));
                     List<object> list;
