@@ -47,7 +47,7 @@ namespace ValneTix.UI.Forms
 			Text = "Individual Results - " + EventNameBuilder.BuildWeaponName(ev.Weapon);
 		}
 
-		private void PromoteABCFencersForm_Load(object sender, EventArgs e)
+		private void ABCIndividualResultsForm_Load(object sender, EventArgs e)
 		{
 			m_gridMgr.InitialzeGrid(gridResults, false, false, GridManager.GridFontSize.Small);
 
@@ -221,7 +221,7 @@ namespace ValneTix.UI.Forms
 			this.ShowInTaskbar = false;
 			this.StartPosition = FormStartPosition.CenterScreen;
 			this.Text = "Individual Results";
-			this.Load += new EventHandler(this.PromoteABCFencersForm_Load);
+			this.Load += new EventHandler(this.ABCIndividualResultsForm_Load);
 			((ISupportInitialize)(this.gridResults)).EndInit();
 			this.ResumeLayout(false);
 			this.PerformLayout();

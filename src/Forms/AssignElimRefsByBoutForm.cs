@@ -197,9 +197,9 @@ namespace ValneTix.UI.Forms
             m_roundRefsGridMgr.SetColumnReadOnly(GridColumnID.VideoUseCount, false);
 
             // Populate grid and add rows
-            foreach (var round in m_roundRefs)
+            foreach (var referee in m_roundRefs)
             {
-                var row = m_roundRefsGridMgr.CreateRow(round);
+                var row = m_roundRefsGridMgr.CreateRow(referee);
                 gridRoundRefs.Rows.Add(row);
             }
 
@@ -396,19 +396,19 @@ namespace ValneTix.UI.Forms
             // only those cell writes.
             m_bUpdating = true;
 
-            var pPool = (TreeTable)cbTable.SelectedItem;
+            var table = (TreeTable)cbTable.SelectedItem;
 
-            // Handle changes to which pool is being displayed
-            if (m_curTable != pPool)
+            // Handle changes to which table is being displayed
+            if (m_curTable != table)
             {
                 gridBoutRefs.Rows.Clear();
-                foreach (var vm in m_assignments[pPool])
+                foreach (var vm in m_assignments[table])
                 {
                     var row = m_boutRefsGridMgr.CreateRow(vm);
                     gridBoutRefs.Rows.Add(row);
                 }
 
-                m_curTable = pPool;
+                m_curTable = table;
 
                 cbAssignTime.Items.Clear();
                 var times = m_assignments[m_curTable].Where(vm => vm.StartTime.HasValue).Select(vm => vm.StartTime).Distinct().ToList();
@@ -471,11 +471,11 @@ namespace ValneTix.UI.Forms
                 }
             }
 
-            var referees = gridRoundRefs.Rows.Count;
+            var refCount = gridRoundRefs.Rows.Count;
             // The assigned figure counts the distinct referees used in either slot on this
             // table.
             var assignedCount = refUsage.Keys.Union(vidUsage.Keys).Count();
-            lblRoundRefs.Text = string.Format(Strings.AssignPoolRefsForm_RefCounts, referees, assignedCount, referees - assignedCount);
+            lblRoundRefs.Text = string.Format(Strings.AssignPoolRefsForm_RefCounts, refCount, assignedCount, refCount - assignedCount);
 
             // Update referee grid rows
             foreach (DataGridViewRow row in gridRoundRefs.Rows)
@@ -855,13 +855,13 @@ namespace ValneTix.UI.Forms
             if (table == null) return;
 
             // For very small stages just use the Elimination description
-            var useCond = false;
+            var bUseFinalsNotation = false;
             // A table smaller than 8 that is among the last two items in the combo gets its name
-            // built with useCond set. Example: with five tables, tables of size 4 and 2 at indexes
+            // built with bUseFinalsNotation set. Example: with five tables, tables of size 4 and 2 at indexes
             // 3 and 4 qualify, but a table of 4 at index 2 would not.
             if (table.TableSize < 8 && cbTable.Items.IndexOf(table) >= cbTable.Items.Count - 2)
-                useCond = true;
-            e.Value = TreeTableNameBuilder.BuildLongName(table, useCond);
+                bUseFinalsNotation = true;
+            e.Value = TreeTableNameBuilder.BuildLongName(table, bUseFinalsNotation);
         }
 
         private void cbTable_SelectedIndexChanged(object sender, EventArgs e)
@@ -918,7 +918,7 @@ namespace ValneTix.UI.Forms
             if (chkByTime.Checked)
                 boutsAtTime = cbAssignTime.SelectedItem as DateTime?;
                 
-            var p = new List<RefAssignmentGroup>();
+            var boutGroups = new List<RefAssignmentGroup>();
             foreach (var b in m_assignments[m_curTable])
             {
                 // This is a nullable comparison. When filtering by time, bouts without a start
@@ -940,7 +940,7 @@ namespace ValneTix.UI.Forms
                 group.AddReferee(b.Referee);
                 group.AddReferee(b.VideoReferee);
 
-                p.Add(group);
+                boutGroups.Add(group);
             }
 
             // Number of referees per bout, and the share of bouts per referee
@@ -949,20 +949,20 @@ namespace ValneTix.UI.Forms
             // be covered. Example: 7 bouts with video referees on gives 14 slots, and with 3
             // referees that is ceil(14 / 3) = 5. The roster is never empty here because of the
             // check above. When no bout matches the chosen time, this is 0.
-            var nRefGroups = (int)Math.Ceiling((p.Count * iRefNum)/(double)rosterReferees.Count());
+            var maxBoutsPerReferee = (int)Math.Ceiling((boutGroups.Count * iRefNum)/(double)rosterReferees.Count());
 
             // Concat assignment groups, once per referee slot
             var groups = new List<RefAssignmentGroup>();
             // When video referees are on, the same group objects are added twice, once per referee
-            // slot. The results are read back from p, whose groups are those same objects.
-            groups.AddRange(p);
+            // slot. The results are read back from boutGroups, whose groups are those same objects.
+            groups.AddRange(boutGroups);
             if (chkAssignVideoRef.Checked)
-                groups.AddRange(p);
+                groups.AddRange(boutGroups);
 
-            RefereeAssigner.AssignRefs(groups, rosterReferees, chkClub.Checked, chkDivision.Checked, chkCountry.Checked, iRefNum, nRefGroups);
+            RefereeAssigner.AssignRefs(groups, rosterReferees, chkClub.Checked, chkDivision.Checked, chkCountry.Checked, iRefNum, maxBoutsPerReferee);
 
             // Update assigned referee in view model
-            foreach (var a in p)
+            foreach (var a in boutGroups)
             {
                 var vm = (ElimRefAssignmentViewModel)a.Parent;
                 // Possible that there were no referees provided, in which case assignment will be empty

@@ -107,7 +107,7 @@ namespace ValneTix.UI.Forms
             // 
             resources.ApplyResources(this.txtStartTime, "txtStartTime");
             this.txtStartTime.Name = "txtStartTime";
-            this.txtStartTime.Leave += new System.EventHandler(this.FormatFlightTime);
+            this.txtStartTime.Leave += new System.EventHandler(this.FormatStartTime);
             // 
             // label6
             // 

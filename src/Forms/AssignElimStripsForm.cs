@@ -263,18 +263,18 @@ namespace ValneTix.UI.Forms
             var table = e.ListItem as TreeTable;
             if (table != null)
             {
-                // determine if this is the first table in a round robin loop
-                bool showRR = false;
+                // a table smaller than 8 among the last two in the combo is named as Final/Semi-Final
+                bool bUseFinalsNotation = false;
                 if (table.TableSize < 8)
                 {
                     if (cbTable.Items.IndexOf(table) >= cbTable.Items.Count - 2)
                     {
                         //its last or second-to-last table
-                        showRR = true;
+                        bUseFinalsNotation = true;
                     }
                 }
 
-                e.Value = TreeTableNameBuilder.BuildLongName(table, showRR);
+                e.Value = TreeTableNameBuilder.BuildLongName(table, bUseFinalsNotation);
             }
         }
 
@@ -353,10 +353,10 @@ namespace ValneTix.UI.Forms
 
         private void AssignByBout(TreeTable table)
         {
-            string[] hotStrips;
+            string[] parsedStrips;
             try
             {
-                hotStrips = PoolStripNumParser.ParseStripNums(txtStrips.Text.Trim()).ToArray();
+                parsedStrips = PoolStripNumParser.ParseStripNums(txtStrips.Text.Trim()).ToArray();
             }
             catch (FTException ex)
             {
@@ -381,21 +381,21 @@ namespace ValneTix.UI.Forms
                 bi.Time = null;
             }
 
-            int boutCycle = Math.Max(1, (int)cbNumPartsByBout.SelectedItem);
+            int numParts = Math.Max(1, (int)cbNumPartsByBout.SelectedItem);
 
             // set part nums
-            int boutsPerPart = Math.Max(1, bouts.Count / boutCycle);
+            int boutsPerPart = Math.Max(1, bouts.Count / numParts);
             for (int i = 0; i < bouts.Count; i++)
             {
                 bouts[i].PartNum = (i / boutsPerPart) + 1;
             }
 
             // assign strip numbers
-            int spb = Math.Max(1, hotStrips.Length / boutCycle);
-            var strips = new string[boutCycle][];
-            for (int i = 0; i < boutCycle; i++)
+            int spb = Math.Max(1, parsedStrips.Length / numParts);
+            var strips = new string[numParts][];
+            for (int i = 0; i < numParts; i++)
             {
-                strips[i] = hotStrips.Skip(i * spb).Take(spb).ToArray();
+                strips[i] = parsedStrips.Skip(i * spb).Take(spb).ToArray();
             }
 
             // If the start time does not parse, curTime stays null and no bout gets a time.
@@ -546,7 +546,7 @@ namespace ValneTix.UI.Forms
 
             var ts = m_tableSettings[table];
             ts.BoutDelayMins = boutDelay;
-            ts.NumPartsByBout = boutCycle;
+            ts.NumPartsByBout = numParts;
             ts.CycleByStrip = rbCycleStrip.Checked;
             ts.StartTime = curTime;
             ts.BoutStrips = this.txtStrips.Text.Trim();
@@ -574,10 +574,10 @@ namespace ValneTix.UI.Forms
                 bi.Time = null;
             }
 
-            int boutCycle = Math.Max(1, (int)cbNumPartsByPart.SelectedItem);
+            int numParts = Math.Max(1, (int)cbNumPartsByPart.SelectedItem);
 
             // set part nums
-            int boutsPerPart = Math.Max(1, bouts.Count / boutCycle);
+            int boutsPerPart = Math.Max(1, bouts.Count / numParts);
             for (int i = 0; i < bouts.Count; i++)
             {
                 bouts[i].PartNum = (i / boutsPerPart) + 1;
@@ -596,23 +596,23 @@ namespace ValneTix.UI.Forms
             }
 
             var ts = m_tableSettings[table];
-            ts.NumPartsByPart = boutCycle;
+            ts.NumPartsByPart = numParts;
             ts.CascadeTo8 = this.chkCascade.Checked;
             ts.PartStrips = strips;
             ts.Edited = true;
 
             // Once the selected table is found in its own tree, every later table larger than 8
-            // gets the same partition strips. inRR is never reset, so tables in trees after this
+            // gets the same partition strips. bPastSelectedTable is never reset, so tables in trees after this
             // one are included too.
             if (this.chkCascade.Checked)
             {
                 // cascade strips to subsequent tables of size > 8
-                bool inRR = false;
+                bool bPastSelectedTable = false;
                 foreach (var tree in m_round.Trees)
                 {
                     foreach (var t in tree.Tables)
                     {
-                        if(inRR)
+                        if(bPastSelectedTable)
                         {
                             // cascade
                             if (t.TableSize > 8)
@@ -636,7 +636,7 @@ namespace ValneTix.UI.Forms
 
                                 // Each cascaded table is split into the same number of partitions,
                                 // using its own bout count.
-                                int cBoutsPerPart = Math.Max(1, cBouts.Count / boutCycle);
+                                int cBoutsPerPart = Math.Max(1, cBouts.Count / numParts);
                                 for (int i = 0; i < cBouts.Count; i++)
                                 {
                                     cBouts[i].PartNum = (i / cBoutsPerPart) + 1;
@@ -657,7 +657,7 @@ namespace ValneTix.UI.Forms
                         {
                             if (t == table && t.ParentTree == table.ParentTree)
                             {
-                                inRR = true;
+                                bPastSelectedTable = true;
                             }
                         }
                     }
@@ -728,7 +728,7 @@ namespace ValneTix.UI.Forms
             }
         }
 
-        private void FormatFlightTime(object sender, EventArgs e)
+        private void FormatStartTime(object sender, EventArgs e)
         {
             var ctl = sender as TextBox;
             if (ctl == null)

@@ -294,10 +294,10 @@ namespace ValneTix.UI.Forms
         if ( m_formLogic != null )
           m_formLogic.PersistColumns( m_gridMgr );
 
-        var adSystem = AuthDataFactory.GetAuthData( m_pres.CurEvent.Authority );
+        var authData = AuthDataFactory.GetAuthData( m_pres.CurEvent.Authority );
 
         if ( m_pres.CurEvent.Type == EventType.Individual )
-          m_formLogic = new CompetitorListFormIndividualLogic( this, m_pres, adSystem );
+          m_formLogic = new CompetitorListFormIndividualLogic( this, m_pres, authData );
         else
           m_formLogic = new CompetitorListFormTeamLogic( this, m_pres, m_pres.CurEvent.Authority );
 
@@ -717,7 +717,7 @@ namespace ValneTix.UI.Forms
     {
       // The indexer throws if the competitor has no row, so this is only valid for competitors
       // already shown in the grid.
-      var row = (DataGridViewRow)m_compToGridRow[c];
+      var row = m_compToGridRow[c];
       m_formLogic.RefreshGridRow( row, m_gridMgr );
       RefreshRowColor( row );
 

@@ -36,14 +36,14 @@ namespace ValneTix.UI.Forms
             FontFixer.FixFonts(this);
             // InitializeComponent must run first because the visitor fills and moves the
             // designer's controls. The visitor returns the hidden-row count as a boxed int.
-            int deparse = (int)c.AcceptVisitor(this);
+            int numHiddenRows = (int)c.AcceptVisitor(this);
 
-            // deparse is the number of hidden rows, each 22 pixels, so hiding two rows gives a
+            // numHiddenRows counts the hidden rows, each 22 pixels, so hiding two rows gives a
             // height of 336 - 44 = 292.
-            Height = 336 - kRowHeight * deparse;
-            lblToCorrect.Top -= kRowHeight * deparse;
-            butCancel.Top -= kRowHeight * deparse;
-            butOk.Top -= kRowHeight * deparse;
+            Height = 336 - kRowHeight * numHiddenRows;
+            lblToCorrect.Top -= kRowHeight * numHiddenRows;
+            butCancel.Top -= kRowHeight * numHiddenRows;
+            butOk.Top -= kRowHeight * numHiddenRows;
 
             if (bShowOnDSD)
                 ShowDSD();
@@ -65,13 +65,13 @@ namespace ValneTix.UI.Forms
             lblRefClub2.Text = r.Club2 != null ? r.Club2.Name : Properties.Strings.General_None;
 
             IAuthorityData authData = AuthDataFactory.GetAuthData(r.ParentTournament.Authority);
-            int deparse = 0;
+            int numHiddenRows = 0;
             if (authData.HasDivisions)
                 lblRefDiv.Text = r.Division != null ? r.Division.Name : "";
             else
             {
                 HideAndShiftControlsBelow(this.panelReferee, label16, lblRefDiv);
-                ++deparse;
+                ++numHiddenRows;
             }
 
             lblRefCountry.Text = r.Country != null ? r.Country.Name : "";
@@ -94,12 +94,12 @@ namespace ValneTix.UI.Forms
             this.lblToCorrect.Text = Properties.Strings.ConfirmCheckInForm_IncorrectInfo;
 
             // The form shrinks and the buttons move by the same amount, keeping the layout tight.
-            panelReferee.Height -= kRowHeight * deparse;
+            panelReferee.Height -= kRowHeight * numHiddenRows;
 
-            Height = 336 - kRowHeight * deparse;
-            lblToCorrect.Top -= kRowHeight * deparse;
-            butCancel.Top -= kRowHeight * deparse;
-            butOk.Top -= kRowHeight * deparse;
+            Height = 336 - kRowHeight * numHiddenRows;
+            lblToCorrect.Top -= kRowHeight * numHiddenRows;
+            butCancel.Top -= kRowHeight * numHiddenRows;
+            butOk.Top -= kRowHeight * numHiddenRows;
         }
         #region ICompetitorVisitor Members
 
@@ -131,13 +131,13 @@ namespace ValneTix.UI.Forms
 
             IAuthorityData authData = AuthDataFactory.GetAuthData(e.Authority);
 
-            int deparse = 0;
+            int numHiddenRows = 0;
             if (authData.HasDivisions)
                 lblIndDivision.Text = ind.Division != null ? ind.Division.Name : "";
             else
             {
                 HideAndShiftControlsBelow(this.panelInd, label6, lblIndDivision);
-                ++deparse;
+                ++numHiddenRows;
             }
 
             lblIndCountry.Text = ind.Country != null ? ind.Country.Name : "";
@@ -156,7 +156,7 @@ namespace ValneTix.UI.Forms
                 // The Y positions compared here already reflect any division row hidden above, so
                 // rows must be hidden top to bottom.
                 HideAndShiftControlsBelow(this.panelInd, this.label8, lblRating);
-                ++deparse;
+                ++numHiddenRows;
             }
 
             if (e.SeedStrategy.PrimaryPointList != null)
@@ -170,13 +170,13 @@ namespace ValneTix.UI.Forms
             else
             {
                 HideAndShiftControlsBelow(panelInd, lblRankTitle, lblRank);
-                ++deparse;
+                ++numHiddenRows;
             }
 
-            panelInd.Height -= kRowHeight * deparse;
+            panelInd.Height -= kRowHeight * numHiddenRows;
 
             // The constructor uses this count to shrink the form and raise the buttons.
-            return deparse;
+            return numHiddenRows;
         }
 
         public object VisitTeam(Team t, params object[] args)
@@ -193,13 +193,13 @@ namespace ValneTix.UI.Forms
 
             IAuthorityData authData = AuthDataFactory.GetAuthData(e.Authority);
 
-            int deparse = 0;
+            int numHiddenRows = 0;
             if (authData.HasDivisions)
                 this.lblTeamDiv.Text = t.Division != null ? t.Division.Name : "";
             else
             {
                 HideAndShiftControlsBelow(panelTeam, label11, lblTeamDiv);
-                ++deparse;
+                ++numHiddenRows;
             }
 
             this.lblTeamCountry.Text = t.Country != null ? t.Country.Name : "";
@@ -217,9 +217,9 @@ namespace ValneTix.UI.Forms
 
             this.lblTeamFencers.Text = builder.ToString(); 
 
-            panelTeam.Height -= kRowHeight * deparse;
+            panelTeam.Height -= kRowHeight * numHiddenRows;
 
-            return deparse;
+            return numHiddenRows;
         }
         #endregion
 

@@ -210,12 +210,12 @@ namespace ValneTix.UI.Forms
 			if (!Int32.TryParse(textBox.Text, out nScore))
 				textBox.Text = "";
             // Check for abnormal score
-			if (nScore > 5)
+			if (nScore > DualMeetEncounter.kMaxScore)
 			{
 				// A score above 5 is cleared and focus is sent back to the same box. The method
-				// returns before the presenter sees the value. The limit 5 appears in both the
+				// returns before the presenter sees the value. The limit, DualMeetEncounter.kMaxScore, appears in both the
 				// check and the message.
-				UIUtil.ShowWarning(string.Format(Strings.ElimScoreControlBase_ValidScoreRange, 5));
+				UIUtil.ShowWarning(string.Format(Strings.ElimScoreControlBase_ValidScoreRange, DualMeetEncounter.kMaxScore));
 				textBox.Text = "";
 				textBox.Select();
 				return;

@@ -21,17 +21,17 @@ namespace ValneTix.UI.Forms
 
             FontFixer.FixFonts(this);
 
-            string blah = "";
+            string weaponName = "";
             switch(w)
             {
-                case Weapon.FoilWeapon: blah = Strings.General_Foil; break;
-                case Weapon.EpeeWeapon:  blah = Strings.General_Epee; break;
-                case Weapon.SaberWeapon: blah = Strings.General_Saber; break;
+                case Weapon.FoilWeapon: weaponName = Strings.General_Foil; break;
+                case Weapon.EpeeWeapon:  weaponName = Strings.General_Epee; break;
+                case Weapon.SaberWeapon: weaponName = Strings.General_Saber; break;
             }
-            lblRound1.Text = String.Format("{0} Round 1", blah);
-            lblRound2.Text = String.Format("{0} Round 2", blah);
-            lblRound3.Text = String.Format("{0} Round 3", blah);
-            lblTotals.Text = String.Format("{0} Victories", blah);
+            lblRound1.Text = String.Format("{0} Round 1", weaponName);
+            lblRound2.Text = String.Format("{0} Round 2", weaponName);
+            lblRound3.Text = String.Format("{0} Round 3", weaponName);
+            lblTotals.Text = String.Format("{0} Victories", weaponName);
 
             // Index order is encounter order: index 0 is encounter 1 and index 8 is encounter 9.
             m_boutCtls = new DualMeetBoutControl[] {boutCtlR1B1, boutCtlR1B2, boutCtlR1B3,

@@ -403,7 +403,7 @@ namespace ValneTix.UI.Forms
 
             int rank = m_pres.OnGetTeamMemberWeaponRanking(per);
             float pts = m_pres.OnGetTeamMemberPoints(per);
-            float roa = m_pres.OnGetTeamMemberRank(per);
+            float teamRank = m_pres.OnGetTeamMemberRank(per);
 
             // Authorities without ratings get an empty unrated text.
             var unratedStr = m_authData.WeaponRatingFactory != null ? m_authData.WeaponRatingFactory.UnratedStr : "";
@@ -411,7 +411,7 @@ namespace ValneTix.UI.Forms
             m_gridMgr.SetCellValue<String>( row, GridColumnID.TeamWeaponRating, rat == null ? unratedStr : rat.ToString() );
             m_gridMgr.SetCellValue<int>( row, GridColumnID.TeamWeaponRank, rank );
             m_gridMgr.SetCellValue<float>(row, GridColumnID.TeamPoints, pts);
-            m_gridMgr.SetCellValue<float>( row, GridColumnID.TeamRank, roa );
+            m_gridMgr.SetCellValue<float>( row, GridColumnID.TeamRank, teamRank );
         }
 
         ///////////////////////////////////////////////////////////////////

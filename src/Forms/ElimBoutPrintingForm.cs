@@ -47,13 +47,13 @@ namespace ValneTix.UI.Forms
         default:
           rbBothKnown.Checked = true;
           break;
-        case 1:
+        case ElimBoutPrintOptions.kPrintOneKnown:
           rbOneKnown.Checked = true;
           break;
-        case 2:
+        case ElimBoutPrintOptions.kPrintAll:
           rbAllBouts.Checked = true;
           break;
-        case 3:
+        case ElimBoutPrintOptions.kPrintAllInTable:
           rbBoutsInTable.Checked = true;
           break;
       }
@@ -196,13 +196,13 @@ namespace ValneTix.UI.Forms
     private void butPrint_Click(object sender, EventArgs e)
     {
       if (rbBothKnown.Checked)
-        ElimBoutPrintOptions.PrintType = 0;
+        ElimBoutPrintOptions.PrintType = ElimBoutPrintOptions.kPrintBothKnown;
       else if (rbOneKnown.Checked)
-        ElimBoutPrintOptions.PrintType = 1;
+        ElimBoutPrintOptions.PrintType = ElimBoutPrintOptions.kPrintOneKnown;
       else if (rbAllBouts.Checked)
-        ElimBoutPrintOptions.PrintType = 2;
+        ElimBoutPrintOptions.PrintType = ElimBoutPrintOptions.kPrintAll;
       else
-        ElimBoutPrintOptions.PrintType = 3;
+        ElimBoutPrintOptions.PrintType = ElimBoutPrintOptions.kPrintAllInTable;
     }
 
     #region Member Data

@@ -101,9 +101,9 @@ namespace ValneTix.UI.Forms
 			if ((string)cbEndTable.SelectedItem == "")
 				return;
 
-			int ix = Int32.Parse((string)cbEndTable.SelectedItem);
+			int endTableSize = Int32.Parse((string)cbEndTable.SelectedItem);
 			// Picking a table can turn the fence-off back on, or clear it.
-			if (IsFenceOffAllowed(ix) && m_numByesPastRound == 0)
+			if (IsFenceOffAllowed(endTableSize) && m_numByesPastRound == 0)
 			{
 				chkFenceOff.Enabled = true;
 			}

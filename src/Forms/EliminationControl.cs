@@ -300,9 +300,9 @@ namespace ValneTix.UI.Forms
             // size chosen with the trackbar.
             var printViewSets = (IEnumerable<ElimTreeViewSet>)er.Behavior.AcceptVisitor(printVisitor, renderParams);
             var ev = er.ParentEvent;
-            var pmf = ev.Authority;
+            var authority = ev.Authority;
             var bIsTeam = ev.Type == EventType.Team;
-            using (var dlg = new ElimTreePrintViewForm(pmf, printViewSets, bIsTeam))
+            using (var dlg = new ElimTreePrintViewForm(authority, printViewSets, bIsTeam))
             {
                 if (dlg.ShowDialog() == DialogResult.Cancel)
                     return;

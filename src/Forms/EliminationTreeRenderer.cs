@@ -190,8 +190,8 @@ namespace ValneTix.UI.Forms
 					// The position is one more than on the right-hand layout, so each column gets
 					// twice the height. This matches the 4-line entrant spacing in
 					// DrawFirstTableLeft.
-					int y = n - startTable + 1;
-					s = DrawTable(gfx, treeData, n, y, x, startY1, startBout, numBouts, true, bDrawHeader, false);
+					int tablePos = n - startTable + 1;
+					s = DrawTable(gfx, treeData, n, tablePos, x, startY1, startBout, numBouts, true, bDrawHeader, false);
 				}
 
 				if (s > maxY)

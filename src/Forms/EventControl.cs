@@ -146,7 +146,7 @@ namespace ValneTix.UI.Forms
                 butUnfinishEvent.Enabled = tabControlRounds.SelectedIndex == tabControlRounds.TabCount - 1;
                 // Round referees stay disabled on the first tab (index 0).
                 butRoundRefs.Enabled = (tabControlRounds.SelectedIndex > 0);
-                //BUG 170022167: Start Next Round should not be enabled if event is finished
+                // Start Next Round stays visible but disabled once the event is finished.
                 butStartRound.Visible = true;
                 butStartRound.Enabled = false;
                 butStartRound.BackColor = SystemColors.Control;

@@ -22,7 +22,7 @@ namespace ValneTix.UI.Forms
 			if (bStartingEvent)
 			{
 				// allow the start anyway only if there are NO blocking eligibility errors
-				bool bAllowStartWithWarning = false;
+				bool bHasBlockingError = false;
 				// For a non-qualifier, start anyway is always offered, whatever the statuses.
 				if (bIsQualifier)
 				{
@@ -38,13 +38,13 @@ namespace ValneTix.UI.Forms
 						    fencers[fencer] == Eligibility.WrongGender
 							)
 						{
-							bAllowStartWithWarning = true;
+							bHasBlockingError = true;
 							break;
 						}
 					}
 				}
 
-				this.butStartAnyway.Visible = !bAllowStartWithWarning;
+				this.butStartAnyway.Visible = !bHasBlockingError;
 				this.butOk.Text = Strings.Button_Cancel;
 			}
 			else
