@@ -599,7 +599,7 @@ namespace ValneTix.UI.Forms {
       }
 
       // Group title
-      lblPoolNum.Text = String.Format(Strings.PoolControl_PoolNum, (object)m_viewModel.PoolNum);
+      lblPoolNum.Text = String.Format(Strings.PoolControl_PoolNum, m_viewModel.PoolNum);
       lblPoolSize.Text = String.Format(Strings.LayoutPoolControl_PoolSize, m_viewModel.CurPoolSize);
       lblPoolStren.Text = String.Format(Strings.LayoutPoolControl_PoolStrength, m_viewModel.PoolStrength);
 

@@ -11,8 +11,6 @@ namespace ValneTix.UI.Forms
     /// </summary>
     class LayoutPoolOptionsForm : Form
     {
-        private const int TEAM_MAXSCORE = 45;
-
         private PoolOptions					m_poolOpts;
         private bool						m_bTeamEvent;
 
@@ -58,7 +56,7 @@ namespace ValneTix.UI.Forms
             if (bTeamEvent)
             {
                 this.txtMaxScore.Enabled = false;
-                this.txtMaxScore.Text = TEAM_MAXSCORE.ToString();
+                this.txtMaxScore.Text = PoolOptions.kTeamMaxScore.ToString();
             }
 
             this.chkMinConfPriClub.Checked = m_poolOpts.MinimizeClubConflicts;
@@ -166,7 +164,7 @@ namespace ValneTix.UI.Forms
             int temp;
             // For team events the text box is not parsed; the fixed score is saved.
             if (m_bTeamEvent)
-                temp = TEAM_MAXSCORE;
+                temp = PoolOptions.kTeamMaxScore;
             else
             {
                 // validate inputs

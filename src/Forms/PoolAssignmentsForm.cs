@@ -54,7 +54,7 @@ namespace ValneTix.UI.Forms
     /// <summary>
     /// Size the grid columns to fill the grid once the form is shown
     /// </summary>
-    private void ViewPoolAssignmentsForm_Shown(object sender, EventArgs e)
+    private void PoolAssignmentsForm_Shown(object sender, EventArgs e)
     {
       this.gridByName.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
       this.gridByName.Columns[0].FillWeight = 75;
@@ -122,7 +122,7 @@ namespace ValneTix.UI.Forms
       this.Name = "PoolAssignmentsForm";
       this.ShowInTaskbar = false;
       this.SizeGripStyle = SizeGripStyle.Show;
-      this.Shown += new EventHandler(this.ViewPoolAssignmentsForm_Shown);
+      this.Shown += new EventHandler(this.PoolAssignmentsForm_Shown);
       ((ISupportInitialize)(this.gridByName)).EndInit();
       this.ResumeLayout(false);
     }

@@ -99,16 +99,16 @@ namespace ValneTix.UI.Forms
 
             if (rbPercent.Checked)
             {
-                int saltiness = this.PercentToCount();
-                lblNumFromPercent.Text = String.Format(Strings.PoolPromotionControl_NumCompetitors, saltiness);
+                int numFromPercent = this.PercentToCount();
+                lblNumFromPercent.Text = String.Format(Strings.PoolPromotionControl_NumCompetitors, numFromPercent);
             }
 
             if (rbNum.Checked)
             {
                 // Decimal division truncated toward zero, so 7 of 12 gives 58%. Needs m_numComps
                 // above zero.
-                int saltiness = (int)((udNum.Value * 100) / m_numComps);
-                lblPercentFromNum.Text = String.Format("({0}%)", saltiness);
+                int percentFromNum = (int)((udNum.Value * 100) / m_numComps);
+                lblPercentFromNum.Text = String.Format("({0}%)", percentFromNum);
             }
         }
 

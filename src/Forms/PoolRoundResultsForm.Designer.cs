@@ -94,7 +94,7 @@ namespace ValneTix.UI.Forms
             this.MinimizeBox = false;
             this.Name = "PoolRoundResultsForm";
             this.ShowInTaskbar = false;
-            this.Load += new System.EventHandler(this.PoolPromotionForm_Load);
+            this.Load += new System.EventHandler(this.PoolRoundResultsForm_Load);
             ((System.ComponentModel.ISupportInitialize)(this.gridSeeding)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();

@@ -23,7 +23,7 @@ namespace ValneTix.UI.Forms
         /// <summary>
         /// Columns must exist before UpdateForm runs, since every row sets one cell per column ID.
         /// </summary>
-        private void PoolPromotionForm_Load(object sender, EventArgs e)
+        private void PoolRoundResultsForm_Load(object sender, EventArgs e)
         {
             m_gridMgr = new GridManager();
             m_gridMgr.InitialzeGrid(gridSeeding, false, false, GridManager.GridFontSize.Small);

@@ -136,13 +136,13 @@ namespace ValneTix.UI.Forms
 			// For a count of 0 the index is -1, and ElementAtOrDefault returns null, so no tie
 			// warning shows. When every fencer is promoted, firstElim is null and no warning shows
 			// either.
-			var lastIndex = results.ElementAtOrDefault(numPromoted - 1);
+			var lastPromoted = results.ElementAtOrDefault(numPromoted - 1);
 			var firstElim = results.ElementAtOrDefault(numPromoted);
 			// A tie at the cut means the last promoted and first eliminated fencers share a seed.
 			// For example, with 5 promoted, seeds 5 and 5 at positions 5 and 6 show the barrage
 			// warning.
-			warnIcon.Visible = lastIndex != null && firstElim != null && lastIndex.SeedOut.Value == firstElim.SeedOut.Value;
-			barrageLabel.Visible = lastIndex != null && firstElim != null && lastIndex.SeedOut.Value == firstElim.SeedOut.Value;
+			warnIcon.Visible = lastPromoted != null && firstElim != null && lastPromoted.SeedOut.Value == firstElim.SeedOut.Value;
+			barrageLabel.Visible = lastPromoted != null && firstElim != null && lastPromoted.SeedOut.Value == firstElim.SeedOut.Value;
 
 			// All rows are built before the clear, so the grid is emptied and refilled in one
 			// step. Row order is the list order: promoted rows first, then eliminated ones.

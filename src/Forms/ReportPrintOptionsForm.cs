@@ -20,7 +20,7 @@ namespace ValneTix.UI.Forms
         private static bool s_bLandscape = true;
 
         [FTPreference("ReportPrinting", "FontSize")]
-        private static int s_fontSize = 3;
+        private static int s_fontSize = ReportPrintSettings.kFontFitPage;
 
         [FTPreference("ReportPrinting", "Gridlines")]
         private static bool s_bGridlines = false;

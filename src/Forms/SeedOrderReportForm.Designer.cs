@@ -89,7 +89,7 @@ namespace ValneTix.UI.Forms
 			this.Name = "SeedOrderReportForm";
 			this.ShowInTaskbar = false;
 			this.SizeGripStyle = System.Windows.Forms.SizeGripStyle.Show;
-			this.Shown += new System.EventHandler( this.ReportForm_Shown );
+			this.Shown += new System.EventHandler( this.SeedOrderReportForm_Shown );
 			( (System.ComponentModel.ISupportInitialize)( this.gridReport ) ).EndInit();
 			this.flowLayoutPanel.ResumeLayout( false );
 			this.ResumeLayout( false );

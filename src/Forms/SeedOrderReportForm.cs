@@ -44,7 +44,7 @@ namespace ValneTix.UI.Forms
 			}
 		}
 
-		private void ReportForm_Shown( object sender, EventArgs e )
+		private void SeedOrderReportForm_Shown( object sender, EventArgs e )
 		{
 			// Skips the title in the designer or when there is no report.
 			if( !DesignMode && m_report != null )

@@ -68,7 +68,7 @@ namespace ValneTix.UI.Forms
                 PopulateIndividualGrid(grid, comps);
         }
 
-        #region Methods Concerning den Schachbrett (the Seeding DataGridView)
+        #region Methods concerning the seeding grid (DataGridView)
         /// <summary>
         /// Initialize the columns for Individuals.  Any changes here should be accompanied
         /// by changes to SeedingForm.Tab-Header.txt; the text file used to generate the
@@ -236,7 +236,7 @@ namespace ValneTix.UI.Forms
             m_gridMgr.SetColumnFillWeight(GridColumnID.TeamName, 20);
             m_gridMgr.SetColumnRequired(GridColumnID.TeamName);
             // If this is is a normal team event (versus a relay) don't show the individual members; they are not controlled
-            // by the strategy. See ER 90582 in FTTest
+            // by the strategy.
             if (!m_pres.Event.IsNonRelayTeamEvent)
             {
                 m_gridMgr.AddTextColumn(GridColumnID.TeamMembers, UI.Strings.GridColumnHeader_TeamMembers, UI.Strings.GridColumnDesc_TeamMembers);
@@ -333,8 +333,7 @@ namespace ValneTix.UI.Forms
             m_gridMgr.SetCellValue(row, GridColumnID.Country, t.Country == null ? "" : t.Country.Abbreviation);
             m_gridMgr.SetCellValue(row, GridColumnID.TeamPoints, t.TeamPoints);
 
-            // int->float
-            m_gridMgr.SetCellValue<float>(row, GridColumnID.TeamRank, t.TeamRank);
+            m_gridMgr.SetCellValue(row, GridColumnID.TeamRank, t.TeamRank);
 
             return row;
         }

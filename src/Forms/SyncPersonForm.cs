@@ -479,7 +479,7 @@ namespace ValneTix.UI.Forms
                 {
                     // The rules match SaveWeaponRatings, but this factory takes the authority
                     // instead of the unit of work and repository.
-                    IRefRatingFactory weapFact = AuthDataFactory.GetAuthData(ctrl.RatingAuth).RefRatingFactory;
+                    IRefRatingFactory refFact = AuthDataFactory.GetAuthData(ctrl.RatingAuth).RefRatingFactory;
 
                     // Foil
                     if (ctrl.ExternalFoilSelected)
@@ -489,9 +489,9 @@ namespace ValneTix.UI.Forms
                             // Leave the UI rating as unknown.
                             m_ftPer.ClearRefRating(Weapon.Foil, ctrl.RatingAuth);
                         }
-                        else if (weapFact != null)
+                        else if (refFact != null)
                         {
-                            RefRating rat = weapFact.Create(Weapon.Foil, ctrl.ExternalFoil.Value, ctrl.RatingAuth);
+                            RefRating rat = refFact.Create(Weapon.Foil, ctrl.ExternalFoil.Value, ctrl.RatingAuth);
                             m_ftPer.SetRefRating(rat);
                         }
                     }
@@ -504,9 +504,9 @@ namespace ValneTix.UI.Forms
                             // Leave the UI rating as unknown.
                             m_ftPer.ClearRefRating(Weapon.Epee, ctrl.RatingAuth);
                         }
-                        else if (weapFact != null)
+                        else if (refFact != null)
                         {
-                            RefRating rat = weapFact.Create(Weapon.Epee, ctrl.ExternalEpee.Value, ctrl.RatingAuth);
+                            RefRating rat = refFact.Create(Weapon.Epee, ctrl.ExternalEpee.Value, ctrl.RatingAuth);
                             m_ftPer.SetRefRating(rat);
                         }
                     }
@@ -519,9 +519,9 @@ namespace ValneTix.UI.Forms
                             // Leave the UI rating as unknown.
                             m_ftPer.ClearRefRating(Weapon.Saber, ctrl.RatingAuth);
                         }
-                        else if (weapFact != null)
+                        else if (refFact != null)
                         {
-                            RefRating rat = weapFact.Create(Weapon.Saber, ctrl.ExternalSaber.Value, ctrl.RatingAuth);
+                            RefRating rat = refFact.Create(Weapon.Saber, ctrl.ExternalSaber.Value, ctrl.RatingAuth);
                             m_ftPer.SetRefRating(rat);
                         }
                     }

@@ -63,7 +63,7 @@ namespace ValneTix.UI.Forms
             m_gridUtil = new RefereeGridUtil(AuthDataFactory.GetAuthData(UIPreferences.DefaultAuthAbbr));
         }
 
-        private void TournamentRefereeForm_Load(object sender, EventArgs e)
+        private void TournRefereeListForm_Load(object sender, EventArgs e)
         {
             // InitGrid must run first: rows are created by the grid manager from its columns, and
             // the club lists must be filled before cells are set.
@@ -597,7 +597,7 @@ namespace ValneTix.UI.Forms
             this.Name = "TournRefereeListForm";
             this.ShowIcon = false;
             this.ShowInTaskbar = false;
-            this.Load += new System.EventHandler(this.TournamentRefereeForm_Load);
+            this.Load += new System.EventHandler(this.TournRefereeListForm_Load);
             ((System.ComponentModel.ISupportInitialize)(this.gridRefs)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();

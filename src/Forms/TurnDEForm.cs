@@ -134,7 +134,7 @@ namespace ValneTix.UI.Forms {
 				var             pr = r != null ? r.GetPoolResults() : null;
 				SeedOrderReport sr = new SeedOrderReport(m_round, pr, false);
 				PrintGrid       pg = new PrintGrid(sr);
-                var             doc = new DataGridViewPrintDocument(sr.Header, pg, 3);
+                var             doc = new DataGridViewPrintDocument(sr.Header, pg, ReportPrintSettings.kFontFitPage);
 				doc.PrintLandscape = false;
 				doc.PrintGridlines = false;
 				doc.ShadeAltLines = true;
@@ -153,7 +153,7 @@ namespace ValneTix.UI.Forms {
 				int                          numDocs = (int)numStripAssignments.Value;
 				ElimStripAssignmentReport    sr = new ElimStripAssignmentReport(m_round, m_round.GetStripAssignments());
 				PrintGrid                    pg = new PrintGrid(sr);
-                DataGridViewPrintDocument    doc = new DataGridViewPrintDocument(sr.Header, pg, 3);
+                DataGridViewPrintDocument    doc = new DataGridViewPrintDocument(sr.Header, pg, ReportPrintSettings.kFontFitPage);
 				doc.PrintLandscape = false;
 				doc.PrintGridlines = false;
 				doc.ShadeAltLines = true;
@@ -317,7 +317,7 @@ namespace ValneTix.UI.Forms {
 		/// <summary>
 		///		Prepare the tableau print document
 		/// </summary>
-		/// <param name="bForBC">true if for backup color</param>
+		/// <param name="bForBC">true if for the bout committee</param>
 		/// <returns>an IMultiPrintDoc</returns>
 		private IMultiPrintDoc GetTableau(bool bForBC) {
 			ElimTreePrinterRenderParams p = new ElimTreePrinterRenderParamsSmall();
@@ -329,7 +329,7 @@ namespace ValneTix.UI.Forms {
 			}
 			ElimTreePrintOptions options = new ElimTreePrintOptions();
 			options.ClubNames = false;
-			// The backup-color chart adds divisions, countries and bout IDs. The posting copy
+			// The bout committee chart adds divisions, countries and bout IDs. The posting copy
 			// omits them.
 			options.Divisions = bForBC;
 			options.Countries = bForBC;

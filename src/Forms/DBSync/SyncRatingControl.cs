@@ -97,7 +97,7 @@ namespace ValneTix.UI.Forms.DBSync
         {
             for (int i = 0; i < s_weapons.Length; i++)
             {
-                string own = Text(internalRatings.FirstOrDefault(r => r.Weapon == s_weapons[i]));
+                string own = RatingText(internalRatings.FirstOrDefault(r => r.Weapon == s_weapons[i]));
                 m_external[i] = externalRatings.FirstOrDefault(r => r.Weapon == s_weapons[i]);
                 string theirs = m_external[i] == null ? "" : m_external[i].Value;
                 if (string.Equals(own, theirs, System.StringComparison.OrdinalIgnoreCase))
@@ -119,7 +119,7 @@ namespace ValneTix.UI.Forms.DBSync
         public void SetRatingsNoSync(IEnumerable<Rating> internalRatings)
         {
             for (int i = 0; i < s_weapons.Length; i++)
-                ShowValue(i, Text(internalRatings.FirstOrDefault(r => r.Weapon == s_weapons[i])));
+                ShowValue(i, RatingText(internalRatings.FirstOrDefault(r => r.Weapon == s_weapons[i])));
         }
 
         private void ShowValue(int i, string text)
@@ -134,7 +134,7 @@ namespace ValneTix.UI.Forms.DBSync
             return m_choices[i].Visible && m_choices[i].SelectedIndex == 0;
         }
 
-        private static string Text(Rating r)
+        private static string RatingText(Rating r)
         {
             return r == null ? "" : r.ToString();
         }
