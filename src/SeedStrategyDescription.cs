@@ -44,7 +44,7 @@ namespace ValneTix.UI {
                 // positive number is shown in the text, and zero or less uses the unprotected
                 // form.
                 if (strat.NumToProtect > 0) {
-                    if (strat.NumToProtect == 9999) {
+                    if (strat.NumToProtect == SeedStrategy.kProtectAll) {
                         if (ratingsAreLetter)
                             str = string.Format(Strings.SeedStrategyDescription_SeedByRankWithinRating1, strat.PrimaryPointList.Name);
                         else
@@ -123,7 +123,7 @@ namespace ValneTix.UI {
                 string str;
                 if (rule.NumProt > 0) {
                     // 9999 has the same meaning as in the overload above.
-                    if (rule.NumProt == 9999) {
+                    if (rule.NumProt == SeedStrategy.kProtectAll) {
                         if (ratingsAreLetter)
                             str = string.Format(Strings.SeedStrategyDescription_SeedByRankWithinRating1, primaryPL.Name);
                         else

@@ -144,13 +144,13 @@ namespace ValneTix.UI.Printing
         private bool DrawLabel(Graphics gfx, float xLeft, float yTop, PoolBoutPair pbp)
         {
             var rcBound = new RectangleF(xLeft, yTop, m_labelWidth, m_labelHeight);
-            var ev = ((Round)m_pool.ParentRound).ParentEvent;
+            var ev = m_pool.ParentRound.ParentEvent;
             var c1 = m_pool.AllCompetitors.ElementAt(pbp.CompetitorNum1 - 1);
             var c2 = m_pool.AllCompetitors.ElementAt(pbp.CompetitorNum2 - 1);
             var bout = m_pool.GetBout(c1, c2);
             if (bout == null)
                 return false;
-            var mb = ((Bout)bout).ABCTeamMatch;
+            var mb = bout.ABCTeamMatch;
 
             // Centers an assumed 55-unit block of text. A 60-unit label gives 2.5, and a 100-unit
             // label gives 22.5.
@@ -158,7 +158,7 @@ namespace ValneTix.UI.Printing
             float yYear = yTop + yWorking;
 
             string lineYear = string.Format("{0} {1}, Round #{2}", ev.DateAndTime.Year,
-                EventNameBuilder.Build(ev), ((Round)m_pool.ParentRound).RoundNum);
+                EventNameBuilder.Build(ev), m_pool.ParentRound.RoundNum);
             gfx.DrawString(lineYear, m_lineFont, Brushes.Black, xLeft, yYear);
             yYear += m_lineFont.Height + 4;
 

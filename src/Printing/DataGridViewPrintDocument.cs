@@ -72,14 +72,14 @@ namespace ValneTix.UI.Printing
          // fontSize 1 and 3 give 12pt, 2 gives 18pt, and any other value gives 9pt. Only 3 also
          // turns on fit-to-page.
          int rowFontSize = 9;
-         if (fontSize == 1 || fontSize == 3)
+         if (fontSize == ReportPrintSettings.kFontMedium || fontSize == ReportPrintSettings.kFontFitPage)
             rowFontSize = 12;
-         else if (fontSize == 2)
+         else if (fontSize == ReportPrintSettings.kFontLarge)
             rowFontSize = 18;
 
          m_rowFont = FTFonts.GetSansSerifFont(rowFontSize);
          m_baseRowFont = m_rowFont;
-         m_bFitToPage = (fontSize == 3);
+         m_bFitToPage = (fontSize == ReportPrintSettings.kFontFitPage);
          m_checkImage = Properties.Graphics.Check;
          // Magenta pixels in the check bitmap become transparent, so the row shading shows
          // through.
@@ -263,15 +263,15 @@ namespace ValneTix.UI.Printing
 
             for (int c = 0; c < m_grid.NumColumns; c++)
             {
-               totalPageWidth += (float)m_columnsWidths[c];
+               totalPageWidth += m_columnsWidths[c];
                if (totalPageWidth > m_pageBounds.Width && c > startCol)
                {
-                  totalPageWidth -= (float)m_columnsWidths[c];
+                  totalPageWidth -= m_columnsWidths[c];
 
                   m_vPages.Add(new VPage(startCol, endCol, totalPageWidth));
 
                   startCol = c;
-                  totalPageWidth = (float)m_columnsWidths[c];
+                  totalPageWidth = m_columnsWidths[c];
                }
 
                endCol = c + 1;
@@ -302,7 +302,7 @@ namespace ValneTix.UI.Printing
                float stretch = m_pageBounds.Width/m_vPages[p].Width;
                for (int c = m_vPages[p].StartCol; c < m_vPages[p].EndCol; c++)
                {
-                  m_columnsWidths[c] = (float)(m_columnsWidths[c]*stretch);
+                  m_columnsWidths[c] = m_columnsWidths[c]*stretch;
                }
             }
          }
@@ -312,14 +312,14 @@ namespace ValneTix.UI.Printing
       {
          // A ratio of 1 or more means the grid already fits. For example, a total of 1000 on a 750
          // page gives 0.75, so a 12pt font becomes 9pt.
-         float ratioWidth = (float)m_pageBounds.Width/totalRowWidth;
+         float ratioWidth = m_pageBounds.Width/totalRowWidth;
 
          if (ratioWidth >= 1)
             return false;
 
          for (int c = 0; c < m_columnsWidths.Count; c++)
          {
-            m_columnsWidths[c] = (float)(m_columnsWidths[c]*ratioWidth);
+            m_columnsWidths[c] = m_columnsWidths[c]*ratioWidth;
          }
 
          m_vPages.Clear();

@@ -5,13 +5,13 @@ namespace ValneTix.UI.Printing
     internal static class DefaultPrintSettings
     {
         // Seeded and Random Pools have two-column reports
-        public static ReportPrintSettings SeededPools = new ReportPrintSettings( true, /*font*/0 );
-        public static ReportPrintSettings RandomPools = new ReportPrintSettings( false, 1 );
+        public static ReportPrintSettings SeededPools = new ReportPrintSettings( true, /*font*/ReportPrintSettings.kFontSmall );
+        public static ReportPrintSettings RandomPools = new ReportPrintSettings( false, ReportPrintSettings.kFontMedium );
 
         // Strip Assignments and Seeding reports use Fit-to-Page button
-        public static ReportPrintSettings PoolStripAssignments = new ReportPrintSettings( false, 3 );
-        public static ReportPrintSettings DEStripAssignments = new ReportPrintSettings( false, 3 );
-        public static ReportPrintSettings Seeding = new ReportPrintSettings( false, 3 );
+        public static ReportPrintSettings PoolStripAssignments = new ReportPrintSettings( false, ReportPrintSettings.kFontFitPage );
+        public static ReportPrintSettings DEStripAssignments = new ReportPrintSettings( false, ReportPrintSettings.kFontFitPage );
+        public static ReportPrintSettings Seeding = new ReportPrintSettings( false, ReportPrintSettings.kFontFitPage );
     }
 
     // ========================================================================

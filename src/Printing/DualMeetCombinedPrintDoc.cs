@@ -487,7 +487,7 @@ namespace ValneTix.UI.Printing
 			Font numFont = FTFonts.GetSansSerifFont(12);
 			for (int i = 0; i < 2; i++)
 			{
-				RectangleF headerRect = new RectangleF(xPos, yPos, kLetNumWidth + kNameWidth, 16);
+				RectangleF headerRect = new RectangleF(xPos, yPos, kLetNumWidth + kNameWidth, kTimeoutRowHeight);
 
 				// First box is colored
 				if (i == 0)
@@ -504,8 +504,8 @@ namespace ValneTix.UI.Printing
 					(kTimeoutWidth - headerRect.Width), headerRect.Height);
 
 				headerRect = new RectangleF(headerRect.Right,
-					yPos, (kTimeoutWidth - headerRect.Width)/15, 16);
-				for (int j = 1; j <= 15 /* == 1,2,...,15 */; j++)
+					yPos, (kTimeoutWidth - headerRect.Width)/DualMeetRound.kMaxTimeouts, kTimeoutRowHeight);
+				for (int j = 1; j <= DualMeetRound.kMaxTimeouts /* == 1,2,...,15 */; j++)
 				{
 					gfx.DrawString(j.ToString(), numFont, Brushes.Black,
 						headerRect, FTStringAlign.CenterXY);
@@ -518,10 +518,10 @@ namespace ValneTix.UI.Printing
 							headerRect.Left, headerRect.Bottom,
 							headerRect.Right, headerRect.Top);
 					}
-					headerRect.Offset((kTimeoutWidth - kLetNumWidth - kNameWidth)/15f, 0);
+					headerRect.Offset((kTimeoutWidth - kLetNumWidth - kNameWidth)/DualMeetRound.kMaxTimeouts, 0);
 				}
 
-				yPos += 16; // line height
+				yPos += kTimeoutRowHeight; // line height
 			}
 
 			xPos += kTimeoutWidth;

@@ -147,9 +147,9 @@ namespace ValneTix.UI.Printing {
                 // groups of three. The away loop uses the same indexes so both columns stay the
                 // same height and their rows line up.
                 if (i == 2 || i == 5) {
-                    ev.Graphics.FillRectangle(Brushes.LightGray, pageRect.Left, yPos, halfWidth, 16);
-                    ev.Graphics.DrawRectangle(FTPens.ThinBlackPen, pageRect.Left, yPos, halfWidth, 16);
-                    yPos += 16;
+                    ev.Graphics.FillRectangle(Brushes.LightGray, pageRect.Left, yPos, halfWidth, kRoundGapHeight);
+                    ev.Graphics.DrawRectangle(FTPens.ThinBlackPen, pageRect.Left, yPos, halfWidth, kRoundGapHeight);
+                    yPos += kRoundGapHeight;
                 }
             }
 
@@ -190,13 +190,13 @@ namespace ValneTix.UI.Printing {
                     awayVDX, vdStr,
                     awayTeamVX, teamVStr);
                 if (i == 2 || i == 5) {
-                    ev.Graphics.FillRectangle(Brushes.LightGray, awayTeamVX, yPos, halfWidth, 16);
-                    ev.Graphics.DrawRectangle(FTPens.ThinBlackPen, awayTeamVX, yPos, halfWidth, 16);
-                    yPos += 16;
+                    ev.Graphics.FillRectangle(Brushes.LightGray, awayTeamVX, yPos, halfWidth, kRoundGapHeight);
+                    ev.Graphics.DrawRectangle(FTPens.ThinBlackPen, awayTeamVX, yPos, halfWidth, kRoundGapHeight);
+                    yPos += kRoundGapHeight;
                 }
             }
 
-            yPos += 8;
+            yPos += kVertGapHeight;
             xPos = pageRect.Left;
 
             // Build the winning team and final score strings
@@ -221,7 +221,7 @@ namespace ValneTix.UI.Printing {
             ev.Graphics.DrawString("Final Score", s_smallFont, Brushes.Black, xPos + 2, yPos + 2);
 
             yPos += kSummaryBoxHeight;
-            yPos += 8;
+            yPos += kVertGapHeight;
             xPos = pageRect.Left;
 
             // Referee's Signature box
@@ -233,7 +233,7 @@ namespace ValneTix.UI.Printing {
             ev.Graphics.DrawString("Scorer's Signature", s_smallFont, Brushes.Black, xPos + 2, yPos + 2);
             yPos += kSummaryBoxHeight;
 
-            yPos += 8;
+            yPos += kVertGapHeight;
             xPos = pageRect.Left;
             ev.Graphics.DrawRectangle(FTPens.ThinBlackPen, xPos, yPos, halfWidth, kSummaryBoxHeight);
             ev.Graphics.DrawString("The scores and results above are correct. Signature of coach/captain:",
@@ -250,7 +250,7 @@ namespace ValneTix.UI.Printing {
             ev.Graphics.DrawString(m_round.AwayTeam.Name, s_smallFont, Brushes.Black, xPos + 2, yPos + 2 + s_smallFont.Height);
 
             yPos += kSummaryBoxHeight;
-            yPos += 8;
+            yPos += kVertGapHeight;
 
             // referee statement
             ev.Graphics.DrawRectangle(FTPens.ThinBlackPen, xPos, yPos, halfWidth, kSummaryBoxHeight);

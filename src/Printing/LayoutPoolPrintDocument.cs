@@ -209,7 +209,7 @@ namespace ValneTix.UI.Printing
                 if (bPrintedLogo)
                 {
                     // Keeps the pools below the logo when the header text is shorter than it.
-                    yPos = System.Math.Max(yPos, yStart + 75);      // account for logo
+                    yPos = System.Math.Max(yPos, yStart + PrintLogo.kLogoHeight);      // account for logo
                 }
 
                 yPos += 25;

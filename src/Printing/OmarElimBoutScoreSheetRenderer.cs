@@ -81,7 +81,7 @@ namespace ValneTix.UI.Printing
                 // The third argument is true only when the round has no byes.
                 tableText = TreeTableNameBuilder.BuildShortName(bout.ParentTable.ParentTree,
                     bout.ParentTable.TableNum,
-                    ((Round)m_round).NumByes == 0, false);
+                    m_round.NumByes == 0, false);
             }
             DrawCornerBox(gfx, false, x, y, Strings.OmarElimBoutScoreSheetRenderer_Table, tableText);
 
@@ -226,7 +226,7 @@ namespace ValneTix.UI.Printing
             DrawScoreGrid(gfx, x, y);
 
             // referee & video refreees
-            float refx = x + kScoreGridGridWidth + 88;
+            float refx = x + kScoreGridGridWidth + kScoreGridTotalsWidth;
 
             DrawBoxTitle(gfx, refx, y, kRefWidth, Strings.OmarElimBoutScoreSheetRenderer_Referee);
 

@@ -35,7 +35,7 @@ namespace ValneTix.UI.Printing
 				PrintLogo.DrawLogo(gfx, x, y, 1.0f);
 				// The logo takes 125 units plus a 4-unit gap. It is drawn on every landscape sheet
 				// and on every blank sheet.
-				x += 125.0f;
+				x += PrintLogo.kLogoWidth;
 				x += 4.0f;
 			}
 

@@ -164,7 +164,7 @@ namespace ValneTix.UI.Printing {
 				}
 			}
 			if (bHasLogo)
-				yPos = Math.Max(yPos, pageRect.Top + 75);
+				yPos = Math.Max(yPos, pageRect.Top + PrintLogo.kLogoHeight);
 			yPos += 25;
 			return yPos;
 		}

@@ -55,7 +55,7 @@ namespace ValneTix.UI.Printing
                 text = TreeTableNameBuilder.BuildShortName(
                     bout.ParentTable.ParentTree,
                     bout.ParentTable.TableNum,
-                    ((Round)m_round).NumByes == 0, false/*bPrefixOnly*/ );
+                    m_round.NumByes == 0, false/*bPrefixOnly*/ );
             // Only the strip box uses a serif font.
             DrawCornerBox( gfx, false, x, y, Strings.TraditionalElimBoutScoreSheetRenderer_Table, text );
 
@@ -124,15 +124,15 @@ namespace ValneTix.UI.Printing
             string bout2 = bout != null ? (bout.ParentTable.TableSize / 2).ToString() : "";
             DrawAofBBox( gfx, x, y, Strings.TraditionalElimBoutScoreSheetRenderer_Bout, bout1, bout2 );
             
-            x += 56;
-            gfx.DrawLine( FTPens.ThinBlackPen, x, y, x, y+70 );
+            x += kBoutNumBoxWidth;
+            gfx.DrawLine( FTPens.ThinBlackPen, x, y, x, y+kBoutNumBoxHeight );
             string pp1 = bout != null ? bout.PartNum.ToString() : "";
             // The part count is blank when there is no round, even if a bout is given.
             string pp2 = bout != null && m_round != null ? bout.ParentTable.NumParts.ToString() : "";
             DrawAofBBox( gfx, x, y, Strings.TraditionalElimBoutScoreSheetRenderer_PartPod, pp1, pp2 );
 
-            x += 56;
-            gfx.DrawLine( FTPens.ThinBlackPen, x, y, x, y+70 );
+            x += kPartNumBoxWidth;
+            gfx.DrawLine( FTPens.ThinBlackPen, x, y, x, y+kPartNumBoxHeight );
             DrawBoutIDBox( gfx, x, y, bout );
         }
 
@@ -267,9 +267,9 @@ namespace ValneTix.UI.Printing
             y = gridY + 30;
             // This line and the next mark off the seed and name columns; the score grid takes up
             // the space to their right.
-            gfx.DrawLine( FTPens.ThinBlackPen, x, y, x, y + 90 );
+            gfx.DrawLine( FTPens.ThinBlackPen, x, y, x, y + kScoreGridHeight );
             x += kNameColWidth;
-            gfx.DrawLine( FTPens.ThinBlackPen, x, y, x, y+90 );
+            gfx.DrawLine( FTPens.ThinBlackPen, x, y, x, y+kScoreGridHeight );
 
             // The score grid starts at the right edge of the name column, 44 + 194 = 238 from the
             // left edge.

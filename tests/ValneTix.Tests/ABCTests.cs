@@ -43,7 +43,7 @@ namespace ValneTix.Tests
                 Person a0 = ((Team)ev.AllCompetitors.First()).TeamMembers[0].Fencer;
                 ind.AddCompetitor(new Individual { Fencer = a0 });
 
-                PoolRound pr = new PoolRound(ev, ev.AllCompetitors.ToList(), new PoolOptions { MaxScore = 45 }, PoolSizeSet.ForNumPools(4, 1), 100);
+                PoolRound pr = new PoolRound(ev, ev.AllCompetitors.ToList(), new PoolOptions { MaxScore = PoolOptions.kTeamMaxScore }, PoolSizeSet.ForNumPools(4, 1), 100);
                 ev.AddRound(pr);
                 pr.CompleteSetup();
                 Func<Competitor, int, int> strength = (c, l) => { int k = int.Parse(((Team)c).Name.Substring(4)); return l == 0 ? k : l == 1 ? -k : (k + 2) % 4; };

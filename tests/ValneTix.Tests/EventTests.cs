@@ -242,7 +242,7 @@ namespace ValneTix.Tests
         [InlineData("CFF", SeedStrategyType.Rating, 0, "Seed by rating")]
         [InlineData("USFA", SeedStrategyType.PointList, 0, "Seed by National Points rank")]
         [InlineData("USFA", SeedStrategyType.PointListRating, 0, "Seed by National Points rank, then by rating and year")]
-        [InlineData("USFA", SeedStrategyType.PointListWithinRating, 9999, "Seed by rating and year, then by National Points rank within each rating (all ratings protected)")]
+        [InlineData("USFA", SeedStrategyType.PointListWithinRating, SeedStrategy.kProtectAll, "Seed by rating and year, then by National Points rank within each rating (all ratings protected)")]
         [InlineData("USFA", SeedStrategyType.PointListWithinRating, 4, "Seed by rating and year, then by National Points rank within each rating (top 4 protected)")]
         [InlineData("USFA", SeedStrategyType.PointListWithinRating, 0, "Seed by rating and year, then by National Points rank within each rating")]
         [InlineData("USFA", SeedStrategyType.TwoPointLists, 0, "Seed by National Points rank, then by Regional Points rank")]

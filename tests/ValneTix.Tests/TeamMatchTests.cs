@@ -77,7 +77,7 @@ namespace ValneTix.Tests
 
                 int[] a = { 5, 8, 13, 18, 22, 27, 32, 37, 45 };
                 int[] b = { 3, 8, 10, 15, 20, 25, 30, 35, 40 };
-                for (int leg = 0; leg < 9; leg++)
+                for (int leg = 0; leg < TeamMatch.kNumLegs; leg++)
                 {
                     Assert.False(tm.IsOver);
                     Assert.True(tm.SetLegScores(leg, a[leg], b[leg]));
