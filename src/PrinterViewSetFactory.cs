@@ -21,7 +21,7 @@ namespace ValneTix.UI {
 			int numTables = 1;
 			// Counts one table per doubling from 2 up to treeSize, so 32 gives 5 and 33 gives 6; a
 			// treeSize of 2 or less leaves it at 1.
-			for (int temQty = 2; temQty < treeSize; temQty *= 2) {
+			for (int tableSize = 2; tableSize < treeSize; tableSize *= 2) {
 				numTables++;
 			}
 
@@ -61,7 +61,7 @@ namespace ValneTix.UI {
 			List<ElimTreeViewSet> vsx = new List<ElimTreeViewSet>();
 
 			// Where in the tree is 4-8 or 2-4
-			int t8 = ed.SingleElimTree.GetTableNumOfSize(4);
+			int semiTableNum = ed.SingleElimTree.GetTableNumOfSize(4);
 
 			// qty halves each pass (64, 32, 16 ... 2) while tableNum rises by one, so every pass
 			// prints the tree from a later round to its end; qty 1 stops the loop.
@@ -105,7 +105,7 @@ namespace ValneTix.UI {
 
 					// The fence-off tree is only added to a set whose page range takes in the
 					// table of 4.
-					if ((t8 >= tableNum) && (t8 < (tableNum + numTablesPerPage))) {
+					if ((semiTableNum >= tableNum) && (semiTableNum < (tableNum + numTablesPerPage))) {
 						vs.AddView(ed.FenceOffTree, 0, 0, 1, 1, false, 0f, true, true);
 					}
 				}

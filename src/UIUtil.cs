@@ -183,11 +183,11 @@ namespace ValneTix.UI {
 
         // Show a print preview.
         public static void ShowPrintPreview(PrintDocument doc) {
-            PrintPreviewDialog doc2 = new PrintPreviewDialog();
-            doc2.Document = doc;
+            PrintPreviewDialog previewDlg = new PrintPreviewDialog();
+            previewDlg.Document = doc;
 
-            using (doc2) {
-                doc2.ShowDialog();
+            using (previewDlg) {
+                previewDlg.ShowDialog();
                 }
             }
 

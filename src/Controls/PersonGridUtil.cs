@@ -168,7 +168,7 @@ namespace ValneTix.UI.Controls {
 		/// Returns false only when a club cell was set to the club it already held.
 		/// </summary>
 		public virtual bool OnCellValueChanged(HasPersonGridPresenter pres, DataGridViewCell cell, GridManager mgr, GridColumnID colNum, Person per, FencingEvent ev, Tournament t) {
-			bool rejAffChange = false;
+			bool affiliationChanged = false;
 			switch (colNum) {
 			case GridColumnID.LastName: {
 					var val = (cell.FormattedValue as string) ?? "";
@@ -241,7 +241,7 @@ namespace ValneTix.UI.Controls {
 						t.RecordPersonChange(per, PersonChangeField.Club1, per.Club1 == null ? Strings.General_NoneParens : per.Club1.Name, newClub == null ? Strings.General_NoneParens : newClub.Name);
 						// Club, division and country changes also flag the tournament to reapply
 						// affiliations once the switch ends.
-						rejAffChange = true;
+						affiliationChanged = true;
 					}
 					per.Club1 = newClub;
 
@@ -257,7 +257,7 @@ namespace ValneTix.UI.Controls {
 						return false;
 					} else if (t != null && newClub != oldClub) {
 						t.RecordPersonChange(per, PersonChangeField.Club2, per.Club2 == null ? Strings.General_NoneParens : per.Club2.Name, newClub == null ? Strings.General_NoneParens : newClub.Name);
-						rejAffChange = true;
+						affiliationChanged = true;
 					}
 					per.Club2 = newClub;
 
@@ -268,7 +268,7 @@ namespace ValneTix.UI.Controls {
 					Division newVal = cell.Value as Division;
 					if (t != null && newVal != per.Division) {
 						t.RecordPersonChange(per, PersonChangeField.Division, per.Division == null ? Strings.General_NoneParens : per.Division.Name, newVal == null ? Strings.General_NoneParens : newVal.Name);
-						rejAffChange = true;
+						affiliationChanged = true;
 					}
 					per.Division = newVal;
 					break;
@@ -277,7 +277,7 @@ namespace ValneTix.UI.Controls {
 					Country newCountry = cell.Value as Country;
 					if (t != null && newCountry != per.Country) {
 						t.RecordPersonChange(per, PersonChangeField.Country, per.Country == null ? Strings.General_NoneParens : per.Country.Name, newCountry == null ? Strings.General_NoneParens : newCountry.Name);
-						rejAffChange = true;
+						affiliationChanged = true;
 					}
 					per.Country = newCountry;
 					break;
@@ -288,7 +288,7 @@ namespace ValneTix.UI.Controls {
 			}
 
 			// Set only when t is non-null, so t cannot be null here.
-			if (rejAffChange) {
+			if (affiliationChanged) {
 				t.ApplyPersonAffiliationChanges(per);
 			}
 

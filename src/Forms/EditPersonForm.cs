@@ -497,7 +497,7 @@ namespace ValneTix.UI.Forms
       Division div = cbDivision.SelectedItem as Division;
 
       // first see if stuff's changed
-      bool changed = m_pres.RecordChanges(firstName, lastName, middle, suffix, nickName, male, birthdate,
+      bool changed = m_pres.HasChanges(firstName, lastName, middle, suffix, nickName, male, birthdate,
         fc1, fc2, div, c);
 
       // copy changed state into the person

@@ -837,8 +837,8 @@ namespace ValneTix.UI.LiveResults
 						string winnerSeedStr;
 						bool winnerBye;
 						string score;
-						bool ambig;
-						Competitor winner = bout.GetWinner(out ambig);
+						bool winnerIsBye;
+						Competitor winner = bout.GetWinner(out winnerIsBye);
 						if (winner != null)
 						{
 							winnerSeedStr = bout.WinnerSeed.ToString();
@@ -865,17 +865,17 @@ namespace ValneTix.UI.LiveResults
 								}
 								else if (bout.ParentTable.ParentTree.ParentRound.ScoreSheet == ScoreSheetType.ThreeFifteen)
 								{
-									IEnumerable<BoutScore> winnerScores = bout.TopScores;
-									IEnumerable<BoutScore> loserScores = bout.BottomScores;
+									IEnumerable<BoutScore> topScores = bout.TopScores;
+									IEnumerable<BoutScore> bottomScores = bout.BottomScores;
 									StringBuilder bld = new StringBuilder();
 									// A three-part score sheet is read part by part. The loop
 									// stops at the first undetermined part, so unfinished bouts
 									// show only the parts done so far.
 									for (int i = 0; i < 3; i++)
 									{
-										BoutScore winScore = winnerScores.ElementAt(i);
-										BoutScore loseScore = loserScores.ElementAt(i);
-										if (winScore.Undetermined || loseScore.Undetermined)
+										BoutScore topScore = topScores.ElementAt(i);
+										BoutScore bottomScore = bottomScores.ElementAt(i);
+										if (topScore.Undetermined || bottomScore.Undetermined)
 											break;
 										if (i > 0)
 											bld.Append(", ");
@@ -884,9 +884,9 @@ namespace ValneTix.UI.LiveResults
 										// swapped. For example, 12 against 15 by the bottom fencer
 										// is written "15 - 12".
 										if (bout.Score1.Victory)
-											bld.AppendFormat("{0} - {1}", winScore.Score, loseScore.Score);
+											bld.AppendFormat("{0} - {1}", topScore.Score, bottomScore.Score);
 										else
-											bld.AppendFormat("{0} - {1}", loseScore.Score, winScore.Score);
+											bld.AppendFormat("{0} - {1}", bottomScore.Score, topScore.Score);
 									}
 									score = bld.ToString();
 								}
@@ -909,7 +909,7 @@ namespace ValneTix.UI.LiveResults
 						{
 							score = "";
 							// With no winner, WinnerBye takes the ambiguity flag from GetWinner.
-							winnerBye = ambig;
+							winnerBye = winnerIsBye;
 							// With a double bye or double withdrawal, the better seed, which is
 							// the lower number, is written as the winner seed. Both TopSeed and
 							// BottomSeed must have values here.
@@ -998,7 +998,7 @@ namespace ValneTix.UI.LiveResults
 			m_writer.WriteStartElement("Encounters");
 
 			// A team match is always written as nine encounters.
-			for (int i = 0; i < 9; i++)
+			for (int i = 0; i < TeamMatch.kNumLegs; i++)
 			{
 				m_writer.WriteStartElement("Encounter");
 				m_writer.WriteAttributeString("Num", (i + 1).ToString());

@@ -149,7 +149,7 @@ namespace ValneTix.Presenters
         /// <summary>
         /// True when any of the values differs from the person's.
         /// </summary>
-        public bool RecordChanges(string firstName, string lastName, string middle, string suffix, string nickName, bool isMale,
+        public bool HasChanges(string firstName, string lastName, string middle, string suffix, string nickName, bool isMale,
                                   DateTime? birthDate, FencingClub club1, FencingClub club2, Division div, Country country)
         {
             Person p = m_person;
@@ -281,7 +281,7 @@ namespace ValneTix.Presenters
 
         /// <summary>
         /// Adds a new person to the unit of work and saves the unit of work when anything was
-        /// changed (changed: RecordChanges' answer for the person's own fields).
+        /// changed (changed: HasChanges' answer for the person's own fields).
         /// </summary>
         public void OnAcceptChanges(bool changed)
         {

@@ -85,7 +85,7 @@ namespace ValneTix.UI.Printing {
 
                 // Even bout indexes feed the top slot of the next bout, and odd ones feed the
                 // bottom slot. The same top/bottom word is used for the winner and loser lines.
-                bool bootTop = (bout.BoutIndex % 2) == 0;
+                bool nextSlotIsTop = (bout.BoutIndex % 2) == 0;
                 if (bout.WinnerNextBout != null) {
 					// A lone winner line is moved 6 down to +50, so it sits about midway in the
 					// space below the ID.
@@ -93,13 +93,13 @@ namespace ValneTix.UI.Printing {
 						// If theres no loser bout then move the one line of text into the vertical middle of the box
 						textRect.Offset(0, 6);
 					}
-                    string winnerString = String.Format(Strings.ElimBoutScoreSheetRendererBase_WinnerTo, bout.WinnerNextBout.QuickID, bootTop ? Strings.ElimBoutScoreSheetRendererBase_Top : Strings.ElimBoutScoreSheetRendererBase_Bottom);
+                    string winnerString = String.Format(Strings.ElimBoutScoreSheetRendererBase_WinnerTo, bout.WinnerNextBout.QuickID, nextSlotIsTop ? Strings.ElimBoutScoreSheetRendererBase_Top : Strings.ElimBoutScoreSheetRendererBase_Bottom);
 					gfx.DrawString(winnerString, FTFonts.GetSansSerifFont(9), Brushes.Black, textRect, FTStringAlign.CenterX);
 					// Moves down one line so the loser line, if any, prints below the winner line.
 					textRect.Offset(0, 12);
 				}
                 if (bout.LoserNextBout != null) {
-                    string loserString = String.Format(Strings.ElimBoutScoreSheetRendererBase_LoserTo, bout.LoserNextBout.QuickID, bootTop ? Strings.ElimBoutScoreSheetRendererBase_Top : Strings.ElimBoutScoreSheetRendererBase_Bottom);
+                    string loserString = String.Format(Strings.ElimBoutScoreSheetRendererBase_LoserTo, bout.LoserNextBout.QuickID, nextSlotIsTop ? Strings.ElimBoutScoreSheetRendererBase_Top : Strings.ElimBoutScoreSheetRendererBase_Bottom);
 					gfx.DrawString(loserString, FTFonts.GetSansSerifFont(9), Brushes.Black, textRect, FTStringAlign.CenterX);
 				}
 			}
@@ -157,7 +157,7 @@ namespace ValneTix.UI.Printing {
             Font titleFont = FTFonts.GetSansSerifFont(10);
             // The rectangle is two and a half font lines tall, so a long title can wrap onto a
             // second line before it is clipped.
-            RectangleF rect = new RectangleF((float) (x + 2), (float) (y + 2), (float) w - 2, (float) titleFont.Height * 2.5f);
+            RectangleF rect = new RectangleF(x + 2, y + 2, w - 2, (float) titleFont.Height * 2.5f);
             gfx.DrawString(title, titleFont, Brushes.Black, rect);
         }
 
@@ -210,7 +210,7 @@ namespace ValneTix.UI.Printing {
         protected void DrawScoreGrid(Graphics gfx, float x, float y) {
             // Keeps the starting top, because the match-score branch moves y down before the
             // closing line is drawn.
-            float left = y;
+            float top = y;
             DrawScoreGridGrid(gfx, x, y);
 
             // The totals area starts right after the 375-wide box grid. Both branches below add up
@@ -244,12 +244,12 @@ namespace ValneTix.UI.Printing {
                 gfx.DrawString("V", FTFonts.GetSansSerifFont(14), Brushes.Black, textRect, FTStringAlign.CenterXY);
                 // Centres an 11 x 15 tick box in the 22 x 30 "V" cell of the top row, 5.5 in and
                 // 7.5 down.
-                gfx.DrawRectangle(FTPens.ThinBlackPen, x + ((22 - 11) / 2.0f), y + ((30 - 15) / 2.0f), 11, 15);
+                gfx.DrawRectangle(FTPens.ThinBlackPen, x + ((22 - 11) / 2.0f), y + ((kScoreRowHeight - 15) / 2.0f), 11, 15);
 
                 // Moves to the bottom row so the second tick box lands at the same place for the
                 // other fencer.
                 y += kScoreRowHeight * 2;
-                gfx.DrawRectangle(FTPens.ThinBlackPen, x + ((22 - 11) / 2.0f), y + ((30 - 15) / 2.0f), 11, 15);
+                gfx.DrawRectangle(FTPens.ThinBlackPen, x + ((22 - 11) / 2.0f), y + ((kScoreRowHeight - 15) / 2.0f), 11, 15);
 
                 x += 22;
             } else {
@@ -266,7 +266,7 @@ namespace ValneTix.UI.Printing {
             }
 
             // Closing edge of the whole grid at the full 90 height, drawn from the original top.
-            gfx.DrawLine(FTPens.FatBlackPen, x, left, x, left + kScoreGridHeight);
+            gfx.DrawLine(FTPens.FatBlackPen, x, top, x, top + kScoreGridHeight);
         }
 
         /// <summary>
@@ -381,8 +381,8 @@ namespace ValneTix.UI.Printing {
 		protected string GetRatingString(Competitor c) {
             // Goes through the view model so the rating text matches how ratings are shown
             // elsewhere.
-            CompetitorViewModel hcc = new CompetitorViewModel(c, new NameBuilder());
-            return hcc.Rating;
+            CompetitorViewModel viewModel = new CompetitorViewModel(c, new NameBuilder());
+            return viewModel.Rating;
 		}
 	}
 }

@@ -427,7 +427,7 @@ namespace ValneTix.UI.Printing
 			y += lineHeight;
 
 			// Draw bout list
-			float x2 = y;
+			float listTop = y;
 			int index = 0;
 			foreach (PoolBoutPair pair in bouts)
 			{
@@ -444,7 +444,7 @@ namespace ValneTix.UI.Printing
 				{
 					index = 0;
 					x += colWidth;
-					y = x2;
+					y = listTop;
 				}
 			}
 		}
@@ -487,7 +487,7 @@ namespace ValneTix.UI.Printing
 
 			// Draw bout list
 			Font font = FTFonts.GetSansSerifFont(8, true);
-			float x2 = y;
+			float listTop = y;
 			int index = 0;
 			foreach (PoolBoutPair pair in bouts)
 			{
@@ -499,7 +499,7 @@ namespace ValneTix.UI.Printing
 				{
 					index = 0;
 					x += colWidth;
-					y = x2;
+					y = listTop;
 				}
 			}
 		}

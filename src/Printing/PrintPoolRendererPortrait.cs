@@ -250,7 +250,7 @@ namespace ValneTix.UI.Printing
                 x += kScoreNumberWidth;
 
                 // Draw the scoring box.
-                RectangleF comp1 = new RectangleF(x, y, fScoreDim, fScoreDim);
+                RectangleF scoreBox = new RectangleF(x, y, fScoreDim, fScoreDim);
 
                 // For each competitor...
                 for (int j = 0; j < nSize; j++)
@@ -258,7 +258,7 @@ namespace ValneTix.UI.Printing
                     if (i == j)
                     {
                         // Draw gray for diagonal cells.
-                        gfx.FillRectangle(Brushes.Gray, comp1);
+                        gfx.FillRectangle(Brushes.Gray, scoreBox);
                     }
                     else if (pool != null)
                     {
@@ -290,8 +290,8 @@ namespace ValneTix.UI.Printing
                                     bs = (comp == bout.Competitor1) ? bout.ABCTeamMatch.ScoreAA : bout.ABCTeamMatch.ScoreBA;
                                 }
                                 gfx.DrawString(bs.VDScore,
-                                    superNumberFont, Brushes.Black, x + (k + 1) * comp1.Width / 4,
-                                    y + (k + 1) * comp1.Height / 4, FTStringAlign.CenterXY);
+                                    superNumberFont, Brushes.Black, x + (k + 1) * scoreBox.Width / 4,
+                                    y + (k + 1) * scoreBox.Height / 4, FTStringAlign.CenterXY);
                             }
                         }
                         else
@@ -303,14 +303,14 @@ namespace ValneTix.UI.Printing
                             // by hand.
                             if (!bs.Undetermined)
                             {
-                                PrintUtil.DrawStringInBox(gfx, bs.VDScore, numberFont, comp1, FTStringAlign.CenterXY);
+                                PrintUtil.DrawStringInBox(gfx, bs.VDScore, numberFont, scoreBox, FTStringAlign.CenterXY);
                             }
                         }
                     }
 
                     // Skip to next competitor.
                     x += fScoreDim;
-                    comp1.Offset(fScoreDim, 0);
+                    scoreBox.Offset(fScoreDim, 0);
                 }
 
                 // Draw the V/TS/TR/Ind/Pl boxes if there is a pool.

@@ -66,7 +66,7 @@ namespace ValneTix.UI.Printing {
 		/// <returns>Actual height consumed</returns>
 		static public float PrintOneLineHeader(Graphics gfx, ReportHeader docHeader, int pageNum, RectangleF pageBounds) {
 			StringBuilder bldr = new StringBuilder();
-			string bout = null;
+			string fieDocNum = null;
 			// A null header still yields a line with the date, time and no page number or document
 			// number.
 			if (docHeader != null) {		// header might be null
@@ -83,9 +83,9 @@ namespace ValneTix.UI.Printing {
 				bldr.Append(docHeader.Title);
 				// The document number comes from the header and goes to the right-hand block, not
 				// into the title.
-				bout = docHeader.FIEDocumentNum;
+				fieDocNum = docHeader.FIEDocumentNum;
 			}
-			return PrintOneLineHeader(gfx, bldr.ToString(), pageNum, bout, pageBounds);
+			return PrintOneLineHeader(gfx, bldr.ToString(), pageNum, fieDocNum, pageBounds);
 		}
 
 		/// <summary>
@@ -196,7 +196,7 @@ namespace ValneTix.UI.Printing {
 				yPos += height;
 			}
 			if (bHasLogo)
-				yPos = Math.Max(yPos, yLogoTop + 75);
+				yPos = Math.Max(yPos, yLogoTop + PrintLogo.kLogoHeight);
 			yPos += 25;
 			return yPos;
 		}

@@ -62,8 +62,8 @@ namespace ValneTix.UI.Printing
 
             // The event is reached through the bout and round. If a match is given, it is assumed
             // to always have these parents.
-            FencingEvent damnedEvent = (m_match == null) ? null : m_match.ParentBout.ParentRound.ParentEvent;
-            string eventWeaponCode = (damnedEvent == null) ? null : EventNameBuilder.BuildEventCode(damnedEvent, true);
+            FencingEvent matchEvent = (m_match == null) ? null : m_match.ParentBout.ParentRound.ParentEvent;
+            string eventWeaponCode = (matchEvent == null) ? null : EventNameBuilder.BuildEventCode(matchEvent, true);
 
 			// A barcode is drawn only for finals. It sits in the top-right corner so it doesn't
 			// collide with the left-aligned header text.
@@ -85,10 +85,10 @@ namespace ValneTix.UI.Printing
 
 			// Draw report header:
 			ReportHeader h = new ReportHeader( Properties.Strings.TeamMatchPrintDocument_TeamMatchScoresheet, eventWeaponCode );
-			if ( this.m_match != null && damnedEvent != null ) {
-				h.AddLine( Properties.Strings.TeamMatchPrintDocument_Tournament, damnedEvent.ParentTournament.Name );
-				h.AddLine( Properties.Strings.TeamMatchPrintDocument_Event, EventNameBuilder.Build(damnedEvent) );
-				h.AddLine( Properties.Strings.TeamMatchPrintDocument_Date, damnedEvent.DateAndTime.ToLongDateString() + " - " + damnedEvent.DateAndTime.ToShortTimeString() );
+			if ( this.m_match != null && matchEvent != null ) {
+				h.AddLine( Properties.Strings.TeamMatchPrintDocument_Tournament, matchEvent.ParentTournament.Name );
+				h.AddLine( Properties.Strings.TeamMatchPrintDocument_Event, EventNameBuilder.Build(matchEvent) );
+				h.AddLine( Properties.Strings.TeamMatchPrintDocument_Date, matchEvent.DateAndTime.ToLongDateString() + " - " + matchEvent.DateAndTime.ToShortTimeString() );
 				h.AddLine( Properties.Strings.TeamMatchPrintDocument_Match, m_boutName );
 				// An empty strip number prints as a blank line for the strip to be written in by
 				// hand.
@@ -122,8 +122,8 @@ namespace ValneTix.UI.Printing
             top += kTeamNameHeight+12;
 
             // Team Rosters
-            string[] teamARoster = new string[4];
-            string[] teamBRoster = new string[4];
+            string[] teamARoster = new string[Team.kMaxRelayMembers];
+            string[] teamBRoster = new string[Team.kMaxRelayMembers];
 
             EventFencer altA = null;
             EventFencer altB = null;
@@ -159,12 +159,12 @@ namespace ValneTix.UI.Printing
 
             // The labels line up by index with the roster arrays: three starters, then the
             // alternate.
-            string[] numStrposA = new string[4] { "1:", "2:", "3:", Properties.Strings.TeamMatchPrintDocument_Alt };     // MUST be in order
+            string[] numStrposA = new string[Team.kMaxRelayMembers] { "1:", "2:", "3:", Properties.Strings.TeamMatchPrintDocument_Alt };     // MUST be in order
             // Team B's starters are numbered 4-6, which matches GetTeamFencer(4..6).
-            string[] numStrposB = new string[4] { "4:", "5:", "6:", Properties.Strings.TeamMatchPrintDocument_Alt };     // MUST be in order
+            string[] numStrposB = new string[Team.kMaxRelayMembers] { "4:", "5:", "6:", Properties.Strings.TeamMatchPrintDocument_Alt };     // MUST be in order
 
             // Print the rosters for both teams
-            for ( int iFencer = 0; iFencer < 4; iFencer++ ) {
+            for ( int iFencer = 0; iFencer < Team.kMaxRelayMembers; iFencer++ ) {
                 ev.Graphics.DrawString( numStrposA[iFencer], s_mediumFont, Brushes.Black, rcPage.Left, top);
                 ev.Graphics.DrawString( teamARoster[iFencer], s_mediumFont, Brushes.Black, rcPage.Left + 50, top );
                 ev.Graphics.DrawString( numStrposB[iFencer], s_mediumFont, Brushes.Black, rcPage.Right - teamNameBoxWidth, top );
@@ -178,16 +178,16 @@ namespace ValneTix.UI.Printing
 
             // The name column takes what is left of a half after the fixed number, video, touches
             // and score columns. Example: 357 - 16 - 32 - 64 - 50 = 195.
-            float scoreWidth = halfWidth - kNumWidth - kVideoWidth - kTouchesWidth - kScoreWidth;
+            float nameWidth = halfWidth - kNumWidth - kVideoWidth - kTouchesWidth - kScoreWidth;
             float xNumA = rcPage.Left;
             float xNameA = xNumA + kNumWidth;   
-            float xVideoA = xNameA + scoreWidth;
+            float xVideoA = xNameA + nameWidth;
             float xTouchesA = xVideoA + kVideoWidth;
             float xScoreA = xTouchesA + kTouchesWidth;
 
-            top += DrawScoreHeader(ev.Graphics, top, mediumHeight + 4, xNumA, xNameA, scoreWidth, xVideoA, xTouchesA, xScoreA );
+            top += DrawScoreHeader(ev.Graphics, top, mediumHeight + 4, xNumA, xNameA, nameWidth, xVideoA, xTouchesA, xScoreA );
 
-            for ( int iRow = 0; iRow < 9; iRow++ ) {
+            for ( int iRow = 0; iRow < TeamMatch.kNumLegs; iRow++ ) {
 
                 EventFencer aFencer = null;
                 TeamEncounter enct = null;
@@ -240,7 +240,7 @@ namespace ValneTix.UI.Printing
 
                 // Each bout row is three medium lines tall, which leaves room to write names or
                 // scores by hand.
-                top += DrawScoreRow(ev.Graphics, top, mediumHeight * 3, xNumA, aNumStr, xNameA, scoreWidth, aName, xVideoA, "", xTouchesA, roundScoreStr, xScoreA, matchScoreStr );
+                top += DrawScoreRow(ev.Graphics, top, mediumHeight * 3, xNumA, aNumStr, xNameA, nameWidth, aName, xVideoA, "", xTouchesA, roundScoreStr, xScoreA, matchScoreStr );
             }
             top += kVertGapHeight;
 
@@ -255,7 +255,7 @@ namespace ValneTix.UI.Printing
 			}
 			// The penalty box spans the number, name and video columns. The final-score box starts
 			// at the touches column and covers touches plus score.
-			DrawPenaltyBox( ev.Graphics, top, penHeight, xNumA, kNumWidth+scoreWidth+kVideoWidth, xTouchesA, sBoutPenaltyA );
+			DrawPenaltyBox( ev.Graphics, top, penHeight, xNumA, kNumWidth+nameWidth+kVideoWidth, xTouchesA, sBoutPenaltyA );
             // Team B's column is drawn at the same height as Team A's, so top returns to where the
             // score boxes start.
             top = topDataBox;
@@ -265,7 +265,7 @@ namespace ValneTix.UI.Printing
             // Team B's columns mirror Team A's, from the page's right edge inward. The number
             // column is outermost and the score column sits next to the center gap.
             float xScoreB = rcPage.Right - kNumWidth;
-            float xNameB = xScoreB - scoreWidth;
+            float xNameB = xScoreB - nameWidth;
             float xVideoB = xNameB - kVideoWidth;
             float xTouchesB = xVideoB - kTouchesWidth;
             // This is the left edge of Team B's half. The right-hand half starts here, and so does
@@ -275,9 +275,9 @@ namespace ValneTix.UI.Printing
             // Arguments are passed in mirrored order. The "xNum" slot gets the right-edge position
             // and the "xScore" slot gets the inner one. The labels then land in the matching
             // mirrored columns.
-            top += DrawScoreHeader(ev.Graphics, top, mediumHeight + 4, xScoreB, xNameB, scoreWidth, xVideoB, xTouchesB, xNumB );
+            top += DrawScoreHeader(ev.Graphics, top, mediumHeight + 4, xScoreB, xNameB, nameWidth, xVideoB, xTouchesB, xNumB );
 
-            for ( int iRow = 0; iRow < 9; iRow++ ) {
+            for ( int iRow = 0; iRow < TeamMatch.kNumLegs; iRow++ ) {
 
                 EventFencer bFencer = null;
                 TeamEncounter enct = null;
@@ -316,7 +316,7 @@ namespace ValneTix.UI.Printing
                 
                 // As in the header, the bout number goes at the right edge and the running score
                 // at the inner edge.
-                top += DrawScoreRow( ev.Graphics, top, mediumHeight*3, xScoreB, bNumStr, xNameB, scoreWidth, bName, xVideoB, "", xTouchesB, roundScoreStr, xNumB, matchScoreStr );
+                top += DrawScoreRow( ev.Graphics, top, mediumHeight*3, xScoreB, bNumStr, xNameB, nameWidth, bName, xVideoB, "", xTouchesB, roundScoreStr, xNumB, matchScoreStr );
             }
 
             top += kVertGapHeight;
@@ -329,7 +329,7 @@ namespace ValneTix.UI.Printing
 			}
 			// Only B's penalty box advances top. A's box sits at the same height, so adding both
 			// would double the gap.
-			top += DrawPenaltyBox(ev.Graphics, top, penHeight, xVideoB, (kNumWidth+scoreWidth+kVideoWidth), xNumB, sBoutPenaltyB);
+			top += DrawPenaltyBox(ev.Graphics, top, penHeight, xVideoB, (kNumWidth+nameWidth+kVideoWidth), xNumB, sBoutPenaltyB);
             
             top += kVertGapHeight;
 

@@ -19,7 +19,7 @@ namespace ValneTix.UI.Reports
             var evAuth = AuthDataFactory.GetAuthData( r.ParentEvent.Authority );
             var hasDivisions = evAuth.HasDivisions;
             // True when the authority does not use FIE rules; this flag controls the club column.
-            var useFIERules = !evAuth.UseFIERules;
+            var showClubs = !evAuth.UseFIERules;
             // Classification is shown only for individual events whose authority has a weapon
             // rating factory.
             var hasClasses = !isTeamEvent && ( evAuth.WeaponRatingFactory != null );
@@ -27,7 +27,7 @@ namespace ValneTix.UI.Reports
             // Column names
             AddStringColumn( Strings.ResultsSoFarReport_Place );
             AddStringColumn( Strings.ResultsSoFarReport_Name );
-            if ( useFIERules )
+            if ( showClubs )
             {
                 AddStringColumn( Strings.ResultsSoFarReport_Club );
             }
@@ -56,7 +56,7 @@ namespace ValneTix.UI.Reports
                 if ( trip.Item3 == WDXReason.IllegalEquip )
                 {
                     rowData.Add( isTeamEvent ? Strings.General_TeamExcluded : Strings.General_FencerExcluded );
-                    if ( useFIERules ) 
+                    if ( showClubs ) 
                     { 
                         rowData.Add( "" ); 
                     }
@@ -85,7 +85,7 @@ namespace ValneTix.UI.Reports
                     {
                         rowData.Add(isTeamEvent ? Strings.General_TeamScratched : Strings.General_FencerScratched);
                     }
-                    if ( useFIERules )
+                    if ( showClubs )
                     {
                         rowData.Add( "" );
                     }
@@ -107,7 +107,7 @@ namespace ValneTix.UI.Reports
                 {
                     // Normal entry
                     rowData.Add( NameBuilder.BuildName( comp, false ) );
-                    if ( useFIERules )
+                    if ( showClubs )
                     {
                         rowData.Add( ClubNameBuilder.Build( comp.Club1, comp.Club2, true ) );
                     }

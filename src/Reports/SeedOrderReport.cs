@@ -363,7 +363,7 @@ namespace ValneTix.UI.Reports
       /// Appends at most one note cell; checks run in priority order withdrew, excluded, failed to
       /// appear, eliminated, bye, advanced, and the first match wins.
       /// </summary>
-      private static void AddNotes( Round r, Competitor c, Seed s, List<object> args)
+      private static void AddNotes( Round r, Competitor c, Seed s, List<object> rowData)
       {
          // Add (at the end) a note about who advanced, failed to appear, was excluded, or withdrew, etc.
          // First, if this is the seeding, just return
@@ -375,7 +375,7 @@ namespace ValneTix.UI.Reports
          // current round.
          if ( nWDXRound != -1 && nWDXRound < r.RoundNum )
          {
-            args.Add( Properties.Strings.SeedOrderReport_Withdrew );
+            rowData.Add( Properties.Strings.SeedOrderReport_Withdrew );
             return;
          }
 
@@ -383,7 +383,7 @@ namespace ValneTix.UI.Reports
          int nExcRound = r.ParentEvent.GetRoundOfWDX( c, WDXReason.EXCLUDED );
          if ( nExcRound != -1 && nExcRound < r.RoundNum )
          {
-            args.Add( Properties.Strings.SeedOrderReport_Excluded  );
+            rowData.Add( Properties.Strings.SeedOrderReport_Excluded  );
             return;
          }
 
@@ -391,7 +391,7 @@ namespace ValneTix.UI.Reports
          int nFtaRound = r.ParentEvent.GetRoundOfWDX( c, WDXReason.FTA );
          if ( nFtaRound != -1 && nFtaRound < r.RoundNum )
          {
-            args.Add( Properties.Strings.SeedOrderReport_FailedToAppear );
+            rowData.Add( Properties.Strings.SeedOrderReport_FailedToAppear );
             return;
          }
 
@@ -399,14 +399,14 @@ namespace ValneTix.UI.Reports
          int nElimRound = r.ParentEvent.GetRoundOfElimination( c );
          if ( nElimRound != -1 && nElimRound < r.RoundNum )
          {
-            args.Add( Properties.Strings.SeedOrderReport_Eliminated );
+            rowData.Add( Properties.Strings.SeedOrderReport_Eliminated );
             return;
          }
 
          // If the fencer has a bye in this round, issue a note.
          if ( !s.DidNotFinish && s.Value <= r.NumByes )
          {
-            args.Add( Properties.Strings.SeedOrderReport_ExemptFromThisRound);
+            rowData.Add( Properties.Strings.SeedOrderReport_ExemptFromThisRound);
             return;
          }
 
@@ -415,11 +415,11 @@ namespace ValneTix.UI.Reports
          if ( r.RoundNum == 1 )
          {
             // An empty cell is still added so the row keeps one value per column.
-            args.Add( "" );
+            rowData.Add( "" );
             return;
          }
 
-         args.Add( Properties.Strings.SeedOrderReport_Advanced );
+         rowData.Add( Properties.Strings.SeedOrderReport_Advanced );
       }
    }
 }

@@ -51,13 +51,13 @@ namespace ValneTix.UI.Reports
         {
             bool bHasDivisions = (bool)args[0];
             bool bIsUSFA = (bool)args[1];
-            string evCode = EventNameBuilder.Build(ev);
+            string evName = EventNameBuilder.Build(ev);
 
             foreach (IndividualResult ir in ev.GetFinalResults(GenderMix.Male))
             {
                 var data = new List<object>();
 
-                data.Add(evCode);
+                data.Add(evName);
 
                 string sPlace = ir.FinalPlace.ToString();
 
@@ -116,13 +116,13 @@ namespace ValneTix.UI.Reports
         {
             bool bHasDivisions = (bool)args[0];
             bool bIsUSFA = (bool)args[1];
-            string evCode = EventNameBuilder.Build(ev);
+            string evName = EventNameBuilder.Build(ev);
 
             foreach (TeamResult tr in ev.GetFinalResults(GenderMix.Male))
             {
                 var data = new List<object>();
 
-                data.Add(evCode);
+                data.Add(evName);
 
                 string sPlace = tr.FinalPlace.ToString();
 

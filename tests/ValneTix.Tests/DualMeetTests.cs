@@ -143,6 +143,7 @@ namespace ValneTix.Tests
                 Assert.Null(pres.GetTeamFencers(true, Weapon.Saber, 9, out current));
             }
 
+            long tournID;
             using (IUnitOfWork uow = UnitOfWork.Create())
             {
                 DualMeetRound dmr = new DualMeetRoundPresenter(uow, eventID, roundID, new View()).Round;
@@ -156,12 +157,12 @@ namespace ValneTix.Tests
                 int home, away;
                 dmr.GetNumRoundVictories(2, out home, out away);
                 Assert.Equal(new[] { 3, 3 }, new[] { home, away });
-                eventID = dmr.ParentEvent.ParentTournament.ID;
+                tournID = dmr.ParentEvent.ParentTournament.ID;
             }
 
             // A tournament file keeps the meet.
             MainWindowPresenter main = new MainWindowPresenter(null);
-            main.OpenTournament(eventID);
+            main.OpenTournament(tournID);
             string file = System.IO.Path.Combine(TestEnv.NewFolder(), "dual.vtx");
             main.SaveTournamentFile(file);
             TestEnv.NewDatabase();

@@ -72,7 +72,7 @@ namespace ValneTix.Tests
                 pres.ValidateName("Ana", "Silva");
                 pres.ValidateClubs(view.ShownClub, other);
                 Assert.Empty(pres.GetSimilarPeople("Ana", "Silva", ""));
-                bool changed = pres.RecordChanges("Ana", "Silva", "", "", "", false, new DateTime(2009, 4, 2),
+                bool changed = pres.HasChanges("Ana", "Silva", "", "", "", false, new DateTime(2009, 4, 2),
                                                   view.ShownClub, other, p.Division, p.Country);
                 Assert.True(changed);
                 p.FirstName = "Ana";

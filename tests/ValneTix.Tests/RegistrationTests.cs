@@ -26,7 +26,7 @@ namespace ValneTix.Tests
         /// was told; "Edit" renames the person and rates them B2024 in foil through
         /// EditPersonPresenter on the list's unit of work, as EditPersonForm does.
         /// </summary>
-        private class ListView : ICompetitorListView
+        private class CompetitorListView : ICompetitorListView
         {
             public IUnitOfWork Uow;
             public Tournament Tourn;
@@ -68,7 +68,7 @@ namespace ValneTix.Tests
             {
                 EditPersonPresenter pres = new EditPersonPresenter(null, Uow, id, Tourn, "NJSIAA", "USA", "", 0);
                 Person p = pres.Person;
-                bool changed = pres.RecordChanges("Leeann", p.LastName, "", "", "", p.IsMale, p.BirthDate, p.Club1, null, null, p.Country);
+                bool changed = pres.HasChanges("Leeann", p.LastName, "", "", "", p.IsMale, p.BirthDate, p.Club1, null, null, p.Country);
                 p.FirstName = "Leeann";
                 pres.OnSetWeaponRating(pres.OnCreateWeaponRating(AuthDataFactory.GetAuthData("NJSIAA").WeaponRatingFactory, Weapon.Foil, "B24"));
                 pres.OnAcceptChanges(changed);
@@ -141,7 +141,7 @@ namespace ValneTix.Tests
             return IoC.Resolve<IPersonRepository>().SearchByName(uow, "", "").ToList();
         }
 
-        private static CompetitorListPresenter OpenList(ListView view, long tid, FencingEvent ev)
+        private static CompetitorListPresenter OpenList(CompetitorListView view, long tid, FencingEvent ev)
         {
             CompetitorListPresenter pres = new CompetitorListPresenter(null, view, tid);
             view.Uow = pres.UnitOfWork;
@@ -184,7 +184,7 @@ namespace ValneTix.Tests
         {
             long tid = NewTournament();
 
-            ListView view = new ListView();
+            CompetitorListView view = new CompetitorListView();
             using (CompetitorListPresenter pres = OpenList(view, tid, null))
             {
                 Assert.IsType<IndividualEvent>(pres.CurEvent);
@@ -224,7 +224,7 @@ namespace ValneTix.Tests
                 pres.OnCloseRegistration("Check-in closed");
             }
 
-            view = new ListView();
+            view = new CompetitorListView();
             using (CompetitorListPresenter pres = OpenList(view, tid, null))
             {
                 FencingEvent ev = pres.CurEvent;
@@ -246,7 +246,7 @@ namespace ValneTix.Tests
         public void TeamIsMadeFromFencersAndRostersAreImportedFromFiles()
         {
             long tid = NewTournament();
-            ListView view = new ListView();
+            CompetitorListView view = new CompetitorListView();
             long[] summitIDs;
             using (CompetitorListPresenter pres = OpenList(view, tid, null))
             {
@@ -298,7 +298,7 @@ namespace ValneTix.Tests
                 Assert.Equal(3, ev.AllCompetitors.Count());
             }
 
-            using (CompetitorListPresenter pres = OpenList(new ListView(), tid, null))
+            using (CompetitorListPresenter pres = OpenList(new CompetitorListView(), tid, null))
             {
                 TeamEvent ev = (TeamEvent)pres.Tournament.Events.Single(e => e is TeamEvent);
                 Dictionary<string, Team> teams = ev.AllCompetitors.Cast<Team>().ToDictionary(t => t.Name);
@@ -321,7 +321,7 @@ namespace ValneTix.Tests
         public void DuplicateRegistrationIsRefused()
         {
             long tid = NewTournament();
-            ListView view = new ListView();
+            CompetitorListView view = new CompetitorListView();
             using (CompetitorListPresenter pres = OpenList(view, tid, null))
             {
                 List<Person> people = People(pres.UnitOfWork);
@@ -359,7 +359,7 @@ namespace ValneTix.Tests
         {
             long tid = NewTournament();
             string dir = Path.GetDirectoryName(Preferences.FileName);
-            using (CompetitorListPresenter pres = OpenList(new ListView(), tid, null))
+            using (CompetitorListPresenter pres = OpenList(new CompetitorListView(), tid, null))
             {
                 ImportEventRegPresenter import = new ImportEventRegPresenter(pres.UnitOfWork, pres.CurEvent);
                 string file = Path.Combine(dir, "regs.csv");
@@ -390,7 +390,7 @@ namespace ValneTix.Tests
                 Assert.Equal(3, import.Import());
             }
 
-            using (CompetitorListPresenter pres = OpenList(new ListView(), tid, null))
+            using (CompetitorListPresenter pres = OpenList(new CompetitorListView(), tid, null))
             {
                 Dictionary<string, Individual> inds = pres.CurEvent.AllCompetitors.Cast<Individual>().ToDictionary(i => i.Fencer.LastName);
                 Assert.Equal(new[] { "Gray", "Novak", "Park" }, inds.Keys.OrderBy(k => k));
