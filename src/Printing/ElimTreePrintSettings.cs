@@ -200,7 +200,7 @@ namespace ValneTix.UI.Printing {
                 if (String.IsNullOrEmpty(eventCode) == false) {
                     // The event code goes in a 125 x 37.5 framed box at the top right of the
                     // printable area.
-                    RectangleF eventRect = new RectangleF(bounds.Right - 125, bounds.Top, PrintUtil.kEventCodeWidth, PrintUtil.kEventCodeHeight);
+                    RectangleF eventRect = new RectangleF(bounds.Right - PrintUtil.kEventCodeWidth, bounds.Top, PrintUtil.kEventCodeWidth, PrintUtil.kEventCodeHeight);
                     PrintUtil.DrawStringInBox(ppea.Graphics, eventCode, FTFonts.GetSansSerifFont(36), eventRect, FTStringAlign.CenterXY, FTPens.FatBlackPen);
                 }
 
