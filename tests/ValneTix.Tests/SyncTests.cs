@@ -110,13 +110,12 @@ namespace ValneTix.Tests
             return parent.Controls.Find(name, true).First();
         }
 
-        [Fact]
-        public void CheckAllAsksTheModeOnceAndResolvesByHandInTheSyncForms()
+        /// <summary>
+        /// Checks all the event's memberships from the competitor list, as its button does;
+        /// each dialog is answered, once, as it shows.
+        /// </summary>
+        private static void CheckAll(long tid, long evID, Action<Form> answer)
         {
-            long tid, evID = Setup(out tid);
-            List<string> seen = new List<string>();
-            string log = null;
-            MembershipChecker.MembershipSyncRatings = false;
             TestEnv.OnUiThread(() =>
             {
                 using (IUnitOfWork uow = UnitOfWork.Create())
@@ -127,26 +126,37 @@ namespace ValneTix.Tests
                     timer.Tick += (s, e) =>
                     {
                         foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f != list && done.Add(f)).ToList())
-                        {
-                            if (f is SyncPersonForm)
-                                seen.Add("sync " + f.Controls.Find("flowPanel", false)[0].Controls.OfType<SyncItemControl>().Count(c => c.ExternalSelected));
-                            else if (f is MatchWebPersonForm)
-                            {
-                                ListView lv = (ListView)Child(f, "lvMatches");
-                                seen.Add("match " + lv.Items.Count);
-                                lv.Items.Cast<ListViewItem>().First(i => ((ExternalPerson)i.Tag).MemberNum == "601").Selected = true;
-                            }
-                            else if (f is StringListForm)
-                                log = Child(f, "txtStrings").Text;
-                            else
-                                seen.Add(f.GetType().Name);
-                            ((Button)Child(f, "butOk")).PerformClick();
-                        }
+                            answer(f);
                     };
                     list.Show();
                     timer.Start();
                     ((Button)Child(list, "butCheckAllMem")).PerformClick();
                 }
+            });
+        }
+
+        [Fact]
+        public void CheckAllAsksTheModeOnceAndResolvesByHandInTheSyncForms()
+        {
+            long tid, evID = Setup(out tid);
+            List<string> seen = new List<string>();
+            string log = null;
+            MembershipChecker.MembershipSyncRatings = false;
+            CheckAll(tid, evID, f =>
+            {
+                if (f is SyncPersonForm)
+                    seen.Add("sync " + f.Controls.Find("flowPanel", false)[0].Controls.OfType<SyncItemControl>().Count(c => c.ExternalSelected));
+                else if (f is MatchWebPersonForm)
+                {
+                    ListView lv = (ListView)Child(f, "lvMatches");
+                    seen.Add("match " + lv.Items.Count);
+                    lv.Items.Cast<ListViewItem>().First(i => ((ExternalPerson)i.Tag).MemberNum == "601").Selected = true;
+                }
+                else if (f is StringListForm)
+                    log = Child(f, "txtStrings").Text;
+                else
+                    seen.Add(f.GetType().Name);
+                ((Button)Child(f, "butOk")).PerformClick();
             });
 
             Assert.Equal(new[] { "SelectDBSyncModeForm", "sync 2", "SyncClubForm", "match 2", "sync 1" }, seen);
@@ -167,30 +177,15 @@ namespace ValneTix.Tests
         {
             long tid, evID = Setup(out tid);
             MembershipChecker.MembershipSyncRatings = false;
-            TestEnv.OnUiThread(() =>
+            CheckAll(tid, evID, f =>
             {
-                using (IUnitOfWork uow = UnitOfWork.Create())
-                using (CompetitorListForm list = new CompetitorListForm(uow, tid, evID))
-                using (Timer timer = new Timer { Interval = 100 })
-                {
-                    HashSet<Form> done = new HashSet<Form>();
-                    timer.Tick += (s, e) =>
-                    {
-                        foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f != list && done.Add(f)).ToList())
-                        {
-                            // Escape in Rosa's form, as its keys handle it; its question whether to cancel is answered Yes.
-                            if (f is SyncPersonForm)
-                                f.BeginInvoke((Action)(() => typeof(Form).GetMethod("ProcessDialogKey", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(f, new object[] { Keys.Escape })));
-                            else if (f.GetType().Name == "MessageBoxForm")
-                                f.DialogResult = DialogResult.Yes;
-                            else
-                                ((Button)Child(f, f is MatchWebPersonForm ? "butCancel" : "butOk")).PerformClick();
-                        }
-                    };
-                    list.Show();
-                    timer.Start();
-                    ((Button)Child(list, "butCheckAllMem")).PerformClick();
-                }
+                // Escape in Rosa's form, as its keys handle it; its question whether to cancel is answered Yes.
+                if (f is SyncPersonForm)
+                    f.BeginInvoke((Action)(() => typeof(Form).GetMethod("ProcessDialogKey", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(f, new object[] { Keys.Escape })));
+                else if (f.GetType().Name == "MessageBoxForm")
+                    f.DialogResult = DialogResult.Yes;
+                else
+                    ((Button)Child(f, f is MatchWebPersonForm ? "butCancel" : "butOk")).PerformClick();
             });
             using (IUnitOfWork uow = UnitOfWork.Create())
                 Assert.Equal(new DateTime(2009, 2, 3), Find(uow, "Diaz").BirthDate);
