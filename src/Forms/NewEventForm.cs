@@ -221,7 +221,7 @@ namespace ValneTix.UI.Forms
             // The fee is formatted with "c", so the parse accepts currency symbols and group
             // separators. If the text fails to parse, TryParse leaves entryFee at 0 and the fee is
             // saved as zero.
-            float.TryParse(txtEventFee.Text.Trim(), System.Globalization.NumberStyles.Currency, System.Globalization.CultureInfo.CurrentUICulture, out entryFee);
+            float.TryParse(txtEventFee.Text.Trim(), System.Globalization.NumberStyles.Currency, System.Globalization.CultureInfo.CurrentCulture, out entryFee);
             m_pres.EventParams.EntryFee = entryFee;
         }
         #endregion

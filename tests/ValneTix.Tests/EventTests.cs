@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using ValneTix.Model.Core;
 using ValneTix.Model.Repository;
@@ -133,6 +135,28 @@ namespace ValneTix.Tests
             {
                 return new PointList { Name = "State Ranking", Abbreviation = "SR1" };
             }
+        }
+
+        [Fact]
+        public void NewEventFeeIsReadInTheFormatItIsShownIn()
+        {
+            // An English UI with German regional settings: the fee shows as "0,00 €", and "12,50 €" typed there is kept.
+            long tid = NewTournament("USFA");
+            TestEnv.OnUiThread(() =>
+            {
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+                Thread.CurrentThread.CurrentUICulture = new CultureInfo("en-US");
+                using (NewEventForm form = new NewEventForm(tid))
+                {
+                    form.Show();
+                    TabControl tabs = (TabControl)form.Controls.Find("tabControl", true)[0];
+                    tabs.SelectedTab = tabs.TabPages["tabPageTimeFee"];
+                    form.Controls.Find("txtEventFee", true)[0].Text = "12,50 €";
+                    ((Button)form.Controls.Find("butOk", true)[0]).PerformClick();
+                }
+            });
+            using (IUnitOfWork uow = UnitOfWork.Create())
+                Assert.Equal(12.5f, Load(uow, tid).Events.Single().EntryFee);
         }
 
         [Fact]
